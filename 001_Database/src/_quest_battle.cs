@@ -1,0 +1,26 @@
+namespace Database
+{
+//programmer defined structs
+public class _quest_battle
+{
+public uint id; //column: id
+public uint idquest_sub; //column: idquest_sub
+public uint idbattle; //column: idbattle
+public uint weight; //column: weight
+public uint unit_template_id; //column: unit_template_id
+
+/// <summary>
+/// Row layout is id, idquest_sub, idbattle, weight, unit_template_id, each a uint; _offset ends
+/// just past the row.
+/// </summary>
+public void Deserialize(byte[] _data, ref int _offset)
+{
+DBTemplateLoader.Read(_data, ref _offset, out id);
+DBTemplateLoader.Read(_data, ref _offset, out idquest_sub);
+DBTemplateLoader.Read(_data, ref _offset, out idbattle);
+DBTemplateLoader.Read(_data, ref _offset, out weight);
+DBTemplateLoader.Read(_data, ref _offset, out unit_template_id);
+}
+
+}
+}

@@ -1,0 +1,21 @@
+namespace Database
+{
+//programmer defined structs
+public class _quest_type
+{
+public byte id; //column: id
+public string name; //column: name
+public string desc; //column: desc
+
+/// <summary>
+/// Reads a byte id followed by two strings and leaves _offset past the row.
+/// </summary>
+public void Deserialize(byte[] _data, ref int _offset)
+{
+DBTemplateLoader.Read(_data, ref _offset, out id);
+DBTemplateLoader.Read(_data, ref _offset, out name);
+DBTemplateLoader.Read(_data, ref _offset, out desc);
+}
+
+}
+}

@@ -1,0 +1,34 @@
+namespace Database
+{
+//programmer defined structs
+public class _scenario_object
+{
+public uint id; //column: id
+public uint idscenario; //column: idscenario
+public byte sort_id; //column: sort_id
+public string name; //column: name
+public string image; //column: image
+public int x; //column: x
+public int y; //column: y
+public bool isactive; //column: isactive
+public bool isvisible; //column: isvisible
+
+/// <summary>
+/// Reads nine columns in stored order: a byte sort_id, two strings, signed int coordinates, then
+/// two bools that end the row.
+/// </summary>
+public void Deserialize(byte[] _data, ref int _offset)
+{
+DBTemplateLoader.Read(_data, ref _offset, out id);
+DBTemplateLoader.Read(_data, ref _offset, out idscenario);
+DBTemplateLoader.Read(_data, ref _offset, out sort_id);
+DBTemplateLoader.Read(_data, ref _offset, out name);
+DBTemplateLoader.Read(_data, ref _offset, out image);
+DBTemplateLoader.Read(_data, ref _offset, out x);
+DBTemplateLoader.Read(_data, ref _offset, out y);
+DBTemplateLoader.Read(_data, ref _offset, out isactive);
+DBTemplateLoader.Read(_data, ref _offset, out isvisible);
+}
+
+}
+}

@@ -1,0 +1,5 @@
+using ProtoBuf;
+
+namespace Battle
+{
+}

@@ -1,0 +1,125 @@
+using System.Collections.Generic;
+using ProtoBuf;
+using ProtoBuf.Meta;
+using game.net.data.StoC;
+public sealed partial class PBSerializer1 : TypeModel
+{
+/// <summary>
+/// Reads fields until ReadFieldHeader returns zero, at the end of the stream or sub-item. The
+/// message is created lazily on the first field and registered with NoteObject. A caller-supplied
+/// instance is filled in place instead.
+/// </summary>
+private static game.net.data.StoC.SCEventBossScoreBonus_0x147 Read(game.net.data.StoC.SCEventBossScoreBonus_0x147 message, ProtoBuf.ProtoReader reader) { int field; while((field = reader.ReadFieldHeader()) > 0) switch(field) {
+case 1: if(message == null) ProtoBuf.ProtoReader.NoteObject(message = new game.net.data.StoC.SCEventBossScoreBonus_0x147(), reader);message.result = reader.ReadUInt32();continue;
+// Field 2 arrives in one of two encodings. A length-delimited wire type means a packed block of
+// varints. Any other wire type means one varint per field header. Both are accepted so that either
+// sender layout reads the same.
+case 2: if(message == null) ProtoBuf.ProtoReader.NoteObject(message = new game.net.data.StoC.SCEventBossScoreBonus_0x147(), reader);List<uint> scores = message.scores; if(scores == null) scores = new List<uint>();if(reader.WireType != WireType.String) {
+// The unpacked branch keeps reading while the next header has the same field number. A run such as
+// 2,2,2 therefore fills the list in a single pass. A different field ends the run and goes back to
+// the outer switch.
+int scoresField = reader.FieldNumber; do {
+scores.Add(reader.ReadUInt32());
+} while (reader.TryReadFieldHeader(scoresField)); } else { SubItemToken scoresToken = ProtoBuf.ProtoReader.StartSubItem(reader);
+while (ProtoBuf.ProtoReader.HasSubValue(WireType.Variant, reader)) scores.Add(reader.ReadUInt32());
+// EndSubItem must follow the packed loop so the reader moves past the block's length. Without it,
+// the next header would be read from inside the block.
+ProtoBuf.ProtoReader.EndSubItem(scoresToken, reader); }continue;
+// The existing bonuses value is passed in, so a repeated field 3 merges into the same object. The
+// result is stored only when non-null, so an existing value is never cleared.
+case 3: if(message == null) ProtoBuf.ProtoReader.NoteObject(message = new game.net.data.StoC.SCEventBossScoreBonus_0x147(), reader);game.net.data.StoC.Treasures oldBonuses = message.bonuses;SubItemToken bonusesToken = ProtoBuf.ProtoReader.StartSubItem(reader);Treasures readBonuses = PBSerializer1.Read(oldBonuses, reader);ProtoBuf.ProtoReader.EndSubItem(bonusesToken, reader);game.net.data.StoC.Treasures bonuses = readBonuses;if(bonuses != null) message.bonuses = bonuses;continue;
+// Unknown field numbers are kept as extension data rather than dropped, so a later Write can emit
+// them again. After the loop a message is still created, so empty input gives a default instance,
+// never null.
+default: if(message == null) ProtoBuf.ProtoReader.NoteObject(message = new game.net.data.StoC.SCEventBossScoreBonus_0x147(), reader);reader.AppendExtensionData(message);continue; } if(message == null) ProtoBuf.ProtoReader.NoteObject(message = new game.net.data.StoC.SCEventBossScoreBonus_0x147(), reader);return message; }
+/// <summary>
+/// Only the exact type is accepted; a subclass throws rather than being written with this layout.
+/// The result field is always written, even when zero. idopponent and level are skipped when zero,
+/// so a reader sees zero as absent and keeps its default.
+/// </summary>
+private static void Write(game.net.data.StoC.SCEventBossWantChallenge_0x145 message, ProtoBuf.ProtoWriter writer) { if(((object) message).GetType() != typeof(game.net.data.StoC.SCEventBossWantChallenge_0x145)) TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCEventBossWantChallenge_0x145), ((object) message).GetType());uint result = message.result;ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);ProtoBuf.ProtoWriter.WriteUInt32(result, writer);ulong opponentId = message.idopponent;if(opponentId != (ulong) 0 ) {ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);ProtoBuf.ProtoWriter.WriteUInt64(opponentId, writer); }uint level = message.level;if(level != (uint) 0 ) {ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);ProtoBuf.ProtoWriter.WriteUInt32(level, writer); }List<game.net.data.StoC.db_character_buddy> helpUsers = message.help_users;if(helpUsers != null) { List<game.net.data.StoC.db_character_buddy>.Enumerator enumerator = helpUsers.GetEnumerator(); try { while (enumerator.MoveNext()) { game.net.data.StoC.db_character_buddy buddy = enumerator.Current;ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.String, writer);SubItemToken buddyToken = ProtoBuf.ProtoWriter.StartSubItem(buddy, writer);Write(buddy, writer);ProtoBuf.ProtoWriter.EndSubItem(buddyToken, writer); } } finally { enumerator.Dispose(); } } ProtoBuf.ProtoWriter.AppendExtensionData((object) message, writer); }
+private static game.net.data.StoC.SCEventBossWantChallenge_0x145 Read(game.net.data.StoC.SCEventBossWantChallenge_0x145 message, ProtoBuf.ProtoReader reader) { int field; while((field = reader.ReadFieldHeader()) > 0) switch(field) {
+case 1: if(message == null) ProtoBuf.ProtoReader.NoteObject(message = new game.net.data.StoC.SCEventBossWantChallenge_0x145(), reader);uint result = reader.ReadUInt32();message.result = result;continue;
+case 2: if(message == null) ProtoBuf.ProtoReader.NoteObject(message = new game.net.data.StoC.SCEventBossWantChallenge_0x145(), reader);ulong opponentId = reader.ReadUInt64();message.idopponent = opponentId;continue;
+case 3: if(message == null) ProtoBuf.ProtoReader.NoteObject(message = new game.net.data.StoC.SCEventBossWantChallenge_0x145(), reader);uint level = reader.ReadUInt32();message.level = level;continue;
+// Each help user is its own length-delimited entry under field 4. The do/while consumes
+// consecutive field-4 entries before returning to the switch.
+case 4: if(message == null) ProtoBuf.ProtoReader.NoteObject(message = new game.net.data.StoC.SCEventBossWantChallenge_0x145(), reader);List<game.net.data.StoC.db_character_buddy> helpUsers = message.help_users; if(helpUsers == null) helpUsers = new List<game.net.data.StoC.db_character_buddy>();int helpUsersField = reader.FieldNumber; do {
+// Every element is read into a fresh object because null is passed, so entries never merge with
+// each other.
+List<game.net.data.StoC.db_character_buddy> target = helpUsers;SubItemToken buddyToken = ProtoBuf.ProtoReader.StartSubItem(reader);db_character_buddy buddy = PBSerializer1.Read((game.net.data.StoC.db_character_buddy) null, reader);ProtoBuf.ProtoReader.EndSubItem(buddyToken, reader);target.Add(buddy);
+} while (reader.TryReadFieldHeader(helpUsersField));continue;
+default: if(message == null) ProtoBuf.ProtoReader.NoteObject(message = new game.net.data.StoC.SCEventBossWantChallenge_0x145(), reader);reader.AppendExtensionData(message);continue; } if(message == null) ProtoBuf.ProtoReader.NoteObject(message = new game.net.data.StoC.SCEventBossWantChallenge_0x145(), reader);return message; }
+/// <summary>
+/// Nested values are skipped when null, and is_newcard is skipped when false. eventid, itemid and
+/// is_got are always written, even when zero or false. StartSubItem and EndSubItem must pair around
+/// each nested Write so that the length prefix covers exactly that value.
+/// </summary>
+private static void Write(game.net.data.StoC.SCEventShopBuy_0x716 message, ProtoBuf.ProtoWriter writer) { if(((object) message).GetType() != typeof(game.net.data.StoC.SCEventShopBuy_0x716)) TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCEventShopBuy_0x716), ((object) message).GetType());uint result = message.result;ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);ProtoBuf.ProtoWriter.WriteUInt32(result, writer);Treasure bonuse = message.bonuse;if(bonuse != null ) {ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.String, writer);SubItemToken bonuseToken = ProtoBuf.ProtoWriter.StartSubItem(bonuse, writer);PBSerializer1.Write(bonuse, writer);ProtoBuf.ProtoWriter.EndSubItem(bonuseToken, writer); }Treasure cost = message.cost;if(cost != null ) {ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.String, writer);SubItemToken costToken = ProtoBuf.ProtoWriter.StartSubItem(cost, writer);PBSerializer1.Write(cost, writer);ProtoBuf.ProtoWriter.EndSubItem(costToken, writer); }db_character_card card = message.card;if(card != null ) {ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.String, writer);SubItemToken cardToken = ProtoBuf.ProtoWriter.StartSubItem(card, writer);PBSerializer1.Write(card, writer);ProtoBuf.ProtoWriter.EndSubItem(cardToken, writer); }bool isNewCard = message.is_newcard;if(isNewCard ) {ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);ProtoBuf.ProtoWriter.WriteBoolean(isNewCard, writer); }uint eventId = message.eventid;ProtoBuf.ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);ProtoBuf.ProtoWriter.WriteUInt32(eventId, writer);uint itemId = message.itemid;ProtoBuf.ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);ProtoBuf.ProtoWriter.WriteUInt32(itemId, writer);bool isGot = message.is_got;ProtoBuf.ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);ProtoBuf.ProtoWriter.WriteBoolean(isGot, writer);db_character_event_shop eventShop = message.event_shop;if(eventShop != null ) {ProtoBuf.ProtoWriter.WriteFieldHeader(9, WireType.String, writer);SubItemToken eventShopToken = ProtoBuf.ProtoWriter.StartSubItem(eventShop, writer);PBSerializer1.Write(eventShop, writer);ProtoBuf.ProtoWriter.EndSubItem(eventShopToken, writer); }ProtoBuf.ProtoWriter.AppendExtensionData((object) message, writer); }
+private static game.net.data.StoC.SCEventShopBuy_0x716 Read(game.net.data.StoC.SCEventShopBuy_0x716 message, ProtoBuf.ProtoReader reader) { int field; while((field = reader.ReadFieldHeader()) > 0) switch(field) {
+case 1: if(message == null) ProtoBuf.ProtoReader.NoteObject(message = new game.net.data.StoC.SCEventShopBuy_0x716(), reader);uint result = reader.ReadUInt32();message.result = result;continue;
+// Like the other nested fields, this merges into the current value and replaces it only on a
+// non-null result. Reading the same message twice therefore layers values instead of resetting
+// them.
+case 2: if(message == null) ProtoBuf.ProtoReader.NoteObject(message = new game.net.data.StoC.SCEventShopBuy_0x716(), reader);game.net.data.StoC.Treasure oldBonuse = message.bonuse;SubItemToken bonuseToken = ProtoBuf.ProtoReader.StartSubItem(reader);Treasure readBonuse = PBSerializer1.Read(oldBonuse, reader);ProtoBuf.ProtoReader.EndSubItem(bonuseToken, reader);game.net.data.StoC.Treasure bonuse = readBonuse;if(bonuse != null) message.bonuse = bonuse;continue;
+case 3: if(message == null) ProtoBuf.ProtoReader.NoteObject(message = new game.net.data.StoC.SCEventShopBuy_0x716(), reader);game.net.data.StoC.Treasure oldCost = message.cost;SubItemToken costToken = ProtoBuf.ProtoReader.StartSubItem(reader);Treasure readCost = PBSerializer1.Read(oldCost, reader);ProtoBuf.ProtoReader.EndSubItem(costToken, reader);game.net.data.StoC.Treasure cost = readCost;if(cost != null) message.cost = cost;continue;
+case 4: if(message == null) ProtoBuf.ProtoReader.NoteObject(message = new game.net.data.StoC.SCEventShopBuy_0x716(), reader);game.net.data.StoC.db_character_card oldCard = message.card;SubItemToken cardToken = ProtoBuf.ProtoReader.StartSubItem(reader);db_character_card readCard = PBSerializer1.Read(oldCard, reader);ProtoBuf.ProtoReader.EndSubItem(cardToken, reader);game.net.data.StoC.db_character_card card = readCard;if(card != null) message.card = card;continue;
+case 5: if(message == null) ProtoBuf.ProtoReader.NoteObject(message = new game.net.data.StoC.SCEventShopBuy_0x716(), reader);bool isNewCard = reader.ReadBoolean();message.is_newcard = isNewCard;continue;
+case 6: if(message == null) ProtoBuf.ProtoReader.NoteObject(message = new game.net.data.StoC.SCEventShopBuy_0x716(), reader);uint eventId = reader.ReadUInt32();message.eventid = eventId;continue;
+case 7: if(message == null) ProtoBuf.ProtoReader.NoteObject(message = new game.net.data.StoC.SCEventShopBuy_0x716(), reader);uint itemId = reader.ReadUInt32();message.itemid = itemId;continue;
+case 8: if(message == null) ProtoBuf.ProtoReader.NoteObject(message = new game.net.data.StoC.SCEventShopBuy_0x716(), reader);bool isGot = reader.ReadBoolean();message.is_got = isGot;continue;
+case 9: if(message == null) ProtoBuf.ProtoReader.NoteObject(message = new game.net.data.StoC.SCEventShopBuy_0x716(), reader);game.net.data.StoC.db_character_event_shop oldEventShop = message.event_shop;SubItemToken eventShopToken = ProtoBuf.ProtoReader.StartSubItem(reader);db_character_event_shop readEventShop = PBSerializer1.Read(oldEventShop, reader);ProtoBuf.ProtoReader.EndSubItem(eventShopToken, reader);game.net.data.StoC.db_character_event_shop eventShop = readEventShop;if(eventShop != null) message.event_shop = eventShop;continue;
+// As in every Read here, unread fields are kept for round-tripping. With no fields at all, the
+// result is a new default instance.
+default: if(message == null) ProtoBuf.ProtoReader.NoteObject(message = new game.net.data.StoC.SCEventShopBuy_0x716(), reader);reader.AppendExtensionData(message);continue; } if(message == null) ProtoBuf.ProtoReader.NoteObject(message = new game.net.data.StoC.SCEventShopBuy_0x716(), reader);return message; }
+/// <summary>
+/// The list is written as one field-1 entry per shop. A null list and an empty list both produce no
+/// bytes, so a reader cannot tell them apart. The enumerator is disposed in finally even if a
+/// nested Write throws.
+/// </summary>
+private static void Write(game.net.data.StoC.SCEventShops_0x714 message, ProtoBuf.ProtoWriter writer) { if(((object) message).GetType() != typeof(game.net.data.StoC.SCEventShops_0x714)) TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCEventShops_0x714), ((object) message).GetType());List<game.net.data.StoC.db_event_shop> eventShops = message.event_shops;if(eventShops != null) { List<game.net.data.StoC.db_event_shop>.Enumerator enumerator = eventShops.GetEnumerator(); try { while (enumerator.MoveNext()) { game.net.data.StoC.db_event_shop shop = enumerator.Current;ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.String, writer);SubItemToken shopToken = ProtoBuf.ProtoWriter.StartSubItem(shop, writer);PBSerializer1.Write(shop, writer);ProtoBuf.ProtoWriter.EndSubItem(shopToken, writer); } } finally { enumerator.Dispose(); } } ProtoBuf.ProtoWriter.AppendExtensionData((object) message, writer); }
+private static game.net.data.StoC.SCEventShops_0x714 Read(game.net.data.StoC.SCEventShops_0x714 message, ProtoBuf.ProtoReader reader) { int field; while((field = reader.ReadFieldHeader()) > 0) switch(field) {
+// Shops are appended to the list in wire order, each read as a new object.
+case 1: if(message == null) ProtoBuf.ProtoReader.NoteObject(message = new game.net.data.StoC.SCEventShops_0x714(), reader);List<game.net.data.StoC.db_event_shop> eventShops = message.event_shops; if(eventShops == null) eventShops = new List<game.net.data.StoC.db_event_shop>();int eventShopsField = reader.FieldNumber; do {
+List<game.net.data.StoC.db_event_shop> target = eventShops;SubItemToken shopToken = ProtoBuf.ProtoReader.StartSubItem(reader);db_event_shop shop = PBSerializer1.Read((game.net.data.StoC.db_event_shop) null, reader);ProtoBuf.ProtoReader.EndSubItem(shopToken, reader);target.Add(shop);
+} while (reader.TryReadFieldHeader(eventShopsField));continue;
+default: if(message == null) ProtoBuf.ProtoReader.NoteObject(message = new game.net.data.StoC.SCEventShops_0x714(), reader);reader.AppendExtensionData(message);continue; } if(message == null) ProtoBuf.ProtoReader.NoteObject(message = new game.net.data.StoC.SCEventShops_0x714(), reader);return message; }
+/// <summary>
+/// Written in a fixed order: added shops under field 1, removed shops under field 2, then refresh
+/// ids under field 3. Refresh ids are written unpacked, with one header per id. The matching Read
+/// accepts that layout as well as the packed one.
+/// </summary>
+private static void Write(game.net.data.StoC.SCEventShopsChange_0x715 message, ProtoBuf.ProtoWriter writer) { if(((object) message).GetType() != typeof(game.net.data.StoC.SCEventShopsChange_0x715)) TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCEventShopsChange_0x715), ((object) message).GetType());List<game.net.data.StoC.db_event_shop> addedShops = message.event_shops_add;if(addedShops != null) { List<game.net.data.StoC.db_event_shop>.Enumerator addedEnumerator = addedShops.GetEnumerator(); try { while (addedEnumerator.MoveNext()) { game.net.data.StoC.db_event_shop addedShop = addedEnumerator.Current;ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.String, writer);SubItemToken addedToken = ProtoBuf.ProtoWriter.StartSubItem(addedShop, writer);PBSerializer1.Write(addedShop, writer);ProtoBuf.ProtoWriter.EndSubItem(addedToken, writer); } } finally { addedEnumerator.Dispose(); } }List<game.net.data.StoC.db_event_shop> removedShops = message.event_shops_remove;if(removedShops != null) { List<game.net.data.StoC.db_event_shop>.Enumerator removedEnumerator = removedShops.GetEnumerator(); try { while (removedEnumerator.MoveNext()) { game.net.data.StoC.db_event_shop removedShop = removedEnumerator.Current;ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.String, writer);SubItemToken removedToken = ProtoBuf.ProtoWriter.StartSubItem(removedShop, writer);PBSerializer1.Write(removedShop, writer);ProtoBuf.ProtoWriter.EndSubItem(removedToken, writer); } } finally { removedEnumerator.Dispose(); } }List<uint> refreshIds = message.refresh_event_shop_ids;if(refreshIds != null) { List<uint>.Enumerator refreshEnumerator = refreshIds.GetEnumerator(); try { while (refreshEnumerator.MoveNext()) { uint refreshId = refreshEnumerator.Current;ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);ProtoBuf.ProtoWriter.WriteUInt32(refreshId, writer); } } finally { refreshEnumerator.Dispose(); } } ProtoBuf.ProtoWriter.AppendExtensionData((object) message, writer); }
+private static game.net.data.StoC.SCEventShopsChange_0x715 Read(game.net.data.StoC.SCEventShopsChange_0x715 message, ProtoBuf.ProtoReader reader) { int field; while((field = reader.ReadFieldHeader()) > 0) switch(field) {
+case 1: if(message == null) ProtoBuf.ProtoReader.NoteObject(message = new game.net.data.StoC.SCEventShopsChange_0x715(), reader);List<game.net.data.StoC.db_event_shop> addedShops = message.event_shops_add; if(addedShops == null) addedShops = new List<game.net.data.StoC.db_event_shop>();int addedField = reader.FieldNumber; do {
+List<game.net.data.StoC.db_event_shop> addedTarget = addedShops;SubItemToken addedToken = ProtoBuf.ProtoReader.StartSubItem(reader);db_event_shop addedShop = PBSerializer1.Read((game.net.data.StoC.db_event_shop) null, reader);ProtoBuf.ProtoReader.EndSubItem(addedToken, reader);addedTarget.Add(addedShop);
+} while (reader.TryReadFieldHeader(addedField));continue;
+case 2: if(message == null) ProtoBuf.ProtoReader.NoteObject(message = new game.net.data.StoC.SCEventShopsChange_0x715(), reader);List<game.net.data.StoC.db_event_shop> removedShops = message.event_shops_remove; if(removedShops == null) removedShops = new List<game.net.data.StoC.db_event_shop>();int removedField = reader.FieldNumber; do {
+List<game.net.data.StoC.db_event_shop> removedTarget = removedShops;SubItemToken removedToken = ProtoBuf.ProtoReader.StartSubItem(reader);db_event_shop removedShop = PBSerializer1.Read((game.net.data.StoC.db_event_shop) null, reader);ProtoBuf.ProtoReader.EndSubItem(removedToken, reader);removedTarget.Add(removedShop);
+} while (reader.TryReadFieldHeader(removedField));continue;
+// Refresh ids follow the same dual rule as the scores list. A length-delimited wire type is read
+// as a packed varint block; otherwise single varints are read while the field number repeats.
+case 3: if(message == null) ProtoBuf.ProtoReader.NoteObject(message = new game.net.data.StoC.SCEventShopsChange_0x715(), reader);List<uint> refreshIds = message.refresh_event_shop_ids; if(refreshIds == null) refreshIds = new List<uint>();if(reader.WireType != WireType.String) {
+int refreshField = reader.FieldNumber; do {
+refreshIds.Add(reader.ReadUInt32());
+} while (reader.TryReadFieldHeader(refreshField)); } else { SubItemToken refreshToken = ProtoBuf.ProtoReader.StartSubItem(reader);
+while (ProtoBuf.ProtoReader.HasSubValue(WireType.Variant, reader)) refreshIds.Add(reader.ReadUInt32());
+ProtoBuf.ProtoReader.EndSubItem(refreshToken, reader); }continue;
+default: if(message == null) ProtoBuf.ProtoReader.NoteObject(message = new game.net.data.StoC.SCEventShopsChange_0x715(), reader);reader.AppendExtensionData(message);continue; } if(message == null) ProtoBuf.ProtoReader.NoteObject(message = new game.net.data.StoC.SCEventShopsChange_0x715(), reader);return message; }
+/// <summary>
+/// is_refresh is always written, even when false. An empty shops list writes nothing, so a message
+/// with no shops is just field 2.
+/// </summary>
+private static void Write(game.net.data.StoC.SCEventShopSpecial_0x46 message, ProtoBuf.ProtoWriter writer) { if(((object) message).GetType() != typeof(game.net.data.StoC.SCEventShopSpecial_0x46)) TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCEventShopSpecial_0x46), ((object) message).GetType());List<game.net.data.StoC.db_character_event_shop_special> shops = message.shops;if(shops != null) { List<game.net.data.StoC.db_character_event_shop_special>.Enumerator enumerator = shops.GetEnumerator(); try { while (enumerator.MoveNext()) { game.net.data.StoC.db_character_event_shop_special shop = enumerator.Current;ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.String, writer);SubItemToken shopToken = ProtoBuf.ProtoWriter.StartSubItem(shop, writer);PBSerializer1.Write(shop, writer);ProtoBuf.ProtoWriter.EndSubItem(shopToken, writer); } } finally { enumerator.Dispose(); } }bool isRefresh = message.is_refresh;ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);ProtoBuf.ProtoWriter.WriteBoolean(isRefresh, writer);ProtoBuf.ProtoWriter.AppendExtensionData((object) message, writer); }
+private static game.net.data.StoC.SCEventShopSpecial_0x46 Read(game.net.data.StoC.SCEventShopSpecial_0x46 message, ProtoBuf.ProtoReader reader) { int field; while((field = reader.ReadFieldHeader()) > 0) switch(field) {
+case 1: if(message == null) ProtoBuf.ProtoReader.NoteObject(message = new game.net.data.StoC.SCEventShopSpecial_0x46(), reader);List<game.net.data.StoC.db_character_event_shop_special> shops = message.shops; if(shops == null) shops = new List<game.net.data.StoC.db_character_event_shop_special>();int shopsField = reader.FieldNumber; do {
+List<game.net.data.StoC.db_character_event_shop_special> target = shops;SubItemToken shopToken = ProtoBuf.ProtoReader.StartSubItem(reader);db_character_event_shop_special shop = PBSerializer1.Read((game.net.data.StoC.db_character_event_shop_special) null, reader);ProtoBuf.ProtoReader.EndSubItem(shopToken, reader);target.Add(shop);
+} while (reader.TryReadFieldHeader(shopsField));continue;
+// A repeated field 2 overwrites the flag, so the last value on the wire wins.
+case 2: if(message == null) ProtoBuf.ProtoReader.NoteObject(message = new game.net.data.StoC.SCEventShopSpecial_0x46(), reader);bool isRefresh = reader.ReadBoolean();message.is_refresh = isRefresh;continue;
+default: if(message == null) ProtoBuf.ProtoReader.NoteObject(message = new game.net.data.StoC.SCEventShopSpecial_0x46(), reader);reader.AppendExtensionData(message);continue; } if(message == null) ProtoBuf.ProtoReader.NoteObject(message = new game.net.data.StoC.SCEventShopSpecial_0x46(), reader);return message; }
+/// <summary>
+/// result and day are always written, even when zero. bonuses is written only when present.
+/// Extension data is appended after the known fields, so unknown fields read earlier come out last.
+/// </summary>
+private static void Write(game.net.data.StoC.SCFateEncounterBonus_0x154 message, ProtoBuf.ProtoWriter writer) { if(((object) message).GetType() != typeof(game.net.data.StoC.SCFateEncounterBonus_0x154)) TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCFateEncounterBonus_0x154), ((object) message).GetType());uint result = message.result;ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);ProtoBuf.ProtoWriter.WriteUInt32(result, writer);uint day = message.day;ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);ProtoBuf.ProtoWriter.WriteUInt32(day, writer);Treasures bonuses = message.bonuses;if(bonuses != null ) {ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.String, writer);SubItemToken bonusesToken = ProtoBuf.ProtoWriter.StartSubItem(bonuses, writer);PBSerializer1.Write(bonuses, writer);ProtoBuf.ProtoWriter.EndSubItem(bonusesToken, writer); }ProtoBuf.ProtoWriter.AppendExtensionData((object) message, writer); } }

@@ -1,0 +1,18 @@
+using UnityEngine;
+
+using Database;
+using Global = Database.Global;
+
+/// <summary>
+/// Holds the left and right buttons assigned on the object.
+/// </summary>
+public class AttribleControl : MonoBehaviour
+{
+	public UIButton m_leftButton;
+	public UIButton m_rightButton;
+	
+	public AttribleControl()
+	{
+	}
+	
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty component, no behaviour.
+/// </summary>
+public class Campaign_ctrl : MonoBehaviour
+{
+}

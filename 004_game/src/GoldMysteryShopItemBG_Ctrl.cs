@@ -1,0 +1,10 @@
+using UnityEngine;
+
+/// <summary>
+/// A background holder for one gold mystery shop item.
+/// </summary>
+public class GoldMysteryShopItemBG_Ctrl : Base_ctrl
+{
+    public GameObject m_objItemBar;
+    public TweenResetPlay m_tweenResetPlay;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class LabeContainer : MonoBehaviour
+{
+	public UILabel[] labels;
+}

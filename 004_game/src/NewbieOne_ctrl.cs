@@ -1,0 +1,51 @@
+using UnityEngine;
+using game.net.Exchange;
+using game.net.Handler;
+using game.net.data.CtoS;
+using game.net.data.StoC;
+using MiniJSON;
+
+/// <summary>
+/// Newbie single-offer panel with no claim logic, only a link to charging.
+/// </summary>
+public class NewbieOne_ctrl : GameEventSub_ctrl
+{
+	public void Init()
+    {
+		GameEvent_ctrl.sub_isshow["newbie_one"] = true;
+        Visible();
+    }
+
+    public override void Visible()
+    {
+		base.Visible();
+    }
+
+	public void GotoCharge()
+	{
+		UIManager.getUI<ChargeUI>().MyLoading();
+	}
+	
+	/// <summary>
+	/// Badge is 1 only while the event is open, the offer is not yet bought, and the panel has not
+	/// been opened.
+	/// </summary>
+	public static object DelegateRedNumber(object arg)
+        {
+		if (!Global.GameEventIsOpen("newbie_one")) 
+		{
+			return 0;
+		}
+
+		if (Global.character_.newbie_one)
+		{
+			return 0;
+		}
+		
+		if (!GameEvent_ctrl.sub_isshow.ContainsKey("newbie_one"))
+		{
+			return 1;
+		}
+        return 0;
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Defines no members in this file.
+/// </summary>
+public class XCodeMsgEventListener : MonoBehaviour
+{
+}
