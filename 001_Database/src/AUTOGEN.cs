@@ -10,6 +10,7 @@ namespace Database
     /// </summary>
     public class _card_template
     {
+        public const string static_name = "card_template";
         /// <summary>
         /// Enum values start at 1. SEX_NUMBER is one past the last real value, so the valid range
         /// is 1 to SEX_NUMBER - 1.
@@ -38,6 +39,10 @@ namespace Database
             WEAPON_BAPTIZE = 9,
             ROLE_EVOLUTION = 10,
             TYPE_NUMBER = 11,
+            // Names the client uses with no value in this table; numbered past TYPE_NUMBER
+            IMMORTAL = 12,
+            ATTACK_CASTER = 13,
+            SUPPORT_CASTER = 14,
         };
 
         public uint id;
@@ -768,6 +773,7 @@ namespace Database
             NORMAL = 1,
             GROUP = 2,
             TYPE_NUMBER = 3,
+            TYPE_CARD = NORMAL,
         };
 
         /// <summary>
@@ -934,6 +940,7 @@ namespace Database
     /// </summary>
     public class _duel_rank
     {
+        public const string static_name = "duel_rank";
         public byte id;
         public System.String name;
         public uint score;
@@ -1056,6 +1063,14 @@ namespace Database
             NONE = 1,
             REFRESH = 2,
             BUY_LIMIT_TYPE_NUMBER = 3,
+        };
+
+        /// <summary>
+        /// The client's name for BUY_LIMIT_TYPE.
+        /// </summary>
+        public enum LimitType : int
+        {
+            REFRESH = (int)BUY_LIMIT_TYPE.REFRESH,
         };
 
         public uint id;

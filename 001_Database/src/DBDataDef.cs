@@ -146,7 +146,19 @@ namespace Database
             /// <summary>
             /// Implicitly 4, one past SUB.
             /// </summary>
-            TYPE_NUMBER     // 总数
+            TYPE_NUMBER,     // 总数
+            // The battle code's names: the same values, or numbered past TYPE_NUMBER where this
+            // table has none
+            BASIC = NORMAL,
+            SKILL_NORMAL = NORMAL,
+            attack = NORMAL,
+            SP = FINISHER,
+            TYPE_FINISHER = FINISHER,
+            BUFF = 5,
+            ACTIVE = 6,
+            CHASE = 7,
+            SKILL = 8,
+            SKILL_PASSIVE = 9,
         }
         
         // hit_type　攻击类型
@@ -163,7 +175,8 @@ namespace Database
             /// <summary>
             /// Implicitly 9, one past DESTAT.
             /// </summary>
-            HIT_TYPE_NUMBER
+            HIT_TYPE_NUMBER,
+            NEUTRAL = 10,   // the battle code's name, numbered past HIT_TYPE_NUMBER
         }
 
         // element_type　元素类型
@@ -194,7 +207,17 @@ namespace Database
             /// <summary>
             /// Implicitly 7, one past DIAMOND.
             /// </summary>
-            RANGE_TYPE_NUMBER
+            RANGE_TYPE_NUMBER,
+            // The battle code's names
+            UNIQUE = DIRECTION,
+            LINE = RECT,
+            PENETRATION = 8,
+        }
+
+        // The battle code's name for a self-centred range (a range_type value)
+        public enum RANGE
+        {
+            SELF = 9,
         }
 
         // target_type　目标寻找类型
@@ -212,7 +235,14 @@ namespace Database
             /// <summary>
             /// Implicitly 10, one past NON_SPECIFIC.
             /// </summary>
-            TARGET_TYPE_NUMBER
+            TARGET_TYPE_NUMBER,
+            DIR = 11,   // the battle code's name, numbered past TARGET_TYPE_NUMBER
+        }
+
+        // The battle code's name for target_type GROUND
+        public enum TARGET
+        {
+            GROUND = (int)TARGET_TYPE.GROUND,
         }
 
 
@@ -233,7 +263,23 @@ namespace Database
             SELF_FIRST = 2,//最优先
             SELF_LAST = 3,//最后选择
             NO_SELF = 4,//不选择自己
-            SELF_TARGET_TYPE_NUMBER
+            SELF_TARGET_TYPE_NUMBER,
+            ENEMY = 6,//the battle code's name, numbered past SELF_TARGET_TYPE_NUMBER
+        }
+
+        /// <summary>
+        /// The battle code's names for _skill_projectile.TYPE (CHARGE is its DASH) and
+        /// _skill_summon.TYPE (CONJURATION is its CONJU).
+        /// </summary>
+        public enum PROJECTILE {
+            ARROW = 1,
+            CATAPULT = 2,
+            CHARGE = 3,
+        }
+        public enum SUMMON_TYPE {
+            CONJURATION = 1,
+            UNIT = 2,
+            TRAP = 3,
         }
 
         /// <summary>
@@ -859,6 +905,7 @@ namespace Database
     /// </summary>
     public class _speciality
     {
+        public const string static_name = "speciality";
         public uint id;		// 特技ID
         public String name;		// 特技名
         public String editor_name;		// 编辑器用特技名

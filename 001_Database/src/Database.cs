@@ -592,6 +592,21 @@ namespace Database
             SPEC_TICKET = 7,
             FREE_TICKET = 8,
             COSTTYPE_NUMBER = 9,
+            // The client's other names for these values
+            foison = FRIEND_POINT,
+            COSTTYPE_FRIENDPOINT = FRIEND_POINT,
+            gold = GOLD,
+            COST_2 = GOLD,
+            COSTTYPE_GOLD = GOLD,
+            gold_ticket = GOLD_TICKET,
+            COST_3 = GOLD_TICKET,
+            silver_ticket = SILVER_TICKET,
+            COST_4 = SILVER_TICKET,
+            COSTTYPE_SILVERTICKET = SILVER_TICKET,
+            activity_coin = ACTIVITY_COIN,
+            COSTTYPE_ACTIVITYCOIN = ACTIVITY_COIN,
+            gold_diamond = CHARGE_GOLD,
+            COST_6 = CHARGE_GOLD,
         }
         /// <summary>
         /// DRAW_MODE_NUMBER (4) is one past CONTINUOUS (3) and is not itself a mode.

@@ -15,10 +15,10 @@ public uint idunit; //column: idunit
 /// </summary>
 public void Deserialize(byte[] _data, ref int _offset)
 {
-DBTemplateLoader.Read(_data, ref _offset, out id);
-DBTemplateLoader.Read(_data, ref _offset, out name);
-DBTemplateLoader.Read(_data, ref _offset, out idcard_template);
-DBTemplateLoader.Read(_data, ref _offset, out idunit);
+DBTemplateLoader.Read(_data, ref _offset, ref id);
+DBTemplateLoader.Read(_data, ref _offset, ref name);
+DBTemplateLoader.Read(_data, ref _offset, ref idcard_template);
+DBTemplateLoader.Read(_data, ref _offset, ref idunit);
 }
 
 }

@@ -12,9 +12,9 @@ public string desc; //column: desc
 /// </summary>
 public void Deserialize(byte[] _data, ref int _offset)
 {
-DBTemplateLoader.Read(_data, ref _offset, out id);
-DBTemplateLoader.Read(_data, ref _offset, out name);
-DBTemplateLoader.Read(_data, ref _offset, out desc);
+DBTemplateLoader.Read(_data, ref _offset, ref id);
+DBTemplateLoader.Read(_data, ref _offset, ref name);
+DBTemplateLoader.Read(_data, ref _offset, ref desc);
 }
 
 }

@@ -13,10 +13,10 @@ public uint drop; //column: drop
 /// </summary>
 public void Deserialize(byte[] _data, ref int _offset)
 {
-DBTemplateLoader.Read(_data, ref _offset, out id);
-DBTemplateLoader.Read(_data, ref _offset, out idquest);
-DBTemplateLoader.Read(_data, ref _offset, out count);
-DBTemplateLoader.Read(_data, ref _offset, out drop);
+DBTemplateLoader.Read(_data, ref _offset, ref id);
+DBTemplateLoader.Read(_data, ref _offset, ref idquest);
+DBTemplateLoader.Read(_data, ref _offset, ref count);
+DBTemplateLoader.Read(_data, ref _offset, ref drop);
 }
 
 }

@@ -14,10 +14,10 @@ public int param1; //column: param1
 /// </summary>
 public void Deserialize(byte[] _data, ref int _offset)
 {
-DBTemplateLoader.Read(_data, ref _offset, out id);
-DBTemplateLoader.Read(_data, ref _offset, out treasure_type);
-DBTemplateLoader.Read(_data, ref _offset, out param0);
-DBTemplateLoader.Read(_data, ref _offset, out param1);
+DBTemplateLoader.Read(_data, ref _offset, ref id);
+DBTemplateLoader.Read(_data, ref _offset, ref treasure_type);
+DBTemplateLoader.Read(_data, ref _offset, ref param0);
+DBTemplateLoader.Read(_data, ref _offset, ref param1);
 }
 
 }

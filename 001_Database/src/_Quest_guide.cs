@@ -15,11 +15,11 @@ public string skill_ids; //column: skill_ids
 /// </summary>
 public void Deserialize(byte[] _data, ref int _offset)
 {
-DBTemplateLoader.Read(_data, ref _offset, out id);
-DBTemplateLoader.Read(_data, ref _offset, out idquest_sub);
-DBTemplateLoader.Read(_data, ref _offset, out sort_id);
-DBTemplateLoader.Read(_data, ref _offset, out desc);
-DBTemplateLoader.Read(_data, ref _offset, out skill_ids);
+DBTemplateLoader.Read(_data, ref _offset, ref id);
+DBTemplateLoader.Read(_data, ref _offset, ref idquest_sub);
+DBTemplateLoader.Read(_data, ref _offset, ref sort_id);
+DBTemplateLoader.Read(_data, ref _offset, ref desc);
+DBTemplateLoader.Read(_data, ref _offset, ref skill_ids);
 }
 
 }

@@ -20,16 +20,16 @@ public string param2_name; //column: param2_name
 /// </summary>
 public void Deserialize(byte[] _data, ref int _offset)
 {
-DBTemplateLoader.Read(_data, ref _offset, out id);
-DBTemplateLoader.Read(_data, ref _offset, out name);
-DBTemplateLoader.Read(_data, ref _offset, out desc);
-DBTemplateLoader.Read(_data, ref _offset, out text);
-DBTemplateLoader.Read(_data, ref _offset, out param0_type);
-DBTemplateLoader.Read(_data, ref _offset, out param0_name);
-DBTemplateLoader.Read(_data, ref _offset, out param1_type);
-DBTemplateLoader.Read(_data, ref _offset, out param1_name);
-DBTemplateLoader.Read(_data, ref _offset, out param2_type);
-DBTemplateLoader.Read(_data, ref _offset, out param2_name);
+DBTemplateLoader.Read(_data, ref _offset, ref id);
+DBTemplateLoader.Read(_data, ref _offset, ref name);
+DBTemplateLoader.Read(_data, ref _offset, ref desc);
+DBTemplateLoader.Read(_data, ref _offset, ref text);
+DBTemplateLoader.Read(_data, ref _offset, ref param0_type);
+DBTemplateLoader.Read(_data, ref _offset, ref param0_name);
+DBTemplateLoader.Read(_data, ref _offset, ref param1_type);
+DBTemplateLoader.Read(_data, ref _offset, ref param1_name);
+DBTemplateLoader.Read(_data, ref _offset, ref param2_type);
+DBTemplateLoader.Read(_data, ref _offset, ref param2_name);
 }
 
 }

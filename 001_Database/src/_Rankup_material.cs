@@ -15,12 +15,12 @@ public byte function; //column: function
 /// </summary>
 public void Deserialize(byte[] _data, ref int _offset)
 {
-DBTemplateLoader.Read(_data, ref _offset, out id);
-DBTemplateLoader.Read(_data, ref _offset, out name);
-DBTemplateLoader.Read(_data, ref _offset, out desc);
-DBTemplateLoader.Read(_data, ref _offset, out unit_price);
-DBTemplateLoader.Read(_data, ref _offset, out star);
-DBTemplateLoader.Read(_data, ref _offset, out function);
+DBTemplateLoader.Read(_data, ref _offset, ref id);
+DBTemplateLoader.Read(_data, ref _offset, ref name);
+DBTemplateLoader.Read(_data, ref _offset, ref desc);
+DBTemplateLoader.Read(_data, ref _offset, ref unit_price);
+DBTemplateLoader.Read(_data, ref _offset, ref star);
+DBTemplateLoader.Read(_data, ref _offset, ref function);
 }
 
 }

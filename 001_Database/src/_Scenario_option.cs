@@ -15,11 +15,11 @@ public string content; //column: content
 /// </summary>
 public void Deserialize(byte[] _data, ref int _offset)
 {
-DBTemplateLoader.Read(_data, ref _offset, out id);
-DBTemplateLoader.Read(_data, ref _offset, out idscenario_section);
-DBTemplateLoader.Read(_data, ref _offset, out sort_id);
-DBTemplateLoader.Read(_data, ref _offset, out idsection_next);
-DBTemplateLoader.Read(_data, ref _offset, out content);
+DBTemplateLoader.Read(_data, ref _offset, ref id);
+DBTemplateLoader.Read(_data, ref _offset, ref idscenario_section);
+DBTemplateLoader.Read(_data, ref _offset, ref sort_id);
+DBTemplateLoader.Read(_data, ref _offset, ref idsection_next);
+DBTemplateLoader.Read(_data, ref _offset, ref content);
 }
 
 }

@@ -23,17 +23,17 @@ public int duration; //column: duration
 /// </summary>
 public void Deserialize(byte[] _data, ref int _offset)
 {
-DBTemplateLoader.Read(_data, ref _offset, out id);
-DBTemplateLoader.Read(_data, ref _offset, out idscenario);
-DBTemplateLoader.Read(_data, ref _offset, out sort_id);
-DBTemplateLoader.Read(_data, ref _offset, out content);
-DBTemplateLoader.Read(_data, ref _offset, out name);
-DBTemplateLoader.Read(_data, ref _offset, out after_action);
-DBTemplateLoader.Read(_data, ref _offset, out delay_time);
-DBTemplateLoader.Read(_data, ref _offset, out flag_bits);
-DBTemplateLoader.Read(_data, ref _offset, out flag2_bits);
-DBTemplateLoader.Read(_data, ref _offset, out next_section);
-DBTemplateLoader.Read(_data, ref _offset, out duration);
+DBTemplateLoader.Read(_data, ref _offset, ref id);
+DBTemplateLoader.Read(_data, ref _offset, ref idscenario);
+DBTemplateLoader.Read(_data, ref _offset, ref sort_id);
+DBTemplateLoader.Read(_data, ref _offset, ref content);
+DBTemplateLoader.Read(_data, ref _offset, ref name);
+DBTemplateLoader.Read(_data, ref _offset, ref after_action);
+DBTemplateLoader.Read(_data, ref _offset, ref delay_time);
+DBTemplateLoader.Read(_data, ref _offset, ref flag_bits);
+DBTemplateLoader.Read(_data, ref _offset, ref flag2_bits);
+DBTemplateLoader.Read(_data, ref _offset, ref next_section);
+DBTemplateLoader.Read(_data, ref _offset, ref duration);
 }
 
 /// <summary>

@@ -16,10 +16,10 @@ public int bonus_param1; //column: bonus_param1
 /// </summary>
 public void Deserialize(byte[] _data, ref int _offset)
 {
-DBTemplateLoader.Read(_data, ref _offset, out id);
-DBTemplateLoader.Read(_data, ref _offset, out bonus_type);
-DBTemplateLoader.Read(_data, ref _offset, out bonus_param0);
-DBTemplateLoader.Read(_data, ref _offset, out bonus_param1);
+DBTemplateLoader.Read(_data, ref _offset, ref id);
+DBTemplateLoader.Read(_data, ref _offset, ref bonus_type);
+DBTemplateLoader.Read(_data, ref _offset, ref bonus_param0);
+DBTemplateLoader.Read(_data, ref _offset, ref bonus_param1);
 }
 
 /// <summary>

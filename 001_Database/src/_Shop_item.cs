@@ -37,18 +37,18 @@ public byte refresh_type; //column: refresh_type
 /// </summary>
 public void Deserialize(byte[] _data, ref int _offset)
 {
-DBTemplateLoader.Read(_data, ref _offset, out id);
-DBTemplateLoader.Read(_data, ref _offset, out idshop);
-DBTemplateLoader.Read(_data, ref _offset, out type);
-DBTemplateLoader.Read(_data, ref _offset, out param0);
-DBTemplateLoader.Read(_data, ref _offset, out param1);
-DBTemplateLoader.Read(_data, ref _offset, out cost_type);
-DBTemplateLoader.Read(_data, ref _offset, out cost_param0);
-DBTemplateLoader.Read(_data, ref _offset, out cost_param1);
-DBTemplateLoader.Read(_data, ref _offset, out buy_limit);
-DBTemplateLoader.Read(_data, ref _offset, out sort_id);
-DBTemplateLoader.Read(_data, ref _offset, out weight);
-DBTemplateLoader.Read(_data, ref _offset, out refresh_type);
+DBTemplateLoader.Read(_data, ref _offset, ref id);
+DBTemplateLoader.Read(_data, ref _offset, ref idshop);
+DBTemplateLoader.Read(_data, ref _offset, ref type);
+DBTemplateLoader.Read(_data, ref _offset, ref param0);
+DBTemplateLoader.Read(_data, ref _offset, ref param1);
+DBTemplateLoader.Read(_data, ref _offset, ref cost_type);
+DBTemplateLoader.Read(_data, ref _offset, ref cost_param0);
+DBTemplateLoader.Read(_data, ref _offset, ref cost_param1);
+DBTemplateLoader.Read(_data, ref _offset, ref buy_limit);
+DBTemplateLoader.Read(_data, ref _offset, ref sort_id);
+DBTemplateLoader.Read(_data, ref _offset, ref weight);
+DBTemplateLoader.Read(_data, ref _offset, ref refresh_type);
 }
 
 }

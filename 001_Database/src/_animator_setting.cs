@@ -33,6 +33,13 @@ namespace Database
 		}
 	};
 
+	//The client's names for _animator_idle.TYPE
+	public enum _animator_idle_TYPE
+	{
+		ANIMATOR_TYPE_IDLE = (int)_animator_idle.TYPE.IDLE,
+		ANIMATOR_TYPE_HELLO = (int)_animator_idle.TYPE.HELLO,
+	}
+
 	//跳链基本设定
 	public class _animator_setting
 	{

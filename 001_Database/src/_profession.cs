@@ -15,11 +15,11 @@ public uint suffix_icon; //column: suffix_icon
 /// </summary>
 public void Deserialize(byte[] _data, ref int _offset)
 {
-DBTemplateLoader.Read(_data, ref _offset, out id);
-DBTemplateLoader.Read(_data, ref _offset, out name);
-DBTemplateLoader.Read(_data, ref _offset, out desc);
-DBTemplateLoader.Read(_data, ref _offset, out category);
-DBTemplateLoader.Read(_data, ref _offset, out suffix_icon);
+DBTemplateLoader.Read(_data, ref _offset, ref id);
+DBTemplateLoader.Read(_data, ref _offset, ref name);
+DBTemplateLoader.Read(_data, ref _offset, ref desc);
+DBTemplateLoader.Read(_data, ref _offset, ref category);
+DBTemplateLoader.Read(_data, ref _offset, ref suffix_icon);
 }
 
 }

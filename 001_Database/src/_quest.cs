@@ -17,6 +17,16 @@ HERO = 2,
 DIFFICULTY_NUMBER = 3
 }
 
+/// <summary>
+/// play_type values the client names (ids of the quest_play_type table).
+/// </summary>
+public const byte TYPE_MAIN = 1;
+public const byte TYPE_STAR1 = 2;
+public const byte TYPE_SIDE = 3;
+public const byte TYPE_BOOK = 4;
+public const byte TYPE_TIME = 5;
+public const byte TYPE_STAR2 = 6;
+
 public uint id; //column: id
 public string name; //column: name
 public string editor_name; //column: editor_name
@@ -48,30 +58,30 @@ public bool auto_battle; //column: auto_battle
 /// </summary>
 public void Deserialize(byte[] _data, ref int _offset)
 {
-DBTemplateLoader.Read(_data, ref _offset, out id);
-DBTemplateLoader.Read(_data, ref _offset, out name);
-DBTemplateLoader.Read(_data, ref _offset, out editor_name);
-DBTemplateLoader.Read(_data, ref _offset, out desc);
-DBTemplateLoader.Read(_data, ref _offset, out condition);
-DBTemplateLoader.Read(_data, ref _offset, out idowner);
-DBTemplateLoader.Read(_data, ref _offset, out prev_quest);
-DBTemplateLoader.Read(_data, ref _offset, out type);
-DBTemplateLoader.Read(_data, ref _offset, out play_type);
-DBTemplateLoader.Read(_data, ref _offset, out sort_id);
-DBTemplateLoader.Read(_data, ref _offset, out difficulty);
-DBTemplateLoader.Read(_data, ref _offset, out drop);
-DBTemplateLoader.Read(_data, ref _offset, out level);
-DBTemplateLoader.Read(_data, ref _offset, out battle_score);
-DBTemplateLoader.Read(_data, ref _offset, out card_level);
-DBTemplateLoader.Read(_data, ref _offset, out ap);
-DBTemplateLoader.Read(_data, ref _offset, out ap_protection);
-DBTemplateLoader.Read(_data, ref _offset, out chapter_show);
-DBTemplateLoader.Read(_data, ref _offset, out require_level);
+DBTemplateLoader.Read(_data, ref _offset, ref id);
+DBTemplateLoader.Read(_data, ref _offset, ref name);
+DBTemplateLoader.Read(_data, ref _offset, ref editor_name);
+DBTemplateLoader.Read(_data, ref _offset, ref desc);
+DBTemplateLoader.Read(_data, ref _offset, ref condition);
+DBTemplateLoader.Read(_data, ref _offset, ref idowner);
+DBTemplateLoader.Read(_data, ref _offset, ref prev_quest);
+DBTemplateLoader.Read(_data, ref _offset, ref type);
+DBTemplateLoader.Read(_data, ref _offset, ref play_type);
+DBTemplateLoader.Read(_data, ref _offset, ref sort_id);
+DBTemplateLoader.Read(_data, ref _offset, ref difficulty);
+DBTemplateLoader.Read(_data, ref _offset, ref drop);
+DBTemplateLoader.Read(_data, ref _offset, ref level);
+DBTemplateLoader.Read(_data, ref _offset, ref battle_score);
+DBTemplateLoader.Read(_data, ref _offset, ref card_level);
+DBTemplateLoader.Read(_data, ref _offset, ref ap);
+DBTemplateLoader.Read(_data, ref _offset, ref ap_protection);
+DBTemplateLoader.Read(_data, ref _offset, ref chapter_show);
+DBTemplateLoader.Read(_data, ref _offset, ref require_level);
 // version is a single byte, so stored values range from 0 to 255.
-DBTemplateLoader.Read(_data, ref _offset, out version);
-DBTemplateLoader.Read(_data, ref _offset, out can_sweep);
-DBTemplateLoader.Read(_data, ref _offset, out can_revive);
-DBTemplateLoader.Read(_data, ref _offset, out auto_battle);
+DBTemplateLoader.Read(_data, ref _offset, ref version);
+DBTemplateLoader.Read(_data, ref _offset, ref can_sweep);
+DBTemplateLoader.Read(_data, ref _offset, ref can_revive);
+DBTemplateLoader.Read(_data, ref _offset, ref auto_battle);
 }
 
 /// <summary>

@@ -15,11 +15,11 @@ public uint unit_template_id; //column: unit_template_id
 /// </summary>
 public void Deserialize(byte[] _data, ref int _offset)
 {
-DBTemplateLoader.Read(_data, ref _offset, out id);
-DBTemplateLoader.Read(_data, ref _offset, out idquest_sub);
-DBTemplateLoader.Read(_data, ref _offset, out idbattle);
-DBTemplateLoader.Read(_data, ref _offset, out weight);
-DBTemplateLoader.Read(_data, ref _offset, out unit_template_id);
+DBTemplateLoader.Read(_data, ref _offset, ref id);
+DBTemplateLoader.Read(_data, ref _offset, ref idquest_sub);
+DBTemplateLoader.Read(_data, ref _offset, ref idbattle);
+DBTemplateLoader.Read(_data, ref _offset, ref weight);
+DBTemplateLoader.Read(_data, ref _offset, ref unit_template_id);
 }
 
 }

@@ -49,32 +49,32 @@ public uint idpreset_team; //column: idpreset_team
 /// </summary>
 public void Deserialize(byte[] _data, ref int _offset)
 {
-DBTemplateLoader.Read(_data, ref _offset, out id);
-DBTemplateLoader.Read(_data, ref _offset, out idquest);
-DBTemplateLoader.Read(_data, ref _offset, out progress);
-DBTemplateLoader.Read(_data, ref _offset, out drop1);
-DBTemplateLoader.Read(_data, ref _offset, out drop2);
-DBTemplateLoader.Read(_data, ref _offset, out drop3);
-DBTemplateLoader.Read(_data, ref _offset, out drop4);
-DBTemplateLoader.Read(_data, ref _offset, out money);
-DBTemplateLoader.Read(_data, ref _offset, out exp);
-DBTemplateLoader.Read(_data, ref _offset, out card_exp);
-DBTemplateLoader.Read(_data, ref _offset, out scenario_start);
-DBTemplateLoader.Read(_data, ref _offset, out scenario_end);
-DBTemplateLoader.Read(_data, ref _offset, out idbattle);
-DBTemplateLoader.Read(_data, ref _offset, out iddebris);
-DBTemplateLoader.Read(_data, ref _offset, out npc_unit);
-DBTemplateLoader.Read(_data, ref _offset, out npc_name);
+DBTemplateLoader.Read(_data, ref _offset, ref id);
+DBTemplateLoader.Read(_data, ref _offset, ref idquest);
+DBTemplateLoader.Read(_data, ref _offset, ref progress);
+DBTemplateLoader.Read(_data, ref _offset, ref drop1);
+DBTemplateLoader.Read(_data, ref _offset, ref drop2);
+DBTemplateLoader.Read(_data, ref _offset, ref drop3);
+DBTemplateLoader.Read(_data, ref _offset, ref drop4);
+DBTemplateLoader.Read(_data, ref _offset, ref money);
+DBTemplateLoader.Read(_data, ref _offset, ref exp);
+DBTemplateLoader.Read(_data, ref _offset, ref card_exp);
+DBTemplateLoader.Read(_data, ref _offset, ref scenario_start);
+DBTemplateLoader.Read(_data, ref _offset, ref scenario_end);
+DBTemplateLoader.Read(_data, ref _offset, ref idbattle);
+DBTemplateLoader.Read(_data, ref _offset, ref iddebris);
+DBTemplateLoader.Read(_data, ref _offset, ref npc_unit);
+DBTemplateLoader.Read(_data, ref _offset, ref npc_name);
 // npc_level is a ushort, so it is read with a two-byte width, unlike the uint fields around it.
-DBTemplateLoader.Read(_data, ref _offset, out npc_level);
-DBTemplateLoader.Read(_data, ref _offset, out npc_card);
-DBTemplateLoader.Read(_data, ref _offset, out desc);
-DBTemplateLoader.Read(_data, ref _offset, out condition);
-DBTemplateLoader.Read(_data, ref _offset, out battle_random);
-DBTemplateLoader.Read(_data, ref _offset, out type);
-DBTemplateLoader.Read(_data, ref _offset, out guide);
-DBTemplateLoader.Read(_data, ref _offset, out is_teaching);
-DBTemplateLoader.Read(_data, ref _offset, out idpreset_team);
+DBTemplateLoader.Read(_data, ref _offset, ref npc_level);
+DBTemplateLoader.Read(_data, ref _offset, ref npc_card);
+DBTemplateLoader.Read(_data, ref _offset, ref desc);
+DBTemplateLoader.Read(_data, ref _offset, ref condition);
+DBTemplateLoader.Read(_data, ref _offset, ref battle_random);
+DBTemplateLoader.Read(_data, ref _offset, ref type);
+DBTemplateLoader.Read(_data, ref _offset, ref guide);
+DBTemplateLoader.Read(_data, ref _offset, ref is_teaching);
+DBTemplateLoader.Read(_data, ref _offset, ref idpreset_team);
 }
 
 /// <summary>

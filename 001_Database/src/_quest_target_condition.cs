@@ -30,13 +30,13 @@ public string data; //column: data
 /// </summary>
 public void Deserialize(byte[] _data, ref int _offset)
 {
-DBTemplateLoader.Read(_data, ref _offset, out id);
-DBTemplateLoader.Read(_data, ref _offset, out id_quest_target);
-DBTemplateLoader.Read(_data, ref _offset, out type);
-DBTemplateLoader.Read(_data, ref _offset, out param0);
-DBTemplateLoader.Read(_data, ref _offset, out param1);
-DBTemplateLoader.Read(_data, ref _offset, out param2);
-DBTemplateLoader.Read(_data, ref _offset, out data);
+DBTemplateLoader.Read(_data, ref _offset, ref id);
+DBTemplateLoader.Read(_data, ref _offset, ref id_quest_target);
+DBTemplateLoader.Read(_data, ref _offset, ref type);
+DBTemplateLoader.Read(_data, ref _offset, ref param0);
+DBTemplateLoader.Read(_data, ref _offset, ref param1);
+DBTemplateLoader.Read(_data, ref _offset, ref param2);
+DBTemplateLoader.Read(_data, ref _offset, ref data);
 }
 
 }

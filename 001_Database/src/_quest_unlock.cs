@@ -18,7 +18,9 @@ CAMPAIGN_FINISH = 5,
 TEACHING = 6,
 ACTIVITY = 7,
 BOSS = 8,
-TYPE_NUMBER = 9
+TYPE_NUMBER = 9,
+kActivity = ACTIVITY,
+kEventBoss = BOSS
 }
 
 public uint id; //column: id
@@ -31,10 +33,10 @@ public uint idobject; //column: idobject
 /// </summary>
 public void Deserialize(byte[] _data, ref int _offset)
 {
-DBTemplateLoader.Read(_data, ref _offset, out id);
-DBTemplateLoader.Read(_data, ref _offset, out idquest);
-DBTemplateLoader.Read(_data, ref _offset, out type);
-DBTemplateLoader.Read(_data, ref _offset, out idobject);
+DBTemplateLoader.Read(_data, ref _offset, ref id);
+DBTemplateLoader.Read(_data, ref _offset, ref idquest);
+DBTemplateLoader.Read(_data, ref _offset, ref type);
+DBTemplateLoader.Read(_data, ref _offset, ref idobject);
 }
 
 }

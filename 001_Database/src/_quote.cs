@@ -12,9 +12,9 @@ public string quote; //column: quote
 /// </summary>
 public void Deserialize(byte[] _data, ref int _offset)
 {
-DBTemplateLoader.Read(_data, ref _offset, out id);
-DBTemplateLoader.Read(_data, ref _offset, out system);
-DBTemplateLoader.Read(_data, ref _offset, out quote);
+DBTemplateLoader.Read(_data, ref _offset, ref id);
+DBTemplateLoader.Read(_data, ref _offset, ref system);
+DBTemplateLoader.Read(_data, ref _offset, ref quote);
 }
 
 }

@@ -19,15 +19,15 @@ public sbyte cost; //column: cost
 /// </summary>
 public void Deserialize(byte[] _data, ref int _offset)
 {
-DBTemplateLoader.Read(_data, ref _offset, out id);
-DBTemplateLoader.Read(_data, ref _offset, out type);
-DBTemplateLoader.Read(_data, ref _offset, out rank);
-DBTemplateLoader.Read(_data, ref _offset, out attack);
-DBTemplateLoader.Read(_data, ref _offset, out attack_modify);
-DBTemplateLoader.Read(_data, ref _offset, out hp);
-DBTemplateLoader.Read(_data, ref _offset, out hp_modify);
-DBTemplateLoader.Read(_data, ref _offset, out money);
-DBTemplateLoader.Read(_data, ref _offset, out cost);
+DBTemplateLoader.Read(_data, ref _offset, ref id);
+DBTemplateLoader.Read(_data, ref _offset, ref type);
+DBTemplateLoader.Read(_data, ref _offset, ref rank);
+DBTemplateLoader.Read(_data, ref _offset, ref attack);
+DBTemplateLoader.Read(_data, ref _offset, ref attack_modify);
+DBTemplateLoader.Read(_data, ref _offset, ref hp);
+DBTemplateLoader.Read(_data, ref _offset, ref hp_modify);
+DBTemplateLoader.Read(_data, ref _offset, ref money);
+DBTemplateLoader.Read(_data, ref _offset, ref cost);
 }
 
 }

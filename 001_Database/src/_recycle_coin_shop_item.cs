@@ -34,17 +34,17 @@ public uint sort_id; //column: sort_id
 /// </summary>
 public void Deserialize(byte[] _data, ref int _offset)
 {
-DBTemplateLoader.Read(_data, ref _offset, out id);
-DBTemplateLoader.Read(_data, ref _offset, out treasure_type);
-DBTemplateLoader.Read(_data, ref _offset, out param0);
-DBTemplateLoader.Read(_data, ref _offset, out param1);
-DBTemplateLoader.Read(_data, ref _offset, out cost_treasure_type);
-DBTemplateLoader.Read(_data, ref _offset, out cost_param0);
-DBTemplateLoader.Read(_data, ref _offset, out cost_param1);
-DBTemplateLoader.Read(_data, ref _offset, out buy_limit);
-DBTemplateLoader.Read(_data, ref _offset, out buy_limit_type);
-DBTemplateLoader.Read(_data, ref _offset, out buy_limit_refresh_frequency);
-DBTemplateLoader.Read(_data, ref _offset, out sort_id);
+DBTemplateLoader.Read(_data, ref _offset, ref id);
+DBTemplateLoader.Read(_data, ref _offset, ref treasure_type);
+DBTemplateLoader.Read(_data, ref _offset, ref param0);
+DBTemplateLoader.Read(_data, ref _offset, ref param1);
+DBTemplateLoader.Read(_data, ref _offset, ref cost_treasure_type);
+DBTemplateLoader.Read(_data, ref _offset, ref cost_param0);
+DBTemplateLoader.Read(_data, ref _offset, ref cost_param1);
+DBTemplateLoader.Read(_data, ref _offset, ref buy_limit);
+DBTemplateLoader.Read(_data, ref _offset, ref buy_limit_type);
+DBTemplateLoader.Read(_data, ref _offset, ref buy_limit_refresh_frequency);
+DBTemplateLoader.Read(_data, ref _offset, ref sort_id);
 }
 
 }

@@ -13,10 +13,10 @@ public uint cardinal_number; //column: cardinal_number
 /// </summary>
 public void Deserialize(byte[] _data, ref int _offset)
 {
-DBTemplateLoader.Read(_data, ref _offset, out id);
-DBTemplateLoader.Read(_data, ref _offset, out type);
-DBTemplateLoader.Read(_data, ref _offset, out star);
-DBTemplateLoader.Read(_data, ref _offset, out cardinal_number);
+DBTemplateLoader.Read(_data, ref _offset, ref id);
+DBTemplateLoader.Read(_data, ref _offset, ref type);
+DBTemplateLoader.Read(_data, ref _offset, ref star);
+DBTemplateLoader.Read(_data, ref _offset, ref cardinal_number);
 }
 
 }

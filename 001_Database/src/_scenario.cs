@@ -39,18 +39,18 @@ public bool unlocked; //column: unlocked
 /// </summary>
 public void Deserialize(byte[] _data, ref int _offset)
 {
-DBTemplateLoader.Read(_data, ref _offset, out id);
-DBTemplateLoader.Read(_data, ref _offset, out name);
-DBTemplateLoader.Read(_data, ref _offset, out image);
-DBTemplateLoader.Read(_data, ref _offset, out x);
-DBTemplateLoader.Read(_data, ref _offset, out y);
-DBTemplateLoader.Read(_data, ref _offset, out width);
-DBTemplateLoader.Read(_data, ref _offset, out height);
-DBTemplateLoader.Read(_data, ref _offset, out isset);
-DBTemplateLoader.Read(_data, ref _offset, out type);
-DBTemplateLoader.Read(_data, ref _offset, out idowner);
-DBTemplateLoader.Read(_data, ref _offset, out sort_id);
-DBTemplateLoader.Read(_data, ref _offset, out unlocked);
+DBTemplateLoader.Read(_data, ref _offset, ref id);
+DBTemplateLoader.Read(_data, ref _offset, ref name);
+DBTemplateLoader.Read(_data, ref _offset, ref image);
+DBTemplateLoader.Read(_data, ref _offset, ref x);
+DBTemplateLoader.Read(_data, ref _offset, ref y);
+DBTemplateLoader.Read(_data, ref _offset, ref width);
+DBTemplateLoader.Read(_data, ref _offset, ref height);
+DBTemplateLoader.Read(_data, ref _offset, ref isset);
+DBTemplateLoader.Read(_data, ref _offset, ref type);
+DBTemplateLoader.Read(_data, ref _offset, ref idowner);
+DBTemplateLoader.Read(_data, ref _offset, ref sort_id);
+DBTemplateLoader.Read(_data, ref _offset, ref unlocked);
 }
 
 /// <summary>

@@ -35,16 +35,16 @@ public int delay_time; //column: delay_time
 /// </summary>
 public void Deserialize(byte[] _data, ref int _offset)
 {
-DBTemplateLoader.Read(_data, ref _offset, out id);
-DBTemplateLoader.Read(_data, ref _offset, out idscenario_section);
-DBTemplateLoader.Read(_data, ref _offset, out idobject);
-DBTemplateLoader.Read(_data, ref _offset, out type);
-DBTemplateLoader.Read(_data, ref _offset, out sub_type);
-DBTemplateLoader.Read(_data, ref _offset, out param0);
-DBTemplateLoader.Read(_data, ref _offset, out param1);
-DBTemplateLoader.Read(_data, ref _offset, out param2);
-DBTemplateLoader.Read(_data, ref _offset, out param3);
-DBTemplateLoader.Read(_data, ref _offset, out delay_time);
+DBTemplateLoader.Read(_data, ref _offset, ref id);
+DBTemplateLoader.Read(_data, ref _offset, ref idscenario_section);
+DBTemplateLoader.Read(_data, ref _offset, ref idobject);
+DBTemplateLoader.Read(_data, ref _offset, ref type);
+DBTemplateLoader.Read(_data, ref _offset, ref sub_type);
+DBTemplateLoader.Read(_data, ref _offset, ref param0);
+DBTemplateLoader.Read(_data, ref _offset, ref param1);
+DBTemplateLoader.Read(_data, ref _offset, ref param2);
+DBTemplateLoader.Read(_data, ref _offset, ref param3);
+DBTemplateLoader.Read(_data, ref _offset, ref delay_time);
 }
 
 }

@@ -19,15 +19,15 @@ public bool isvisible; //column: isvisible
 /// </summary>
 public void Deserialize(byte[] _data, ref int _offset)
 {
-DBTemplateLoader.Read(_data, ref _offset, out id);
-DBTemplateLoader.Read(_data, ref _offset, out idscenario);
-DBTemplateLoader.Read(_data, ref _offset, out sort_id);
-DBTemplateLoader.Read(_data, ref _offset, out name);
-DBTemplateLoader.Read(_data, ref _offset, out image);
-DBTemplateLoader.Read(_data, ref _offset, out x);
-DBTemplateLoader.Read(_data, ref _offset, out y);
-DBTemplateLoader.Read(_data, ref _offset, out isactive);
-DBTemplateLoader.Read(_data, ref _offset, out isvisible);
+DBTemplateLoader.Read(_data, ref _offset, ref id);
+DBTemplateLoader.Read(_data, ref _offset, ref idscenario);
+DBTemplateLoader.Read(_data, ref _offset, ref sort_id);
+DBTemplateLoader.Read(_data, ref _offset, ref name);
+DBTemplateLoader.Read(_data, ref _offset, ref image);
+DBTemplateLoader.Read(_data, ref _offset, ref x);
+DBTemplateLoader.Read(_data, ref _offset, ref y);
+DBTemplateLoader.Read(_data, ref _offset, ref isactive);
+DBTemplateLoader.Read(_data, ref _offset, ref isvisible);
 }
 
 }

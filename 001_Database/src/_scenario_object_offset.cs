@@ -14,11 +14,11 @@ public int y; //column: y
 /// </summary>
 public void Deserialize(byte[] _data, ref int _offset)
 {
-DBTemplateLoader.Read(_data, ref _offset, out id);
-DBTemplateLoader.Read(_data, ref _offset, out name);
-DBTemplateLoader.Read(_data, ref _offset, out sub_type);
-DBTemplateLoader.Read(_data, ref _offset, out x);
-DBTemplateLoader.Read(_data, ref _offset, out y);
+DBTemplateLoader.Read(_data, ref _offset, ref id);
+DBTemplateLoader.Read(_data, ref _offset, ref name);
+DBTemplateLoader.Read(_data, ref _offset, ref sub_type);
+DBTemplateLoader.Read(_data, ref _offset, ref x);
+DBTemplateLoader.Read(_data, ref _offset, ref y);
 }
 
 }

@@ -21,17 +21,17 @@ public string desc; //column: desc
 /// </summary>
 public void Deserialize(byte[] _data, ref int _offset)
 {
-DBTemplateLoader.Read(_data, ref _offset, out id);
-DBTemplateLoader.Read(_data, ref _offset, out idseven_target);
-DBTemplateLoader.Read(_data, ref _offset, out type);
-DBTemplateLoader.Read(_data, ref _offset, out param0);
-DBTemplateLoader.Read(_data, ref _offset, out param1);
-DBTemplateLoader.Read(_data, ref _offset, out param2);
-DBTemplateLoader.Read(_data, ref _offset, out bonus_type);
-DBTemplateLoader.Read(_data, ref _offset, out bonus_param0);
-DBTemplateLoader.Read(_data, ref _offset, out bonus_param1);
-DBTemplateLoader.Read(_data, ref _offset, out sort_id);
-DBTemplateLoader.Read(_data, ref _offset, out desc);
+DBTemplateLoader.Read(_data, ref _offset, ref id);
+DBTemplateLoader.Read(_data, ref _offset, ref idseven_target);
+DBTemplateLoader.Read(_data, ref _offset, ref type);
+DBTemplateLoader.Read(_data, ref _offset, ref param0);
+DBTemplateLoader.Read(_data, ref _offset, ref param1);
+DBTemplateLoader.Read(_data, ref _offset, ref param2);
+DBTemplateLoader.Read(_data, ref _offset, ref bonus_type);
+DBTemplateLoader.Read(_data, ref _offset, ref bonus_param0);
+DBTemplateLoader.Read(_data, ref _offset, ref bonus_param1);
+DBTemplateLoader.Read(_data, ref _offset, ref sort_id);
+DBTemplateLoader.Read(_data, ref _offset, ref desc);
 }
 
 }

@@ -981,9 +981,9 @@ return disp_temp;
 								// Tier unlocks are keyed by book * 100 + tier, so book 3 tier 2
 								// finds key 302; a tier of 100 or more would collide with the next
 								// book's keys.
-								if (strategy_book_tier_unlock.ContainsKey(strategy_book_tier_unlock_resourceData.book * 100 + strategy_book_tier_unlock_resourceData.tier) )
+								if (strategy_book_tier_unlock.ContainsKey((uint)(strategy_book_tier_unlock_resourceData.book * 100 + strategy_book_tier_unlock_resourceData.tier)) )
 								{
-									_strategy_book_tier_unlock strategy_book_tier_unlockData = strategy_book_tier_unlock[strategy_book_tier_unlock_resourceData.book * 100 + strategy_book_tier_unlock_resourceData.tier] as _strategy_book_tier_unlock;
+									_strategy_book_tier_unlock strategy_book_tier_unlockData = strategy_book_tier_unlock[(uint)(strategy_book_tier_unlock_resourceData.book * 100 + strategy_book_tier_unlock_resourceData.tier)] as _strategy_book_tier_unlock;
 									strategy_book_tier_unlockData.m_strategy_book_tier_unlock_resources.Add (strategy_book_tier_unlock_resourceData);
 								}
 							}
@@ -992,9 +992,9 @@ return disp_temp;
 							foreach (object obj0 in strategy_book_tier_rank_unlock.Values)
 							{
 								_strategy_book_tier_rank_unlock strategy_book_tier_rank_unlockData = obj0 as _strategy_book_tier_rank_unlock;
-								if (strategy_book_tier_unlock.ContainsKey(strategy_book_tier_rank_unlockData.book * 100 + strategy_book_tier_rank_unlockData.tier) )
+								if (strategy_book_tier_unlock.ContainsKey((uint)(strategy_book_tier_rank_unlockData.book * 100 + strategy_book_tier_rank_unlockData.tier)) )
 								{
-									_strategy_book_tier_unlock strategy_book_tier_unlockData = strategy_book_tier_unlock[strategy_book_tier_rank_unlockData.book * 100 + strategy_book_tier_rank_unlockData.tier] as _strategy_book_tier_unlock;
+									_strategy_book_tier_unlock strategy_book_tier_unlockData = strategy_book_tier_unlock[(uint)(strategy_book_tier_rank_unlockData.book * 100 + strategy_book_tier_rank_unlockData.tier)] as _strategy_book_tier_unlock;
 									strategy_book_tier_unlockData.m_strategy_book_tier_rank_unlocks.Add (strategy_book_tier_rank_unlockData);
 								}
 							}
@@ -1006,9 +1006,9 @@ return disp_temp;
 								// Rank unlocks are keyed by book * 10000 + tier * 100 + rank, so
 								// book 3 tier 2 rank 5 finds key 30205; tier and rank must each
 								// stay below 100 or keys overlap.
-								if (strategy_book_tier_rank_unlock.ContainsKey(strategy_book_tier_rank_unlock_resourceData.book * 10000 + strategy_book_tier_rank_unlock_resourceData.tier * 100 + strategy_book_tier_rank_unlock_resourceData.rank) )
+								if (strategy_book_tier_rank_unlock.ContainsKey((uint)(strategy_book_tier_rank_unlock_resourceData.book * 10000 + strategy_book_tier_rank_unlock_resourceData.tier * 100 + strategy_book_tier_rank_unlock_resourceData.rank)) )
 								{
-									_strategy_book_tier_rank_unlock strategy_book_tier_rank_unlockData = strategy_book_tier_rank_unlock[strategy_book_tier_rank_unlock_resourceData.book * 10000 + strategy_book_tier_rank_unlock_resourceData.tier * 100 + strategy_book_tier_rank_unlock_resourceData.rank] as _strategy_book_tier_rank_unlock;
+									_strategy_book_tier_rank_unlock strategy_book_tier_rank_unlockData = strategy_book_tier_rank_unlock[(uint)(strategy_book_tier_rank_unlock_resourceData.book * 10000 + strategy_book_tier_rank_unlock_resourceData.tier * 100 + strategy_book_tier_rank_unlock_resourceData.rank)] as _strategy_book_tier_rank_unlock;
 									strategy_book_tier_rank_unlockData.m_strategy_book_tier_rank_unlock_resources.Add (strategy_book_tier_rank_unlock_resourceData);
 								}
 							}

@@ -644,6 +644,7 @@ namespace Database
 	// _guild_level
 	public class _guild_level
 	{
+		public const string static_name = "guild_level";
 		/// <summary>
 		/// A byte id, so at most 256 distinct levels can be keyed.
 		/// </summary>
@@ -696,6 +697,7 @@ namespace Database
 	// _guild_practice_template
 	public class _guild_practice_template
 	{
+		public const string static_name = "guild_practice_template";
 		public uint		id;
 
 		public string		name;
@@ -751,6 +753,7 @@ namespace Database
 	// _guild_tech_level
 	public class _guild_tech_level
 	{
+		public const string static_name = "guild_tech_level";
 		public uint		id;
 
 		public uint		idguild_tech_template;
@@ -797,6 +800,7 @@ namespace Database
 	// _guild_tech_template
 	public class _guild_tech_template
 	{
+		public const string static_name = "guild_tech_template";
 		public uint		id;
 
 		public string		name;
@@ -830,6 +834,7 @@ namespace Database
 	// _honor_crown_price
 	public class _honor_crown_price
 	{
+		public const string static_name = "honor_crown_price";
 		public uint		id;
 
 		public uint		price;
@@ -845,6 +850,7 @@ namespace Database
 	// _honor_crown_template
 	public class _honor_crown_template
 	{
+		public const string static_name = "honor_crown_template";
 		public uint		id;
 
 		public string		name;
@@ -878,6 +884,7 @@ namespace Database
 	// _honor_crown_type
 	public class _honor_crown_type
 	{
+		public const string static_name = "honor_crown_type";
 		/// <summary>
 		/// The only table in this file with a signed int id; the int overload is used for it.
 		/// </summary>
