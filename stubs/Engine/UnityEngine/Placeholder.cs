@@ -1,0 +1,272 @@
+// Stand-in for the Unity engine's API: Resources, AssetBundle, TextAsset and the blank placeholders that stand for absent assets.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Text;
+
+namespace UnityEngine
+{
+	public class AsyncOperation : YieldInstruction
+	{
+		public bool isDone { get { return true; } }
+		public float progress { get { return 1f; } }
+		public int priority { get; set; }
+		public bool allowSceneActivation { get; set; } = true;
+	}
+
+	public class TextAsset : Object
+	{
+		internal byte[] m_bytes = new byte[0];
+
+		public TextAsset() { }
+		public string text { get { return Encoding.UTF8.GetString(m_bytes); } }
+		public byte[] bytes { get { return m_bytes; } }
+	}
+
+	public static class Resources
+	{
+		static readonly Dictionary<string, Object> loaded = new Dictionary<string, Object>();
+
+		public static Object Load(string path) { return Load(path, typeof(Object)); }
+		public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
+		public static Object Load(string path, Type systemTypeInstance)
+		{
+			string key = path + "|" + systemTypeInstance.FullName;
+			Object o;
+			if (loaded.TryGetValue(key, out o) && o != null) return o;
+			o = Placeholders.Asset(path, systemTypeInstance, "Resources");
+			loaded[key] = o;
+			return o;
+		}
+		public static void UnloadAsset(Object assetToUnload) { }
+		public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(); }
+	}
+
+	public sealed class AssetBundleCreateRequest : AsyncOperation
+	{
+		public AssetBundle assetBundle { get; internal set; }
+	}
+
+	// Any bundle is a blank one: each asset asked of it is a placeholder named after it.
+	public sealed class AssetBundle : Object
+	{
+		readonly Dictionary<string, Object> loaded = new Dictionary<string, Object>();
+
+		internal AssetBundle() { }
+
+		public static AssetBundle CreateFromFile(string path) { return File.Exists(path) ? new AssetBundle { name = Path.GetFileNameWithoutExtension(path) } : null; }
+		public static AssetBundle LoadFromFile(string path) { return CreateFromFile(path); }
+		public static AssetBundle CreateFromMemoryImmediate(byte[] binary) { return binary != null && binary.Length > 0 ? new AssetBundle() : null; }
+		public static AssetBundleCreateRequest CreateFromMemory(byte[] binary) { return new AssetBundleCreateRequest { assetBundle = CreateFromMemoryImmediate(binary) }; }
+
+		public Object mainAsset { get { return Load(name, typeof(GameObject)); } }
+		public bool Contains(string name) { return true; }
+		public Object Load(string name) { return Load(name, typeof(Object)); }
+		public Object Load(string name, Type type)
+		{
+			string key = name + "|" + type.FullName;
+			Object o;
+			if (loaded.TryGetValue(key, out o)) return o;
+			o = Placeholders.Asset(name, type, null);
+			loaded[key] = o;
+			return o;
+		}
+		public Object LoadAsset(string name) { return Load(name); }
+		public Object LoadAsset(string name, Type type) { return Load(name, type); }
+		public T LoadAsset<T>(string name) where T : Object { return Load(name, typeof(T)) as T; }
+		public void Unload(bool unloadAllLoadedObjects)
+		{
+			if (unloadAllLoadedObjects)
+				foreach (Object o in loaded.Values) PlayerLoopRunner.DestroyNow(o);
+			loaded.Clear();
+			m_destroyed = true;
+		}
+	}
+
+	/// <summary>
+	/// Blank placeholders for the prefabs, bundles, resources and art that are not in the repository.
+	/// - A GameObject asset is a placeholder object (named after the asset, active, outside the scene until instantiated).
+	/// - On a placeholder object, GetComponent / GetComponentInChildren of a concrete component type that isn't there
+	///   adds a blank one; Transform.Find of a missing path adds blank children.
+	/// - A blank component's null serialized fields (public or [SerializeField], not [HideInInspector]) of types
+	///   deriving from UnityEngine.Object are filled: a GameObject field gets a child named after the field (the
+	///   child of that name if there is one), a component field the component of that type already on an object above,
+	///   else such a child with that component, another type (texture, material...) a blank instance.
+	///   Fields of components made this way are filled in turn, to depth 3; deeper ones when GetComponent reaches them.
+	///   Field types listed in NotInPrefabs (or deriving from them) stay null: the host names the screens, which
+	///   prefabs never hold (their code sets those fields).
+	/// - As Unity's serializer does for every MonoBehaviour, null serialized string, array and List fields start as
+	///   "", empty arrays and empty lists.
+	/// - A TextAsset is empty unless a file Resources/&lt;path&gt;.* exists under the working folder.
+	/// </summary>
+	public static class Placeholders
+	{
+		public static readonly List<Type> NotInPrefabs = new List<Type>();
+
+		const int MaxDepth = 3;
+		static readonly HashSet<Component> pending = new HashSet<Component>(ReferenceEqualityComparer.Instance);
+		static readonly Dictionary<Type, FieldInfo[]> serialized = new Dictionary<Type, FieldInfo[]>();
+
+		internal static Object Asset(string path, Type type, string resourcesFolder)
+		{
+			string name = Path.GetFileName(path);
+			if (type == typeof(Object) || type == typeof(GameObject)) return NewAsset(name);
+			if (typeof(Component).IsAssignableFrom(type)) return OnGet(NewAsset(name), type, null);
+			if (type == typeof(TextAsset))
+			{
+				TextAsset t = new TextAsset { name = name };
+				string dir = Path.Combine(Directory.GetCurrentDirectory(), resourcesFolder ?? "Resources", Path.GetDirectoryName(path) ?? "");
+				if (Directory.Exists(dir))
+					foreach (string f in Directory.GetFiles(dir, name + ".*")) { t.m_bytes = File.ReadAllBytes(f); break; }
+				return t;
+			}
+			return NewObject(type, name);
+		}
+
+		static Object NewObject(Type type, string name)
+		{
+			if (type.IsAbstract) return null;
+			try
+			{
+				Object o = (Object)Activator.CreateInstance(type, true);
+				o.name = name;
+				return o;
+			}
+			catch (MissingMethodException)
+			{
+				return null;
+			}
+		}
+
+		internal static GameObject NewAsset(string name)
+		{
+			GameObject go = new GameObject(name, true);
+			go.m_placeholder = true;
+			return go;
+		}
+
+		internal static GameObject NewChild(GameObject parent, string name)
+		{
+			GameObject go = new GameObject(name, parent.m_isAsset);
+			go.m_placeholder = true;
+			go.transform.AttachTo(parent.transform);
+			return go;
+		}
+
+		static GameObject Child(GameObject parent, string name)
+		{
+			foreach (Transform t in parent.transform.m_children)
+				if (!t.m_destroyed && t.gameObject.name == name) return t.gameObject;
+			return NewChild(parent, name);
+		}
+
+		// A prefab's component usually points up at its owner: one already on an object above it.
+		static Component Above(Component self, Type type)
+		{
+			for (Transform t = self.transform.m_parent; t != null; t = t.m_parent)
+			{
+				Component c = t.gameObject.FindComponent(type);
+				if (c != null) return c;
+			}
+			return null;
+		}
+
+		internal static bool IsPending(Component c) { return pending.Contains(c); }
+		internal static void MarkPending(Component c) { pending.Add(c); }
+
+		static bool Blankable(Type type)
+		{
+			if (!typeof(Component).IsAssignableFrom(type) || type.IsAbstract || type.IsInterface || type == typeof(Transform)) return false;
+			foreach (Type t in NotInPrefabs) if (t.IsAssignableFrom(type)) return false;
+			return true;
+		}
+
+		// GetComponent on a placeholder: fill a component reached for the first time, or add a blank one.
+		internal static Component OnGet(GameObject go, Type type, Component found)
+		{
+			if (found != null)
+			{
+				if (pending.Remove(found)) Fill(found, 0);
+				return found;
+			}
+			if (!Blankable(type)) return null;
+			return AddBlank(go, type, 0);
+		}
+
+		static Component AddBlank(GameObject go, Type type, int depth)
+		{
+			Component c;
+			try
+			{
+				c = go.AttachNew(type);
+			}
+			catch (MissingMethodException)
+			{
+				return null;
+			}
+			Fill(c, depth);
+			PlayerLoopRunner.Refresh(c);
+			return c;
+		}
+
+		static void Fill(Component c, int depth)
+		{
+			if (depth >= MaxDepth) { pending.Add(c); return; }
+			foreach (FieldInfo f in Serialized(c.GetType()))
+			{
+				Type ft = f.FieldType;
+				if (!typeof(Object).IsAssignableFrom(ft) || f.IsDefined(typeof(HideInInspector), true)) continue;
+				if ((object)f.GetValue(c) != null) continue;
+				object v = null;
+				if (ft == typeof(GameObject)) v = Child(c.gameObject, f.Name);
+				else if (ft == typeof(Transform)) v = Child(c.gameObject, f.Name).transform;
+				else if (typeof(Component).IsAssignableFrom(ft)) { if (Blankable(ft)) v = Above(c, ft) ?? AddBlank(Child(c.gameObject, f.Name), ft, depth + 1); }
+				else v = NewObject(ft, f.Name);
+				if (v != null) f.SetValue(c, v);
+			}
+		}
+
+		// Unity's serializer: null strings, arrays and lists of serialized fields start empty.
+		internal static void SerializerDefaults(Component c)
+		{
+			foreach (FieldInfo f in Serialized(c.GetType()))
+			{
+				Type ft = f.FieldType;
+				if (f.GetValue(c) != null) continue;
+				if (ft == typeof(string)) f.SetValue(c, "");
+				else if (ft.IsArray) f.SetValue(c, Array.CreateInstance(ft.GetElementType(), 0));
+				else if (ft.IsGenericType) f.SetValue(c, Activator.CreateInstance(ft));
+			}
+		}
+
+		// What Unity's serializer keeps: primitives, enums, strings, engine objects, engine structs, [Serializable]
+		// plain types, and one-dimensional arrays or List<T> of those.
+		internal static bool SerializableType(Type t)
+		{
+			if (t.IsArray) return t.GetArrayRank() == 1 && Element(t.GetElementType());
+			if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) return Element(t.GetGenericArguments()[0]);
+			return Element(t);
+		}
+
+		static bool Element(Type t)
+		{
+			if (t.IsArray || t.IsGenericType || t.IsAbstract && !typeof(Object).IsAssignableFrom(t) || t.IsInterface) return false;
+			return t.IsPrimitive || t.IsEnum || t == typeof(string) || typeof(Object).IsAssignableFrom(t) || (t.IsValueType && t.Assembly == typeof(Object).Assembly) || t.IsSerializable;
+		}
+
+		static FieldInfo[] Serialized(Type type)
+		{
+			FieldInfo[] result;
+			if (serialized.TryGetValue(type, out result)) return result;
+			List<FieldInfo> list = new List<FieldInfo>();
+			for (Type t = type; t != null && t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component); t = t.BaseType)
+				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+					if (!f.IsInitOnly && !f.IsNotSerialized && (f.IsPublic || f.IsDefined(typeof(SerializeField), true)) && SerializableType(f.FieldType)) list.Add(f);
+			result = list.ToArray();
+			serialized[type] = result;
+			return result;
+		}
+	}
+}
