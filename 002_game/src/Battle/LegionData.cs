@@ -15,7 +15,7 @@ namespace Battle
         /// Each entry is four bytes. An override with no ids serializes as an empty message.
         /// </summary>
         private readonly global::System.Collections.Generic.List<uint> _idspec = new global::System.Collections.Generic.List<uint>();
-        [global::ProtoBuf.ProtoMember(1, Name = @"idspec", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+        [global::ProtoBuf.ProtoMember(1, Name = @"idspec", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public global::System.Collections.Generic.List<uint> idspec
         {
             get { return _idspec; }

@@ -39,9 +39,9 @@ namespace Battle
 
         private uint _idunit;
         /// <summary>
-        /// Required. FixedSize always writes four bytes, whatever the value.
+        /// Required, so it is written even when 0.
         /// </summary>
-        [global::ProtoBuf.ProtoMember(3, IsRequired = true, Name = @"idunit", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+        [global::ProtoBuf.ProtoMember(3, IsRequired = true, Name = @"idunit", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public uint idunit
         {
             get { return _idunit; }
@@ -53,7 +53,7 @@ namespace Battle
         /// Optional with default 0. Because of DefaultValue, a value of 0 is never written, and a
         /// missing tag reads back as 0. So "unset" and "0" can't be told apart.
         /// </summary>
-        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = @"spawn_time", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = @"spawn_time", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(uint))]
         public uint spawn_time
         {
@@ -62,7 +62,7 @@ namespace Battle
         }
 
         private uint _idstrategy;
-        [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name = @"idstrategy", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+        [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name = @"idstrategy", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(uint))]
         public uint idstrategy
         {
@@ -71,7 +71,7 @@ namespace Battle
         }
 
         private uint _unit_type;
-        [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name = @"unit_type", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+        [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name = @"unit_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(uint))]
         public uint unit_type
         {
@@ -82,7 +82,7 @@ namespace Battle
 
 
         private uint _mark_type;
-        [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name = @"mark_type", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+        [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name = @"mark_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(uint))]
         public uint mark_type
         {
@@ -93,7 +93,7 @@ namespace Battle
 
 
         private uint _enter_type;
-        [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name = @"enter_type", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+        [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name = @"enter_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(uint))]
         public uint enter_type
         {
@@ -102,7 +102,7 @@ namespace Battle
         }
 
         private uint _enter_skill;
-        [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name = @"enter_skill", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+        [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name = @"enter_skill", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(uint))]
         public uint enter_skill
         {
@@ -141,7 +141,7 @@ namespace Battle
 
 
         private uint _conjuration;
-        [global::ProtoBuf.ProtoMember(12, IsRequired = false, Name = @"conjuration", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+        [global::ProtoBuf.ProtoMember(12, IsRequired = false, Name = @"conjuration", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(uint))]
         public uint conjuration
         {
@@ -150,7 +150,7 @@ namespace Battle
         }
 
         private uint _scenario_start;
-        [global::ProtoBuf.ProtoMember(13, IsRequired = false, Name = @"scenario_start", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+        [global::ProtoBuf.ProtoMember(13, IsRequired = false, Name = @"scenario_start", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(uint))]
         public uint scenario_start
         {
@@ -158,7 +158,7 @@ namespace Battle
             set { _scenario_start = value; }
         }
         private uint _scenario_end;
-        [global::ProtoBuf.ProtoMember(14, IsRequired = false, Name = @"scenario_end", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+        [global::ProtoBuf.ProtoMember(14, IsRequired = false, Name = @"scenario_end", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(uint))]
         public uint scenario_end
         {
@@ -189,7 +189,7 @@ namespace Battle
         /// Repeated fixed32 values. Each entry takes four bytes because the list is not packed.
         /// </summary>
         private readonly global::System.Collections.Generic.List<uint> _bubbles = new global::System.Collections.Generic.List<uint>();
-        [global::ProtoBuf.ProtoMember(17, Name = @"bubbles", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+        [global::ProtoBuf.ProtoMember(17, Name = @"bubbles", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public global::System.Collections.Generic.List<uint> bubbles
         {
             get { return _bubbles; }
@@ -224,7 +224,7 @@ namespace Battle
             set { _attributes = value; }
         }
         private uint _dead_cond_type;
-        [global::ProtoBuf.ProtoMember(21, IsRequired = false, Name = @"dead_cond_type", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+        [global::ProtoBuf.ProtoMember(21, IsRequired = false, Name = @"dead_cond_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(uint))]
         public uint dead_cond_type
         {
@@ -232,7 +232,7 @@ namespace Battle
             set { _dead_cond_type = value; }
         }
         private uint _dead_cond_group;
-        [global::ProtoBuf.ProtoMember(22, IsRequired = false, Name = @"dead_cond_group", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+        [global::ProtoBuf.ProtoMember(22, IsRequired = false, Name = @"dead_cond_group", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(uint))]
         public uint dead_cond_group
         {
@@ -240,7 +240,7 @@ namespace Battle
             set { _dead_cond_group = value; }
         }
         private uint _escape_cond_type;
-        [global::ProtoBuf.ProtoMember(23, IsRequired = false, Name = @"escape_cond_type", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+        [global::ProtoBuf.ProtoMember(23, IsRequired = false, Name = @"escape_cond_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(uint))]
         public uint escape_cond_type
         {
@@ -248,7 +248,7 @@ namespace Battle
             set { _escape_cond_type = value; }
         }
         private uint _escape_cond_group;
-        [global::ProtoBuf.ProtoMember(24, IsRequired = false, Name = @"escape_cond_group", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+        [global::ProtoBuf.ProtoMember(24, IsRequired = false, Name = @"escape_cond_group", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(uint))]
         public uint escape_cond_group
         {
@@ -258,14 +258,14 @@ namespace Battle
 
         private uint _idcard_template;
         [global::System.ComponentModel.DefaultValue(default(uint))]
-        [global::ProtoBuf.ProtoMember(25, IsRequired = false, Name = @"idcard_template", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+        [global::ProtoBuf.ProtoMember(25, IsRequired = false, Name = @"idcard_template", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public uint idcard_template
         {
             get { return _idcard_template; }
             set { _idcard_template = value; }
         }
         private uint _id;
-        [global::ProtoBuf.ProtoMember(26, IsRequired = false, Name = @"id", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+        [global::ProtoBuf.ProtoMember(26, IsRequired = false, Name = @"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(uint))]
         public uint id
         {
@@ -274,7 +274,7 @@ namespace Battle
         }
 
         private uint _side;
-        [global::ProtoBuf.ProtoMember(27, IsRequired = false, Name = @"side", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+        [global::ProtoBuf.ProtoMember(27, IsRequired = false, Name = @"side", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(uint))]
         public uint side
         {
@@ -293,7 +293,7 @@ namespace Battle
         }
 
         private uint _survive_cost;
-        [global::ProtoBuf.ProtoMember(29, IsRequired = false, Name = @"survive_cost", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+        [global::ProtoBuf.ProtoMember(29, IsRequired = false, Name = @"survive_cost", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(uint))]
         public uint survive_cost
         {
@@ -302,7 +302,7 @@ namespace Battle
         }
 
         private uint _duel_rank;
-        [global::ProtoBuf.ProtoMember(30, IsRequired = false, Name = @"duel_rank", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+        [global::ProtoBuf.ProtoMember(30, IsRequired = false, Name = @"duel_rank", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(uint))]
         public uint duel_rank
         {

@@ -55,7 +55,10 @@ namespace Battle
 			ACTIVE = 1,
 
 			[global::ProtoBuf.ProtoEnum(Name = @"BACKUP", Value = 2)]
-			BACKUP = 2
+			BACKUP = 2,
+
+			// the battle code's name, numbered past BACKUP
+			DEAD = 3
 		}
 
         private Unit _unit;
@@ -70,7 +73,7 @@ namespace Battle
         }
 
         private uint _idcard_template;
-        [global::ProtoBuf.ProtoMember(5, IsRequired = true, Name = @"idcard_template", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+        [global::ProtoBuf.ProtoMember(5, IsRequired = true, Name = @"idcard_template", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public uint idcard_template
         {
             get { return _idcard_template; }
@@ -97,7 +100,7 @@ namespace Battle
         /// Required, so it is always written even when it is 0, unlike the optional ids that
         /// follow.
         /// </summary>
-        [global::ProtoBuf.ProtoMember(8, IsRequired = true, Name = @"idcard", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+        [global::ProtoBuf.ProtoMember(8, IsRequired = true, Name = @"idcard", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public uint idcard
         {
             get { return _idcard; }
@@ -105,7 +108,7 @@ namespace Battle
         }
         private uint _idstrategy;
         [global::System.ComponentModel.DefaultValue(default(uint))]
-        [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name = @"idstrategy", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+        [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name = @"idstrategy", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public uint idstrategy
         {
             get { return _idstrategy; }
@@ -124,7 +127,7 @@ namespace Battle
         /// Repeated fixed32 values that are appended on read, the same as NpcArmy.bubbles.
         /// </summary>
         private readonly global::System.Collections.Generic.List<uint> _bubbles = new global::System.Collections.Generic.List<uint>();
-        [global::ProtoBuf.ProtoMember(11, Name = @"bubbles", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+        [global::ProtoBuf.ProtoMember(11, Name = @"bubbles", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public global::System.Collections.Generic.List<uint> bubbles
         {
             get { return _bubbles; }
@@ -150,7 +153,7 @@ namespace Battle
 
         private uint _idcard_fashion;
         [global::System.ComponentModel.DefaultValue(default(uint))]
-        [global::ProtoBuf.ProtoMember(14, IsRequired = false, Name = @"idcard_fashion", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+        [global::ProtoBuf.ProtoMember(14, IsRequired = false, Name = @"idcard_fashion", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public uint idcard_fashion
         {
             get { return _idcard_fashion; }
@@ -158,7 +161,7 @@ namespace Battle
         }
         private uint _duel_rank;
         [global::System.ComponentModel.DefaultValue(default(uint))]
-        [global::ProtoBuf.ProtoMember(15, IsRequired = false, Name = @"duel_rank", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+        [global::ProtoBuf.ProtoMember(15, IsRequired = false, Name = @"duel_rank", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public uint duel_rank
         {
             get { return _duel_rank; }

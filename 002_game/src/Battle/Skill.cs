@@ -378,6 +378,32 @@ public class Skill : global::ProtoBuf.IExtensible
 		get { return _attack_lock_direction; }
 		set { _attack_lock_direction = value; }
 	}
+	// the battle code's skill slots (MAX is their count)
+	public enum TYPE
+	{
+		BASIC = 0,
+		FINISHER = 1,
+		MELEE = 2,
+		MAX = 3
+	}
+	// the battle code's other names for the slots
+	public enum SKILL_TYPE
+	{
+		NORMAL = TYPE.BASIC,
+		FINISHER = TYPE.FINISHER,
+		RANGE = TYPE.MELEE
+	}
+	// the battle code's hit_type values: NORMAL is hit_type's default, HEAL the 5 the targeting code
+	// skips at full HP; the others numbered past the table's hit types (Database HIT_TYPE, up to 10)
+	public enum BASE_HIT_TYPE
+	{
+		NORMAL = 1,
+		HEAL = 5,
+		FIXED_DAMAGE = 11,
+		IGNORE_DAMAGE_REDUCE = 12,
+		IGNORE_HP_RATE = 13,
+		SKILL_ENERGY = 14
+	}
 	/// <summary>
 	/// Backing store for fields whose tags this class does not declare; protobuf-net keeps them
 	/// here so an older reader can round-trip newer data without dropping unknown fields.

@@ -134,12 +134,12 @@ namespace Battle
             set { _weather_effect = value; }
         }
         /// <summary>
-        /// Elements use a contract from the Field namespace. Changing that type's layout changes
+        /// Elements use the Battle.Field.SpecialGrid contract. Changing that type's layout changes
         /// how this tag decodes.
         /// </summary>
-        private readonly global::System.Collections.Generic.List<global::Field.SpecialGrid> _special_grid = new global::System.Collections.Generic.List<global::Field.SpecialGrid>();
+        private readonly global::System.Collections.Generic.List<global::Battle.Field.SpecialGrid> _special_grid = new global::System.Collections.Generic.List<global::Battle.Field.SpecialGrid>();
         [global::ProtoBuf.ProtoMember(14, Name = @"special_grid", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        public global::System.Collections.Generic.List<global::Field.SpecialGrid> special_grid
+        public global::System.Collections.Generic.List<global::Battle.Field.SpecialGrid> special_grid
         {
             get { return _special_grid; }
         }

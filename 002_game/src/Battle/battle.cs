@@ -265,6 +265,32 @@ namespace Battle
             set { _no_knockback = value; }
         }
 
+        // the battle code's speciality and entry constants, numbered in order of first use
+        public static class SpecEffect
+        {
+            public enum Type
+            {
+                GROUP = 1,
+                FULL_GROUP = 2,
+                ENEMY_GROUP = 3,
+                FULL_ENEMY_BACKUP_GROUP = 4,
+                FULL_BACKUP_GROUP = 5
+            }
+        }
+        public static class SpecCondition
+        {
+            public enum Type
+            {
+                INGAME_STAT = 1
+            }
+        }
+        public enum ENTER_TYPE
+        {
+            BY_MOVE = 1,
+            BY_BLOW = 2,
+            BY_EARTHQUAKE = 3
+        }
+
         /// <summary>
         /// This holds fields this class does not declare, so data written against a wider schema
         /// keeps them on re-serialization. It is created lazily, and only when createIfMissing is

@@ -404,6 +404,21 @@ namespace Battle
                 [global::ProtoBuf.ProtoEnum(Name=@"ACTION_MANUAL_FINISHER", Value=8)]
                 ACTION_MANUAL_FINISHER = 8
             }
+
+            // the battle code's names for the OP_TYPE values
+            public enum ActionAI
+            {
+                Move = OP_TYPE.ACTION_MOVE,
+                Finisher = OP_TYPE.ACTION_FINISHER
+            }
+            public enum ActionManual
+            {
+                Move = OP_TYPE.ACTION_MANUAL_MOVE,
+                Finisher = OP_TYPE.ACTION_MANUAL_FINISHER,
+                BackUp = OP_TYPE.ACTION_BACKUP,
+                AutoMove = OP_TYPE.ACTION_AI_ENABLE,
+                AutoFinisher = OP_TYPE.ACTION_AUTO_FINISHER
+            }
         }
         /// <summary>
         /// Values start at 1; keep the numbers stable because they are persisted in reports.
@@ -419,6 +434,12 @@ namespace Battle
             SURRENDER = 3,
             [global::ProtoBuf.ProtoEnum(Name=@"REPORT_ERROR", Value=4)]
             REPORT_ERROR = 4
+        }
+
+        // the battle code's name for the RESULT values
+        public enum Result
+        {
+            eWin = RESULT.WIN
         }
 
     }

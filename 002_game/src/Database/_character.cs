@@ -211,7 +211,7 @@ namespace Database
 			this.honor_stive = d.honor_stive ;
 			// The last field in Set; a new server field needs both a member and a line here, or it
 			// keeps its default.
-			this.gold_torvatra = (ConfusionMemoryInt32)d.gold_torvatra ;
+			this.gold_torvatra = (ConfusionMemoryInt32)d.gold_dmm ;
           }
   }
 }

@@ -21,7 +21,11 @@ namespace game.net.data.StoC
       ACTIVE = 1,
             
       [global::ProtoBuf.ProtoEnum(Name = @"BACKUP", Value = 2)]
-      BACKUP = 2
+      BACKUP = 2,
+
+      // the team code's names
+      E_ROLE = ACTIVE,
+      E_ADVISER = BACKUP
     }
   
 		private uint _idcard_template;

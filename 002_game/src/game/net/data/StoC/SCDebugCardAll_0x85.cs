@@ -9,9 +9,9 @@ namespace game.net.data.StoC
 		/// <summary>
 		/// Card list filled in place when read. A message with no cards sends nothing for tag 1.
 		/// </summary>
-		private readonly List<global::db_character_card> _cards = new List<global::db_character_card>();
+		private readonly List<db_character_card> _cards = new List<db_character_card>();
 		[ProtoMember(1, Name=@"cards", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public List<global::db_character_card> cards
+		public List<db_character_card> cards
 		{
 			get { return _cards; }
 		}

@@ -9,9 +9,9 @@ namespace game.net.data.StoC
 		/// <summary>
 		/// Tag 1, and it may arrive empty.
 		/// </summary>
-		private readonly List<global::db_character_event_shop_special> _shops = new List<global::db_character_event_shop_special>();
+		private readonly List<db_character_event_shop_special> _shops = new List<db_character_event_shop_special>();
 		[ProtoMember(1, Name=@"shops", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public List<global::db_character_event_shop_special> shops
+		public List<db_character_event_shop_special> shops
 		{
 			get { return _shops; }
 		}

@@ -10,9 +10,9 @@ namespace game.net.data.StoC
 		/// Same element type as buys in the refresh message, but here it sits under tag 1 rather
 		/// than 2.
 		/// </summary>
-		private readonly List<global::db_character_buy> _buys = new List<global::db_character_buy>();
+		private readonly List<db_character_buy> _buys = new List<db_character_buy>();
 		[ProtoMember(1, Name=@"buys", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public List<global::db_character_buy> buys
+		public List<db_character_buy> buys
 		{
 			get { return _buys; }
 		}

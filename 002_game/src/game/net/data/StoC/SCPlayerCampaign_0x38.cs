@@ -6,9 +6,9 @@ namespace game.net.data.StoC
 	[Serializable, ProtoContract(Name=@"SCPlayerCampaign_0x38")]
 	public class SCPlayerCampaign_0x38 : IExtensible
 	{
-		private readonly List<global::db_character_campaign> _campaigns = new List<global::db_character_campaign>();
+		private readonly List<db_character_campaign> _campaigns = new List<db_character_campaign>();
 		[ProtoMember(1, Name=@"campaigns", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public List<global::db_character_campaign> campaigns
+		public List<db_character_campaign> campaigns
 		{
 			get { return _campaigns; }
 		}

@@ -10,9 +10,9 @@ namespace game.net.data.StoC
 		/// Two separate repeated fields. Nothing in this class links items to activities, and
 		/// either list may arrive empty.
 		/// </summary>
-		private readonly List<global::db_character_charge_activity> _activitys = new List<global::db_character_charge_activity>();
+		private readonly List<db_character_charge_activity> _activitys = new List<db_character_charge_activity>();
 		[ProtoMember(1, Name=@"activitys", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public List<global::db_character_charge_activity> activitys
+		public List<db_character_charge_activity> activitys
 		{
 			get { return _activitys; }
 		}
@@ -20,9 +20,9 @@ namespace game.net.data.StoC
 		/// <summary>
 		/// Tag 2. Reading adds to the existing list rather than replacing it.
 		/// </summary>
-		private readonly List<global::db_character_charge_activity_item> _activity_items = new List<global::db_character_charge_activity_item>();
+		private readonly List<db_character_charge_activity_item> _activity_items = new List<db_character_charge_activity_item>();
 		[ProtoMember(2, Name=@"activity_items", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public List<global::db_character_charge_activity_item> activity_items
+		public List<db_character_charge_activity_item> activity_items
 		{
 			get { return _activity_items; }
 		}

@@ -10,9 +10,9 @@ namespace game.net.data.StoC
 		/// Repeated package entries under tag 1. The getter returns the same list each time, so
 		/// callers fill it in place.
 		/// </summary>
-		private readonly List<global::db_character_charge_package_activity> _items = new List<global::db_character_charge_package_activity>();
+		private readonly List<db_character_charge_package_activity> _items = new List<db_character_charge_package_activity>();
 		[ProtoMember(1, Name=@"items", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public List<global::db_character_charge_package_activity> items
+		public List<db_character_charge_package_activity> items
 		{
 			get { return _items; }
 		}

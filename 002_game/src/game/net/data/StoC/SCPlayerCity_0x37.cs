@@ -10,9 +10,9 @@ namespace game.net.data.StoC
 		/// Field 1 identifies this list on the wire. Renaming the property is harmless, but
 		/// renumbering it breaks existing peers.
 		/// </summary>
-		private readonly List<global::db_character_city> _citys = new List<global::db_character_city>();
+		private readonly List<db_character_city> _citys = new List<db_character_city>();
 		[ProtoMember(1, Name=@"citys", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public List<global::db_character_city> citys
+		public List<db_character_city> citys
 		{
 			get { return _citys; }
 		}

@@ -10,9 +10,9 @@ namespace game.net.data.StoC
 		/// Readonly backing list: the reader adds into it, so a fresh instance starts empty and
 		/// never holds null.
 		/// </summary>
-		private readonly List<global::db_character_collection> _collections = new List<global::db_character_collection>();
+		private readonly List<db_character_collection> _collections = new List<db_character_collection>();
 		[ProtoMember(1, Name=@"collections", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public List<global::db_character_collection> collections
+		public List<db_character_collection> collections
 		{
 			get { return _collections; }
 		}

@@ -9,9 +9,9 @@ namespace game.net.data.StoC
 		/// <summary>
 		/// Getter only: fill this list with Add, since there is no setter to swap in another list.
 		/// </summary>
-		private readonly List<global::db_character_gem> _gems = new List<global::db_character_gem>();
+		private readonly List<db_character_gem> _gems = new List<db_character_gem>();
 		[ProtoMember(1, Name=@"gems", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public List<global::db_character_gem> gems
+		public List<db_character_gem> gems
 		{
 			get { return _gems; }
 		}

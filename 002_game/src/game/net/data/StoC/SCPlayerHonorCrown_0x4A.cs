@@ -10,9 +10,9 @@ namespace game.net.data.StoC
 		/// Tag 1 list of crowns. When it is empty nothing is written, and the reader leaves the
 		/// list empty, not null.
 		/// </summary>
-		private readonly List<global::db_character_honor_crown> _honor_crowns = new List<global::db_character_honor_crown>();
+		private readonly List<db_character_honor_crown> _honor_crowns = new List<db_character_honor_crown>();
 		[ProtoMember(1, Name=@"honor_crowns", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public List<global::db_character_honor_crown> honor_crowns
+		public List<db_character_honor_crown> honor_crowns
 		{
 			get { return _honor_crowns; }
 		}

@@ -10,9 +10,9 @@ namespace game.net.data.StoC
 		/// Getter-only list that the reader fills in place. An empty list writes nothing and reads
 		/// back empty, never null.
 		/// </summary>
-		private readonly List<global::db_character_quest> _quests = new List<global::db_character_quest>();
+		private readonly List<db_character_quest> _quests = new List<db_character_quest>();
 		[ProtoMember(1, Name=@"quests", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public List<global::db_character_quest> quests
+		public List<db_character_quest> quests
 		{
 			get { return _quests; }
 		}

@@ -7,9 +7,9 @@ namespace game.net.data.StoC
 	[Serializable, ProtoContract(Name=@"SCPlayerReconnectInfo_0x3A")]
 	public class SCPlayerReconnectInfo_0x3A : IExtensible
 	{
-		private readonly List<global::db_character_activity> _activitys = new List<global::db_character_activity>();
+		private readonly List<db_character_activity> _activitys = new List<db_character_activity>();
 		[ProtoMember(1, Name=@"activitys", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public List<global::db_character_activity> activitys
+		public List<db_character_activity> activitys
 		{
 			get { return _activitys; }
 		}

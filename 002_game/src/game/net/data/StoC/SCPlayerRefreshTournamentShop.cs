@@ -1,6 +1,5 @@
 namespace game.net.data.StoC
 {
-  using Confuse;
   using System;
   using System.Collections.Generic;
   using global::ProtoBuf;

@@ -11,23 +11,23 @@ namespace game.net.data.StoC
 	[Serializable, ProtoContract(Name=@"SCPlayerRefresh_0x3B")]
 	public class SCPlayerRefresh_0x3B : IExtensible
 	{
-		private readonly List<global::db_character_buy> _buys = new List<global::db_character_buy>();
+		private readonly List<db_character_buy> _buys = new List<db_character_buy>();
 		[ProtoMember(2, Name=@"buys", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public List<global::db_character_buy> buys
+		public List<db_character_buy> buys
 		{
 			get { return _buys; }
 		}
 	
-		private readonly List<global::db_character_activity> _activitys = new List<global::db_character_activity>();
+		private readonly List<db_character_activity> _activitys = new List<db_character_activity>();
 		[ProtoMember(3, Name=@"activitys", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public List<global::db_character_activity> activitys
+		public List<db_character_activity> activitys
 		{
 			get { return _activitys; }
 		}
 		
-		private readonly List<global::db_character_event_shop> _event_shops = new List<global::db_character_event_shop>();
+		private readonly List<db_character_event_shop> _event_shops = new List<db_character_event_shop>();
 		[ProtoMember(8, Name=@"event_shops", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public List<global::db_character_event_shop> event_shops
+		public List<db_character_event_shop> event_shops
 		{
 			get { return _event_shops; }
 		}

@@ -10,9 +10,9 @@ namespace game.net.data.StoC
 		/// An empty items list produces no bytes for tag 1, and the receiver still gets an empty
 		/// list.
 		/// </summary>
-		private readonly List<global::db_character_shop_item> _items = new List<global::db_character_shop_item>();
+		private readonly List<db_character_shop_item> _items = new List<db_character_shop_item>();
 		[ProtoMember(1, Name=@"items", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public List<global::db_character_shop_item> items
+		public List<db_character_shop_item> items
 		{
 			get { return _items; }
 		}

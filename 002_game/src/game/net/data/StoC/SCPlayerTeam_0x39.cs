@@ -10,9 +10,9 @@ namespace game.net.data.StoC
 		/// Repeated field: entries are appended to the existing list when reading, so their order
 		/// on the wire is kept.
 		/// </summary>
-		private readonly List<global::db_character_team> _teams = new List<global::db_character_team>();
+		private readonly List<db_character_team> _teams = new List<db_character_team>();
 		[ProtoMember(1, Name=@"teams", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public List<global::db_character_team> teams
+		public List<db_character_team> teams
 		{
 			get { return _teams; }
 		}

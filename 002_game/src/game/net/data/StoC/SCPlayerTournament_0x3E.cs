@@ -5,13 +5,13 @@ namespace game.net.data.StoC
 	[Serializable, ProtoContract(Name=@"SCPlayerTournament_0x3E")]
 	public class SCPlayerTournament_0x3E : IExtensible
 	{
-		private global::db_character_tournament _tournament;
+		private db_character_tournament _tournament;
 		/// <summary>
 		/// Nested message written length-prefixed. The field is null on a new instance until it is
 		/// assigned or read.
 		/// </summary>
 		[ProtoMember(1, IsRequired = true, Name=@"tournament", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		public global::db_character_tournament tournament
+		public db_character_tournament tournament
 		{
 			get { return _tournament; }
 			set { _tournament = value; }

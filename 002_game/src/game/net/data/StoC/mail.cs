@@ -1,4 +1,3 @@
-using scx;
 using ProtoBuf;
 using System;
 using System.Collections.Generic;

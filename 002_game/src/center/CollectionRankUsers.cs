@@ -1,0 +1,27 @@
+namespace center
+{
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"CollectionRankUsers")]
+  public partial class CollectionRankUsers : global::ProtoBuf.IExtensible
+  {
+    public CollectionRankUsers() {}
+    
+    private readonly global::System.Collections.Generic.List<global::center.CollectionRankUser> _rank_users = new global::System.Collections.Generic.List<global::center.CollectionRankUser>();
+    [global::ProtoBuf.ProtoMember(1, Name=@"rank_users", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<global::center.CollectionRankUser> rank_users
+    {
+      get { return _rank_users; }
+    }
+  
+    private readonly global::System.Collections.Generic.List<global::center.RankUserGroup> _rank_groups = new global::System.Collections.Generic.List<global::center.RankUserGroup>();
+    [global::ProtoBuf.ProtoMember(2, Name=@"rank_groups", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<global::center.RankUserGroup> rank_groups
+    {
+      get { return _rank_groups; }
+    }
+  
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+  
+}

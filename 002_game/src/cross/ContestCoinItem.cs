@@ -1,0 +1,55 @@
+namespace cross
+{
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ContestCoinItem")]
+  public partial class ContestCoinItem : global::ProtoBuf.IExtensible
+  {
+    public ContestCoinItem() {}
+    
+    private ulong _iduser;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"iduser", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public ulong iduser
+    {
+      get { return _iduser; }
+      set { _iduser = value; }
+    }
+    private string _name = "";
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"name", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string name
+    {
+      get { return _name; }
+      set { _name = value; }
+    }
+    private uint _level;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = true, Name=@"level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public uint level
+    {
+      get { return _level; }
+      set { _level = value; }
+    }
+    private uint _power;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = true, Name=@"power", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public uint power
+    {
+      get { return _power; }
+      set { _power = value; }
+    }
+    private uint _coin;
+    [global::ProtoBuf.ProtoMember(5, IsRequired = true, Name=@"coin", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public uint coin
+    {
+      get { return _coin; }
+      set { _coin = value; }
+    }
+    private int _index;
+    [global::ProtoBuf.ProtoMember(6, IsRequired = true, Name=@"index", DataFormat = global::ProtoBuf.DataFormat.ZigZag)]
+    public int index
+    {
+      get { return _index; }
+      set { _index = value; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+  
+}

@@ -1,0 +1,20 @@
+namespace cross
+{
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ContestReports")]
+  public partial class ContestReports : global::ProtoBuf.IExtensible
+  {
+    public ContestReports() {}
+    
+    private readonly global::System.Collections.Generic.List<global::cross.ContestReport> _reports = new global::System.Collections.Generic.List<global::cross.ContestReport>();
+    [global::ProtoBuf.ProtoMember(1, Name=@"reports", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<global::cross.ContestReport> reports
+    {
+      get { return _reports; }
+    }
+  
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+  
+}

@@ -1,0 +1,35 @@
+namespace game.net.data.CtoS
+{
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"CSBossRushWantChallenge_0x170")]
+  public partial class CSBossRushWantChallenge_0x170 : global::ProtoBuf.IExtensible
+  {
+    public CSBossRushWantChallenge_0x170() {}
+    
+    private uint _idboss;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"idboss", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public uint idboss
+    {
+      get { return _idboss; }
+      set { _idboss = value; }
+    }
+    private uint _level;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public uint level
+    {
+      get { return _level; }
+      set { _level = value; }
+    }
+    private bool _isdebug = false;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"isdebug", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(false)]
+    public bool isdebug
+    {
+      get { return _isdebug; }
+      set { _isdebug = value; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+  
+}

@@ -1,0 +1,20 @@
+namespace game.net.data.CtoS
+{
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"CSLoginBonus_0x14F")]
+  public partial class CSLoginBonus_0x14F : global::ProtoBuf.IExtensible
+  {
+    public CSLoginBonus_0x14F() {}
+    
+    private uint _day;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"day", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public uint day
+    {
+      get { return _day; }
+      set { _day = value; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+  
+}

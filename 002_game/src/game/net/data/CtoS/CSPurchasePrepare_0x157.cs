@@ -1,0 +1,28 @@
+namespace game.net.data.CtoS
+{
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"CSPurchasePrepare_0x157")]
+  public partial class CSPurchasePrepare_0x157 : global::ProtoBuf.IExtensible
+  {
+    public CSPurchasePrepare_0x157() {}
+    
+    private string _type = "";
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string type
+    {
+      get { return _type; }
+      set { _type = value; }
+    }
+    private uint _extra_param = default(uint);
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"extra_param", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint extra_param
+    {
+      get { return _extra_param; }
+      set { _extra_param = value; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+  
+}

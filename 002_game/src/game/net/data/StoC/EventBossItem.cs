@@ -1,0 +1,48 @@
+namespace game.net.data.StoC
+{
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"EventBossItem")]
+  public partial class EventBossItem : global::ProtoBuf.IExtensible
+  {
+    public EventBossItem() {}
+    
+    private uint _type;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public uint type
+    {
+      get { return _type; }
+      set { _type = value; }
+    }
+    private int _param0;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"param0", DataFormat = global::ProtoBuf.DataFormat.ZigZag)]
+    public int param0
+    {
+      get { return _param0; }
+      set { _param0 = value; }
+    }
+    private int _param1;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = true, Name=@"param1", DataFormat = global::ProtoBuf.DataFormat.ZigZag)]
+    public int param1
+    {
+      get { return _param1; }
+      set { _param1 = value; }
+    }
+    private int _cost;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = true, Name=@"cost", DataFormat = global::ProtoBuf.DataFormat.ZigZag)]
+    public int cost
+    {
+      get { return _cost; }
+      set { _cost = value; }
+    }
+    private uint _id;
+    [global::ProtoBuf.ProtoMember(5, IsRequired = true, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public uint id
+    {
+      get { return _id; }
+      set { _id = value; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+  
+}

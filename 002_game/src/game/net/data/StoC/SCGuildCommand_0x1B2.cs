@@ -1,0 +1,43 @@
+namespace game.net.data.StoC
+{
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"SCGuildCommand_0x1B2")]
+  public partial class SCGuildCommand_0x1B2 : global::ProtoBuf.IExtensible
+  {
+    public SCGuildCommand_0x1B2() {}
+    
+    private uint _result;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public uint result
+    {
+      get { return _result; }
+      set { _result = value; }
+    }
+    private uint _command;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"command", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public uint command
+    {
+      get { return _command; }
+      set { _command = value; }
+    }
+    private byte[] _cmd_msg = null;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"cmd_msg", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public byte[] cmd_msg
+    {
+      get { return _cmd_msg; }
+      set { _cmd_msg = value; }
+    }
+    private global::game.net.data.StoC.Treasure _bonus = null;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"bonus", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public global::game.net.data.StoC.Treasure bonus
+    {
+      get { return _bonus; }
+      set { _bonus = value; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+  
+}

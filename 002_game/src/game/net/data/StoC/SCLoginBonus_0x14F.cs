@@ -1,0 +1,35 @@
+namespace game.net.data.StoC
+{
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"SCLoginBonus_0x14F")]
+  public partial class SCLoginBonus_0x14F : global::ProtoBuf.IExtensible
+  {
+    public SCLoginBonus_0x14F() {}
+    
+    private uint _result;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public uint result
+    {
+      get { return _result; }
+      set { _result = value; }
+    }
+    private uint _login_bonus;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"login_bonus", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public uint login_bonus
+    {
+      get { return _login_bonus; }
+      set { _login_bonus = value; }
+    }
+    private global::game.net.data.StoC.Treasures _bonuses = null;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"bonuses", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public global::game.net.data.StoC.Treasures bonuses
+    {
+      get { return _bonuses; }
+      set { _bonuses = value; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+  
+}

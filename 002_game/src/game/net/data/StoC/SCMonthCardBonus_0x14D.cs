@@ -1,0 +1,35 @@
+namespace game.net.data.StoC
+{
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"SCMonthCardBonus_0x14D")]
+  public partial class SCMonthCardBonus_0x14D : global::ProtoBuf.IExtensible
+  {
+    public SCMonthCardBonus_0x14D() {}
+    
+    private uint _result;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public uint result
+    {
+      get { return _result; }
+      set { _result = value; }
+    }
+    private bool _isdaily;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"isdaily", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public bool isdaily
+    {
+      get { return _isdaily; }
+      set { _isdaily = value; }
+    }
+    private global::game.net.data.StoC.Treasure _bonus = null;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"bonus", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public global::game.net.data.StoC.Treasure bonus
+    {
+      get { return _bonus; }
+      set { _bonus = value; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+  
+}

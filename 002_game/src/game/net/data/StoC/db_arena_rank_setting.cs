@@ -1,0 +1,45 @@
+namespace game.net.data.StoC
+{
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"db_arena_rank_setting")]
+  public partial class db_arena_rank_setting : global::ProtoBuf.IExtensible
+  {
+    public db_arena_rank_setting() {}
+    
+    private uint _idarena = default(uint);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"idarena", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint idarena
+    {
+      get { return _idarena; }
+      set { _idarena = value; }
+    }
+    private uint _match = default(uint);
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"match", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint match
+    {
+      get { return _match; }
+      set { _match = value; }
+    }
+    private uint _id = default(uint);
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint id
+    {
+      get { return _id; }
+      set { _id = value; }
+    }
+    private int _position = default(int);
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"position", DataFormat = global::ProtoBuf.DataFormat.ZigZag)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int position
+    {
+      get { return _position; }
+      set { _position = value; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+  
+}

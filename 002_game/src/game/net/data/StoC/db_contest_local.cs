@@ -1,0 +1,69 @@
+namespace game.net.data.StoC
+{
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"db_contest_local")]
+  public partial class db_contest_local : global::ProtoBuf.IExtensible
+  {
+    public db_contest_local() {}
+    
+    private uint _idcontest = default(uint);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"idcontest", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint idcontest
+    {
+      get { return _idcontest; }
+      set { _idcontest = value; }
+    }
+    private uint _match = default(uint);
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"match", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint match
+    {
+      get { return _match; }
+      set { _match = value; }
+    }
+    private uint _idcross = default(uint);
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"idcross", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint idcross
+    {
+      get { return _idcross; }
+      set { _idcross = value; }
+    }
+    private uint _start_time = default(uint);
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"start_time", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint start_time
+    {
+      get { return _start_time; }
+      set { _start_time = value; }
+    }
+    private uint _next_daily_time = default(uint);
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"next_daily_time", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint next_daily_time
+    {
+      get { return _next_daily_time; }
+      set { _next_daily_time = value; }
+    }
+    private uint _status = default(uint);
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"status", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint status
+    {
+      get { return _status; }
+      set { _status = value; }
+    }
+    private bool _issign = false;
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"issign", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(false)]
+    public bool issign
+    {
+      get { return _issign; }
+      set { _issign = value; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+  
+}
