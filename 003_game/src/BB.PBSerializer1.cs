@@ -563,10 +563,10 @@ public sealed partial class PBSerializer1 : TypeModel
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		// Each member maps to a fixed wire number from 1 to 4. Any other value, including one not
 		// named here, throws rather than being sent.
-		if(instance == game.net.data.StoC.db_character_buddy_command.STATUS.SUCCESS) ProtoWriter.WriteInt32(1, dest);
-		else if(instance == game.net.data.StoC.db_character_buddy_command.STATUS.FORBIDDEN) ProtoWriter.WriteInt32(2, dest);
-		else if(instance == game.net.data.StoC.db_character_buddy_command.STATUS.MAYBE_LATER) ProtoWriter.WriteInt32(3, dest);
-		else if(instance == game.net.data.StoC.db_character_buddy_command.STATUS.ERROR) ProtoWriter.WriteInt32(4, dest);
+		if(instance == game.net.data.StoC.db_character_buddy_command.STATUS.NONE) ProtoWriter.WriteInt32(1, dest);
+		else if(instance == game.net.data.StoC.db_character_buddy_command.STATUS.HANDLED) ProtoWriter.WriteInt32(2, dest);
+		else if(instance == game.net.data.StoC.db_character_buddy_command.STATUS.FINISHED) ProtoWriter.WriteInt32(3, dest);
+		else if(instance == game.net.data.StoC.db_character_buddy_command.STATUS.STATUS_NUMBER) ProtoWriter.WriteInt32(4, dest);
 		else ProtoBuf.ProtoWriter.ThrowEnumException(dest, instance);
 	}
 	/// <summary>
@@ -579,10 +579,10 @@ public sealed partial class PBSerializer1 : TypeModel
 		int fieldNumber = source.ReadInt32();
 		// Wire values 1 to 4 map back to the members that Write assigns them. Anything else
 		// throws, so the default result is never returned for unknown input.
-		if(fieldNumber == 1) result = game.net.data.StoC.db_character_buddy_command.STATUS.SUCCESS;
-		else if(fieldNumber == 2) result = game.net.data.StoC.db_character_buddy_command.STATUS.FORBIDDEN;
-		else if(fieldNumber == 3) result = game.net.data.StoC.db_character_buddy_command.STATUS.MAYBE_LATER;
-		else if(fieldNumber == 4) result = game.net.data.StoC.db_character_buddy_command.STATUS.ERROR;
+		if(fieldNumber == 1) result = game.net.data.StoC.db_character_buddy_command.STATUS.NONE;
+		else if(fieldNumber == 2) result = game.net.data.StoC.db_character_buddy_command.STATUS.HANDLED;
+		else if(fieldNumber == 3) result = game.net.data.StoC.db_character_buddy_command.STATUS.FINISHED;
+		else if(fieldNumber == 4) result = game.net.data.StoC.db_character_buddy_command.STATUS.STATUS_NUMBER;
 		else source.ThrowEnumException(typeof(game.net.data.StoC.db_character_buddy_command.STATUS), fieldNumber);
 		return result;
 	}
@@ -696,11 +696,11 @@ public sealed partial class PBSerializer1 : TypeModel
 	{
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		// Members map to wire numbers 1 to 5. Any other value throws instead of being written.
-		if(instance == game.net.data.StoC.db_character_buddy.BUDDY_GOT.PENDING) ProtoWriter.WriteInt32(1, dest);
-		else if(instance == game.net.data.StoC.db_character_buddy.BUDDY_GOT.AGREE) ProtoWriter.WriteInt32(2, dest);
-		else if(instance == game.net.data.StoC.db_character_buddy.BUDDY_GOT.REJECT) ProtoWriter.WriteInt32(3, dest);
-		else if(instance == game.net.data.StoC.db_character_buddy.BUDDY_GOT.NEED_BUDDY) ProtoWriter.WriteInt32(4, dest);
-		else if(instance == game.net.data.StoC.db_character_buddy.BUDDY_GOT.MISSION_FAIL) ProtoWriter.WriteInt32(5, dest);
+		if(instance == game.net.data.StoC.db_character_buddy.BUDDY_GOT.NONE) ProtoWriter.WriteInt32(1, dest);
+		else if(instance == game.net.data.StoC.db_character_buddy.BUDDY_GOT.GETTING) ProtoWriter.WriteInt32(2, dest);
+		else if(instance == game.net.data.StoC.db_character_buddy.BUDDY_GOT.GOT) ProtoWriter.WriteInt32(3, dest);
+		else if(instance == game.net.data.StoC.db_character_buddy.BUDDY_GOT.TRASH) ProtoWriter.WriteInt32(4, dest);
+		else if(instance == game.net.data.StoC.db_character_buddy.BUDDY_GOT.BUDDY_GOT_NUMBER) ProtoWriter.WriteInt32(5, dest);
 		else ProtoBuf.ProtoWriter.ThrowEnumException(dest, instance);
 	}
 	/// <summary>
@@ -713,11 +713,11 @@ public sealed partial class PBSerializer1 : TypeModel
 		int fieldNumber = source.ReadInt32();
 		// Only wire values 1 to 5 are accepted. Any other value throws rather than falling back to
 		// the default member.
-		if(fieldNumber == 1) result = game.net.data.StoC.db_character_buddy.BUDDY_GOT.PENDING;
-		else if(fieldNumber == 2) result = game.net.data.StoC.db_character_buddy.BUDDY_GOT.AGREE;
-		else if(fieldNumber == 3) result = game.net.data.StoC.db_character_buddy.BUDDY_GOT.REJECT;
-		else if(fieldNumber == 4) result = game.net.data.StoC.db_character_buddy.BUDDY_GOT.NEED_BUDDY;
-		else if(fieldNumber == 5) result = game.net.data.StoC.db_character_buddy.BUDDY_GOT.MISSION_FAIL;
+		if(fieldNumber == 1) result = game.net.data.StoC.db_character_buddy.BUDDY_GOT.NONE;
+		else if(fieldNumber == 2) result = game.net.data.StoC.db_character_buddy.BUDDY_GOT.GETTING;
+		else if(fieldNumber == 3) result = game.net.data.StoC.db_character_buddy.BUDDY_GOT.GOT;
+		else if(fieldNumber == 4) result = game.net.data.StoC.db_character_buddy.BUDDY_GOT.TRASH;
+		else if(fieldNumber == 5) result = game.net.data.StoC.db_character_buddy.BUDDY_GOT.BUDDY_GOT_NUMBER;
 		else source.ThrowEnumException(typeof(game.net.data.StoC.db_character_buddy.BUDDY_GOT), fieldNumber);
 		return result;
 	}

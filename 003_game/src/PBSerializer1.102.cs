@@ -122,12 +122,12 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCShowCard_0x11B), instance.GetType());
 		}
 		uint result = instance.result;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 		ProtoBuf.ProtoWriter.WriteUInt32(result, dest);
 		uint idcard = instance.idcard;
 		if (idcard != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(idcard, dest);
 		}
 		// Unknown fields captured by Read are written after the known ones. Their order relative
@@ -192,7 +192,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCStrategyBookTierRankUp_0x703), instance.GetType());
 		}
 		uint result = instance.result;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 		ProtoBuf.ProtoWriter.WriteUInt32(result, dest);
 		// An empty list and a null list both produce no field 2. A reader therefore cannot tell
 		// them apart.
@@ -314,7 +314,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCStrategyBookTierUnlock_0x702), instance.GetType());
 		}
 		uint result = instance.result;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 		ProtoBuf.ProtoWriter.WriteUInt32(result, dest);
 		System.Collections.Generic.List<game.net.data.StoC.Consume> consumes = instance.consumes;
 		if (consumes != null)
@@ -426,10 +426,10 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCStrategyCampaignEnter_0x230), instance.GetType());
 		}
 		uint result = instance.result;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 		ProtoBuf.ProtoWriter.WriteUInt32(result, dest);
 		uint idstrategy = instance.idstrategy;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 		ProtoBuf.ProtoWriter.WriteUInt32(idstrategy, dest);
 		// Each city is written as a separate length-prefixed field 3 entry, in list order.
 		System.Collections.Generic.List<game.net.data.StoC.db_character_strategy_city> strategy_citys = instance.strategy_citys;
@@ -444,7 +444,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
 			}
 		}
 		uint team_limit = instance.team_limit;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
 		ProtoBuf.ProtoWriter.WriteUInt32(team_limit, dest);
 		game.net.data.StoC.Treasure treasure = instance.treasure;
 		if (treasure != null)
@@ -455,7 +455,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.EndSubItem(token2, dest);
 		}
 		uint strategy_challenge = instance.strategy_challenge;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
 		ProtoBuf.ProtoWriter.WriteUInt32(strategy_challenge, dest);
 		game.net.data.StoC.db_character_strategy_setting stratgy_setting = instance.stratgy_setting;
 		if (stratgy_setting != null)
@@ -467,7 +467,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
 		}
 		// The bool goes out as a varint, 0 or 1, under field 8.
 		bool is_key = instance.is_key;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, dest);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
 		ProtoBuf.ProtoWriter.WriteBoolean(is_key, dest);
 		ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
 	}
@@ -625,10 +625,10 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCStrategyGiveUp_0x232), instance.GetType());
 		}
 		uint result = instance.result;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 		ProtoBuf.ProtoWriter.WriteUInt32(result, dest);
 		uint idstrategy = instance.idstrategy;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 		ProtoBuf.ProtoWriter.WriteUInt32(idstrategy, dest);
 		ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
 	}
@@ -690,13 +690,13 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCStrategyQuestStart_0x231), instance.GetType());
 		}
 		uint result = instance.result;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 		ProtoBuf.ProtoWriter.WriteUInt32(result, dest);
 		uint idquest = instance.idquest;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 		ProtoBuf.ProtoWriter.WriteUInt32(idquest, dest);
 		uint progress = instance.progress;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
 		ProtoBuf.ProtoWriter.WriteUInt32(progress, dest);
 		// A null byte array writes no field 4. An empty array writes field 4 with a zero length,
 		// so these two cases stay distinct on the wire.
@@ -709,13 +709,13 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteBytes(data, dest);
 		}
 		uint idstrategy = instance.idstrategy;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
 		ProtoBuf.ProtoWriter.WriteUInt32(idstrategy, dest);
 		bool issweep = instance.issweep;
 		// Field 6 is written only when issweep is true. A false value is conveyed by its absence.
 		if (issweep)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteBoolean(issweep, dest);
 		}
 		game.net.data.StoC.Consume sweep_consume = instance.sweep_consume;

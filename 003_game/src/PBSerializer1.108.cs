@@ -32,7 +32,7 @@ private static global::game.net.data.StoC.TournamentOpponents Read(global::game.
     SubItemToken item=global::ProtoBuf.ProtoReader.StartSubItem(source);
     // Passing null makes the nested Read create a fresh element for each entry, so entries never
     // share an instance.
-    global::game.net.data.StoC.TournamentOpponent add1=Read(null,source);
+    global::game.net.data.StoC.TournamentOpponent add1=Read((global::game.net.data.StoC.TournamentOpponent)null,source);
     global::ProtoBuf.ProtoReader.EndSubItem(item,source);
     add.Add(add1);
    } while(source.TryReadFieldHeader(fieldNumber));
@@ -50,7 +50,7 @@ private static void Write(global::game.net.data.StoC.TournamentRankItem obj, Pro
   global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::game.net.data.StoC.TournamentRankItem),obj.GetType());
  ulong id=obj.id;
  // Fields 1, 3, 4 and 5 are written even when zero. Only a null name is skipped.
- global::ProtoBuf.ProtoWriter.WriteFieldHeader(1,WireType.Varint,dest);
+ global::ProtoBuf.ProtoWriter.WriteFieldHeader(1,WireType.Variant,dest);
  global::ProtoBuf.ProtoWriter.WriteUInt64(id,dest);
  string name=obj.name;
  if(name!=null){
@@ -61,7 +61,7 @@ private static void Write(global::game.net.data.StoC.TournamentRankItem obj, Pro
  global::ProtoBuf.ProtoWriter.WriteFieldHeader(3,WireType.SignedVariant,dest);
  global::ProtoBuf.ProtoWriter.WriteInt32(index,dest);
  uint power=obj.power;
- global::ProtoBuf.ProtoWriter.WriteFieldHeader(4,WireType.Varint,dest);
+ global::ProtoBuf.ProtoWriter.WriteFieldHeader(4,WireType.Variant,dest);
  global::ProtoBuf.ProtoWriter.WriteUInt32(power,dest);
  int level=obj.level;
  global::ProtoBuf.ProtoWriter.WriteFieldHeader(5,WireType.SignedVariant,dest);
@@ -160,7 +160,7 @@ private static global::game.net.data.StoC.TournamentRankItems Read(global::game.
    do{
     List<global::game.net.data.StoC.TournamentRankItem> add=list;
     SubItemToken item=global::ProtoBuf.ProtoReader.StartSubItem(source);
-    global::game.net.data.StoC.TournamentRankItem add1=Read(null,source);
+    global::game.net.data.StoC.TournamentRankItem add1=Read((global::game.net.data.StoC.TournamentRankItem)null,source);
     global::ProtoBuf.ProtoReader.EndSubItem(item,source);
     add.Add(add1);
    } while(source.TryReadFieldHeader(fieldNumber));
@@ -202,7 +202,7 @@ private static global::game.net.data.StoC.TournamentReports Read(global::game.ne
    do{
     List<global::game.net.data.StoC.db_character_tournament_report> add=list;
     SubItemToken item=global::ProtoBuf.ProtoReader.StartSubItem(source);
-    global::game.net.data.StoC.db_character_tournament_report add1=Read(null,source);
+    global::game.net.data.StoC.db_character_tournament_report add1=Read((global::game.net.data.StoC.db_character_tournament_report)null,source);
     global::ProtoBuf.ProtoReader.EndSubItem(item,source);
     add.Add(add1);
    } while(source.TryReadFieldHeader(fieldNumber));
@@ -217,7 +217,7 @@ private static void Write(global::game.net.data.StoC.Treasure obj, ProtoWriter d
   global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::game.net.data.StoC.Treasure),obj.GetType());
  uint type=obj.type;
  // Fields 1 to 3 are always written, even when zero, unlike fields 4 to 7 below.
- global::ProtoBuf.ProtoWriter.WriteFieldHeader(1,WireType.Varint,dest);
+ global::ProtoBuf.ProtoWriter.WriteFieldHeader(1,WireType.Variant,dest);
  global::ProtoBuf.ProtoWriter.WriteUInt32(type,dest);
  int param=obj.param0;
  global::ProtoBuf.ProtoWriter.WriteFieldHeader(2,WireType.SignedVariant,dest);
@@ -234,12 +234,12 @@ private static void Write(global::game.net.data.StoC.Treasure obj, ProtoWriter d
  }
  uint id=obj.id;
  if(id!=0u){
-  global::ProtoBuf.ProtoWriter.WriteFieldHeader(5,WireType.Varint,dest);
+  global::ProtoBuf.ProtoWriter.WriteFieldHeader(5,WireType.Variant,dest);
   global::ProtoBuf.ProtoWriter.WriteUInt32(id,dest);
  }
  uint chestIdx=obj.chest_idx;
  if(chestIdx!=0u){
-  global::ProtoBuf.ProtoWriter.WriteFieldHeader(6,WireType.Varint,dest);
+  global::ProtoBuf.ProtoWriter.WriteFieldHeader(6,WireType.Variant,dest);
   global::ProtoBuf.ProtoWriter.WriteUInt32(chestIdx,dest);
  }
  int overflow=obj.overflow_count;
@@ -359,7 +359,7 @@ private static global::game.net.data.StoC.Treasures Read(global::game.net.data.S
    do{
     List<global::game.net.data.StoC.Treasure> add=list;
     SubItemToken item=global::ProtoBuf.ProtoReader.StartSubItem(source);
-    global::game.net.data.StoC.Treasure add1=Read(null,source);
+    global::game.net.data.StoC.Treasure add1=Read((global::game.net.data.StoC.Treasure)null,source);
     global::ProtoBuf.ProtoReader.EndSubItem(item,source);
     add.Add(add1);
    } while(source.TryReadFieldHeader(fieldNumber));

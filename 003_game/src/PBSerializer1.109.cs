@@ -11,7 +11,7 @@ public sealed partial class PBSerializer1 : TypeModel
     /// writes CSPing_0x00. Inserting or removing a type shifts every key after it, so whatever
     /// assigns these keys must be renumbered at the same time.
     /// </summary>
-    protected internal void Serialize(int key, object value, ProtoWriter dest)
+    protected override void Serialize(int key, object value, ProtoWriter dest)
     {
         // A key outside 0..858 matches no case and falls through, so nothing is written and
         // nothing is thrown. The caller gets no signal that the object was skipped.

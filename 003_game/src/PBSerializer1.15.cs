@@ -12,37 +12,37 @@ public sealed partial class PBSerializer1 : TypeModel {
         int value = source.ReadInt32();
         switch(value) {
             case 1: return center.GuildCommand.COMMAND.CREATE;
-            case 2: return center.GuildCommand.COMMAND.SET_INTRO;
-            case 3: return center.GuildCommand.COMMAND.SET_CARD;
-            case 4: return center.GuildCommand.COMMAND.QUIT;
-            case 5: return center.GuildCommand.COMMAND.KICK;
-            case 6: return center.GuildCommand.COMMAND.AGREE;
-            case 7: return center.GuildCommand.COMMAND.REFUSE;
-            case 8: return center.GuildCommand.COMMAND.DEMISE;
-            case 9: return center.GuildCommand.COMMAND.APPOINT;
-            case 10: return center.GuildCommand.COMMAND.NOTICE;
-            case 11: return center.GuildCommand.COMMAND.CANCEL_NOTICE;
-            case 12: return center.GuildCommand.COMMAND.SIGN;
-            case 13: return center.GuildCommand.COMMAND.DONATE;
+            case 2: return center.GuildCommand.COMMAND.QUIT;
+            case 3: return center.GuildCommand.COMMAND.REQUEST;
+            case 4: return center.GuildCommand.COMMAND.REQUEST_CANCEL;
+            case 5: return center.GuildCommand.COMMAND.REQUEST_AGREE;
+            case 6: return center.GuildCommand.COMMAND.REQUEST_REFUSE;
+            case 7: return center.GuildCommand.COMMAND.KICK;
+            case 8: return center.GuildCommand.COMMAND.NAME;
+            case 9: return center.GuildCommand.COMMAND.BADGE;
+            case 10: return center.GuildCommand.COMMAND.DESC;
+            case 11: return center.GuildCommand.COMMAND.NOTICE;
+            case 12: return center.GuildCommand.COMMAND.TAG;
+            case 13: return center.GuildCommand.COMMAND.CONDITION;
             case 14: return center.GuildCommand.COMMAND.MESSAGE;
-            case 15: return center.GuildCommand.COMMAND.STUDY;
-            case 16: return center.GuildCommand.COMMAND.PRACTICE;
-            case 17: return center.GuildCommand.COMMAND.STUDY_CANCEL;
-            case 18: return center.GuildCommand.COMMAND.EXCHANGE;
-            case 19: return center.GuildCommand.COMMAND.EXCHANGE_LIST;
-            case 20: return center.GuildCommand.COMMAND.EXCHANGE_CHANGE;
-            case 21: return center.GuildCommand.COMMAND.SET_EXCHANGE;
-            case 22: return center.GuildCommand.COMMAND.EXCHANGE_PUBLISH;
-            case 23: return center.GuildCommand.COMMAND.EXCHANGE_OFFER;
-            case 24: return center.GuildCommand.COMMAND.EXCHANGE_MESSAGE;
-            case 25: return center.GuildCommand.COMMAND.BACKMONEY;
-            case 26: return center.GuildCommand.COMMAND.CHECK_MY_GUILD;
-            case 27: return center.GuildCommand.COMMAND.CHECK_GUILD_BYNAME;
-            case 28: return center.GuildCommand.COMMAND.CHECK_LOCAL_DATA;
-            case 29: return center.GuildCommand.COMMAND.CHECK_USER_MESSAGE;
-            case 30: return center.GuildCommand.COMMAND.CHECK_USER_PRACTICE;
-            case 31: return center.GuildCommand.COMMAND.CHECK_STUDY;
-            case 32: return center.GuildCommand.COMMAND.CHECK_RECENT_SERVER;
+            case 15: return center.GuildCommand.COMMAND.SIGN;
+            case 16: return center.GuildCommand.COMMAND.DONATE;
+            case 17: return center.GuildCommand.COMMAND.BUILD;
+            case 18: return center.GuildCommand.COMMAND.MATERIAL;
+            case 19: return center.GuildCommand.COMMAND.MEMBER_LIST;
+            case 20: return center.GuildCommand.COMMAND.REQUEST_LIST;
+            case 21: return center.GuildCommand.COMMAND.MESSAGE_LIST;
+            case 22: return center.GuildCommand.COMMAND.TECH_RESEARCH;
+            case 23: return center.GuildCommand.COMMAND.TECH_LEARN;
+            case 24: return center.GuildCommand.COMMAND.PROMOTE;
+            case 25: return center.GuildCommand.COMMAND.PRACTICE_LIST;
+            case 26: return center.GuildCommand.COMMAND.PRACTICE_START;
+            case 27: return center.GuildCommand.COMMAND.PRACTICE_STOP;
+            case 28: return center.GuildCommand.COMMAND.PRACTICE_FINISH;
+            case 29: return center.GuildCommand.COMMAND.TECH_LIST;
+            case 30: return center.GuildCommand.COMMAND.MEMBER_INFO;
+            case 31: return center.GuildCommand.COMMAND.SHOP;
+            case 32: return center.GuildCommand.COMMAND.DISMISS;
         }
         // Any value outside 1 to 32, including 0, ends up here and throws. The return after it
         // only satisfies the compiler.
@@ -88,21 +88,21 @@ public sealed partial class PBSerializer1 : TypeModel {
     static void Write(center.GuildDeal.TYPE instance, ProtoBuf.ProtoWriter dest) {
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         switch((center.GuildDeal.TYPE)instance) {
-            case center.GuildDeal.TYPE.SILVER: ProtoWriter.WriteInt32(1, dest); break;
-            case center.GuildDeal.TYPE.COPPER: ProtoWriter.WriteInt32(2, dest); break;
-            case center.GuildDeal.TYPE.AMETHYST: ProtoWriter.WriteInt32(3, dest); break;
-            case center.GuildDeal.TYPE.JADE: ProtoWriter.WriteInt32(4, dest); break;
-            case center.GuildDeal.TYPE.FRUIT: ProtoWriter.WriteInt32(5, dest); break;
-            case center.GuildDeal.TYPE.STAR_DUST: ProtoWriter.WriteInt32(6, dest); break;
-            case center.GuildDeal.TYPE.STAR_SAND: ProtoWriter.WriteInt32(7, dest); break;
-            case center.GuildDeal.TYPE.ACHIEVEMENT: ProtoWriter.WriteInt32(8, dest); break;
-            case center.GuildDeal.TYPE.CONTRIBUTION: ProtoWriter.WriteInt32(9, dest); break;
-            case center.GuildDeal.TYPE.COLLECTION: ProtoWriter.WriteInt32(10, dest); break;
-            case center.GuildDeal.TYPE.CODE_POINT_SERVER: ProtoWriter.WriteInt32(11, dest); break;
-            case center.GuildDeal.TYPE.CODE_POINT_WORLD: ProtoWriter.WriteInt32(12, dest); break;
-            case center.GuildDeal.TYPE.CODE_POINT_ENTER: ProtoWriter.WriteInt32(13, dest); break;
-            case center.GuildDeal.TYPE.CODE_POINT_TIP: ProtoWriter.WriteInt32(14, dest); break;
-            case center.GuildDeal.TYPE.CODE_POINT_RESET: ProtoWriter.WriteInt32(15, dest); break;
+            case center.GuildDeal.TYPE.CREATE: ProtoWriter.WriteInt32(1, dest); break;
+            case center.GuildDeal.TYPE.NAME: ProtoWriter.WriteInt32(2, dest); break;
+            case center.GuildDeal.TYPE.BADGE: ProtoWriter.WriteInt32(3, dest); break;
+            case center.GuildDeal.TYPE.DONATE: ProtoWriter.WriteInt32(4, dest); break;
+            case center.GuildDeal.TYPE.BUILD: ProtoWriter.WriteInt32(5, dest); break;
+            case center.GuildDeal.TYPE.MATERIAL: ProtoWriter.WriteInt32(6, dest); break;
+            case center.GuildDeal.TYPE.PRACTICE_START: ProtoWriter.WriteInt32(7, dest); break;
+            case center.GuildDeal.TYPE.PRACTICE_STOP: ProtoWriter.WriteInt32(8, dest); break;
+            case center.GuildDeal.TYPE.PRACTICE_FINISH: ProtoWriter.WriteInt32(9, dest); break;
+            case center.GuildDeal.TYPE.GUILDID: ProtoWriter.WriteInt32(10, dest); break;
+            case center.GuildDeal.TYPE.SIGN: ProtoWriter.WriteInt32(11, dest); break;
+            case center.GuildDeal.TYPE.TECH_LEARN: ProtoWriter.WriteInt32(12, dest); break;
+            case center.GuildDeal.TYPE.BONUS: ProtoWriter.WriteInt32(13, dest); break;
+            case center.GuildDeal.TYPE.MESSAGE: ProtoWriter.WriteInt32(14, dest); break;
+            case center.GuildDeal.TYPE.QUIT: ProtoWriter.WriteInt32(15, dest); break;
             default:
                 // A value with no listed member, such as a cast integer, throws here instead of
                 // writing an arbitrary number.
@@ -114,21 +114,21 @@ public sealed partial class PBSerializer1 : TypeModel {
     static center.GuildDeal.TYPE Read(center.GuildDeal.TYPE instance, ProtoBuf.ProtoReader source) {
         int value = source.ReadInt32();
         switch(value) {
-            case 1: return center.GuildDeal.TYPE.SILVER;
-            case 2: return center.GuildDeal.TYPE.COPPER;
-            case 3: return center.GuildDeal.TYPE.AMETHYST;
-            case 4: return center.GuildDeal.TYPE.JADE;
-            case 5: return center.GuildDeal.TYPE.FRUIT;
-            case 6: return center.GuildDeal.TYPE.STAR_DUST;
-            case 7: return center.GuildDeal.TYPE.STAR_SAND;
-            case 8: return center.GuildDeal.TYPE.ACHIEVEMENT;
-            case 9: return center.GuildDeal.TYPE.CONTRIBUTION;
-            case 10: return center.GuildDeal.TYPE.COLLECTION;
-            case 11: return center.GuildDeal.TYPE.CODE_POINT_SERVER;
-            case 12: return center.GuildDeal.TYPE.CODE_POINT_WORLD;
-            case 13: return center.GuildDeal.TYPE.CODE_POINT_ENTER;
-            case 14: return center.GuildDeal.TYPE.CODE_POINT_TIP;
-            case 15: return center.GuildDeal.TYPE.CODE_POINT_RESET;
+            case 1: return center.GuildDeal.TYPE.CREATE;
+            case 2: return center.GuildDeal.TYPE.NAME;
+            case 3: return center.GuildDeal.TYPE.BADGE;
+            case 4: return center.GuildDeal.TYPE.DONATE;
+            case 5: return center.GuildDeal.TYPE.BUILD;
+            case 6: return center.GuildDeal.TYPE.MATERIAL;
+            case 7: return center.GuildDeal.TYPE.PRACTICE_START;
+            case 8: return center.GuildDeal.TYPE.PRACTICE_STOP;
+            case 9: return center.GuildDeal.TYPE.PRACTICE_FINISH;
+            case 10: return center.GuildDeal.TYPE.GUILDID;
+            case 11: return center.GuildDeal.TYPE.SIGN;
+            case 12: return center.GuildDeal.TYPE.TECH_LEARN;
+            case 13: return center.GuildDeal.TYPE.BONUS;
+            case 14: return center.GuildDeal.TYPE.MESSAGE;
+            case 15: return center.GuildDeal.TYPE.QUIT;
         }
         source.ThrowEnumException(typeof(center.GuildDeal.TYPE), value);
         return default(center.GuildDeal.TYPE);

@@ -6,7 +6,7 @@ using ProtoBuf;
 /// Each message type has a Read and a Write with the same field numbers and wire types. Changing a
 /// number or a wire type on one side only breaks decoding of data written by the other side.
 /// </summary>
-public sealed class PBSerializer1 : ProtoBuf.Meta.TypeModel
+public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
 {
 	private static center.Treasure Read(center.Treasure obj, ProtoReader source)
 	{
@@ -213,7 +213,7 @@ public sealed class PBSerializer1 : ProtoBuf.Meta.TypeModel
 					SubItemToken token = ProtoReader.StartSubItem(source);
 					// A null argument makes each element a fresh UserInfo rather than reusing an
 					// earlier one.
-					center.UserInfo item = Read(null, source);
+					center.UserInfo item = Read((center.UserInfo)null, source);
 					ProtoReader.EndSubItem(token, source);
 					list2.Add(item);
 				}
@@ -279,16 +279,16 @@ public sealed class PBSerializer1 : ProtoBuf.Meta.TypeModel
 		// An unlisted value raises an enum error rather than writing an arbitrary number.
 		switch (value)
 		{
-		case cross.Arena.STATUS.FINDING:
+		case cross.Arena.STATUS.CLOSE:
 			ProtoWriter.WriteInt32(1, dest);
 			break;
-		case cross.Arena.STATUS.PREPARE:
+		case cross.Arena.STATUS.PLAYING:
 			ProtoWriter.WriteInt32(2, dest);
 			break;
-		case cross.Arena.STATUS.FIGHTING:
+		case cross.Arena.STATUS.RESULT:
 			ProtoWriter.WriteInt32(3, dest);
 			break;
-		case cross.Arena.STATUS.REPORT:
+		case cross.Arena.STATUS.END:
 			ProtoWriter.WriteInt32(4, dest);
 			break;
 		default:
@@ -306,16 +306,16 @@ public sealed class PBSerializer1 : ProtoBuf.Meta.TypeModel
 		switch (num)
 		{
 		case 1:
-			result = cross.Arena.STATUS.FINDING;
+			result = cross.Arena.STATUS.CLOSE;
 			break;
 		case 2:
-			result = cross.Arena.STATUS.PREPARE;
+			result = cross.Arena.STATUS.PLAYING;
 			break;
 		case 3:
-			result = cross.Arena.STATUS.FIGHTING;
+			result = cross.Arena.STATUS.RESULT;
 			break;
 		case 4:
-			result = cross.Arena.STATUS.REPORT;
+			result = cross.Arena.STATUS.END;
 			break;
 		default:
 			source.ThrowEnumException(typeof(cross.Arena.STATUS), num);

@@ -558,21 +558,21 @@ public sealed partial class PBSerializer1 : TypeModel
 
 	private static void Write(cross.Buddy.COMMAND value, ProtoWriter writer)
 	{
-		// Same scheme as the status enum. NONE goes out as 1, not 0, so a zero on the wire is
+		// Same scheme as the status enum. BOSS_ASSIST_REQUEST goes out as 1, not 0, so a zero on the wire is
 		// rejected on read.
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		switch (value)
 		{
-			case cross.Buddy.COMMAND.NONE:
+			case cross.Buddy.COMMAND.BOSS_ASSIST_REQUEST:
 				ProtoWriter.WriteInt32(1, writer);
 				break;
-			case cross.Buddy.COMMAND.NEXT:
+			case cross.Buddy.COMMAND.BOSS_ASSIST_BATTLE:
 				ProtoWriter.WriteInt32(2, writer);
 				break;
-			case cross.Buddy.COMMAND.STATUS:
+			case cross.Buddy.COMMAND.BOSS_ASSIST_WANT:
 				ProtoWriter.WriteInt32(3, writer);
 				break;
-			case cross.Buddy.COMMAND.BUDDY_FIGHT:
+			case cross.Buddy.COMMAND.BOSS_ASSIST_RESULT:
 				ProtoWriter.WriteInt32(4, writer);
 				break;
 			default:
@@ -587,13 +587,13 @@ public sealed partial class PBSerializer1 : TypeModel
 		switch (number)
 		{
 			case 1:
-				return cross.Buddy.COMMAND.NONE;
+				return cross.Buddy.COMMAND.BOSS_ASSIST_REQUEST;
 			case 2:
-				return cross.Buddy.COMMAND.NEXT;
+				return cross.Buddy.COMMAND.BOSS_ASSIST_BATTLE;
 			case 3:
-				return cross.Buddy.COMMAND.STATUS;
+				return cross.Buddy.COMMAND.BOSS_ASSIST_WANT;
 			case 4:
-				return cross.Buddy.COMMAND.BUDDY_FIGHT;
+				return cross.Buddy.COMMAND.BOSS_ASSIST_RESULT;
 			default:
 				reader.ThrowEnumException(typeof(cross.Buddy.COMMAND), number);
 				return default(cross.Buddy.COMMAND);

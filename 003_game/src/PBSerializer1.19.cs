@@ -7,7 +7,7 @@ using global::ProtoBuf;
 using global::ProtoBuf.Meta;
 using global::ProtoBuf.Serializers;
 
-public sealed class PBSerializer1 : TypeModel
+public sealed partial class PBSerializer1 : TypeModel
 {
   /// <summary>
   /// obj must not be null, because its type is read first. Fields are written in ascending number
@@ -23,22 +23,22 @@ public sealed class PBSerializer1 : TypeModel
     // skipped when zero, so a reader never sees them and keeps whatever value the target object
     // already holds.
     uint idcardTemplate = obj.idcard_template;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteUInt32(idcardTemplate, dest);
     uint rank = obj.rank;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
     ProtoWriter.WriteUInt32(rank, dest);
     uint level = obj.level;
-    ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
     ProtoWriter.WriteUInt32(level, dest);
     uint specs = obj.specs;
-    ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
     ProtoWriter.WriteUInt32(specs, dest);
     uint advanced = obj.advanced;
-    ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
     ProtoWriter.WriteUInt32(advanced, dest);
     uint star = obj.star;
-    ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
     ProtoWriter.WriteUInt32(star, dest);
     List<uint> strategyAttributes = obj.strategy_attributes;
     if (strategyAttributes != null)
@@ -48,14 +48,14 @@ public sealed class PBSerializer1 : TypeModel
       // apart after a round trip.
       foreach (uint num in strategyAttributes)
       {
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(num, dest);
       }
     }
     uint strategyExtraSpecs = obj.strategy_extra_specs;
     if (strategyExtraSpecs != 0U)
     {
-      ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
       ProtoWriter.WriteUInt32(strategyExtraSpecs, dest);
     }
     List<uint> cardFashions = obj.card_fashions;
@@ -63,18 +63,18 @@ public sealed class PBSerializer1 : TypeModel
     {
       foreach (uint num in cardFashions)
       {
-        ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(num, dest);
       }
     }
     uint cardFashionActive = obj.card_fashion_active;
     if (cardFashionActive != 0U)
     {
-      ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
       ProtoWriter.WriteUInt32(cardFashionActive, dest);
     }
     uint cost = obj.cost;
-    ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
     ProtoWriter.WriteUInt32(cost, dest);
     List<BuddyCardStrategy> strategys = obj.strategys;
     if (strategys != null)
@@ -91,58 +91,58 @@ public sealed class PBSerializer1 : TypeModel
       }
     }
     uint hpBoost = obj.hp_boost;
-    ProtoWriter.WriteFieldHeader(13, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
     ProtoWriter.WriteUInt32(hpBoost, dest);
     uint attackBoost = obj.attack_boost;
-    ProtoWriter.WriteFieldHeader(14, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);
     ProtoWriter.WriteUInt32(attackBoost, dest);
     uint defenceBoost = obj.defence_boost;
-    ProtoWriter.WriteFieldHeader(15, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(15, WireType.Variant, dest);
     ProtoWriter.WriteUInt32(defenceBoost, dest);
     uint nirvanaBoost = obj.nirvana_boost;
     // From field 16 on, the header needs two bytes, because 16 << 3 = 128 is above the one-byte
     // limit of 127.
-    ProtoWriter.WriteFieldHeader(16, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(16, WireType.Variant, dest);
     ProtoWriter.WriteUInt32(nirvanaBoost, dest);
     uint protectionBoost = obj.protection_boost;
-    ProtoWriter.WriteFieldHeader(17, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(17, WireType.Variant, dest);
     ProtoWriter.WriteUInt32(protectionBoost, dest);
     bool fullAwaken = obj.is_full_awaken;
     // A boolean travels as a varint 0 or 1, so this field always costs two bytes: one header and
     // one value.
-    ProtoWriter.WriteFieldHeader(18, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(18, WireType.Variant, dest);
     ProtoWriter.WriteBoolean(fullAwaken, dest);
     uint awakenScore = obj.awaken_score;
-    ProtoWriter.WriteFieldHeader(19, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(19, WireType.Variant, dest);
     ProtoWriter.WriteUInt32(awakenScore, dest);
     uint hpGemTemplateId = obj.hp_gem_template_id;
     if (hpGemTemplateId != 0U)
     {
-      ProtoWriter.WriteFieldHeader(20, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(20, WireType.Variant, dest);
       ProtoWriter.WriteUInt32(hpGemTemplateId, dest);
     }
     uint attackGemTemplateId = obj.attack_gem_template_id;
     if (attackGemTemplateId != 0U)
     {
-      ProtoWriter.WriteFieldHeader(21, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(21, WireType.Variant, dest);
       ProtoWriter.WriteUInt32(attackGemTemplateId, dest);
     }
     uint defenceGemTemplateId = obj.defence_gem_template_id;
     if (defenceGemTemplateId != 0U)
     {
-      ProtoWriter.WriteFieldHeader(22, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(22, WireType.Variant, dest);
       ProtoWriter.WriteUInt32(defenceGemTemplateId, dest);
     }
     uint nirvanaGemTemplateId = obj.nirvana_gem_template_id;
     if (nirvanaGemTemplateId != 0U)
     {
-      ProtoWriter.WriteFieldHeader(23, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(23, WireType.Variant, dest);
       ProtoWriter.WriteUInt32(nirvanaGemTemplateId, dest);
     }
     uint protectionGemTemplateId = obj.protection_gem_template_id;
     if (protectionGemTemplateId != 0U)
     {
-      ProtoWriter.WriteFieldHeader(24, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(24, WireType.Variant, dest);
       ProtoWriter.WriteUInt32(protectionGemTemplateId, dest);
     }
     List<uint> honorSpecs = obj.honor_specs;
@@ -150,51 +150,51 @@ public sealed class PBSerializer1 : TypeModel
     {
       foreach (uint num in honorSpecs)
       {
-        ProtoWriter.WriteFieldHeader(25, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(25, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(num, dest);
       }
     }
     uint honorLevelId = obj.honor_level_id;
     if (honorLevelId != 0U)
     {
-      ProtoWriter.WriteFieldHeader(26, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(26, WireType.Variant, dest);
       ProtoWriter.WriteUInt32(honorLevelId, dest);
     }
     uint hpHonorBoost = obj.hp_honor_boost;
     if (hpHonorBoost != 0U)
     {
-      ProtoWriter.WriteFieldHeader(27, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(27, WireType.Variant, dest);
       ProtoWriter.WriteUInt32(hpHonorBoost, dest);
     }
     uint attackHonorBoost = obj.attack_honor_boost;
     if (attackHonorBoost != 0U)
     {
-      ProtoWriter.WriteFieldHeader(28, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(28, WireType.Variant, dest);
       ProtoWriter.WriteUInt32(attackHonorBoost, dest);
     }
     uint defenceHonorBoost = obj.defence_honor_boost;
     if (defenceHonorBoost != 0U)
     {
-      ProtoWriter.WriteFieldHeader(29, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(29, WireType.Variant, dest);
       ProtoWriter.WriteUInt32(defenceHonorBoost, dest);
     }
     uint nirvanaHonorBoost = obj.nirvana_honor_boost;
     if (nirvanaHonorBoost != 0U)
     {
-      ProtoWriter.WriteFieldHeader(30, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(30, WireType.Variant, dest);
       ProtoWriter.WriteUInt32(nirvanaHonorBoost, dest);
     }
     uint protectionHonorBoost = obj.protection_honor_boost;
     if (protectionHonorBoost != 0U)
     {
-      ProtoWriter.WriteFieldHeader(31, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(31, WireType.Variant, dest);
       ProtoWriter.WriteUInt32(protectionHonorBoost, dest);
     }
     uint duelRank = obj.duel_rank;
     if (duelRank != 0U)
     {
       // Field 32 also needs a two-byte header, since (32 << 3) | 0 = 256.
-      ProtoWriter.WriteFieldHeader(32, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(32, WireType.Variant, dest);
       ProtoWriter.WriteUInt32(duelRank, dest);
     }
     // Kept unknown fields are written last, after all known ones. Readers accept fields in any
@@ -264,7 +264,7 @@ public sealed class PBSerializer1 : TypeModel
             continue;
           }
           SubItemToken token1 = ProtoReader.StartSubItem(source);
-          while (ProtoReader.HasSubValue(WireType.Varint, source))
+          while (ProtoReader.HasSubValue(WireType.Variant, source))
             strategyAttributes.Add(source.ReadUInt32());
           ProtoReader.EndSubItem(token1, source);
           continue;
@@ -289,7 +289,7 @@ public sealed class PBSerializer1 : TypeModel
             continue;
           }
           SubItemToken token2 = ProtoReader.StartSubItem(source);
-          while (ProtoReader.HasSubValue(WireType.Varint, source))
+          while (ProtoReader.HasSubValue(WireType.Variant, source))
             cardFashions.Add(source.ReadUInt32());
           ProtoReader.EndSubItem(token2, source);
           continue;
@@ -401,7 +401,7 @@ public sealed class PBSerializer1 : TypeModel
             continue;
           }
           SubItemToken token4 = ProtoReader.StartSubItem(source);
-          while (ProtoReader.HasSubValue(WireType.Varint, source))
+          while (ProtoReader.HasSubValue(WireType.Variant, source))
             honorSpecs.Add(source.ReadUInt32());
           ProtoReader.EndSubItem(token4, source);
           continue;
@@ -464,10 +464,10 @@ public sealed class PBSerializer1 : TypeModel
     if ((object) obj.GetType() != (object) typeof (BuddyCardStrategy))
       TypeModel.ThrowUnexpectedSubtype(typeof (BuddyCardStrategy), obj.GetType());
     uint slot = obj.slot;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteUInt32(slot, dest);
     uint rank = obj.rank;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
     ProtoWriter.WriteUInt32(rank, dest);
     ProtoWriter.AppendExtensionData((IExtensible) obj, dest);
   }

@@ -143,20 +143,20 @@ public sealed partial class PBSerializer1 : TypeModel
     }
 
     /// <summary>
-    /// Wire mapping: NORMAL is 1, DIS_TEST is 2, STREAK_TEST is 3 and HIT_TEST is 4. The field 1
+    /// Wire mapping: ARENA is 1, BOSS is 2, CONTEST is 3 and DUEL is 4. The field 1
     /// header is written before the value is checked, so an unlisted value throws after the header
     /// bytes are already in the writer.
     /// </summary>
     private static void Write(cross.Cross.TYPE a, ProtoWriter b)
     {
       ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-      if (a != cross.Cross.TYPE.NORMAL)
+      if (a != cross.Cross.TYPE.ARENA)
       {
-        if (a != cross.Cross.TYPE.DIS_TEST)
+        if (a != cross.Cross.TYPE.BOSS)
         {
-          if (a != cross.Cross.TYPE.STREAK_TEST)
+          if (a != cross.Cross.TYPE.CONTEST)
           {
-            if (a != cross.Cross.TYPE.HIT_TEST)
+            if (a != cross.Cross.TYPE.DUEL)
             {
               ProtoWriter.ThrowEnumException(b, (object) a);
               return;
@@ -193,22 +193,22 @@ public sealed partial class PBSerializer1 : TypeModel
             }
             else
             {
-              type = cross.Cross.TYPE.HIT_TEST;
+              type = cross.Cross.TYPE.DUEL;
             }
           }
           else
           {
-            type = cross.Cross.TYPE.STREAK_TEST;
+            type = cross.Cross.TYPE.CONTEST;
           }
         }
         else
         {
-          type = cross.Cross.TYPE.DIS_TEST;
+          type = cross.Cross.TYPE.BOSS;
         }
       }
       else
       {
-        type = cross.Cross.TYPE.NORMAL;
+        type = cross.Cross.TYPE.ARENA;
       }
       return type;
     }
@@ -923,37 +923,37 @@ public sealed partial class PBSerializer1 : TypeModel
     }
 
     /// <summary>
-    /// Wire mapping: UPDATE is 1, PURCHASE is 2, INIT_FORMATION is 3, USE_CARD is 4, SET_CARD is 7,
-    /// REFRESH_CARD is 8, BEGIN_BATTLE is 9, DONE_BATTLE is 10, CHALLENGE is 11, CROSS_INFO is 12,
-    /// BLESSING_PLAYER is 14 and BLESSING_SYSTEM is 15. Numbers 5, 6 and 13 are not used. A new
+    /// Wire mapping: ENTER is 1, ADD is 2, LEGION is 3, CHALLENGE is 4, REPORTS is 7,
+    /// OPPONENT_LEGION is 8, BATTLE is 9, RANKITEM is 10, RANKITEM_LASTDAY is 11, RANKITEM_LASTWEEK is 12,
+    /// REFRESH_INFO is 14 and CARDITEM is 15. Numbers 5, 6 and 13 are not used. A new
     /// member must be added both here and in the reader with the same number.
     /// </summary>
     private static void Write(cross.DuelCommand.COMMAND a, ProtoWriter b)
     {
       ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-      if (a != cross.DuelCommand.COMMAND.UPDATE)
+      if (a != cross.DuelCommand.COMMAND.ENTER)
       {
-        if (a != cross.DuelCommand.COMMAND.PURCHASE)
+        if (a != cross.DuelCommand.COMMAND.ADD)
         {
-          if (a != cross.DuelCommand.COMMAND.INIT_FORMATION)
+          if (a != cross.DuelCommand.COMMAND.LEGION)
           {
-            if (a != cross.DuelCommand.COMMAND.USE_CARD)
+            if (a != cross.DuelCommand.COMMAND.CHALLENGE)
             {
-              if (a != cross.DuelCommand.COMMAND.SET_CARD)
+              if (a != cross.DuelCommand.COMMAND.REPORTS)
               {
-                if (a != cross.DuelCommand.COMMAND.REFRESH_CARD)
+                if (a != cross.DuelCommand.COMMAND.OPPONENT_LEGION)
                 {
-                  if (a != cross.DuelCommand.COMMAND.BEGIN_BATTLE)
+                  if (a != cross.DuelCommand.COMMAND.BATTLE)
                   {
-                    if (a != cross.DuelCommand.COMMAND.DONE_BATTLE)
+                    if (a != cross.DuelCommand.COMMAND.RANKITEM)
                     {
-                      if (a != cross.DuelCommand.COMMAND.CHALLENGE)
+                      if (a != cross.DuelCommand.COMMAND.RANKITEM_LASTDAY)
                       {
-                        if (a != cross.DuelCommand.COMMAND.CROSS_INFO)
+                        if (a != cross.DuelCommand.COMMAND.RANKITEM_LASTWEEK)
                         {
-                          if (a != cross.DuelCommand.COMMAND.BLESSING_PLAYER)
+                          if (a != cross.DuelCommand.COMMAND.REFRESH_INFO)
                           {
-                            if (a != cross.DuelCommand.COMMAND.BLESSING_SYSTEM)
+                            if (a != cross.DuelCommand.COMMAND.CARDITEM)
                             {
                               ProtoWriter.ThrowEnumException(b, (object) a);
                               return;
@@ -1030,62 +1030,62 @@ public sealed partial class PBSerializer1 : TypeModel
                             }
                             else
                             {
-                              command = cross.DuelCommand.COMMAND.BLESSING_SYSTEM;
+                              command = cross.DuelCommand.COMMAND.CARDITEM;
                             }
                           }
                           else
                           {
-                            command = cross.DuelCommand.COMMAND.BLESSING_PLAYER;
+                            command = cross.DuelCommand.COMMAND.REFRESH_INFO;
                           }
                         }
                         else
                         {
-                          command = cross.DuelCommand.COMMAND.CROSS_INFO;
+                          command = cross.DuelCommand.COMMAND.RANKITEM_LASTWEEK;
                         }
                       }
                       else
                       {
-                        command = cross.DuelCommand.COMMAND.CHALLENGE;
+                        command = cross.DuelCommand.COMMAND.RANKITEM_LASTDAY;
                       }
                     }
                     else
                     {
-                      command = cross.DuelCommand.COMMAND.DONE_BATTLE;
+                      command = cross.DuelCommand.COMMAND.RANKITEM;
                     }
                   }
                   else
                   {
-                    command = cross.DuelCommand.COMMAND.BEGIN_BATTLE;
+                    command = cross.DuelCommand.COMMAND.BATTLE;
                   }
                 }
                 else
                 {
-                  command = cross.DuelCommand.COMMAND.REFRESH_CARD;
+                  command = cross.DuelCommand.COMMAND.OPPONENT_LEGION;
                 }
               }
               else
               {
-                command = cross.DuelCommand.COMMAND.SET_CARD;
+                command = cross.DuelCommand.COMMAND.REPORTS;
               }
             }
             else
             {
-              command = cross.DuelCommand.COMMAND.USE_CARD;
+              command = cross.DuelCommand.COMMAND.CHALLENGE;
             }
           }
           else
           {
-            command = cross.DuelCommand.COMMAND.INIT_FORMATION;
+            command = cross.DuelCommand.COMMAND.LEGION;
           }
         }
         else
         {
-          command = cross.DuelCommand.COMMAND.PURCHASE;
+          command = cross.DuelCommand.COMMAND.ADD;
         }
       }
       else
       {
-        command = cross.DuelCommand.COMMAND.UPDATE;
+        command = cross.DuelCommand.COMMAND.ENTER;
       }
       return command;
     }

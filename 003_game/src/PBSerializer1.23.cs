@@ -5,14 +5,14 @@ using ProtoBuf.Meta;
 
 public sealed partial class PBSerializer1 : TypeModel {
 	/// <summary>
-	/// Each known value is written with its own explicit number, so a value outside CARD_EQUIP,
-	/// PARAM and POWER throws instead of putting an unknown number on the wire.
+	/// Each known value is written with its own explicit number, so a value outside CHALLENGE,
+	/// DAILY_RESULT and DUEL_RESULT throws instead of putting an unknown number on the wire.
 	/// </summary>
 	private static void Write(cross.DuelDeal.TYPE a, ProtoWriter b) {
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-		if (a == cross.DuelDeal.TYPE.CARD_EQUIP) ProtoWriter.WriteInt32((Int32)cross.DuelDeal.TYPE.CARD_EQUIP, b);
-		else if (a == cross.DuelDeal.TYPE.PARAM) ProtoWriter.WriteInt32((Int32)cross.DuelDeal.TYPE.PARAM, b);
-		else if (a == cross.DuelDeal.TYPE.POWER) ProtoWriter.WriteInt32((Int32)cross.DuelDeal.TYPE.POWER, b);
+		if (a == cross.DuelDeal.TYPE.CHALLENGE) ProtoWriter.WriteInt32((Int32)cross.DuelDeal.TYPE.CHALLENGE, b);
+		else if (a == cross.DuelDeal.TYPE.DAILY_RESULT) ProtoWriter.WriteInt32((Int32)cross.DuelDeal.TYPE.DAILY_RESULT, b);
+		else if (a == cross.DuelDeal.TYPE.DUEL_RESULT) ProtoWriter.WriteInt32((Int32)cross.DuelDeal.TYPE.DUEL_RESULT, b);
 		else ProtoWriter.ThrowEnumException(b, a);
 	}
 	/// <summary>
@@ -22,16 +22,16 @@ public sealed partial class PBSerializer1 : TypeModel {
 	private static cross.DuelDeal.TYPE Read(cross.DuelDeal.TYPE a, ProtoReader b) {
 		cross.DuelDeal.TYPE result = default(cross.DuelDeal.TYPE);
 		int num = b.ReadInt32();
-		if (num == (Int32)cross.DuelDeal.TYPE.CARD_EQUIP) {
-			result = cross.DuelDeal.TYPE.CARD_EQUIP;
+		if (num == (Int32)cross.DuelDeal.TYPE.CHALLENGE) {
+			result = cross.DuelDeal.TYPE.CHALLENGE;
 			return result;
 		}
-		if (num == (Int32)cross.DuelDeal.TYPE.PARAM) {
-			result = cross.DuelDeal.TYPE.PARAM;
+		if (num == (Int32)cross.DuelDeal.TYPE.DAILY_RESULT) {
+			result = cross.DuelDeal.TYPE.DAILY_RESULT;
 			return result;
 		}
-		if (num == (Int32)cross.DuelDeal.TYPE.POWER) {
-			result = cross.DuelDeal.TYPE.POWER;
+		if (num == (Int32)cross.DuelDeal.TYPE.DUEL_RESULT) {
+			result = cross.DuelDeal.TYPE.DUEL_RESULT;
 			return result;
 		}
 		// ThrowEnumException throws, so the return below only satisfies the compiler.

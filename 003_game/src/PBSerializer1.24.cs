@@ -103,139 +103,139 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
         // and in Read, or that side throws.
         switch (value)
         {
-            case cross.Game.RESULT.OK:
+            case cross.Game.RESULT.SUCCESS:
                 ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
                 break;
-            case cross.Game.RESULT.PAUSED:
+            case cross.Game.RESULT.FAILED:
                 ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
                 break;
-            case cross.Game.RESULT.BANNED:
+            case cross.Game.RESULT.NOCOST:
                 ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
                 break;
-            case cross.Game.RESULT.WIN:
+            case cross.Game.RESULT.NOCOUNT:
                 ProtoBuf.ProtoWriter.WriteInt32((int)5, dest);
                 break;
-            case cross.Game.RESULT.LOSE:
+            case cross.Game.RESULT.NOT_TIME:
                 ProtoBuf.ProtoWriter.WriteInt32((int)6, dest);
                 break;
-            case cross.Game.RESULT.DRAW:
+            case cross.Game.RESULT.ERR_COST:
                 ProtoBuf.ProtoWriter.WriteInt32((int)7, dest);
                 break;
-            case cross.Game.RESULT.CTRUCE:
+            case cross.Game.RESULT.CLOSED:
                 ProtoBuf.ProtoWriter.WriteInt32((int)8, dest);
                 break;
-            case cross.Game.RESULT.STRUCE:
+            case cross.Game.RESULT.GOT:
                 ProtoBuf.ProtoWriter.WriteInt32((int)9, dest);
                 break;
-            case cross.Game.RESULT.CNEG:
+            case cross.Game.RESULT.FULL:
                 ProtoBuf.ProtoWriter.WriteInt32((int)10, dest);
                 break;
-            case cross.Game.RESULT.SNEG:
+            case cross.Game.RESULT.NOTEMPLATE:
                 ProtoBuf.ProtoWriter.WriteInt32((int)11, dest);
                 break;
-            case cross.Game.RESULT.CLEAVE:
+            case cross.Game.RESULT.NODATA:
                 ProtoBuf.ProtoWriter.WriteInt32((int)12, dest);
                 break;
-            case cross.Game.RESULT.SLEAVE:
+            case cross.Game.RESULT.NOCARD:
                 ProtoBuf.ProtoWriter.WriteInt32((int)13, dest);
                 break;
-            case cross.Game.RESULT.UNKNOWN_BAN:
+            case cross.Game.RESULT.CARD_BUSY:
                 ProtoBuf.ProtoWriter.WriteInt32((int)14, dest);
                 break;
-            case cross.Game.RESULT.UNKNOWN_RESULT:
+            case cross.Game.RESULT.NOCONDITION:
                 ProtoBuf.ProtoWriter.WriteInt32((int)15, dest);
                 break;
-            case cross.Game.RESULT.UNKNOWN_ERRORSTATE:
+            case cross.Game.RESULT.NOTPLAYING:
                 ProtoBuf.ProtoWriter.WriteInt32((int)16, dest);
                 break;
-            case cross.Game.RESULT.UNKNOWN_START:
+            case cross.Game.RESULT.NOREFRESH:
                 ProtoBuf.ProtoWriter.WriteInt32((int)17, dest);
                 break;
-            case cross.Game.RESULT.WATCH_CRUSHED:
+            case cross.Game.RESULT.NOGOLD:
                 ProtoBuf.ProtoWriter.WriteInt32((int)18, dest);
                 break;
-            case cross.Game.RESULT.WATCH_DRAWN:
+            case cross.Game.RESULT.NOTCONNECT:
                 ProtoBuf.ProtoWriter.WriteInt32((int)19, dest);
                 break;
-            case cross.Game.RESULT.DEMO_END:
+            case cross.Game.RESULT.NOPLAYER:
                 ProtoBuf.ProtoWriter.WriteInt32((int)20, dest);
                 break;
-            case cross.Game.RESULT.SERVERSIDE_START:
+            case cross.Game.RESULT.NOOPPONENT:
                 ProtoBuf.ProtoWriter.WriteInt32((int)21, dest);
                 break;
-            case cross.Game.RESULT.SENOTDAMAGE:
+            case cross.Game.RESULT.NOBUDDY:
                 ProtoBuf.ProtoWriter.WriteInt32((int)22, dest);
                 break;
-            case cross.Game.RESULT.CENOTDAMAGE:
+            case cross.Game.RESULT.REQUEST_FULL:
                 ProtoBuf.ProtoWriter.WriteInt32((int)23, dest);
                 break;
-            case cross.Game.RESULT.SEFATAL:
+            case cross.Game.RESULT.BUDDY_FULL:
                 ProtoBuf.ProtoWriter.WriteInt32((int)24, dest);
                 break;
-            case cross.Game.RESULT.CEFATAL:
+            case cross.Game.RESULT.BATTLING:
                 ProtoBuf.ProtoWriter.WriteInt32((int)25, dest);
                 break;
-            case cross.Game.RESULT.UNKNOWN_ERRORDATA:
+            case cross.Game.RESULT.PLAYING:
                 ProtoBuf.ProtoWriter.WriteInt32((int)26, dest);
                 break;
-            case cross.Game.RESULT.NOWIN:
+            case cross.Game.RESULT.KILLED:
                 ProtoBuf.ProtoWriter.WriteInt32((int)27, dest);
                 break;
-            case cross.Game.RESULT.UDR:
+            case cross.Game.RESULT.OVERTIME:
                 ProtoBuf.ProtoWriter.WriteInt32((int)28, dest);
                 break;
-            case cross.Game.RESULT.SWINTIME:
+            case cross.Game.RESULT.ABUSEWORD:
                 ProtoBuf.ProtoWriter.WriteInt32((int)29, dest);
                 break;
-            case cross.Game.RESULT.CWINTIME:
+            case cross.Game.RESULT.EGG:
                 ProtoBuf.ProtoWriter.WriteInt32((int)30, dest);
                 break;
-            case cross.Game.RESULT.SLOSETIME:
+            case cross.Game.RESULT.FLOWER:
                 ProtoBuf.ProtoWriter.WriteInt32((int)31, dest);
                 break;
-            case cross.Game.RESULT.CLOSETIME:
+            case cross.Game.RESULT.STARCOUNT:
                 ProtoBuf.ProtoWriter.WriteInt32((int)32, dest);
                 break;
-            case cross.Game.RESULT.UNKNOWN_RESTART:
+            case cross.Game.RESULT.SAME:
                 ProtoBuf.ProtoWriter.WriteInt32((int)33, dest);
                 break;
-            case cross.Game.RESULT.SYNCHRO_UNKNOWN_TRUCE:
+            case cross.Game.RESULT.USED:
                 ProtoBuf.ProtoWriter.WriteInt32((int)34, dest);
                 break;
-            case cross.Game.RESULT.SENOPANTSDAMAGE:
+            case cross.Game.RESULT.EXPIRED:
                 ProtoBuf.ProtoWriter.WriteInt32((int)35, dest);
                 break;
-            case cross.Game.RESULT.CENOPANTSDAMAGE:
+            case cross.Game.RESULT.INVALID_BR:
                 ProtoBuf.ProtoWriter.WriteInt32((int)36, dest);
                 break;
-            case cross.Game.RESULT.NOEXE_OVERTIME:
+            case cross.Game.RESULT.CHANGED:
                 ProtoBuf.ProtoWriter.WriteInt32((int)37, dest);
                 break;
-            case cross.Game.RESULT.PANTS_OVERTIME:
+            case cross.Game.RESULT.SYSTEMNOTAVAILABLE:
                 ProtoBuf.ProtoWriter.WriteInt32((int)38, dest);
                 break;
-            case cross.Game.RESULT.NO_BOUT_MONEY:
+            case cross.Game.RESULT.NOSTRATEGY:
                 ProtoBuf.ProtoWriter.WriteInt32((int)39, dest);
                 break;
-            case cross.Game.RESULT.TIME_OUT:
+            case cross.Game.RESULT.FULLCOST:
                 ProtoBuf.ProtoWriter.WriteInt32((int)40, dest);
                 break;
-            case cross.Game.RESULT.TAIJI_WIN:
+            case cross.Game.RESULT.MAINWEAPONLOCKED:
                 ProtoBuf.ProtoWriter.WriteInt32((int)41, dest);
                 break;
-            case cross.Game.RESULT.TAIJI_LOSE:
+            case cross.Game.RESULT.WAITBATTLE:
                 ProtoBuf.ProtoWriter.WriteInt32((int)42, dest);
                 break;
-            case cross.Game.RESULT.ROBOT_FAIL:
+            case cross.Game.RESULT.NOSERVER:
                 ProtoBuf.ProtoWriter.WriteInt32((int)43, dest);
                 break;
-            case cross.Game.RESULT.TIMEOUT_FOUL_WIN:
+            case cross.Game.RESULT.FULLCARDPACKAGE:
                 ProtoBuf.ProtoWriter.WriteInt32((int)44, dest);
                 break;
-            case cross.Game.RESULT.TIMEOUT_FOUL_LOSE:
+            case cross.Game.RESULT.INGUILD:
                 ProtoBuf.ProtoWriter.WriteInt32((int)45, dest);
                 break;
-            case cross.Game.RESULT.Count_Limit:
+            case cross.Game.RESULT.NOPERMISSION:
                 ProtoBuf.ProtoWriter.WriteInt32((int)46, dest);
                 break;
             default:
@@ -259,139 +259,139 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
         switch (number)
         {
             case 1:
-                value = cross.Game.RESULT.OK;
+                value = cross.Game.RESULT.SUCCESS;
                 break;
             case 2:
-                value = cross.Game.RESULT.PAUSED;
+                value = cross.Game.RESULT.FAILED;
                 break;
             case 4:
-                value = cross.Game.RESULT.BANNED;
+                value = cross.Game.RESULT.NOCOST;
                 break;
             case 5:
-                value = cross.Game.RESULT.WIN;
+                value = cross.Game.RESULT.NOCOUNT;
                 break;
             case 6:
-                value = cross.Game.RESULT.LOSE;
+                value = cross.Game.RESULT.NOT_TIME;
                 break;
             case 7:
-                value = cross.Game.RESULT.DRAW;
+                value = cross.Game.RESULT.ERR_COST;
                 break;
             case 8:
-                value = cross.Game.RESULT.CTRUCE;
+                value = cross.Game.RESULT.CLOSED;
                 break;
             case 9:
-                value = cross.Game.RESULT.STRUCE;
+                value = cross.Game.RESULT.GOT;
                 break;
             case 10:
-                value = cross.Game.RESULT.CNEG;
+                value = cross.Game.RESULT.FULL;
                 break;
             case 11:
-                value = cross.Game.RESULT.SNEG;
+                value = cross.Game.RESULT.NOTEMPLATE;
                 break;
             case 12:
-                value = cross.Game.RESULT.CLEAVE;
+                value = cross.Game.RESULT.NODATA;
                 break;
             case 13:
-                value = cross.Game.RESULT.SLEAVE;
+                value = cross.Game.RESULT.NOCARD;
                 break;
             case 14:
-                value = cross.Game.RESULT.UNKNOWN_BAN;
+                value = cross.Game.RESULT.CARD_BUSY;
                 break;
             case 15:
-                value = cross.Game.RESULT.UNKNOWN_RESULT;
+                value = cross.Game.RESULT.NOCONDITION;
                 break;
             case 16:
-                value = cross.Game.RESULT.UNKNOWN_ERRORSTATE;
+                value = cross.Game.RESULT.NOTPLAYING;
                 break;
             case 17:
-                value = cross.Game.RESULT.UNKNOWN_START;
+                value = cross.Game.RESULT.NOREFRESH;
                 break;
             case 18:
-                value = cross.Game.RESULT.WATCH_CRUSHED;
+                value = cross.Game.RESULT.NOGOLD;
                 break;
             case 19:
-                value = cross.Game.RESULT.WATCH_DRAWN;
+                value = cross.Game.RESULT.NOTCONNECT;
                 break;
             case 20:
-                value = cross.Game.RESULT.DEMO_END;
+                value = cross.Game.RESULT.NOPLAYER;
                 break;
             case 21:
-                value = cross.Game.RESULT.SERVERSIDE_START;
+                value = cross.Game.RESULT.NOOPPONENT;
                 break;
             case 22:
-                value = cross.Game.RESULT.SENOTDAMAGE;
+                value = cross.Game.RESULT.NOBUDDY;
                 break;
             case 23:
-                value = cross.Game.RESULT.CENOTDAMAGE;
+                value = cross.Game.RESULT.REQUEST_FULL;
                 break;
             case 24:
-                value = cross.Game.RESULT.SEFATAL;
+                value = cross.Game.RESULT.BUDDY_FULL;
                 break;
             case 25:
-                value = cross.Game.RESULT.CEFATAL;
+                value = cross.Game.RESULT.BATTLING;
                 break;
             case 26:
-                value = cross.Game.RESULT.UNKNOWN_ERRORDATA;
+                value = cross.Game.RESULT.PLAYING;
                 break;
             case 27:
-                value = cross.Game.RESULT.NOWIN;
+                value = cross.Game.RESULT.KILLED;
                 break;
             case 28:
-                value = cross.Game.RESULT.UDR;
+                value = cross.Game.RESULT.OVERTIME;
                 break;
             case 29:
-                value = cross.Game.RESULT.SWINTIME;
+                value = cross.Game.RESULT.ABUSEWORD;
                 break;
             case 30:
-                value = cross.Game.RESULT.CWINTIME;
+                value = cross.Game.RESULT.EGG;
                 break;
             case 31:
-                value = cross.Game.RESULT.SLOSETIME;
+                value = cross.Game.RESULT.FLOWER;
                 break;
             case 32:
-                value = cross.Game.RESULT.CLOSETIME;
+                value = cross.Game.RESULT.STARCOUNT;
                 break;
             case 33:
-                value = cross.Game.RESULT.UNKNOWN_RESTART;
+                value = cross.Game.RESULT.SAME;
                 break;
             case 34:
-                value = cross.Game.RESULT.SYNCHRO_UNKNOWN_TRUCE;
+                value = cross.Game.RESULT.USED;
                 break;
             case 35:
-                value = cross.Game.RESULT.SENOPANTSDAMAGE;
+                value = cross.Game.RESULT.EXPIRED;
                 break;
             case 36:
-                value = cross.Game.RESULT.CENOPANTSDAMAGE;
+                value = cross.Game.RESULT.INVALID_BR;
                 break;
             case 37:
-                value = cross.Game.RESULT.NOEXE_OVERTIME;
+                value = cross.Game.RESULT.CHANGED;
                 break;
             case 38:
-                value = cross.Game.RESULT.PANTS_OVERTIME;
+                value = cross.Game.RESULT.SYSTEMNOTAVAILABLE;
                 break;
             case 39:
-                value = cross.Game.RESULT.NO_BOUT_MONEY;
+                value = cross.Game.RESULT.NOSTRATEGY;
                 break;
             case 40:
-                value = cross.Game.RESULT.TIME_OUT;
+                value = cross.Game.RESULT.FULLCOST;
                 break;
             case 41:
-                value = cross.Game.RESULT.TAIJI_WIN;
+                value = cross.Game.RESULT.MAINWEAPONLOCKED;
                 break;
             case 42:
-                value = cross.Game.RESULT.TAIJI_LOSE;
+                value = cross.Game.RESULT.WAITBATTLE;
                 break;
             case 43:
-                value = cross.Game.RESULT.ROBOT_FAIL;
+                value = cross.Game.RESULT.NOSERVER;
                 break;
             case 44:
-                value = cross.Game.RESULT.TIMEOUT_FOUL_WIN;
+                value = cross.Game.RESULT.FULLCARDPACKAGE;
                 break;
             case 45:
-                value = cross.Game.RESULT.TIMEOUT_FOUL_LOSE;
+                value = cross.Game.RESULT.INGUILD;
                 break;
             case 46:
-                value = cross.Game.RESULT.Count_Limit;
+                value = cross.Game.RESULT.NOPERMISSION;
                 break;
             default:
                 // Unlisted numbers, including 0, 3 and anything above 46, throw rather than

@@ -82,7 +82,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
         if (actualType != typeof(game.net.data.CtoS.CSArenaChallenge_0x122)) TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.CtoS.CSArenaChallenge_0x122), actualType);
         ulong _idopponent = obj.idopponent;
         // Field 1 is always written, even when it is 0. Its tag byte is (1 << 3) | 0 = 0x08.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt64(_idopponent, writer);
         game.net.data.CtoS.Consume _consume = obj.consume;
         // A null consume writes nothing. Field 2 is length-delimited with tag (2 << 3) | 2 = 0x12,
@@ -100,7 +100,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
         if (_idreport != default(ulong))
         {
             // The tag for field 3 as a varint is (3 << 3) | 0 = 0x18.
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteUInt64(_idreport, writer);
         }
         ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
@@ -251,7 +251,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
         if (actualType != typeof(game.net.data.CtoS.CSArenaEnter_0x120)) TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.CtoS.CSArenaEnter_0x120), actualType);
         // The boolean is always emitted, including false, as a varint of 0 or 1 under tag 0x08.
         bool _first_enter = obj.first_enter;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(_first_enter, writer);
         ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
     }
@@ -304,7 +304,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
         if (actualType != typeof(game.net.data.CtoS.CSArenaRankList_0x124)) TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.CtoS.CSArenaRankList_0x124), actualType);
         // The command is sent even when it is 0, so the receiver always sees field 1.
         uint _command = obj.command;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(_command, writer);
         ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
     }
@@ -358,7 +358,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
         // This value is written unconditionally. A value of 0 still costs two bytes: tag 0x08
         // followed by 0x00.
         uint _next_daily_time = obj.next_daily_time;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(_next_daily_time, writer);
         ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
     }
@@ -513,7 +513,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
             {
                 ulong _tmp2 = _tmp[i];
                 ulong _idreport = _tmp2;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoWriter.WriteUInt64(_idreport, writer);
                 ++i;
             }
@@ -562,7 +562,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
                             SubItemToken token = ProtoReader.StartSubItem(reader);
                             // Varints are read until the packed block's length is exhausted. An
                             // empty block adds nothing.
-                            while (ProtoReader.HasSubValue(WireType.Varint, reader))
+                            while (ProtoReader.HasSubValue(WireType.Variant, reader))
                             {
                                 ulong _tmp3 = reader.ReadUInt64();
                                 ulong item = _tmp3;
@@ -598,7 +598,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
         if (actualType != typeof(game.net.data.CtoS.CSArenaWantRevenge_0x125)) TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.CtoS.CSArenaWantRevenge_0x125), actualType);
         // The report id is always written. An id of 0 is sent as 08 00 rather than being omitted.
         ulong _idreport = obj.idreport;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt64(_idreport, writer);
         ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
     }
@@ -653,7 +653,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
         // unchanged.
         if (_type != default(uint))
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(_type, writer);
         }
         ProtoWriter.AppendExtensionData((IExtensible)obj, writer);

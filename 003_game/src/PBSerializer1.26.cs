@@ -312,7 +312,7 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
 					global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					// Null is passed so each repeated entry becomes a new Treasure rather than
 					// merging into a previous one.
-					game.net.data.CtoS.Treasure item = PBSerializer1.Read(null, source);
+					game.net.data.CtoS.Treasure item = PBSerializer1.Read((game.net.data.CtoS.Treasure)null, source);
 					global::ProtoBuf.ProtoReader.EndSubItem(token, source);
 					list2.Add(item);
 				}
@@ -337,7 +337,7 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
 				{
 					List<game.net.data.CtoS.Treasure> list4 = list3;
 					global::ProtoBuf.SubItemToken token2 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					game.net.data.CtoS.Treasure item2 = PBSerializer1.Read(null, source);
+					game.net.data.CtoS.Treasure item2 = PBSerializer1.Read((game.net.data.CtoS.Treasure)null, source);
 					global::ProtoBuf.ProtoReader.EndSubItem(token2, source);
 					list4.Add(item2);
 				}

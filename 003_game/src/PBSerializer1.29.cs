@@ -102,21 +102,21 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel {
         uint num1 = obj.idpackage;
         // Every scalar is written unconditionally, so zero or false still costs bytes: idpackage =
         // 0 becomes 08 00. Each field number here must match a case label in Read.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         // The value is a varint: values below 128 take one byte, and 300 encodes as AC 02.
         ProtoBuf.ProtoWriter.WriteUInt32(num1, dest);
         uint num2 = obj.type;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(num2, dest);
         uint num3 = obj.cost;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(num3, dest);
         uint num4 = obj.draw_times;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(num4, dest);
         // regret goes out as varint 0 or 1 under field 5.
         bool num5 = obj.regret;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteBoolean(num5, dest);
         // Unknown fields that Read's default branch captured are appended after the known ones, so
         // a read-then-write round trip keeps them.
@@ -206,16 +206,16 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel {
     private static void Write(game.net.data.CtoS.CSCardEquipGem_0x23E obj, ProtoBuf.ProtoWriter dest) {
         if (obj.GetType() != typeof(game.net.data.CtoS.CSCardEquipGem_0x23E)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.CtoS.CSCardEquipGem_0x23E), obj.GetType());
         uint num1 = obj.card_id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(num1, dest);
         uint num2 = obj.gem_id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(num2, dest);
         uint num3 = obj.money;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(num3, dest);
         bool num4 = obj.is_equip;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteBoolean(num4, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -293,13 +293,13 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel {
     private static void Write(game.net.data.CtoS.CSCardEquipHonor_0x240 obj, ProtoBuf.ProtoWriter dest) {
         if (obj.GetType() != typeof(game.net.data.CtoS.CSCardEquipHonor_0x240)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.CtoS.CSCardEquipHonor_0x240), obj.GetType());
         uint num1 = obj.card_id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(num1, dest);
         uint num2 = obj.honor_id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(num2, dest);
         bool num3 = obj.is_equip;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteBoolean(num3, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -366,10 +366,10 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel {
     private static void Write(game.net.data.CtoS.CSCardEvaluateStar_0x229 obj, ProtoBuf.ProtoWriter dest) {
         if (obj.GetType() != typeof(game.net.data.CtoS.CSCardEvaluateStar_0x229)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.CtoS.CSCardEvaluateStar_0x229), obj.GetType());
         uint num1 = obj.id_template;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(num1, dest);
         uint num2 = obj.star_count;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(num2, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -425,7 +425,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel {
     private static void Write(game.net.data.CtoS.CSCardFashionBuy_0x16C obj, ProtoBuf.ProtoWriter dest) {
         if (obj.GetType() != typeof(game.net.data.CtoS.CSCardFashionBuy_0x16C)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.CtoS.CSCardFashionBuy_0x16C), obj.GetType());
         uint num1 = obj.id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(num1, dest);
         game.net.data.CtoS.Consume val = obj.consume;
         // A null consume writes no field 2 at all, and Read then leaves consume as the target
@@ -502,10 +502,10 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel {
     private static void Write(game.net.data.CtoS.CSCardFashionUse_0x16B obj, ProtoBuf.ProtoWriter dest) {
         if (obj.GetType() != typeof(game.net.data.CtoS.CSCardFashionUse_0x16B)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.CtoS.CSCardFashionUse_0x16B), obj.GetType());
         uint num1 = obj.idcard_template;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(num1, dest);
         uint num2 = obj.idcard_fashion;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(num2, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -561,10 +561,10 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel {
     private static void Write(game.net.data.CtoS.CSCardIntensify_0x202 obj, ProtoBuf.ProtoWriter dest) {
         if (obj.GetType() != typeof(game.net.data.CtoS.CSCardIntensify_0x202)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.CtoS.CSCardIntensify_0x202), obj.GetType());
         uint num = obj.money;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(num, dest);
         uint num2 = obj.intensifyRole;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(num2, dest);
         System.Collections.Generic.List<uint> list = obj.dogFoodID;
         if (list != null) {
@@ -577,7 +577,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel {
                     // Each element is written unpacked, with header byte 0x18 before every value,
                     // even though Read also accepts packed input. A null list and an empty list
                     // both write nothing, so a reader cannot tell them apart.
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteUInt32(rv, dest);
                 }
             }
@@ -645,7 +645,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel {
                             ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoReader.StartSubItem(source);
                             // HasSubValue stays true until the block's declared length is used up,
                             // so a packed block of length 0 adds nothing.
-                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source)) {
+                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source)) {
                                 list.Add(source.ReadUInt32());
                             }
                             // This returns the reader to the enclosing message's bounds and must
@@ -747,7 +747,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel {
             try {
                 for(; enumerator.MoveNext(); ) {
                     uint rv = enumerator.Current;
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteUInt32(rv, dest);
                 }
             }

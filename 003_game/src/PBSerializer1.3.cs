@@ -131,14 +131,14 @@ public sealed partial class PBSerializer1 : TypeModel {
         if(value.GetType()!=typeof(Battle.Field.SpecialGrid)) TypeModel.ThrowUnexpectedSubtype(typeof(Battle.Field.SpecialGrid), value.GetType());
         // x, y and idconjuration are written even when zero, so every cell carries all three
         // headers, unlike FieldEffect.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         // Coordinates are plain Int32 varints, not zigzag. A negative value such as -1 is
         // sign-extended and takes 10 bytes, while 5 takes 1.
         ProtoWriter.WriteInt32(value.x, dest);
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(value.y, dest);
 
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(value.idconjuration, dest);
         ProtoWriter.AppendExtensionData(value, dest);
     }
@@ -221,13 +221,13 @@ public sealed partial class PBSerializer1 : TypeModel {
         // Zero ids are omitted. On read, an absent field leaves the property at whatever the
         // target already holds, so 0 only comes back as 0 when the target starts at 0.
         if(value.id_type!=0U)
-        { ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest); ProtoWriter.WriteUInt32(value.id_type, dest);  }
+        { ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest); ProtoWriter.WriteUInt32(value.id_type, dest);  }
         if (value.id_enemy_buff != 0U)
-        { ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest); ProtoWriter.WriteUInt32(value.id_enemy_buff, dest); }
+        { ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest); ProtoWriter.WriteUInt32(value.id_enemy_buff, dest); }
         if (value.id_player_buff != 0U)
-        { ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest); ProtoWriter.WriteUInt32(value.id_player_buff, dest); }
+        { ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest); ProtoWriter.WriteUInt32(value.id_player_buff, dest); }
         if (value.id_category != 0U)
-        { ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest); ProtoWriter.WriteUInt32(value.id_category, dest); }
+        { ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest); ProtoWriter.WriteUInt32(value.id_category, dest); }
         ProtoWriter.AppendExtensionData(value, dest);
     }
     /// <summary>

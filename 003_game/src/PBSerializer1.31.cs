@@ -80,7 +80,7 @@ public sealed partial class PBSerializer1 : TypeModel {
             // This writer always emits field 1 even when the value is 0, so the output is never
             // empty. A reader gets the same value whether or not the field is present, since 0 is
             // the member default.
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(value, dest);
         }
         // Extension data is written after the known fields, so the field order is known fields
@@ -115,7 +115,7 @@ public sealed partial class PBSerializer1 : TypeModel {
             TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.CtoS.CSCollectionRanklist_0x151), instance.GetType());
         {
             uint value = instance.time;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(value, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
@@ -162,7 +162,7 @@ public sealed partial class PBSerializer1 : TypeModel {
             TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.CtoS.CSCompleteTeaching_0x222), instance.GetType());
         {
             uint value = instance.id_teaching;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(value, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
@@ -192,7 +192,7 @@ public sealed partial class PBSerializer1 : TypeModel {
             TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.CtoS.CSContestChallenge_0x182), instance.GetType());
         {
             ulong value = instance.idopponent;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             // The opponent id is a 64-bit varint. A value above 2^32 − 1 takes more than five
             // bytes, up to ten, so it must not be narrowed to uint on either side.
             ProtoWriter.WriteUInt64(value, dest);
@@ -226,7 +226,7 @@ public sealed partial class PBSerializer1 : TypeModel {
             TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.CtoS.CSContestEnter_0x180), instance.GetType());
         {
             bool value = instance.first_enter;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             // A boolean is written as a one-byte varint, 0 or 1, and is written even when false.
             ProtoWriter.WriteBoolean(value, dest);
         }
@@ -257,7 +257,7 @@ public sealed partial class PBSerializer1 : TypeModel {
             TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.CtoS.CSContestRefresh_0x185), instance.GetType());
         {
             uint value = instance.next_daily_time;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(value, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
@@ -330,7 +330,7 @@ public sealed partial class PBSerializer1 : TypeModel {
                 try {
                     while (enumerator.MoveNext()) {
                         ulong value = enumerator.Current;
-                        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                         ProtoWriter.WriteUInt64(value, dest);
                     }
                 } finally {
@@ -369,7 +369,7 @@ public sealed partial class PBSerializer1 : TypeModel {
                         subItemToken = ProtoReader.StartSubItem(source);
 // A packed run arrives as one length-delimited field of wire type String; varints are read until
 // the sub-item's length is used up, so an empty packed run adds nothing to the list.
-while (ProtoReader.HasSubValue(WireType.Varint, source)) {
+while (ProtoReader.HasSubValue(WireType.Variant, source)) {
                             list.Add(source.ReadUInt64());
                         }
                         ProtoReader.EndSubItem(subItemToken, source);
@@ -388,7 +388,7 @@ while (ProtoReader.HasSubValue(WireType.Varint, source)) {
             TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.CtoS.CSContestScoreList_0x184), instance.GetType());
         {
             uint value = instance.command;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(value, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
@@ -418,7 +418,7 @@ while (ProtoReader.HasSubValue(WireType.Varint, source)) {
             TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.CtoS.CSCreateRandomNickname_0xF012), instance.GetType());
         {
             uint value = instance.sex;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(value, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
@@ -482,7 +482,7 @@ while (ProtoReader.HasSubValue(WireType.Varint, source)) {
             TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.CtoS.CSDebugBattle_0x80), instance.GetType());
         {
             uint value = instance.idbattle;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(value, dest);
         }
         {
@@ -491,28 +491,28 @@ while (ProtoReader.HasSubValue(WireType.Varint, source)) {
             // leaves those members at their defaults when the field is absent. Field 1 is always
             // written, even when it is zero.
             if (idplayer_group != 0) {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(idplayer_group, dest);
             }
         }
         {
             bool is_preset_team = instance.is_preset_team;
             if (is_preset_team) {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteBoolean(is_preset_team, dest);
             }
         }
         {
             bool as_pvp = instance.as_pvp;
             if (as_pvp) {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoWriter.WriteBoolean(as_pvp, dest);
             }
         }
         {
             bool random_test = instance.random_test;
             if (random_test) {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                 ProtoWriter.WriteBoolean(random_test, dest);
             }
         }

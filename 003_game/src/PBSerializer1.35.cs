@@ -3,7 +3,7 @@
 /// ascending field number and then any preserved unknown fields. Each Read accepts fields in any
 /// order, and routes numbers it does not know into the object's extension data.
 /// </summary>
-public sealed class PBSerializer1 : ProtoBuf.Meta.TypeModel
+public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
 {
     /// <summary>
     /// Reads one CSFlowerOrEgg_0x227 until ReadFieldHeader returns 0 at the end of the message.
@@ -78,7 +78,7 @@ public sealed class PBSerializer1 : ProtoBuf.Meta.TypeModel
         if(obj.level != null) {global::System.Collections.Generic.List<uint> tmp = obj.level;
 for (int i = 0 ; i < tmp.Count ; i++)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32((uint)tmp[i], dest);
         }}
         // Preserved unknown fields always go last, after every defined field.
@@ -117,7 +117,7 @@ if (list == null) list = new global::System.Collections.Generic.List<uint>();
                         // HasSubValue turns false at that boundary. EndSubItem must follow, or the
                         // outer reader stays confined to the sub-item.
                         ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source)) list.Add(source.ReadUInt32());
+                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source)) list.Add(source.ReadUInt32());
                         ProtoBuf.ProtoReader.EndSubItem(token, source);
                     }
                     continue;
@@ -214,7 +214,7 @@ if (list == null) list = new global::System.Collections.Generic.List<uint>();
         if(obj.GetType() != typeof(global::game.net.data.CtoS.CSGemAdvanced_0x23F)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::game.net.data.CtoS.CSGemAdvanced_0x23F), obj.GetType());
         {
             uint val = obj.gem_id;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(val, dest);
         }
         // gem_food_id sits between the two scalars in field order. Each id gets its own field-2
@@ -222,12 +222,12 @@ if (list == null) list = new global::System.Collections.Generic.List<uint>();
         if(obj.gem_food_id != null) {global::System.Collections.Generic.List<uint> tmp = obj.gem_food_id;
 for (int i = 0 ; i < tmp.Count ; i++)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32((uint)tmp[i], dest);
         }}
         {
             uint val = obj.money;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(val, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
@@ -266,7 +266,7 @@ if (list == null) list = new global::System.Collections.Generic.List<uint>();
                     else
                     {
                         ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source)) list.Add(source.ReadUInt32());
+                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source)) list.Add(source.ReadUInt32());
                         ProtoBuf.ProtoReader.EndSubItem(token, source);
                     }
                     continue;
@@ -303,12 +303,12 @@ if (list == null) list = new global::System.Collections.Generic.List<uint>();
         if(obj.idgem != null) {global::System.Collections.Generic.List<uint> tmp = obj.idgem;
 for (int i = 0 ; i < tmp.Count ; i++)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32((uint)tmp[i], dest);
         }}
         {
             uint val = obj.money;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(val, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
@@ -339,7 +339,7 @@ if (list == null) list = new global::System.Collections.Generic.List<uint>();
                     else
                     {
                         ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source)) list.Add(source.ReadUInt32());
+                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source)) list.Add(source.ReadUInt32());
                         ProtoBuf.ProtoReader.EndSubItem(token, source);
                     }
                     continue;
@@ -375,18 +375,18 @@ if (list == null) list = new global::System.Collections.Generic.List<uint>();
         if(obj.GetType() != typeof(global::game.net.data.CtoS.CSGetActivityAward_0x22D)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::game.net.data.CtoS.CSGetActivityAward_0x22D), obj.GetType());
         {
             uint val = obj.id_activity_template;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(val, dest);
         }
         if(obj.progress != null) {global::System.Collections.Generic.List<uint> tmp = obj.progress;
 for (int i = 0 ; i < tmp.Count ; i++)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32((uint)tmp[i], dest);
         }}
         {
             uint val = obj.progress_point;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(val, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
@@ -425,7 +425,7 @@ if (list == null) list = new global::System.Collections.Generic.List<uint>();
                     else
                     {
                         ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source)) list.Add(source.ReadUInt32());
+                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source)) list.Add(source.ReadUInt32());
                         ProtoBuf.ProtoReader.EndSubItem(token, source);
                     }
                     continue;
@@ -461,14 +461,14 @@ if (list == null) list = new global::System.Collections.Generic.List<uint>();
         if(obj.GetType() != typeof(global::game.net.data.CtoS.CSGetCardEvaluate_0x228)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::game.net.data.CtoS.CSGetCardEvaluate_0x228), obj.GetType());
         {
             uint val = obj.id_template;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(val, dest);
         }
         {
             // is_enter_ui is written even when false (bytes 18 00), so its presence on the wire
             // does not depend on its value.
             bool val = obj.is_enter_ui;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
         }
         {
@@ -478,7 +478,7 @@ if (list == null) list = new global::System.Collections.Generic.List<uint>();
             bool val = obj.is_get_recommend;
             if(val != default(bool))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
             }
         }
@@ -488,14 +488,14 @@ if (list == null) list = new global::System.Collections.Generic.List<uint>();
             uint val = obj.start_idx;
             if(val != default(uint))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteUInt32(val, dest);
             }
         }
         if(obj.evaluate_ids != null) {global::System.Collections.Generic.List<uint> tmp = obj.evaluate_ids;
 for (int i = 0 ; i < tmp.Count ; i++)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32((uint)tmp[i], dest);
         }}
         ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
@@ -558,7 +558,7 @@ if (list == null) list = new global::System.Collections.Generic.List<uint>();
                     else
                     {
                         ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source)) list.Add(source.ReadUInt32());
+                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source)) list.Add(source.ReadUInt32());
                         ProtoBuf.ProtoReader.EndSubItem(token, source);
                     }
                     continue;
@@ -587,12 +587,12 @@ if (list == null) list = new global::System.Collections.Generic.List<uint>();
         if(obj.idcard != null) {global::System.Collections.Generic.List<uint> tmp = obj.idcard;
 for (int i = 0 ; i < tmp.Count ; i++)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32((uint)tmp[i], dest);
         }}
         {
             uint val = obj.recycle_coin_count;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(val, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
@@ -623,7 +623,7 @@ if (list == null) list = new global::System.Collections.Generic.List<uint>();
                     else
                     {
                         ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source)) list.Add(source.ReadUInt32());
+                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source)) list.Add(source.ReadUInt32());
                         ProtoBuf.ProtoReader.EndSubItem(token, source);
                     }
                     continue;
@@ -659,12 +659,12 @@ if (list == null) list = new global::System.Collections.Generic.List<uint>();
         if(obj.GetType() != typeof(global::game.net.data.CtoS.CSGetReputationCard_0x209)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::game.net.data.CtoS.CSGetReputationCard_0x209), obj.GetType());
         {
             uint val = obj.idcardpackage;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(val, dest);
         }
         {
             uint val = obj.reputation_score;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(val, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);

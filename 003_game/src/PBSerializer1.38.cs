@@ -51,7 +51,7 @@ public sealed partial class PBSerializer1 : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(global::game.net.data.CtoS.CSPlayerRefreshShardShop_0x220), instance.GetType());
         }
         uint shop_id = instance.shop_id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(shop_id, dest);
         // Unknown fields kept by Read are written last, after the known ones, so a message that is
         // read and written again keeps them. shop_id 300 as field 1 comes out as 08 AC 02 ahead of
@@ -190,10 +190,10 @@ public sealed partial class PBSerializer1 : TypeModel
         // id and finished are always written, even when zero or false. id 1 with finished false
         // encodes as 08 01 10 00.
         uint id = instance.id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(id, dest);
         bool finished = instance.finished;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteBoolean(finished, dest);
         IExtensible extensible = instance;
         ProtoWriter.AppendExtensionData(extensible, dest);
@@ -263,7 +263,7 @@ public sealed partial class PBSerializer1 : TypeModel
         // time is a uint32 and is always written. Values up to 2^32 - 1 take at most five varint
         // bytes after the 08 header.
         uint time = instance.time;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(time, dest);
         IExtensible extensible = instance;
         ProtoWriter.AppendExtensionData(extensible, dest);
@@ -327,7 +327,7 @@ public sealed partial class PBSerializer1 : TypeModel
         bool flag3 = extra_param > 0u;
         if (flag3)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(extra_param, dest);
         }
         IExtensible extensible = instance;
@@ -404,30 +404,30 @@ public sealed partial class PBSerializer1 : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(global::game.net.data.CtoS.CSQuestBattle_0x102), instance.GetType());
         }
         uint idquest = instance.idquest;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(idquest, dest);
         uint progress = instance.progress;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(progress, dest);
         uint idactivity = instance.idactivity;
         bool flag4 = idactivity > 0u;
         if (flag4)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(idactivity, dest);
         }
         bool isdebug = instance.isdebug;
         bool flag5 = isdebug;
         if (flag5)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteBoolean(isdebug, dest);
         }
         bool issweep = instance.issweep;
         bool flag6 = issweep;
         if (flag6)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             ProtoWriter.WriteBoolean(issweep, dest);
         }
         IExtensible extensible = instance;
@@ -546,10 +546,10 @@ public sealed partial class PBSerializer1 : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(global::game.net.data.CtoS.CSQuestBattleStart_0x105), instance.GetType());
         }
         uint idquest = instance.idquest;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(idquest, dest);
         uint progress = instance.progress;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(progress, dest);
         List<uint> roles = instance.roles;
         bool flag5 = roles != null;
@@ -560,7 +560,7 @@ public sealed partial class PBSerializer1 : TypeModel
             // reader cannot tell them apart.
             foreach (uint role in roles)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(role, dest);
             }
         }
@@ -570,14 +570,14 @@ public sealed partial class PBSerializer1 : TypeModel
         {
             foreach (uint adviser in advisers)
             {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(adviser, dest);
             }
         }
         // idhelper is always written, even when zero. A full 64-bit value takes up to ten varint
         // bytes.
         ulong idhelper = instance.idhelper;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
         ProtoWriter.WriteUInt64(idhelper, dest);
         // A zero idactivity is skipped, while fields 1, 2 and 5 are written even when zero. On
         // reading, a skipped field keeps the value the new instance starts with.
@@ -585,7 +585,7 @@ public sealed partial class PBSerializer1 : TypeModel
         bool flag9 = idactivity > 0u;
         if (flag9)
         {
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(idactivity, dest);
         }
         // isdebug and issweep go out only when true. False and absent therefore read back alike.
@@ -593,7 +593,7 @@ public sealed partial class PBSerializer1 : TypeModel
         bool flag10 = isdebug;
         if (flag10)
         {
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
             ProtoWriter.WriteBoolean(isdebug, dest);
         }
         // role_pos uses the same unpacked form as roles, one field 8 header per value.
@@ -603,7 +603,7 @@ public sealed partial class PBSerializer1 : TypeModel
         {
             foreach (uint pos in role_pos)
             {
-                ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(pos, dest);
             }
         }
@@ -611,7 +611,7 @@ public sealed partial class PBSerializer1 : TypeModel
         bool flag13 = issweep;
         if (flag13)
         {
-            ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
             ProtoWriter.WriteBoolean(issweep, dest);
         }
         global::game.net.data.CtoS.Consume consume = instance.sweep_consume;
@@ -699,7 +699,7 @@ public sealed partial class PBSerializer1 : TypeModel
                             // is used up. For roles {3, 7} sent packed, the record is 1A 02 03 07
                             // and this loop runs twice. 1A is (3 << 3) | 2 and 02 is the byte
                             // count.
-                            while (ProtoReader.HasSubValue(WireType.Varint, source))
+                            while (ProtoReader.HasSubValue(WireType.Variant, source))
                             {
                                 uint num2 = source.ReadUInt32();
                                 list.Add(num2);
@@ -747,7 +747,7 @@ public sealed partial class PBSerializer1 : TypeModel
                             if (flag12)
                             {
                                 SubItemToken value2 = ProtoReader.StartSubItem(source);
-                                while (ProtoReader.HasSubValue(WireType.Varint, source))
+                                while (ProtoReader.HasSubValue(WireType.Variant, source))
                                 {
                                     uint num4 = source.ReadUInt32();
                                     list2.Add(num4);
@@ -830,7 +830,7 @@ public sealed partial class PBSerializer1 : TypeModel
                                             if (flag22)
                                             {
                                                 SubItemToken value3 = ProtoReader.StartSubItem(source);
-                                                while (ProtoReader.HasSubValue(WireType.Varint, source))
+                                                while (ProtoReader.HasSubValue(WireType.Variant, source))
                                                 {
                                                     uint num6 = source.ReadUInt32();
                                                     list3.Add(num6);
@@ -932,7 +932,7 @@ public sealed partial class PBSerializer1 : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(global::game.net.data.CtoS.CSQuestNew_0x114), instance.GetType());
         }
         uint idquest = instance.idquest;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(idquest, dest);
         IExtensible extensible = instance;
         ProtoWriter.AppendExtensionData(extensible, dest);
@@ -989,10 +989,10 @@ public sealed partial class PBSerializer1 : TypeModel
         // idquest_sub and time are always written, fields 1 then 2, followed by any retained
         // extension data.
         uint idquest_sub = instance.idquest_sub;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(idquest_sub, dest);
         uint time = instance.time;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(time, dest);
         IExtensible extensible = instance;
         ProtoWriter.AppendExtensionData(extensible, dest);

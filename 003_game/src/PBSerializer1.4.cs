@@ -485,16 +485,16 @@ static void Write(global::Battle.PlayerArmy army, global::ProtoBuf.ProtoWriter w
     global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.SignedVariant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(i, writer);
     {
-        // The enum is mapped by name to fixed wire numbers: readyToOrder is 1 and ordered is 2,
+        // The enum is mapped by name to fixed wire numbers: ACTIVE is 1 and BACKUP is 2,
         // whatever their CLR values. Any other value throws. Nothing is omitted as a default, so
         // the field is always written or the call fails.
         global::Battle.PlayerArmy.STATUS value = army.status;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
         switch (value) {
-        case global::Battle.PlayerArmy.STATUS.readyToOrder:
+        case global::Battle.PlayerArmy.STATUS.ACTIVE:
             global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
             break;
-        case global::Battle.PlayerArmy.STATUS.ordered:
+        case global::Battle.PlayerArmy.STATUS.BACKUP:
             global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
             break;
         default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, value); break;

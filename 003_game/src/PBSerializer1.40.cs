@@ -54,10 +54,10 @@ private static void Write(global::game.net.data.CtoS.CSSevenTargetBonus_0x198 ob
     global::System.UInt32 val0 = obj.type;
     // The header for field 1 as a varint is (1 << 3) | 0 = 0x08. The header for id in field 2 is
     // (2 << 3) | 0 = 0x10.
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteUInt32(val0, writer);
     global::System.UInt32 val1 = obj.id;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
     ProtoWriter.WriteUInt32(val1, writer);
     // Extension data is appended after the known fields, so fields that Read could not map go back
     // out unchanged.
@@ -163,7 +163,7 @@ private static void Write(global::game.net.data.CtoS.CSShareToFinishAchievement_
         TypeModel.ThrowUnexpectedSubtype(typeof(global::game.net.data.CtoS.CSShareToFinishAchievement_0x236), ((object)obj).GetType());
     }
     global::System.UInt32 val0 = obj.type;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteUInt32(val0, writer);
     ProtoWriter.AppendExtensionData(obj, writer);
 }
@@ -215,10 +215,10 @@ private static void Write(global::game.net.data.CtoS.CSShopItemBuy_0x196 obj, Pr
         TypeModel.ThrowUnexpectedSubtype(typeof(global::game.net.data.CtoS.CSShopItemBuy_0x196), ((object)obj).GetType());
     }
     global::System.UInt32 val0 = obj.idshop;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteUInt32(val0, writer);
     global::System.UInt32 val1 = obj.id;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
     ProtoWriter.WriteUInt32(val1, writer);
     global::game.net.data.CtoS.Consume val2 = obj.consume;
     if (val2 != null)
@@ -310,7 +310,7 @@ private static void Write(global::game.net.data.CtoS.CSShowCard_0x11B obj, Proto
         TypeModel.ThrowUnexpectedSubtype(typeof(global::game.net.data.CtoS.CSShowCard_0x11B), ((object)obj).GetType());
     }
     global::System.UInt32 val0 = obj.idcard;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteUInt32(val0, writer);
     ProtoWriter.AppendExtensionData(obj, writer);
 }
@@ -359,10 +359,10 @@ private static void Write(global::game.net.data.CtoS.CSStrategyBookTierRankUp_0x
         TypeModel.ThrowUnexpectedSubtype(typeof(global::game.net.data.CtoS.CSStrategyBookTierRankUp_0x703), ((object)obj).GetType());
     }
     global::System.UInt32 val0 = obj.bookid;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteUInt32(val0, writer);
     global::System.UInt32 val1 = obj.tierid;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
     ProtoWriter.WriteUInt32(val1, writer);
     ProtoWriter.AppendExtensionData(obj, writer);
 }
@@ -421,10 +421,10 @@ private static void Write(global::game.net.data.CtoS.CSStrategyBookTierUnlock_0x
         TypeModel.ThrowUnexpectedSubtype(typeof(global::game.net.data.CtoS.CSStrategyBookTierUnlock_0x702), ((object)obj).GetType());
     }
     global::System.UInt32 val0 = obj.bookid;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteUInt32(val0, writer);
     global::System.UInt32 val1 = obj.tierid;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
     ProtoWriter.WriteUInt32(val1, writer);
     ProtoWriter.AppendExtensionData(obj, writer);
 }
@@ -482,12 +482,12 @@ private static void Write(global::game.net.data.CtoS.CSStrategyCampaignEnter_0x2
         TypeModel.ThrowUnexpectedSubtype(typeof(global::game.net.data.CtoS.CSStrategyCampaignEnter_0x230), ((object)obj).GetType());
     }
     global::System.UInt32 val0 = obj.idstrategy;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteUInt32(val0, writer);
     // is_key is written even when false. The field then costs two bytes, 10 00, and true encodes
     // as 10 01.
     global::System.Boolean val1 = obj.is_key;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
     ProtoWriter.WriteBoolean(val1, writer);
     ProtoWriter.AppendExtensionData(obj, writer);
 }
@@ -548,7 +548,7 @@ private static void Write(global::game.net.data.CtoS.CSStrategyGiveUp_0x232 obj,
         TypeModel.ThrowUnexpectedSubtype(typeof(global::game.net.data.CtoS.CSStrategyGiveUp_0x232), ((object)obj).GetType());
     }
     global::System.UInt32 val0 = obj.idstrategy;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteUInt32(val0, writer);
     ProtoWriter.AppendExtensionData(obj, writer);
 }
@@ -598,33 +598,33 @@ private static void Write(global::game.net.data.CtoS.CSStrategyQuestStart_0x231 
         TypeModel.ThrowUnexpectedSubtype(typeof(global::game.net.data.CtoS.CSStrategyQuestStart_0x231), ((object)obj).GetType());
     }
     global::System.UInt32 val0 = obj.idquest;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteUInt32(val0, writer);
     global::System.UInt32 val1 = obj.progress;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
     ProtoWriter.WriteUInt32(val1, writer);
     global::System.UInt32 val2 = obj.idteam;
-    ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
     ProtoWriter.WriteUInt32(val2, writer);
     // idhelper is a 64-bit varint of up to ten bytes. Case 4 in Read must keep reading it with
     // ReadUInt64, or values above the 32-bit range will not survive.
     global::System.UInt64 val3 = obj.idhelper;
-    ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
     ProtoWriter.WriteUInt64(val3, writer);
     global::System.UInt32 val4 = obj.idstrategy;
-    ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
     ProtoWriter.WriteUInt32(val4, writer);
     global::System.Boolean val5 = obj.isdebug;
     // A false isdebug leaves no field 6 on the wire. On read, a missing field 6 leaves isdebug
     // with the value it already had.
     if(val5) {
-    ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
     ProtoWriter.WriteBoolean(val5, writer);
     }
     global::System.Boolean val6 = obj.issweep;
     // issweep follows the same rule: field 7 is present only when it is true.
     if(val6) {
-    ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
     ProtoWriter.WriteBoolean(val6, writer);
     }
     global::game.net.data.CtoS.Consume val7 = obj.sweep_consume;
@@ -764,7 +764,7 @@ private static void Write(global::game.net.data.CtoS.CSStrategyStart_0x233 obj, 
         TypeModel.ThrowUnexpectedSubtype(typeof(global::game.net.data.CtoS.CSStrategyStart_0x233), ((object)obj).GetType());
     }
     global::System.UInt32 val0 = obj.idstrategy;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteUInt32(val0, writer);
     ProtoWriter.AppendExtensionData(obj, writer);
 }

@@ -88,7 +88,7 @@ public sealed partial class PBSerializer1 : TypeModel
 				ulong value2 = idreports[i];
 				// Each element gets its own header, so the list is written unpacked. With field 1
 				// and a varint, each header is the single byte 0x08.
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 				ProtoWriter.WriteUInt64(value2, dest);
 			}
 		}
@@ -138,7 +138,7 @@ public sealed partial class PBSerializer1 : TypeModel
 					// The packed block is length-prefixed. HasSubValue stops at its end, and
 					// EndSubItem checks that exactly that many bytes were used.
 					SubItemToken token = ProtoReader.StartSubItem(source);
-					while (ProtoReader.HasSubValue(WireType.Varint, source))
+					while (ProtoReader.HasSubValue(WireType.Variant, source))
 					{
 						list.Add(source.ReadUInt64());
 					}
@@ -174,7 +174,7 @@ public sealed partial class PBSerializer1 : TypeModel
 		// The value is written even when it is 0, so the field is always present on the wire. A 0
 		// costs two bytes: header 0x08, then 0x00.
 		ulong value2 = value.idopponent;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteUInt64(value2, dest);
 		ProtoWriter.AppendExtensionData(value, dest);
 	}
@@ -232,7 +232,7 @@ public sealed partial class PBSerializer1 : TypeModel
 			for (int i = 0; i < id.Count; i++)
 			{
 				uint value2 = id[i];
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 				ProtoWriter.WriteUInt32(value2, dest);
 			}
 		}
@@ -272,7 +272,7 @@ public sealed partial class PBSerializer1 : TypeModel
 				else
 				{
 					SubItemToken token = ProtoReader.StartSubItem(source);
-					while (ProtoReader.HasSubValue(WireType.Varint, source))
+					while (ProtoReader.HasSubValue(WireType.Variant, source))
 					{
 						list.Add(source.ReadUInt32());
 					}
@@ -337,7 +337,7 @@ public sealed partial class PBSerializer1 : TypeModel
 		// The value is written unconditionally, like the other scalars here, so a receiver cannot
 		// tell an explicit 0 from an unset value.
 		uint value2 = value.time;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(value2, dest);
 		ProtoWriter.AppendExtensionData(value, dest);
 	}
@@ -402,7 +402,7 @@ public sealed partial class PBSerializer1 : TypeModel
 		// The boolean is always written as a varint 0 or 1 under field 2, whose header byte is
 		// 0x10.
 		bool value2 = value.is_teching;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 		ProtoWriter.WriteBoolean(value2, dest);
 		ProtoWriter.AppendExtensionData(value, dest);
 	}
@@ -477,7 +477,7 @@ public sealed partial class PBSerializer1 : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.CtoS.CSTrainingResult_0x10F), value.GetType());
 		}
 		uint value2 = value.id;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(value2, dest);
 		// Field order here is 1, 2, 3 by number. The reader accepts fields in any order, so the
 		// order matters only for byte-for-byte output.
@@ -490,7 +490,7 @@ public sealed partial class PBSerializer1 : TypeModel
 			ProtoWriter.EndSubItem(token, dest);
 		}
 		bool value3 = value.isstop;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 		ProtoWriter.WriteBoolean(value3, dest);
 		ProtoWriter.AppendExtensionData(value, dest);
 	}
@@ -573,10 +573,10 @@ public sealed partial class PBSerializer1 : TypeModel
 		// idseat and idtraining are both always written, and 0 is a valid value on the wire.
 		// idcards follows as unpacked field 3.
 		uint value2 = value.idseat;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(value2, dest);
 		uint value3 = value.idtraining;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(value3, dest);
 		if (value.idcards != null)
 		{
@@ -584,7 +584,7 @@ public sealed partial class PBSerializer1 : TypeModel
 			for (int i = 0; i < idcards.Count; i++)
 			{
 				uint value4 = idcards[i];
-				ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 				ProtoWriter.WriteUInt32(value4, dest);
 			}
 		}
@@ -645,7 +645,7 @@ public sealed partial class PBSerializer1 : TypeModel
 					continue;
 				}
 				SubItemToken token = ProtoReader.StartSubItem(source);
-				while (ProtoReader.HasSubValue(WireType.Varint, source))
+				while (ProtoReader.HasSubValue(WireType.Variant, source))
 				{
 					list.Add(source.ReadUInt32());
 				}
@@ -682,14 +682,14 @@ public sealed partial class PBSerializer1 : TypeModel
 			for (int i = 0; i < ids.Count; i++)
 			{
 				uint value2 = ids[i];
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 				ProtoWriter.WriteUInt32(value2, dest);
 			}
 		}
 		// time is written after the ids list. A reader that sees field 2 before field 1 still gets
 		// both, because the switch does not depend on order.
 		uint value3 = value.time;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(value3, dest);
 		ProtoWriter.AppendExtensionData(value, dest);
 	}
@@ -727,7 +727,7 @@ public sealed partial class PBSerializer1 : TypeModel
 				else
 				{
 					SubItemToken token = ProtoReader.StartSubItem(source);
-					while (ProtoReader.HasSubValue(WireType.Varint, source))
+					while (ProtoReader.HasSubValue(WireType.Variant, source))
 					{
 						list.Add(source.ReadUInt32());
 					}
@@ -780,7 +780,7 @@ public sealed partial class PBSerializer1 : TypeModel
 		// time sits between the optional strings and is always present, even when both
 		// neighbouring strings are null.
 		uint value2 = value.time;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(value2, dest);
 		if (value.randnum != null)
 		{

@@ -7,11 +7,11 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
         if (obj.GetType() != typeof(game.net.data.CtoS.CSUserLogin_0xF002)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.CtoS.CSUserLogin_0xF002), obj.GetType());
         // Fields 1 to 5 are always written, even when zero, so the payload always carries these
         // headers.
-        ulong userId = obj.userid; ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer); ProtoBuf.ProtoWriter.WriteUInt64(userId, writer);
-        uint zoneId = obj.zoneid; ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer); ProtoBuf.ProtoWriter.WriteUInt32(zoneId, writer);
-        uint serverId = obj.serverid; ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer); ProtoBuf.ProtoWriter.WriteUInt32(serverId, writer);
-        uint timestamp = obj.timestamp; ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer); ProtoBuf.ProtoWriter.WriteUInt32(timestamp, writer);
-        uint randNum = obj.randnum; ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer); ProtoBuf.ProtoWriter.WriteUInt32(randNum, writer);
+        ulong userId = obj.userid; ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer); ProtoBuf.ProtoWriter.WriteUInt64(userId, writer);
+        uint zoneId = obj.zoneid; ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer); ProtoBuf.ProtoWriter.WriteUInt32(zoneId, writer);
+        uint serverId = obj.serverid; ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer); ProtoBuf.ProtoWriter.WriteUInt32(serverId, writer);
+        uint timestamp = obj.timestamp; ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer); ProtoBuf.ProtoWriter.WriteUInt32(timestamp, writer);
+        uint randNum = obj.randnum; ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer); ProtoBuf.ProtoWriter.WriteUInt32(randNum, writer);
         // hash, unlike tempid and accname, is written even when it is an empty string, which
         // produces a header followed by a zero length. Only null leaves it out.
         string hash = obj.hash; if (hash != null) { ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.String, writer); ProtoBuf.ProtoWriter.WriteString(hash, writer); }
@@ -20,17 +20,17 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
         // sent as 0 or not sent at all.
         uint channelId = obj.channel_id; if (channelId != default(uint))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, writer); ProtoBuf.ProtoWriter.WriteUInt32(channelId, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer); ProtoBuf.ProtoWriter.WriteUInt32(channelId, writer);
         }
         uint clientVersion = obj.client_version; if (clientVersion != default(uint))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, writer); ProtoBuf.ProtoWriter.WriteUInt32(clientVersion, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, writer); ProtoBuf.ProtoWriter.WriteUInt32(clientVersion, writer);
         }
         // false is never written, and a reader that gets no field 10 leaves gm_login at its
         // default.
         bool gmLogin = obj.gm_login; if (gmLogin)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, writer); ProtoBuf.ProtoWriter.WriteBoolean(gmLogin, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, writer); ProtoBuf.ProtoWriter.WriteBoolean(gmLogin, writer);
         }
         // tempid is omitted both when null and when empty. A reader that gets no field 11 leaves
         // the property at its default, so null and "" do not survive a round trip as distinct
@@ -44,7 +44,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
         }
         uint ipAddr = obj.ip_addr; if (ipAddr != default(uint))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Varint, writer); ProtoBuf.ProtoWriter.WriteUInt32(ipAddr, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Variant, writer); ProtoBuf.ProtoWriter.WriteUInt32(ipAddr, writer);
         }
         // accname follows the tempid rule: it is written only when it is non-null and non-empty.
         string accName = obj.accname; if (accName != null)
@@ -175,7 +175,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
         if (obj.GetType() != typeof(game.net.data.CtoS.CSUserToken_0xF011)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.CtoS.CSUserToken_0xF011), obj.GetType());
         // channel_id is always written here, even when it is 0, unlike the login message, which
         // leaves it out when zero.
-        uint channelId = obj.channel_id; ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer); ProtoBuf.ProtoWriter.WriteUInt32(channelId, writer);
+        uint channelId = obj.channel_id; ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer); ProtoBuf.ProtoWriter.WriteUInt32(channelId, writer);
         string token = obj.token; if (token != null) { ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer); ProtoBuf.ProtoWriter.WriteString(token, writer); }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -207,7 +207,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
     private static void Write(game.net.data.CtoS.CSWeaponActivityExchange_0x22E obj, ProtoBuf.ProtoWriter writer)
     {
         if (obj.GetType() != typeof(game.net.data.CtoS.CSWeaponActivityExchange_0x22E)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.CtoS.CSWeaponActivityExchange_0x22E), obj.GetType());
-        uint weaponId = obj.weapon_id; ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer); ProtoBuf.ProtoWriter.WriteUInt32(weaponId, writer);
+        uint weaponId = obj.weapon_id; ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer); ProtoBuf.ProtoWriter.WriteUInt32(weaponId, writer);
         System.Collections.Generic.List<game.net.data.CtoS.Material> materials = obj.materials; if (materials != null)
         {
             System.Collections.Generic.List<game.net.data.CtoS.Material>.Enumerator enumerator = materials.GetEnumerator();
@@ -231,8 +231,8 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
                 enumerator.Dispose();
             }
         }
-        uint activityId = obj.activity_id; ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer); ProtoBuf.ProtoWriter.WriteUInt32(activityId, writer);
-        uint activityPageId = obj.activity_page_id; ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer); ProtoBuf.ProtoWriter.WriteUInt32(activityPageId, writer);
+        uint activityId = obj.activity_id; ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer); ProtoBuf.ProtoWriter.WriteUInt32(activityId, writer);
+        uint activityPageId = obj.activity_page_id; ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer); ProtoBuf.ProtoWriter.WriteUInt32(activityPageId, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
     private static game.net.data.CtoS.CSWeaponActivityExchange_0x22E Read(game.net.data.CtoS.CSWeaponActivityExchange_0x22E obj, ProtoBuf.ProtoReader reader)
@@ -288,8 +288,8 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
         if (obj.GetType() != typeof(game.net.data.CtoS.CSWeaponAdcanced_0x213)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.CtoS.CSWeaponAdcanced_0x213), obj.GetType());
         // All scalar fields here are written unconditionally, including isbaptize when it is
         // false.
-        uint cardId = obj.card_id; ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer); ProtoBuf.ProtoWriter.WriteUInt32(cardId, writer);
-        uint money = obj.money; ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer); ProtoBuf.ProtoWriter.WriteUInt32(money, writer);
+        uint cardId = obj.card_id; ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer); ProtoBuf.ProtoWriter.WriteUInt32(cardId, writer);
+        uint money = obj.money; ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer); ProtoBuf.ProtoWriter.WriteUInt32(money, writer);
         System.Collections.Generic.List<game.net.data.CtoS.Material> dogFood = obj.dog_food_id; if (dogFood != null)
         {
             System.Collections.Generic.List<game.net.data.CtoS.Material>.Enumerator enumerator = dogFood.GetEnumerator();
@@ -312,8 +312,8 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
                 enumerator.Dispose();
             }
         }
-        uint advancedCardId = obj.advanced_card_id; ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer); ProtoBuf.ProtoWriter.WriteUInt32(advancedCardId, writer);
-        bool isBaptize = obj.isbaptize; ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer); ProtoBuf.ProtoWriter.WriteBoolean(isBaptize, writer);
+        uint advancedCardId = obj.advanced_card_id; ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer); ProtoBuf.ProtoWriter.WriteUInt32(advancedCardId, writer);
+        bool isBaptize = obj.isbaptize; ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer); ProtoBuf.ProtoWriter.WriteBoolean(isBaptize, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
     private static game.net.data.CtoS.CSWeaponAdcanced_0x213 Read(game.net.data.CtoS.CSWeaponAdcanced_0x213 obj, ProtoBuf.ProtoReader reader)
@@ -368,10 +368,10 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
     private static void Write(game.net.data.CtoS.CSWeaponFinalSelect_0x214 obj, ProtoBuf.ProtoWriter writer)
     {
         if (obj.GetType() != typeof(game.net.data.CtoS.CSWeaponFinalSelect_0x214)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.CtoS.CSWeaponFinalSelect_0x214), obj.GetType());
-        uint cardId = obj.card_id; ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer); ProtoBuf.ProtoWriter.WriteUInt32(cardId, writer);
+        uint cardId = obj.card_id; ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer); ProtoBuf.ProtoWriter.WriteUInt32(cardId, writer);
         // is_save_original is written even when false, so the receiver always gets an explicit
         // value.
-        bool isSaveOriginal = obj.is_save_original; ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer); ProtoBuf.ProtoWriter.WriteBoolean(isSaveOriginal, writer);
+        bool isSaveOriginal = obj.is_save_original; ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer); ProtoBuf.ProtoWriter.WriteBoolean(isSaveOriginal, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
     private static game.net.data.CtoS.CSWeaponFinalSelect_0x214 Read(game.net.data.CtoS.CSWeaponFinalSelect_0x214 obj, ProtoBuf.ProtoReader reader)
@@ -402,7 +402,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
     private static void Write(game.net.data.CtoS.CSWeaponIntensify_0x208 obj, ProtoBuf.ProtoWriter writer)
     {
         if (obj.GetType() != typeof(game.net.data.CtoS.CSWeaponIntensify_0x208)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.CtoS.CSWeaponIntensify_0x208), obj.GetType());
-        uint idCard = obj.idcard; ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer); ProtoBuf.ProtoWriter.WriteUInt32(idCard, writer);
+        uint idCard = obj.idcard; ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer); ProtoBuf.ProtoWriter.WriteUInt32(idCard, writer);
         System.Collections.Generic.List<uint> dogFoodIds = obj.dog_food_id; if (dogFoodIds != null)
         {
             System.Collections.Generic.List<uint>.Enumerator enumerator = dogFoodIds.GetEnumerator();
@@ -414,7 +414,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
                     {
                         // Each id is written unpacked, with its own varint header, so 3 ids cost 3
                         // header bytes plus their varints.
-                        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer); ProtoBuf.ProtoWriter.WriteUInt32(item, writer);
+                        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer); ProtoBuf.ProtoWriter.WriteUInt32(item, writer);
                     }
                 }
             }
@@ -423,12 +423,12 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
                 enumerator.Dispose();
             }
         }
-        uint money = obj.money; ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer); ProtoBuf.ProtoWriter.WriteUInt32(money, writer);
+        uint money = obj.money; ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer); ProtoBuf.ProtoWriter.WriteUInt32(money, writer);
         // idcard_owner is the only optional scalar in this message: 0 is omitted and reads back as
         // the default.
         uint idCardOwner = obj.idcard_owner; if (idCardOwner != default(uint))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer); ProtoBuf.ProtoWriter.WriteUInt32(idCardOwner, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer); ProtoBuf.ProtoWriter.WriteUInt32(idCardOwner, writer);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -468,7 +468,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
                     // length is used up. For example, ids 5 and 300 arrive as the bytes 05 AC 02
                     // inside one block of length 3.
                     ProtoBuf.SubItemToken subItemToken = ProtoBuf.ProtoReader.StartSubItem(reader);
-                    while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader))
+                    while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
                     {
                         dogFoodIds.Add(reader.ReadUInt32());
                     }

@@ -3,7 +3,7 @@
 /// accepts fields by fixed tag number, so tags and wire types here must match the peer exactly or
 /// values are misread or land in extension data.
 /// </summary>
-public sealed class PBSerializer1 : ProtoBuf.Meta.TypeModel
+public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
 {
     static void Write(game.net.data.StoC.db_arena_rank_item obj, ProtoBuf.ProtoWriter dest)
     {

@@ -65,8 +65,8 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
                         int num11 = source.ReadInt32();
                         switch (num11)
                         {
-                            case 1: enum_status = global::Battle.PlayerArmy.STATUS.STATUS_NORMAL; break;
-                            case 2: enum_status = global::Battle.PlayerArmy.STATUS.STATUS_DEAD; break;
+                            case 1: enum_status = global::Battle.PlayerArmy.STATUS.ACTIVE; break;
+                            case 2: enum_status = global::Battle.PlayerArmy.STATUS.BACKUP; break;
                             // An unknown status value raises through the reader instead of being
                             // kept as extension data, so adding a new status requires updating
                             // this switch and the matching writer.
@@ -327,10 +327,10 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         switch (obj)
         {
-            case global::Battle.PlayerArmy.STATUS.STATUS_NORMAL:
+            case global::Battle.PlayerArmy.STATUS.ACTIVE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 break;
-            case global::Battle.PlayerArmy.STATUS.STATUS_DEAD:
+            case global::Battle.PlayerArmy.STATUS.BACKUP:
                 global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 break;
             default:
@@ -348,8 +348,8 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
         int num = source.ReadInt32();
         switch (num)
         {
-            case 1: enum_status = global::Battle.PlayerArmy.STATUS.STATUS_NORMAL; break;
-            case 2: enum_status = global::Battle.PlayerArmy.STATUS.STATUS_DEAD; break;
+            case 1: enum_status = global::Battle.PlayerArmy.STATUS.ACTIVE; break;
+            case 2: enum_status = global::Battle.PlayerArmy.STATUS.BACKUP; break;
             default: source.ThrowEnumException(typeof(global::Battle.PlayerArmy.STATUS), num); break;
         }
         return enum_status;
@@ -837,28 +837,28 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         switch (obj)
         {
-            case global::Battle.Report.Action.OP_TYPE.OP_IDLE:
+            case global::Battle.Report.Action.OP_TYPE.ACTION_MOVE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 break;
-            case global::Battle.Report.Action.OP_TYPE.OP_MOVE:
+            case global::Battle.Report.Action.OP_TYPE.ACTION_FINISHER:
                 global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 break;
-            case global::Battle.Report.Action.OP_TYPE.OP_ATTACK:
+            case global::Battle.Report.Action.OP_TYPE.ACTION_BACKUP:
                 global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                 break;
-            case global::Battle.Report.Action.OP_TYPE.OP_DODGE_MOVE:
+            case global::Battle.Report.Action.OP_TYPE.ACTION_AI_ENABLE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                 break;
-            case global::Battle.Report.Action.OP_TYPE.OP_DODGE_ATK:
+            case global::Battle.Report.Action.OP_TYPE.ACTION_AUTO_FINISHER:
                 global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                 break;
-            case global::Battle.Report.Action.OP_TYPE.OP_CHASE:
+            case global::Battle.Report.Action.OP_TYPE.ACTION_MANUAL_TARGET:
                 global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
                 break;
-            case global::Battle.Report.Action.OP_TYPE.OP_WALL_ATK_INIT:
+            case global::Battle.Report.Action.OP_TYPE.ACTION_MANUAL_MOVE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(7, dest);
                 break;
-            case global::Battle.Report.Action.OP_TYPE.OP_GIVE_UP:
+            case global::Battle.Report.Action.OP_TYPE.ACTION_MANUAL_FINISHER:
                 global::ProtoBuf.ProtoWriter.WriteInt32(8, dest);
                 break;
             default:
@@ -876,14 +876,14 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
         int num = source.ReadInt32();
         switch (num)
         {
-            case 1: enum_op_type = global::Battle.Report.Action.OP_TYPE.OP_IDLE; break;
-            case 2: enum_op_type = global::Battle.Report.Action.OP_TYPE.OP_MOVE; break;
-            case 3: enum_op_type = global::Battle.Report.Action.OP_TYPE.OP_ATTACK; break;
-            case 4: enum_op_type = global::Battle.Report.Action.OP_TYPE.OP_DODGE_MOVE; break;
-            case 5: enum_op_type = global::Battle.Report.Action.OP_TYPE.OP_DODGE_ATK; break;
-            case 6: enum_op_type = global::Battle.Report.Action.OP_TYPE.OP_CHASE; break;
-            case 7: enum_op_type = global::Battle.Report.Action.OP_TYPE.OP_WALL_ATK_INIT; break;
-            case 8: enum_op_type = global::Battle.Report.Action.OP_TYPE.OP_GIVE_UP; break;
+            case 1: enum_op_type = global::Battle.Report.Action.OP_TYPE.ACTION_MOVE; break;
+            case 2: enum_op_type = global::Battle.Report.Action.OP_TYPE.ACTION_FINISHER; break;
+            case 3: enum_op_type = global::Battle.Report.Action.OP_TYPE.ACTION_BACKUP; break;
+            case 4: enum_op_type = global::Battle.Report.Action.OP_TYPE.ACTION_AI_ENABLE; break;
+            case 5: enum_op_type = global::Battle.Report.Action.OP_TYPE.ACTION_AUTO_FINISHER; break;
+            case 6: enum_op_type = global::Battle.Report.Action.OP_TYPE.ACTION_MANUAL_TARGET; break;
+            case 7: enum_op_type = global::Battle.Report.Action.OP_TYPE.ACTION_MANUAL_MOVE; break;
+            case 8: enum_op_type = global::Battle.Report.Action.OP_TYPE.ACTION_MANUAL_FINISHER; break;
             default: source.ThrowEnumException(typeof(global::Battle.Report.Action.OP_TYPE), num); break;
         }
         return enum_op_type;
@@ -970,16 +970,16 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         switch (obj)
         {
-            case global::Battle.Report.RESULT.RESULT_SUCCESS:
+            case global::Battle.Report.RESULT.WIN:
                 global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 break;
-            case global::Battle.Report.RESULT.RESULT_FAIL:
+            case global::Battle.Report.RESULT.FAILED:
                 global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 break;
-            case global::Battle.Report.RESULT.RESULT_DRAW:
+            case global::Battle.Report.RESULT.SURRENDER:
                 global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                 break;
-            case global::Battle.Report.RESULT.RESULT_OVER_TIME:
+            case global::Battle.Report.RESULT.REPORT_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                 break;
             default:
@@ -997,10 +997,10 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
         int num = source.ReadInt32();
         switch (num)
         {
-            case 1: enum_result = global::Battle.Report.RESULT.RESULT_SUCCESS; break;
-            case 2: enum_result = global::Battle.Report.RESULT.RESULT_FAIL; break;
-            case 3: enum_result = global::Battle.Report.RESULT.RESULT_DRAW; break;
-            case 4: enum_result = global::Battle.Report.RESULT.RESULT_OVER_TIME; break;
+            case 1: enum_result = global::Battle.Report.RESULT.WIN; break;
+            case 2: enum_result = global::Battle.Report.RESULT.FAILED; break;
+            case 3: enum_result = global::Battle.Report.RESULT.SURRENDER; break;
+            case 4: enum_result = global::Battle.Report.RESULT.REPORT_ERROR; break;
             default: source.ThrowEnumException(typeof(global::Battle.Report.RESULT), num); break;
         }
         return enum_result;

@@ -469,7 +469,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
         return value;
     }
     /// <summary>
-    /// Writes the enum as field 1 even when it holds None; unlike the record writers, no value is
+    /// Writes the enum as field 1 even when it holds CLOSE; unlike the record writers, no value is
     /// skipped here. Any value outside the four listed members throws instead of being sent.
     /// </summary>
     private static void Write(game.net.data.StoC.db_character_arena.BATTLE_STATUS value, ProtoBuf.ProtoWriter writer)
@@ -480,10 +480,10 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
         switch(value)
         {
         // Each known member is written as its underlying int value.
-        case game.net.data.StoC.db_character_arena.BATTLE_STATUS.None: ProtoBuf.ProtoWriter.WriteInt32((int)value, writer); break;
-        case game.net.data.StoC.db_character_arena.BATTLE_STATUS.Enter: ProtoBuf.ProtoWriter.WriteInt32((int)value, writer); break;
-        case game.net.data.StoC.db_character_arena.BATTLE_STATUS.Wait: ProtoBuf.ProtoWriter.WriteInt32((int)value, writer); break;
-        case game.net.data.StoC.db_character_arena.BATTLE_STATUS.End: ProtoBuf.ProtoWriter.WriteInt32((int)value, writer); break;
+        case game.net.data.StoC.db_character_arena.BATTLE_STATUS.CLOSE: ProtoBuf.ProtoWriter.WriteInt32((int)value, writer); break;
+        case game.net.data.StoC.db_character_arena.BATTLE_STATUS.PLAYING: ProtoBuf.ProtoWriter.WriteInt32((int)value, writer); break;
+        case game.net.data.StoC.db_character_arena.BATTLE_STATUS.RESULT: ProtoBuf.ProtoWriter.WriteInt32((int)value, writer); break;
+        case game.net.data.StoC.db_character_arena.BATTLE_STATUS.BATTLE_STATUS_NUMBER: ProtoBuf.ProtoWriter.WriteInt32((int)value, writer); break;
         default: ProtoBuf.ProtoWriter.ThrowEnumException(writer, value); break;
         }
     }
@@ -498,10 +498,10 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
         int number = reader.ReadInt32();
         switch(number)
         {
-        case 1: return game.net.data.StoC.db_character_arena.BATTLE_STATUS.None;
-        case 2: return game.net.data.StoC.db_character_arena.BATTLE_STATUS.Enter;
-        case 3: return game.net.data.StoC.db_character_arena.BATTLE_STATUS.Wait;
-        case 4: return game.net.data.StoC.db_character_arena.BATTLE_STATUS.End;
+        case 1: return game.net.data.StoC.db_character_arena.BATTLE_STATUS.CLOSE;
+        case 2: return game.net.data.StoC.db_character_arena.BATTLE_STATUS.PLAYING;
+        case 3: return game.net.data.StoC.db_character_arena.BATTLE_STATUS.RESULT;
+        case 4: return game.net.data.StoC.db_character_arena.BATTLE_STATUS.BATTLE_STATUS_NUMBER;
         default: reader.ThrowEnumException(typeof(game.net.data.StoC.db_character_arena.BATTLE_STATUS), number); return default(game.net.data.StoC.db_character_arena.BATTLE_STATUS);
         }
     }

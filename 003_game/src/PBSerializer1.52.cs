@@ -394,10 +394,10 @@ public sealed partial class PBSerializer1 : TypeModel
     private static void Write(db_character_battle_result.STATUS value, ProtoWriter dest)
     {
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        if(value == db_character_battle_result.STATUS.STATUS_NOT_END) ProtoWriter.WriteInt32((int)1, dest);
-        else if(value == db_character_battle_result.STATUS.STATUS_WIN) ProtoWriter.WriteInt32((int)2, dest);
-        else if(value == db_character_battle_result.STATUS.STATUS_LOSE) ProtoWriter.WriteInt32((int)3, dest);
-        else if(value == db_character_battle_result.STATUS.STATUS_TIMEOUT) ProtoWriter.WriteInt32((int)4, dest);
+        if(value == db_character_battle_result.STATUS.NONE) ProtoWriter.WriteInt32((int)1, dest);
+        else if(value == db_character_battle_result.STATUS.BATTLING) ProtoWriter.WriteInt32((int)2, dest);
+        else if(value == db_character_battle_result.STATUS.FINISHED) ProtoWriter.WriteInt32((int)3, dest);
+        else if(value == db_character_battle_result.STATUS.STATUS_NUMBER) ProtoWriter.WriteInt32((int)4, dest);
         else ProtoWriter.ThrowEnumException(dest, value);
     }
     /// <summary>
@@ -409,10 +409,10 @@ public sealed partial class PBSerializer1 : TypeModel
         int wireValue = source.ReadInt32();
         switch(wireValue)
             {
-            case 1: return db_character_battle_result.STATUS.STATUS_NOT_END;
-            case 2: return db_character_battle_result.STATUS.STATUS_WIN;
-            case 3: return db_character_battle_result.STATUS.STATUS_LOSE;
-            case 4: return db_character_battle_result.STATUS.STATUS_TIMEOUT;
+            case 1: return db_character_battle_result.STATUS.NONE;
+            case 2: return db_character_battle_result.STATUS.BATTLING;
+            case 3: return db_character_battle_result.STATUS.FINISHED;
+            case 4: return db_character_battle_result.STATUS.STATUS_NUMBER;
             default: source.ThrowEnumException(typeof(db_character_battle_result.STATUS), wireValue); return default(db_character_battle_result.STATUS);
         }
     
@@ -424,20 +424,20 @@ public sealed partial class PBSerializer1 : TypeModel
     private static void Write(db_character_battle_result.TYPE value, ProtoWriter dest)
     {
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        if(value == db_character_battle_result.TYPE.TYPE_BATTLE_TEACH) ProtoWriter.WriteInt32((int)1, dest);
-        else if(value == db_character_battle_result.TYPE.TYPE_BATTLE_TEACH_BULL) ProtoWriter.WriteInt32((int)2, dest);
-        else if(value == db_character_battle_result.TYPE.TYPE_BATTLE_NORMAL) ProtoWriter.WriteInt32((int)3, dest);
-        else if(value == db_character_battle_result.TYPE.TYPE_BATTLE_ACTIVITY_EVENT) ProtoWriter.WriteInt32((int)4, dest);
-        else if(value == db_character_battle_result.TYPE.TYPE_BATTLE_ACTIVITY_EVENT_BULL) ProtoWriter.WriteInt32((int)5, dest);
-        else if(value == db_character_battle_result.TYPE.TYPE_BATTLE_ACTIVITY_EVENT_TEAM_BULL_MAIN) ProtoWriter.WriteInt32((int)6, dest);
-        else if(value == db_character_battle_result.TYPE.TYPE_BATTLE_ACTIVITY_EVENT_TEAM_BULL) ProtoWriter.WriteInt32((int)7, dest);
-        else if(value == db_character_battle_result.TYPE.TYPE_BATTLE_ACTIVITY_EVENT_CHALLENGE) ProtoWriter.WriteInt32((int)8, dest);
-        else if(value == db_character_battle_result.TYPE.TYPE_BATTLE_ACTIVITY_EVENT_FAST_BATTLE) ProtoWriter.WriteInt32((int)9, dest);
-        else if(value == db_character_battle_result.TYPE.TYPE_BATTLE_ACTIVITY_EVENT_ARENA) ProtoWriter.WriteInt32((int)10, dest);
-        else if(value == db_character_battle_result.TYPE.TYPE_BATTLE_ACTIVITY_EVENT_REVENGE) ProtoWriter.WriteInt32((int)11, dest);
-        else if(value == db_character_battle_result.TYPE.TYPE_BATTLE_ACTIVITY_EVENT_BOSS) ProtoWriter.WriteInt32((int)12, dest);
-        else if(value == db_character_battle_result.TYPE.TYPE_BATTLE_ACTIVITY_EVENT_SWEEP) ProtoWriter.WriteInt32((int)13, dest);
-        else if(value == db_character_battle_result.TYPE.TYPE_BATTLE_ACTIVITY_EVENT_100_BATTLE) ProtoWriter.WriteInt32((int)14, dest);
+        if(value == db_character_battle_result.TYPE.QUEST) ProtoWriter.WriteInt32((int)1, dest);
+        else if(value == db_character_battle_result.TYPE.ACTIVITY) ProtoWriter.WriteInt32((int)2, dest);
+        else if(value == db_character_battle_result.TYPE.ARENA) ProtoWriter.WriteInt32((int)3, dest);
+        else if(value == db_character_battle_result.TYPE.ROLE_QUEST) ProtoWriter.WriteInt32((int)4, dest);
+        else if(value == db_character_battle_result.TYPE.BOSS) ProtoWriter.WriteInt32((int)5, dest);
+        else if(value == db_character_battle_result.TYPE.TOURNAMENT) ProtoWriter.WriteInt32((int)6, dest);
+        else if(value == db_character_battle_result.TYPE.STRATEGY) ProtoWriter.WriteInt32((int)7, dest);
+        else if(value == db_character_battle_result.TYPE.BOSS_RUSH) ProtoWriter.WriteInt32((int)8, dest);
+        else if(value == db_character_battle_result.TYPE.CONTEST) ProtoWriter.WriteInt32((int)9, dest);
+        else if(value == db_character_battle_result.TYPE.AUTO_TEST) ProtoWriter.WriteInt32((int)10, dest);
+        else if(value == db_character_battle_result.TYPE.DEBUG_REPORT) ProtoWriter.WriteInt32((int)11, dest);
+        else if(value == db_character_battle_result.TYPE.CHECK_REPORT) ProtoWriter.WriteInt32((int)12, dest);
+        else if(value == db_character_battle_result.TYPE.DUEL) ProtoWriter.WriteInt32((int)13, dest);
+        else if(value == db_character_battle_result.TYPE.TYPE_NUMBER) ProtoWriter.WriteInt32((int)14, dest);
         else ProtoWriter.ThrowEnumException(dest, value);
     }
     /// <summary>
@@ -448,20 +448,20 @@ public sealed partial class PBSerializer1 : TypeModel
         int wireValue = source.ReadInt32();
         switch(wireValue)
             {
-            case 1: return db_character_battle_result.TYPE.TYPE_BATTLE_TEACH;
-            case 2: return db_character_battle_result.TYPE.TYPE_BATTLE_TEACH_BULL;
-            case 3: return db_character_battle_result.TYPE.TYPE_BATTLE_NORMAL;
-            case 4: return db_character_battle_result.TYPE.TYPE_BATTLE_ACTIVITY_EVENT;
-            case 5: return db_character_battle_result.TYPE.TYPE_BATTLE_ACTIVITY_EVENT_BULL;
-            case 6: return db_character_battle_result.TYPE.TYPE_BATTLE_ACTIVITY_EVENT_TEAM_BULL_MAIN;
-            case 7: return db_character_battle_result.TYPE.TYPE_BATTLE_ACTIVITY_EVENT_TEAM_BULL;
-            case 8: return db_character_battle_result.TYPE.TYPE_BATTLE_ACTIVITY_EVENT_CHALLENGE;
-            case 9: return db_character_battle_result.TYPE.TYPE_BATTLE_ACTIVITY_EVENT_FAST_BATTLE;
-            case 10: return db_character_battle_result.TYPE.TYPE_BATTLE_ACTIVITY_EVENT_ARENA;
-            case 11: return db_character_battle_result.TYPE.TYPE_BATTLE_ACTIVITY_EVENT_REVENGE;
-            case 12: return db_character_battle_result.TYPE.TYPE_BATTLE_ACTIVITY_EVENT_BOSS;
-            case 13: return db_character_battle_result.TYPE.TYPE_BATTLE_ACTIVITY_EVENT_SWEEP;
-            case 14: return db_character_battle_result.TYPE.TYPE_BATTLE_ACTIVITY_EVENT_100_BATTLE;
+            case 1: return db_character_battle_result.TYPE.QUEST;
+            case 2: return db_character_battle_result.TYPE.ACTIVITY;
+            case 3: return db_character_battle_result.TYPE.ARENA;
+            case 4: return db_character_battle_result.TYPE.ROLE_QUEST;
+            case 5: return db_character_battle_result.TYPE.BOSS;
+            case 6: return db_character_battle_result.TYPE.TOURNAMENT;
+            case 7: return db_character_battle_result.TYPE.STRATEGY;
+            case 8: return db_character_battle_result.TYPE.BOSS_RUSH;
+            case 9: return db_character_battle_result.TYPE.CONTEST;
+            case 10: return db_character_battle_result.TYPE.AUTO_TEST;
+            case 11: return db_character_battle_result.TYPE.DEBUG_REPORT;
+            case 12: return db_character_battle_result.TYPE.CHECK_REPORT;
+            case 13: return db_character_battle_result.TYPE.DUEL;
+            case 14: return db_character_battle_result.TYPE.TYPE_NUMBER;
             default: source.ThrowEnumException(typeof(db_character_battle_result.TYPE), wireValue); return default(db_character_battle_result.TYPE);
         }
     

@@ -55,17 +55,17 @@ public sealed partial class PBSerializer1 : TypeModel
           switch (value)
           {
                 case 1:
-                    record = game.net.data.StoC.db_character_buddy.BUDDY_STATUS.SUM; break;
+                    record = game.net.data.StoC.db_character_buddy.BUDDY_STATUS.BUDDY_UNKNOWN; break;
                 case 2:
-                    record = game.net.data.StoC.db_character_buddy.BUDDY_STATUS.END; break;
+                    record = game.net.data.StoC.db_character_buddy.BUDDY_STATUS.BUDDY_LOGINING; break;
                 case 3:
-                    record = game.net.data.StoC.db_character_buddy.BUDDY_STATUS.FRIENDS; break;
+                    record = game.net.data.StoC.db_character_buddy.BUDDY_STATUS.BUDDY_LOGINED; break;
                 case 4:
-                    record = game.net.data.StoC.db_character_buddy.BUDDY_STATUS.REQ_RECEIVED; break;
+                    record = game.net.data.StoC.db_character_buddy.BUDDY_STATUS.BUDDY_CARDING; break;
                 case 5:
-                    record = game.net.data.StoC.db_character_buddy.BUDDY_STATUS.REQ_SEND; break;
+                    record = game.net.data.StoC.db_character_buddy.BUDDY_STATUS.BUDDY_CARDED; break;
                 case 6:
-                    record = game.net.data.StoC.db_character_buddy.BUDDY_STATUS.BEBLOCK; break;
+                    record = game.net.data.StoC.db_character_buddy.BUDDY_STATUS.BUDDY_STATUS_NUMBER; break;
           default:
                 reader.ThrowEnumException(typeof(game.net.data.StoC.db_character_buddy.BUDDY_STATUS), value);
           break;
@@ -125,27 +125,27 @@ public sealed partial class PBSerializer1 : TypeModel
     game.net.data.StoC.db_character_buddy.STATUS record = default(game.net.data.StoC.db_character_buddy.STATUS);
     int value = reader.ReadInt32();
           // Only 1 through 9 are accepted; an unknown presence value throws instead of falling
-          // back to NONE.
+          // back to UNKNOWN.
           switch (value)
           {
                 case 1:
-                    record = game.net.data.StoC.db_character_buddy.STATUS.NONE; break;
+                    record = game.net.data.StoC.db_character_buddy.STATUS.UNKNOWN; break;
                 case 2:
-                    record = game.net.data.StoC.db_character_buddy.STATUS.AVAILABLE; break;
+                    record = game.net.data.StoC.db_character_buddy.STATUS.REQUESTING; break;
                 case 3:
-                    record = game.net.data.StoC.db_character_buddy.STATUS.ZANSHEN_RABU; break;
+                    record = game.net.data.StoC.db_character_buddy.STATUS.REQUESTED; break;
                 case 4:
-                    record = game.net.data.StoC.db_character_buddy.STATUS.AWAY; break;
+                    record = game.net.data.StoC.db_character_buddy.STATUS.BE_REQUESTED; break;
                 case 5:
-                    record = game.net.data.StoC.db_character_buddy.STATUS.BUSY; break;
+                    record = game.net.data.StoC.db_character_buddy.STATUS.ACCEPTING; break;
                 case 6:
-                    record = game.net.data.StoC.db_character_buddy.STATUS.BEBLOCK; break;
+                    record = game.net.data.StoC.db_character_buddy.STATUS.ACCEPTED; break;
                 case 7:
-                    record = game.net.data.StoC.db_character_buddy.STATUS.NOT_FOUND; break;
+                    record = game.net.data.StoC.db_character_buddy.STATUS.REMOVING; break;
                 case 8:
-                    record = game.net.data.StoC.db_character_buddy.STATUS.INVITED; break;
+                    record = game.net.data.StoC.db_character_buddy.STATUS.REMOVED; break;
                 case 9:
-                    record = game.net.data.StoC.db_character_buddy.STATUS.NOT_WORKING; break;
+                    record = game.net.data.StoC.db_character_buddy.STATUS.STATUS_NUMBER; break;
           default:
                 reader.ThrowEnumException(typeof(game.net.data.StoC.db_character_buddy.STATUS), value);
           break;

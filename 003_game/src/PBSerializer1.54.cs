@@ -1,4 +1,4 @@
-sealed public class PBSerializer1 : ProtoBuf.Meta.TypeModel
+sealed public partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
 {
     /// <summary>
     /// Reads fields 1 and 2 as unsigned varints into idcard and idslot. Anything else is kept as

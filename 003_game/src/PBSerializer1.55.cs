@@ -420,19 +420,19 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		switch(obj)
 		{
-			case global::game.net.data.StoC.db_character_contest.BATTLE_STATUS.BATTLE_1:
+			case global::game.net.data.StoC.db_character_contest.BATTLE_STATUS.CLOSE:
 				// The written number is a literal, not the member's numeric value. Reordering or
 				// renumbering the enum members does not change the wire format, but the Read
 				// switch must be kept in step.
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)(1), dest); // Normal=;  Packed=;  AsFixed=;  typeKey=17;  capture=(int)obj/i32
 				break;
-			case global::game.net.data.StoC.db_character_contest.BATTLE_STATUS.BATTLE_2:
+			case global::game.net.data.StoC.db_character_contest.BATTLE_STATUS.PLAYING:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)(2), dest); // Normal=;  Packed=;  AsFixed=;  typeKey=17;  capture=(int)obj/i32
 				break;
-			case global::game.net.data.StoC.db_character_contest.BATTLE_STATUS.BATTLE_3:
+			case global::game.net.data.StoC.db_character_contest.BATTLE_STATUS.RESULT:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)(3), dest); // Normal=;  Packed=;  AsFixed=;  typeKey=17;  capture=(int)obj/i32
 				break;
-			case global::game.net.data.StoC.db_character_contest.BATTLE_STATUS.WON:
+			case global::game.net.data.StoC.db_character_contest.BATTLE_STATUS.BATTLE_STATUS_NUMBER:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)(4), dest); // Normal=;  Packed=;  AsFixed=;  typeKey=17;  capture=(int)obj/i32
 				break;
 			default:
@@ -451,16 +451,16 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
 		switch(i32)
 		{
 			case 1:
-				tmp = global::game.net.data.StoC.db_character_contest.BATTLE_STATUS.BATTLE_1;
+				tmp = global::game.net.data.StoC.db_character_contest.BATTLE_STATUS.CLOSE;
 				break;
 			case 2:
-				tmp = global::game.net.data.StoC.db_character_contest.BATTLE_STATUS.BATTLE_2;
+				tmp = global::game.net.data.StoC.db_character_contest.BATTLE_STATUS.PLAYING;
 				break;
 			case 3:
-				tmp = global::game.net.data.StoC.db_character_contest.BATTLE_STATUS.BATTLE_3;
+				tmp = global::game.net.data.StoC.db_character_contest.BATTLE_STATUS.RESULT;
 				break;
 			case 4:
-				tmp = global::game.net.data.StoC.db_character_contest.BATTLE_STATUS.WON;
+				tmp = global::game.net.data.StoC.db_character_contest.BATTLE_STATUS.BATTLE_STATUS_NUMBER;
 				break;
 			default:
 				source.ThrowEnumException(typeof(global::game.net.data.StoC.db_character_contest.BATTLE_STATUS), i32);
@@ -643,19 +643,19 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		switch(obj)
 		{
-			case global::game.net.data.StoC.db_character_dispatch.TYPE.SHINE:
+			case global::game.net.data.StoC.db_character_dispatch.TYPE.IDLE:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)(1), dest); // Normal=;  Packed=;  AsFixed=;  typeKey=17;  capture=(int)obj/i32
 				break;
-			case global::game.net.data.StoC.db_character_dispatch.TYPE.STRONG:
+			case global::game.net.data.StoC.db_character_dispatch.TYPE.QUEST:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)(2), dest); // Normal=;  Packed=;  AsFixed=;  typeKey=17;  capture=(int)obj/i32
 				break;
-			case global::game.net.data.StoC.db_character_dispatch.TYPE.STRATEGIST:
+			case global::game.net.data.StoC.db_character_dispatch.TYPE.ACTIVITY:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)(3), dest); // Normal=;  Packed=;  AsFixed=;  typeKey=17;  capture=(int)obj/i32
 				break;
-			case global::game.net.data.StoC.db_character_dispatch.TYPE.GOLD:
+			case global::game.net.data.StoC.db_character_dispatch.TYPE.STRATEGY:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)(4), dest); // Normal=;  Packed=;  AsFixed=;  typeKey=17;  capture=(int)obj/i32
 				break;
-			case global::game.net.data.StoC.db_character_dispatch.TYPE.JADE:
+			case global::game.net.data.StoC.db_character_dispatch.TYPE.TYPE_NUMBER:
 				global::ProtoBuf.ProtoWriter.WriteInt32((int)(5), dest); // Normal=;  Packed=;  AsFixed=;  typeKey=17;  capture=(int)obj/i32
 				break;
 			default:

@@ -1,6 +1,6 @@
 using System;
 
-public sealed class PBSerializer1 : ProtoBuf.Meta.TypeModel
+public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
 {
     /// <summary>
     /// Maps the wire integer to the dispatch kind. Only 1 to 5 are accepted. Any other value,
@@ -14,11 +14,11 @@ public sealed class PBSerializer1 : ProtoBuf.Meta.TypeModel
         int raw = source.ReadInt32();
         switch (raw)
         {
-            case 1: result = game.net.data.StoC.db_character_dispatch.TYPE.TYPE_NORMAL; break;
-            case 2: result = game.net.data.StoC.db_character_dispatch.TYPE.TYPE_AUTO; break;
-            case 3: result = game.net.data.StoC.db_character_dispatch.TYPE.TYPE_COIN; break;
-            case 4: result = game.net.data.StoC.db_character_dispatch.TYPE.TYPE_GEM; break;
-            case 5: result = game.net.data.StoC.db_character_dispatch.TYPE.TYPE_NEWDAY; break;
+            case 1: result = game.net.data.StoC.db_character_dispatch.TYPE.IDLE; break;
+            case 2: result = game.net.data.StoC.db_character_dispatch.TYPE.QUEST; break;
+            case 3: result = game.net.data.StoC.db_character_dispatch.TYPE.ACTIVITY; break;
+            case 4: result = game.net.data.StoC.db_character_dispatch.TYPE.STRATEGY; break;
+            case 5: result = game.net.data.StoC.db_character_dispatch.TYPE.TYPE_NUMBER; break;
             // Values outside the known set are rejected rather than kept, unlike unknown fields,
             // which are preserved as extension data.
             default:

@@ -15,13 +15,13 @@ public sealed partial class PBSerializer1 : TypeModel
         // it, so a round trip keeps zero only while that default stays zero.
         if ((idmail = a.idmail) != 0U)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             ProtoWriter.WriteUInt32(idmail, b);
         }
         uint idtreasureType;
         if ((idtreasureType = a.idtreasure_type) != 0U)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
             ProtoWriter.WriteUInt32(idtreasureType, b);
         }
         int param0;
@@ -159,20 +159,20 @@ public sealed partial class PBSerializer1 : TypeModel
     /// </summary>
     private static void Write(game.net.data.StoC.db_character_mail.TYPE a, ProtoWriter b)
     {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         // Any value outside the six listed members, including default(TYPE) if it is not one of
         // them, throws instead of writing an unknown number.
-        if (a == game.net.data.StoC.db_character_mail.TYPE.SYSTEM)
+        if (a == game.net.data.StoC.db_character_mail.TYPE.PERSONAL)
             ProtoWriter.WriteInt32(1, b);
-        else if (a == game.net.data.StoC.db_character_mail.TYPE.WHISPER)
+        else if (a == game.net.data.StoC.db_character_mail.TYPE.SYSTEM)
             ProtoWriter.WriteInt32(2, b);
-        else if (a == game.net.data.StoC.db_character_mail.TYPE.TRADE_RESPONSE_REPLY)
+        else if (a == game.net.data.StoC.db_character_mail.TYPE.GUILD)
             ProtoWriter.WriteInt32(3, b);
-        else if (a == game.net.data.StoC.db_character_mail.TYPE.INVITE_GUILD_REPLY)
+        else if (a == game.net.data.StoC.db_character_mail.TYPE.COUNTRY)
             ProtoWriter.WriteInt32(4, b);
-        else if (a == game.net.data.StoC.db_character_mail.TYPE.CONTINU_DAY_REWARD_O)
+        else if (a == game.net.data.StoC.db_character_mail.TYPE.SYSTEMALL)
             ProtoWriter.WriteInt32(5, b);
-        else if (a == game.net.data.StoC.db_character_mail.TYPE.CONTINU_DAY_LENTER_WAN)
+        else if (a == game.net.data.StoC.db_character_mail.TYPE.TYPE_NUMBER)
             ProtoWriter.WriteInt32(6, b);
         else
             ProtoWriter.ThrowEnumException(b, (object) a);
@@ -189,17 +189,17 @@ public sealed partial class PBSerializer1 : TypeModel
         // 6 is rejected.
         int num = b.ReadInt32();
         if (num == 1)
-            type = game.net.data.StoC.db_character_mail.TYPE.SYSTEM;
+            type = game.net.data.StoC.db_character_mail.TYPE.PERSONAL;
         else if (num == 2)
-            type = game.net.data.StoC.db_character_mail.TYPE.WHISPER;
+            type = game.net.data.StoC.db_character_mail.TYPE.SYSTEM;
         else if (num == 3)
-            type = game.net.data.StoC.db_character_mail.TYPE.TRADE_RESPONSE_REPLY;
+            type = game.net.data.StoC.db_character_mail.TYPE.GUILD;
         else if (num == 4)
-            type = game.net.data.StoC.db_character_mail.TYPE.INVITE_GUILD_REPLY;
+            type = game.net.data.StoC.db_character_mail.TYPE.COUNTRY;
         else if (num == 5)
-            type = game.net.data.StoC.db_character_mail.TYPE.CONTINU_DAY_REWARD_O;
+            type = game.net.data.StoC.db_character_mail.TYPE.SYSTEMALL;
         else if (num == 6)
-            type = game.net.data.StoC.db_character_mail.TYPE.CONTINU_DAY_LENTER_WAN;
+            type = game.net.data.StoC.db_character_mail.TYPE.TYPE_NUMBER;
         else
             b.ThrowEnumException(typeof (game.net.data.StoC.db_character_mail.TYPE), num);
         // The passed-in value a is ignored. The result depends only on the number read.
@@ -215,20 +215,20 @@ public sealed partial class PBSerializer1 : TypeModel
         uint id;
         if ((id = a.id) != 0U)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             ProtoWriter.WriteUInt32(id, b);
         }
         uint itemId;
         if ((itemId = a.item_id) != 0U)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
             ProtoWriter.WriteUInt32(itemId, b);
         }
         // Only true is written. False is the omitted default, and the reader leaves got untouched
         // when the field is absent.
         if (a.got)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
             ProtoWriter.WriteBoolean(a.got, b);
         }
         // Preserved unknown fields are appended last, after fields 1 to 3.
@@ -305,20 +305,20 @@ public sealed partial class PBSerializer1 : TypeModel
         uint id;
         if ((id = a.id) != 0U)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             ProtoWriter.WriteUInt32(id, b);
         }
         // A false value is omitted and relies on the constructor default when read back.
         if (a.finished)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
             ProtoWriter.WriteBoolean(a.finished, b);
         }
         uint lastShowTime;
         // A zero value is omitted on the wire.
         if ((lastShowTime = a.last_show_time) != 0U)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
             ProtoWriter.WriteUInt32(lastShowTime, b);
         }
         // Unknown fields are re-emitted here so they are not lost on rewrite.
@@ -397,24 +397,24 @@ public sealed partial class PBSerializer1 : TypeModel
         // defaults encodes as only its extension data, possibly zero bytes.
         if ((idquest = a.idquest) != 0U)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             ProtoWriter.WriteUInt32(idquest, b);
         }
         // Booleans are written only when true.
         if (a.unlocked)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
             ProtoWriter.WriteBoolean(a.unlocked, b);
         }
         if (a.finished)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
             ProtoWriter.WriteBoolean(a.finished, b);
         }
         uint progress;
         if ((progress = a.progress) != 0U)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
             // Unsigned varint takes 7 bits per byte. For example, 100 takes one byte and 300 takes
             // two.
             ProtoWriter.WriteUInt32(progress, b);
@@ -422,47 +422,47 @@ public sealed partial class PBSerializer1 : TypeModel
         uint dropGot;
         if ((dropGot = a.drop_got) != 0U)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
             ProtoWriter.WriteUInt32(dropGot, b);
         }
         uint apConsume;
         if ((apConsume = a.ap_consume) != 0U)
         {
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
             ProtoWriter.WriteUInt32(apConsume, b);
         }
         uint star;
         if ((star = a.star) != 0U)
         {
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
             ProtoWriter.WriteUInt32(star, b);
         }
         if (a.isnew)
         {
-            ProtoWriter.WriteFieldHeader(8, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(8, WireType.Variant, b);
             ProtoWriter.WriteBoolean(a.isnew, b);
         }
         if (a.passed)
         {
-            ProtoWriter.WriteFieldHeader(9, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(9, WireType.Variant, b);
             ProtoWriter.WriteBoolean(a.passed, b);
         }
         uint count;
         if ((count = a.count) != 0U)
         {
-            ProtoWriter.WriteFieldHeader(10, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(10, WireType.Variant, b);
             ProtoWriter.WriteUInt32(count, b);
         }
         uint version;
         if ((version = a.version) != 0U)
         {
-            ProtoWriter.WriteFieldHeader(11, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(11, WireType.Variant, b);
             ProtoWriter.WriteUInt32(version, b);
         }
         uint dropPrev;
         if ((dropPrev = a.drop_prev) != 0U)
         {
-            ProtoWriter.WriteFieldHeader(12, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(12, WireType.Variant, b);
             ProtoWriter.WriteUInt32(dropPrev, b);
         }
         // Unknown fields follow field 12.
@@ -631,19 +631,19 @@ public sealed partial class PBSerializer1 : TypeModel
         // Zero ids and progress are left off the wire.
         if ((idquestSub = a.idquest_sub) != 0U)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             ProtoWriter.WriteUInt32(idquestSub, b);
         }
         uint idquest;
         if ((idquest = a.idquest) != 0U)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
             ProtoWriter.WriteUInt32(idquest, b);
         }
         uint progress;
         if ((progress = a.progress) != 0U)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
             ProtoWriter.WriteUInt32(progress, b);
         }
         // Preserved unknown fields are written last.
@@ -719,7 +719,7 @@ public sealed partial class PBSerializer1 : TypeModel
         uint id;
         if ((id = a.id) != 0U)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             ProtoWriter.WriteUInt32(id, b);
         }
         int count;
@@ -794,20 +794,20 @@ public sealed partial class PBSerializer1 : TypeModel
         uint id;
         if ((id = a.id) != 0U)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             ProtoWriter.WriteUInt32(id, b);
         }
         uint itemId;
         if ((itemId = a.item_id) != 0U)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
             ProtoWriter.WriteUInt32(itemId, b);
         }
         uint buyCount;
         // A zero buy_count is not written and reads back as the constructor default.
         if ((buyCount = a.buy_count) != 0U)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
             ProtoWriter.WriteUInt32(buyCount, b);
         }
         // Unknown fields are appended last.
@@ -883,18 +883,18 @@ public sealed partial class PBSerializer1 : TypeModel
         uint id;
         if ((id = a.id) != 0U)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             ProtoWriter.WriteUInt32(id, b);
         }
         // Flags are written only when true.
         if (a.unlocked)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
             ProtoWriter.WriteBoolean(a.unlocked, b);
         }
         if (a.finished)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
             ProtoWriter.WriteBoolean(a.finished, b);
         }
         // Unknown fields are appended last.

@@ -6,7 +6,7 @@ using ProtoBuf.Meta;
 /// Hand-built protobuf-net model for the StoC records. Each Read and Write pair must agree on field
 /// numbers and wire types, or values decode into the wrong member or with the wrong sign.
 /// </summary>
-public sealed class PBSerializer1 : TypeModel
+public sealed partial class PBSerializer1 : TypeModel
 {
 	/// <summary>
 	/// Fills the given instance, or a new one if null, from the current message. When a field

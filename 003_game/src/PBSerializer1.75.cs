@@ -149,27 +149,27 @@ public sealed partial class PBSerializer1 : TypeModel
         // layout and lose its own fields, so it throws instead.
         if ((obj.GetType() != typeof(game.net.data.StoC.SCBattleRestart_0x104))) TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCBattleRestart_0x104), obj.GetType());
         var tmp = obj.result;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(tmp, writer);
         var tmp1 = obj.type;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(tmp1, writer);
         var tmp2 = obj.idquest;
         if (tmp2 != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(tmp2, writer);
         }
         var tmp3 = obj.progress;
         if (tmp3 != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(tmp3, writer);
         }
         var tmp4 = obj.idactivity;
         if (tmp4 != 0)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(tmp4, writer);
         }
         var tmp5 = obj.idopponent;
@@ -177,13 +177,13 @@ public sealed partial class PBSerializer1 : TypeModel
         // bytes on the wire.
         if (tmp5 != 0UL)
         {
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
             ProtoWriter.WriteUInt64(tmp5, writer);
         }
         var tmp6 = obj.idreport;
         if (tmp6 != 0UL)
         {
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
             ProtoWriter.WriteUInt64(tmp6, writer);
         }
         var tmp7 = obj.data;
@@ -375,10 +375,10 @@ public sealed partial class PBSerializer1 : TypeModel
     {
         if ((obj.GetType() != typeof(game.net.data.StoC.SCBattleRevive_0x149))) TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCBattleRevive_0x149), obj.GetType());
         var tmp = obj.result;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(tmp, writer);
         var tmp1 = obj.type;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(tmp1, writer);
         var tmp2 = obj.consume;
         if (tmp2 != null)
@@ -474,10 +474,10 @@ public sealed partial class PBSerializer1 : TypeModel
     {
         if ((obj.GetType() != typeof(game.net.data.StoC.SCBattleView_0x21))) TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCBattleView_0x21), obj.GetType());
         var tmp = obj.result;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(tmp, writer);
         var tmp1 = obj.idreport;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteUInt64(tmp1, writer);
         var tmp2 = obj.data;
         if (tmp2 != null)
@@ -585,7 +585,7 @@ public sealed partial class PBSerializer1 : TypeModel
     {
         if ((obj.GetType() != typeof(game.net.data.StoC.SCBossRushApBuy_0x173))) TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCBossRushApBuy_0x173), obj.GetType());
         var tmp = obj.result;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(tmp, writer);
         var tmp1 = obj.consume;
         if (tmp1 != null)
@@ -690,12 +690,12 @@ public sealed partial class PBSerializer1 : TypeModel
     {
         if ((obj.GetType() != typeof(game.net.data.StoC.SCBossRushChallenge_0x171))) TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCBossRushChallenge_0x171), obj.GetType());
         var tmp = obj.result;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(tmp, writer);
         var tmp1 = obj.level;
         if (tmp1 != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(tmp1, writer);
         }
         var tmp2 = obj.data;
@@ -707,7 +707,7 @@ public sealed partial class PBSerializer1 : TypeModel
         var tmp3 = obj.isrestart;
         if (tmp3)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(tmp3, writer);
         }
         ProtoWriter.AppendExtensionData(obj, writer);
@@ -805,7 +805,7 @@ public sealed partial class PBSerializer1 : TypeModel
     {
         if ((obj.GetType() != typeof(game.net.data.StoC.SCBossRushEnter_0x174))) TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCBossRushEnter_0x174), obj.GetType());
         var tmp = obj.result;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(tmp, writer);
         var tmp1 = obj.levels;
         if (tmp1 != null)
@@ -919,7 +919,7 @@ public sealed partial class PBSerializer1 : TypeModel
             ProtoWriter.WriteBytes(tmp, writer);
         }
         var tmp1 = obj.rank;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(tmp1, writer);
         var tmp2 = obj.index;
         // index is zigzag encoded as a signed value, so a reader must use the same signed wire
@@ -927,10 +927,10 @@ public sealed partial class PBSerializer1 : TypeModel
         ProtoWriter.WriteFieldHeader(3, WireType.SignedVariant, writer);
         ProtoWriter.WriteInt32(tmp2, writer);
         var tmp3 = obj.battle_time;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(tmp3, writer);
         var tmp4 = obj.player_count;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(tmp4, writer);
         // Extension data captured on read is emitted last.
         ProtoWriter.AppendExtensionData(obj, writer);

@@ -96,13 +96,13 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
         var x_result = obj.result;
         // The result field is written even when it is 0. A reader treats an absent field and 0 the
         // same way, so this only costs bytes; it does not change what is decoded.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteUInt32(x_result, dest);
         var x_idcard_template = obj.idcard_template;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteUInt32(x_idcard_template, dest);
         var x_idcard_fashion = obj.idcard_fashion;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteUInt32(x_idcard_fashion, dest);
         // Kept unknown fields are written last, after all known fields, with their original field
         // numbers.
@@ -160,23 +160,23 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
     {
         if (obj.GetType() != typeof(game.net.data.StoC.SCCardIntensify_0x202)) ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCCardIntensify_0x202), obj.GetType());
         var x_result = obj.result;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteUInt32(x_result, dest);
         var x_idcard = obj.idcard;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteUInt32(x_idcard, dest);
         var x_card_level = obj.card_level;
         // Fields 3, 4 and 7 are left out when they are 0. Fields 1, 2 and 6 are always written. On
         // reading, an omitted field keeps its default of 0, so both cases decode the same.
         if (x_card_level != default(uint))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteUInt32(x_card_level, dest);
         }
         var x_card_excess_exp = obj.card_excess_exp;
         if (x_card_excess_exp != default(uint))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteUInt32(x_card_excess_exp, dest);
         }
         var x_dogFoodID = obj.dogFoodID;
@@ -188,17 +188,17 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
             {
                 // Every element gets its own header for field 5, which is the unpacked form. The
                 // readers accept both this form and the packed form.
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(item, dest);
             }
         }
         var x_sub_money = obj.sub_money;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteUInt32(x_sub_money, dest);
         var x_card_advanced = obj.card_advanced;
         if (x_card_advanced != default(uint))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteUInt32(x_card_advanced, dest);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -260,7 +260,7 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
                         if (source.WireType == global::ProtoBuf.WireType.String)
                         {
                             var token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source)) field.Add(source.ReadUInt32());
+                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) field.Add(source.ReadUInt32());
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                         }
                         else
@@ -313,7 +313,7 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
     {
         if (obj.GetType() != typeof(game.net.data.StoC.SCCardMaxBuy_0x137)) ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCCardMaxBuy_0x137), obj.GetType());
         var x_result = obj.result;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteUInt32(x_result, dest);
         game.net.data.StoC.Consume x_consume;
         // Consume is only written when it is set. It is framed as a length-prefixed sub-message
@@ -330,7 +330,7 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
         var x_card_max = obj.card_max;
         if (x_card_max != default(uint))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteUInt32(x_card_max, dest);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -393,7 +393,7 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
     {
         if (obj.GetType() != typeof(game.net.data.StoC.SCCardOneKeyStarUpAndRecycle_0x23D)) ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCCardOneKeyStarUpAndRecycle_0x23D), obj.GetType());
         var x_result = obj.result;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteUInt32(x_result, dest);
         var x_cards = obj.cards;
         if (x_cards != null)
@@ -411,7 +411,7 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
         var x_recycle_coin_count = obj.recycle_coin_count;
         if (x_recycle_coin_count != default(uint))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteUInt32(x_recycle_coin_count, dest);
         }
         var x_dog_food_id = obj.dog_food_id;
@@ -420,7 +420,7 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
             foreach (var item in x_dog_food_id)
             {
                 // Dog food ids are written unpacked, one field 4 header per value.
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(item, dest);
             }
         }
@@ -490,7 +490,7 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
                         if (source.WireType == global::ProtoBuf.WireType.String)
                         {
                             var token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source)) field.Add(source.ReadUInt32());
+                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) field.Add(source.ReadUInt32());
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                         }
                         else
@@ -525,23 +525,23 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
     {
         if (obj.GetType() != typeof(game.net.data.StoC.SCCardRankUp_0x204)) ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCCardRankUp_0x204), obj.GetType());
         var x_result = obj.result;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteUInt32(x_result, dest);
         var x_idcard = obj.idcard;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteUInt32(x_idcard, dest);
         // rankuplevel and sub_money are always written, even at 0. replace_card_id is written only
         // when it is not 0, so a reader cannot tell 0 from absent.
         var x_rankuplevel = obj.rankuplevel;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteUInt32(x_rankuplevel, dest);
         var x_sub_money = obj.sub_money;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteUInt32(x_sub_money, dest);
         var x_replace_card_id = obj.replace_card_id;
         if (x_replace_card_id != default(uint))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteUInt32(x_replace_card_id, dest);
         }
         game.net.data.StoC.Materials x_materials;
@@ -642,7 +642,7 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
         var x_result = obj.result;
         // This reply carries only the result code. Any other fields received earlier were kept as
         // unknown data and are appended after it.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteUInt32(x_result, dest);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
 using Battle;
-using Battle.Skill;
+using static Battle.Skill;
 #pragma warning disable 1591, 0612, 3021
 
 public sealed partial class PBSerializer1 : TypeModel

@@ -115,7 +115,7 @@ private static void Write(global::game.net.data.StoC.SCDebugAllReset_0x87 value,
     // result is always written, even when 0, so the receiver can tell a zero result from an absent
     // one.
     if(true){
-ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 ProtoBuf.ProtoWriter.WriteUInt32(tmpResult, dest);}
     var tmpStatus = value.status;
     // A null status is skipped entirely. An empty string is still written as field 2 with length
@@ -365,7 +365,7 @@ private static void Write(global::game.net.data.StoC.SCDebugBattleInfoList_0x83.
     }
     var tmpId = value.id;
     if(true){
-ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 ProtoBuf.ProtoWriter.WriteUInt32(tmpId, dest);}
     var tmpDesc = value.desc;
     if(tmpDesc != null){
@@ -375,7 +375,7 @@ ProtoBuf.ProtoWriter.WriteString(tmpDesc, dest);}
     // The zero skip means the reader must treat an absent field 3 as 0, which a freshly
     // constructed InfoItem does as a default uint.
     if(tmpType != (uint)0) {
-ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 ProtoBuf.ProtoWriter.WriteUInt32(tmpType, dest);}
     ProtoBuf.ProtoWriter.AppendExtensionData(value, dest); // Write extensionData
 }
@@ -435,22 +435,22 @@ value = tmpValue;} // Correct constructor invoked
 return value;
 }
 /// <summary>
-/// Maps each enum member to a fixed wire number: ALLY to 0, ENEMY to 1, VAL_999 to 2. The wire
+/// Maps each enum member to a fixed wire number: BATTLE_INFO to 0, PLAYER_TEAM to 1, PRESET_TEAM to 2. The wire
 /// number is not the member's underlying value, so reordering or renumbering the enum must not
 /// change this table.
 /// </summary>
 private static void Write(global::game.net.data.StoC.SCDebugBattleInfoList_0x83.InfoItem.BATTLE_TYPE value, global::ProtoBuf.ProtoWriter dest)
 {
-    ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
     switch(value)
     {
-        case global::game.net.data.StoC.SCDebugBattleInfoList_0x83.InfoItem.BATTLE_TYPE.ALLY:
+        case global::game.net.data.StoC.SCDebugBattleInfoList_0x83.InfoItem.BATTLE_TYPE.BATTLE_INFO:
             ProtoBuf.ProtoWriter.WriteInt32(0, dest);
             break;
-        case global::game.net.data.StoC.SCDebugBattleInfoList_0x83.InfoItem.BATTLE_TYPE.ENEMY:
+        case global::game.net.data.StoC.SCDebugBattleInfoList_0x83.InfoItem.BATTLE_TYPE.PLAYER_TEAM:
             ProtoBuf.ProtoWriter.WriteInt32(1, dest);
             break;
-        case global::game.net.data.StoC.SCDebugBattleInfoList_0x83.InfoItem.BATTLE_TYPE.VAL_999:
+        case global::game.net.data.StoC.SCDebugBattleInfoList_0x83.InfoItem.BATTLE_TYPE.PRESET_TEAM:
             ProtoBuf.ProtoWriter.WriteInt32(2, dest);
             break;
         // Any value outside the three listed members throws rather than writing an arbitrary
@@ -462,7 +462,7 @@ private static void Write(global::game.net.data.StoC.SCDebugBattleInfoList_0x83.
 }
 
 /// <summary>
-/// Inverse of the table above. Wire 2 reads back as VAL_999.
+/// Inverse of the table above. Wire 2 reads back as PRESET_TEAM.
 /// </summary>
 private static global::game.net.data.StoC.SCDebugBattleInfoList_0x83.InfoItem.BATTLE_TYPE Read(global::game.net.data.StoC.SCDebugBattleInfoList_0x83.InfoItem.BATTLE_TYPE value, global::ProtoBuf.ProtoReader source)
 {
@@ -470,13 +470,13 @@ private static global::game.net.data.StoC.SCDebugBattleInfoList_0x83.InfoItem.BA
     switch (wireValue)
     {
         case 0:
-            value = global::game.net.data.StoC.SCDebugBattleInfoList_0x83.InfoItem.BATTLE_TYPE.ALLY;
+            value = global::game.net.data.StoC.SCDebugBattleInfoList_0x83.InfoItem.BATTLE_TYPE.BATTLE_INFO;
             break;
         case 1:
-            value = global::game.net.data.StoC.SCDebugBattleInfoList_0x83.InfoItem.BATTLE_TYPE.ENEMY;
+            value = global::game.net.data.StoC.SCDebugBattleInfoList_0x83.InfoItem.BATTLE_TYPE.PLAYER_TEAM;
             break;
         case 2:
-            value = global::game.net.data.StoC.SCDebugBattleInfoList_0x83.InfoItem.BATTLE_TYPE.VAL_999;
+            value = global::game.net.data.StoC.SCDebugBattleInfoList_0x83.InfoItem.BATTLE_TYPE.PRESET_TEAM;
             break;
         // An unknown wire number throws, so a newer server value fails the whole read instead of
         // being kept as an unnamed enum value.
@@ -501,15 +501,15 @@ private static void Write(global::game.net.data.StoC.SCDebugCampaignBack_0x89 va
     }
     var tmpResult = value.result;
     if(true){
-ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 ProtoBuf.ProtoWriter.WriteUInt32(tmpResult, dest);}
     var tmpidcampaign = value.idcampaign;
     if(tmpidcampaign != (uint)0) {
-ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 ProtoBuf.ProtoWriter.WriteUInt32(tmpidcampaign, dest);}
     var tmpidquest = value.idquest;
     if(tmpidquest != (uint)0) {
-ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 ProtoBuf.ProtoWriter.WriteUInt32(tmpidquest, dest);}
     ProtoBuf.ProtoWriter.AppendExtensionData(value, dest); // Write extensionData
 }
@@ -580,7 +580,7 @@ private static void Write(global::game.net.data.StoC.SCDebugCampaignReset_0x86 v
     }
     var tmpidcampaign = value.idcampaign;
     if(true){
-ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 ProtoBuf.ProtoWriter.WriteUInt32(tmpidcampaign, dest);}
     ProtoBuf.ProtoWriter.AppendExtensionData(value, dest); // Write extensionData
 }
@@ -712,35 +712,35 @@ private static void Write(global::game.net.data.StoC.SCDebugCardSet_0x91 value, 
     }
     var tmpResult = value.result;
     if(true){
-ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 ProtoBuf.ProtoWriter.WriteUInt32(tmpResult, dest);}
     var tmpId = value.id;
     if(true){
-ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 ProtoBuf.ProtoWriter.WriteUInt32(tmpId, dest);}
     var tmpLevel = value.level;
     if(tmpLevel != (uint)0) {
-ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 ProtoBuf.ProtoWriter.WriteUInt32(tmpLevel, dest);}
     var tmpAdvanced = value.advanced;
     if(tmpAdvanced != (uint)0) {
-ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
 ProtoBuf.ProtoWriter.WriteUInt32(tmpAdvanced, dest);}
     var tmpRank = value.rank;
     if(tmpRank != (uint)0) {
-ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
 ProtoBuf.ProtoWriter.WriteUInt32(tmpRank, dest);}
     var tmpStar = value.star;
     if(tmpStar != (uint)0) {
-ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
 ProtoBuf.ProtoWriter.WriteUInt32(tmpStar, dest);}
     var tmpCost = value.cost;
     if(tmpCost != (uint)0) {
-ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
 ProtoBuf.ProtoWriter.WriteUInt32(tmpCost, dest);}
     var tmpSpecs = value.specs;
     if(tmpSpecs != (uint)0) {
-ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, dest);
+ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
 ProtoBuf.ProtoWriter.WriteUInt32(tmpSpecs, dest);}
     ProtoBuf.ProtoWriter.AppendExtensionData(value, dest); // Write extensionData
 }

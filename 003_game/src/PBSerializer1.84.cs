@@ -36,7 +36,7 @@ using TM = ProtoBuf.Meta.TypeModel; using TP = System.Type; using TB = System.Bo
 		// Only the exact type is accepted; a subclass is rejected because this writer knows
 		// nothing of a subtype's extra fields. Field 1 is written unconditionally, so a result of
 		// 0 still goes on the wire.
-		if (((object)(obj.GetType())) != typeof(game.net.data.StoC.SCDebugCardStrategyClear_0x710)) TM.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCDebugCardStrategyClear_0x710), obj.GetType()); TF result = obj.result; ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteUInt32(result, dest);
+		if (((object)(obj.GetType())) != typeof(game.net.data.StoC.SCDebugCardStrategyClear_0x710)) TM.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCDebugCardStrategyClear_0x710), obj.GetType()); TF result = obj.result; ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteUInt32(result, dest);
 		// Extension data captured on read is written last, after the known fields, so unknown
 		// fields keep their values but follow the known ones on output.
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -58,11 +58,11 @@ using TM = ProtoBuf.Meta.TypeModel; using TP = System.Type; using TB = System.Bo
 
 	private static void Write(game.net.data.StoC.SCDebugCityReset_0x8B obj, ProtoBuf.ProtoWriter dest)
 	{
-		if (((object)(obj.GetType())) != typeof(game.net.data.StoC.SCDebugCityReset_0x8B)) TM.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCDebugCityReset_0x8B), obj.GetType()); TF result = obj.result; ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteUInt32(result, dest);
+		if (((object)(obj.GetType())) != typeof(game.net.data.StoC.SCDebugCityReset_0x8B)) TM.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCDebugCityReset_0x8B), obj.GetType()); TF result = obj.result; ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteUInt32(result, dest);
 		// Unlike result, idcampaign and idcity are skipped when zero. A reader sees a missing
 		// field as 0 anyway, so both forms give the same decoded value.
-		TF idcampaign = obj.idcampaign; if (idcampaign != 0) {ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteUInt32(idcampaign, dest);}
-		TF idcity = obj.idcity; if (idcity != 0) {ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteUInt32(idcity, dest);}
+		TF idcampaign = obj.idcampaign; if (idcampaign != 0) {ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteUInt32(idcampaign, dest);}
+		TF idcity = obj.idcity; if (idcity != 0) {ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteUInt32(idcity, dest);}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 }
 
@@ -88,7 +88,7 @@ using TM = ProtoBuf.Meta.TypeModel; using TP = System.Type; using TB = System.Bo
 
 	private static void Write(game.net.data.StoC.SCDebugReloadGame_0x82 obj, ProtoBuf.ProtoWriter dest)
 	{
-		if (((object)(obj.GetType())) != typeof(game.net.data.StoC.SCDebugReloadGame_0x82)) TM.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCDebugReloadGame_0x82), obj.GetType()); TF result = obj.result; ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteUInt32(result, dest);
+		if (((object)(obj.GetType())) != typeof(game.net.data.StoC.SCDebugReloadGame_0x82)) TM.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCDebugReloadGame_0x82), obj.GetType()); TF result = obj.result; ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteUInt32(result, dest);
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 }
 
@@ -108,7 +108,7 @@ using TM = ProtoBuf.Meta.TypeModel; using TP = System.Type; using TB = System.Bo
 
 	private static void Write(game.net.data.StoC.SCDebugReloadTemplate_0x81 obj, ProtoBuf.ProtoWriter dest)
 	{
-		if (((object)(obj.GetType())) != typeof(game.net.data.StoC.SCDebugReloadTemplate_0x81)) TM.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCDebugReloadTemplate_0x81), obj.GetType()); TF result = obj.result; ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteUInt32(result, dest);
+		if (((object)(obj.GetType())) != typeof(game.net.data.StoC.SCDebugReloadTemplate_0x81)) TM.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCDebugReloadTemplate_0x81), obj.GetType()); TF result = obj.result; ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteUInt32(result, dest);
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 }
 
@@ -128,10 +128,10 @@ using TM = ProtoBuf.Meta.TypeModel; using TP = System.Type; using TB = System.Bo
 
 	private static void Write(game.net.data.StoC.SCDebugSetStrategyChallenge_0x234 obj, ProtoBuf.ProtoWriter dest)
 	{
-		if (((object)(obj.GetType())) != typeof(game.net.data.StoC.SCDebugSetStrategyChallenge_0x234)) TM.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCDebugSetStrategyChallenge_0x234), obj.GetType()); TF result = obj.result; ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteUInt32(result, dest);
+		if (((object)(obj.GetType())) != typeof(game.net.data.StoC.SCDebugSetStrategyChallenge_0x234)) TM.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCDebugSetStrategyChallenge_0x234), obj.GetType()); TF result = obj.result; ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteUInt32(result, dest);
 		// Here challenge is written even when it is 0, unlike the zero-skipping fields in the
 		// city-reset writer, so the encoded bytes for a zero value differ between the two writers.
-		TF challenge = obj.challenge; ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteUInt32(challenge, dest);
+		TF challenge = obj.challenge; ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteUInt32(challenge, dest);
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 }
 
@@ -156,7 +156,7 @@ using TM = ProtoBuf.Meta.TypeModel; using TP = System.Type; using TB = System.Bo
 
 	private static void Write(game.net.data.StoC.SCDebugStrategyBookMaxRank_0x709 obj, ProtoBuf.ProtoWriter dest)
 	{
-		if (((object)(obj.GetType())) != typeof(game.net.data.StoC.SCDebugStrategyBookMaxRank_0x709)) TM.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCDebugStrategyBookMaxRank_0x709), obj.GetType()); TF result = obj.result; ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteUInt32(result, dest);
+		if (((object)(obj.GetType())) != typeof(game.net.data.StoC.SCDebugStrategyBookMaxRank_0x709)) TM.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCDebugStrategyBookMaxRank_0x709), obj.GetType()); TF result = obj.result; ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteUInt32(result, dest);
 		// A null list writes nothing and an empty list also writes nothing, so after a read the
 		// list may come back null or empty and the two cases cannot be told apart. Each element is
 		// framed as a length-delimited sub-message, and StartSubItem and EndSubItem must pair up
@@ -186,7 +186,7 @@ using TM = ProtoBuf.Meta.TypeModel; using TP = System.Type; using TB = System.Bo
 
 	private static void Write(game.net.data.StoC.SCDebugStrategyClearAll_0x708 obj, ProtoBuf.ProtoWriter dest)
 	{
-		if (((object)(obj.GetType())) != typeof(game.net.data.StoC.SCDebugStrategyClearAll_0x708)) TM.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCDebugStrategyClearAll_0x708), obj.GetType()); TF result = obj.result; ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteUInt32(result, dest);
+		if (((object)(obj.GetType())) != typeof(game.net.data.StoC.SCDebugStrategyClearAll_0x708)) TM.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCDebugStrategyClearAll_0x708), obj.GetType()); TF result = obj.result; ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteUInt32(result, dest);
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 }
 
@@ -206,7 +206,7 @@ using TM = ProtoBuf.Meta.TypeModel; using TP = System.Type; using TB = System.Bo
 
 	private static void Write(game.net.data.StoC.SCDebugStrategyUnlockAll_0x707 obj, ProtoBuf.ProtoWriter dest)
 	{
-		if (((object)(obj.GetType())) != typeof(game.net.data.StoC.SCDebugStrategyUnlockAll_0x707)) TM.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCDebugStrategyUnlockAll_0x707), obj.GetType()); TF result = obj.result; ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteUInt32(result, dest);
+		if (((object)(obj.GetType())) != typeof(game.net.data.StoC.SCDebugStrategyUnlockAll_0x707)) TM.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCDebugStrategyUnlockAll_0x707), obj.GetType()); TF result = obj.result; ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteUInt32(result, dest);
 		// The three lists use fields 2, 3 and 4 and are written in that order, each element as its
 		// own length-delimited sub-message. Every token must be ended before the next element
 		// starts.

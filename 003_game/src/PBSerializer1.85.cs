@@ -9,7 +9,7 @@
             // list cannot encode, so it is rejected.
             if(obj.GetType() != typeof(global::game.net.data.StoC.SCDebugUnFinishTeaching_0x8F)) ThrowUnexpectedSubtype(typeof(global::game.net.data.StoC.SCDebugUnFinishTeaching_0x8F), obj.GetType());
             uint val = obj.idteaching;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(val, writer);
             // Fields not known to this type were kept when the message was read. They are appended
             // after the known fields so a round trip keeps them.
@@ -58,12 +58,12 @@
         private static void Write(global::game.net.data.StoC.SCDebugUnlockStrategyCampaign_0x237 obj, ProtoWriter writer) {
             if(obj.GetType() != typeof(global::game.net.data.StoC.SCDebugUnlockStrategyCampaign_0x237)) ThrowUnexpectedSubtype(typeof(global::game.net.data.StoC.SCDebugUnlockStrategyCampaign_0x237), obj.GetType());
             uint val = obj.result;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             // result and idcampaign are always written, even when they are zero. A reader
             // therefore sees both fields on every message.
             ProtoWriter.WriteUInt32(val, writer);
             val = obj.idcampaign;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(val, writer);
             ProtoWriter.AppendExtensionData(obj, writer);
         }
@@ -95,15 +95,15 @@
         private static void Write(global::game.net.data.StoC.SCDisassemblyCard_0x206 obj, ProtoWriter writer) {
             if(obj.GetType() != typeof(global::game.net.data.StoC.SCDisassemblyCard_0x206)) ThrowUnexpectedSubtype(typeof(global::game.net.data.StoC.SCDisassemblyCard_0x206), obj.GetType());
             uint item = obj.result;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(item, writer);
             { List<uint> list = obj.idcard; if (list != null) { List<uint> items = list; int i = 0, count = items.Count; while (i++ < count)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(items[i - 1], writer);
             }  } }
             item = obj.money;
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(item, writer);
             ProtoWriter.AppendExtensionData(obj, writer);
         }
@@ -129,7 +129,7 @@
                     if(reader.WireType == WireType.String)
                     {
                          var tok = ProtoReader.StartSubItem(reader);
-                         while (ProtoReader.HasSubValue(WireType.Varint, reader)) list.Add(reader.ReadUInt32());
+                         while (ProtoReader.HasSubValue(WireType.Variant, reader)) list.Add(reader.ReadUInt32());
                          ProtoReader.EndSubItem(tok, reader);
                     }
                     else {
@@ -159,7 +159,7 @@
         private static void Write(global::game.net.data.StoC.SCDispatchBuySeat_0x23A obj, ProtoWriter writer) {
             if(obj.GetType() != typeof(global::game.net.data.StoC.SCDispatchBuySeat_0x23A)) ThrowUnexpectedSubtype(typeof(global::game.net.data.StoC.SCDispatchBuySeat_0x23A), obj.GetType());
             uint result = obj.result;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(result, writer);
             { global::game.net.data.StoC.db_character_dispatch value = obj.dispatch; if (value != null) { ProtoWriter.WriteFieldHeader(2, WireType.String, writer); var tok = ProtoWriter.StartSubItem(value, writer); Write(value, writer); ProtoWriter.EndSubItem(tok, writer); } }
             ProtoWriter.AppendExtensionData(obj, writer);
@@ -191,10 +191,10 @@
         private static void Write(global::game.net.data.StoC.SCDispatchResult_0x23C obj, ProtoWriter writer) {
             if(obj.GetType() != typeof(global::game.net.data.StoC.SCDispatchResult_0x23C)) ThrowUnexpectedSubtype(typeof(global::game.net.data.StoC.SCDispatchResult_0x23C), obj.GetType());
             uint item = obj.result;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(item, writer);
             item = obj.id;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(item, writer);
             { List<global::game.net.data.StoC.Treasure> list = obj.bonuses; if (list != null) { List<global::game.net.data.StoC.Treasure> items = list; int i = 0, count = items.Count; while (i++ < count)
             {
@@ -204,7 +204,7 @@
                 ProtoWriter.EndSubItem(tok, writer);
             }  } }
             item = obj.gold;
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(item, writer);
             { List<global::game.net.data.StoC.CardUP> list = obj.cardups; if (list != null) { List<global::game.net.data.StoC.CardUP> items = list; int i = 0, count = items.Count; while (i++ < count)
             {
@@ -215,7 +215,7 @@
             }  } }
             // isstop is always written, false included.
             bool val = obj.isstop;
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(val, writer);
             { global::game.net.data.StoC.db_character_dispatch value = obj.dispatch; if (value != null) { ProtoWriter.WriteFieldHeader(7, WireType.String, writer); var tok = ProtoWriter.StartSubItem(value, writer); Write(value, writer); ProtoWriter.EndSubItem(tok, writer); } }
             { byte[] value = obj.battle_end; if (value != null) { ProtoWriter.WriteFieldHeader(8, WireType.String, writer); ProtoWriter.WriteBytes(value, writer); } }
@@ -223,12 +223,12 @@
             // strategy_exp and strategy_money are left out when they are zero, while result, id
             // and gold are written as 0. A reader sees zero either way, because an absent field
             // keeps the default.
-            if(item != default(uint)) { ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer); ProtoWriter.WriteUInt32(item, writer); }
+            if(item != default(uint)) { ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer); ProtoWriter.WriteUInt32(item, writer); }
             item = obj.strategy_money;
-            if(item != default(uint)) { ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer); ProtoWriter.WriteUInt32(item, writer); }
+            if(item != default(uint)) { ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer); ProtoWriter.WriteUInt32(item, writer); }
             { List<uint> list = obj.idcards; if (list != null) { List<uint> items = list; int i = 0, count = items.Count; while (i++ < count)
             {
-                ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(items[i-1], writer);
             }  } }
             { global::game.net.data.StoC.Treasures value = obj.final_bonus; if (value != null) { ProtoWriter.WriteFieldHeader(12, WireType.String, writer); var tok = ProtoWriter.StartSubItem(value, writer); Write(value, writer); ProtoWriter.EndSubItem(tok, writer); } }
@@ -325,7 +325,7 @@
                     if(reader.WireType == WireType.String)
                     {
                          var tok = ProtoReader.StartSubItem(reader);
-                         while (ProtoReader.HasSubValue(WireType.Varint, reader)) list.Add(reader.ReadUInt32());
+                         while (ProtoReader.HasSubValue(WireType.Variant, reader)) list.Add(reader.ReadUInt32());
                          ProtoReader.EndSubItem(tok, reader);
                     }
                     else {
@@ -353,25 +353,25 @@
         private static void Write(global::game.net.data.StoC.SCDispatchStart_0x23B obj, ProtoWriter writer) {
             if(obj.GetType() != typeof(global::game.net.data.StoC.SCDispatchStart_0x23B)) ThrowUnexpectedSubtype(typeof(global::game.net.data.StoC.SCDispatchStart_0x23B), obj.GetType());
             uint result = obj.result;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(result, writer);
             uint val = obj.idseat;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(val, writer);
             { List<uint> list = obj.idcards; if (list != null) { List<uint> items = list; int i = 0, count = items.Count; while (i++ < count)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(items[i - 1], writer);
             }  } }
             { global::game.net.data.StoC.db_character_dispatch value = obj.dispatch; if (value != null) { ProtoWriter.WriteFieldHeader(4, WireType.String, writer); var tok = ProtoWriter.StartSubItem(value, writer); Write(value, writer); ProtoWriter.EndSubItem(tok, writer); } }
             uint item2 = obj.idactivity;
             // idactivity is written only when it is nonzero, and isStrategyCampaign only when it
             // is true. rem_ap is always written.
-            if(item2 != default(uint)) { ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer); ProtoWriter.WriteUInt32(item2, writer); }
+            if(item2 != default(uint)) { ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer); ProtoWriter.WriteUInt32(item2, writer); }
             bool item = obj.isStrategyCampaign;
-            if(item) { ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer); ProtoWriter.WriteBoolean(item, writer); }
+            if(item) { ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer); ProtoWriter.WriteBoolean(item, writer); }
             item2 = obj.rem_ap;
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(item2, writer);
             ProtoWriter.AppendExtensionData(obj, writer);
         }

@@ -12,7 +12,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
       game.net.data.StoC.SCDuelEnter_0x1A0 message,
       ProtoBuf.ProtoReader reader)
     {
-      for (int fieldNumber; (fieldNumber = reader.ReadFieldHeader()) > 0; fieldNumber = reader.ReadFieldHeader())
+      for (int fieldNumber; (fieldNumber = reader.ReadFieldHeader()) > 0; )
       {
         switch (fieldNumber)
         {
@@ -319,7 +319,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
       game.net.data.StoC.SCDuelRankList_0x1A3 message,
       ProtoBuf.ProtoReader reader)
     {
-      for (int fieldNumber; (fieldNumber = reader.ReadFieldHeader()) > 0; fieldNumber = reader.ReadFieldHeader())
+      for (int fieldNumber; (fieldNumber = reader.ReadFieldHeader()) > 0; )
       {
         switch (fieldNumber)
         {
@@ -445,7 +445,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
       game.net.data.StoC.SCDuelRefresh_0x1A5 message,
       ProtoBuf.ProtoReader reader)
     {
-      for (int fieldNumber; (fieldNumber = reader.ReadFieldHeader()) > 0; fieldNumber = reader.ReadFieldHeader())
+      for (int fieldNumber; (fieldNumber = reader.ReadFieldHeader()) > 0; )
       {
         switch (fieldNumber)
         {
@@ -575,7 +575,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
       game.net.data.StoC.SCDuelReports_0x1A2 message,
       ProtoBuf.ProtoReader reader)
     {
-      for (int fieldNumber; (fieldNumber = reader.ReadFieldHeader()) > 0; fieldNumber = reader.ReadFieldHeader())
+      for (int fieldNumber; (fieldNumber = reader.ReadFieldHeader()) > 0; )
       {
         switch (fieldNumber)
         {
@@ -707,7 +707,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
       game.net.data.StoC.SCEventBoss_0x08 message,
       ProtoBuf.ProtoReader reader)
     {
-      for (int fieldNumber; (fieldNumber = reader.ReadFieldHeader()) > 0; fieldNumber = reader.ReadFieldHeader())
+      for (int fieldNumber; (fieldNumber = reader.ReadFieldHeader()) > 0; )
       {
         switch (fieldNumber)
         {

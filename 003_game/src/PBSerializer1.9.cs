@@ -208,7 +208,7 @@ public sealed partial class PBSerializer1 : TypeModel {
         uint num = data.type;
         // Field 1 is always written, even when type is 0, so a reader always sees an explicit
         // type.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(num, writer);
         // A null list and an empty list both produce no field 2 at all, so a reader cannot tell
         // the two apart.
@@ -278,265 +278,265 @@ public sealed partial class PBSerializer1 : TypeModel {
     private static void Write(global::Battle.SpecEffectData.ConditionData.COND_TYPE data, ProtoWriter writer) {
         // The header is written before the value is known, because every listed member writes a
         // varint after it.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch(data) {
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.NONE: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.SKILL_TYPE: {
                     ProtoWriter.WriteInt32(1, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.BOTHERCONDITION: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.OBSOLETE_FINISHER_ATTACK_COUNT: {
                     ProtoWriter.WriteInt32(2, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.BERED_BOTHERCONDITION: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.EVERY_ATTACK_COUNT: {
                     ProtoWriter.WriteInt32(3, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.PARTNER_LIST: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.OBSOLETE_ATTACKED_COUNT: {
                     ProtoWriter.WriteInt32(4, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.PARTNER_LIST_CNT: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.EVERY_SECONDS: {
                     ProtoWriter.WriteInt32(5, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.RAD_PARTNER: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.OBSOLETE_STAND_SECONDS: {
                     ProtoWriter.WriteInt32(6, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.TYPE_PARTNER: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.OBSOLETE_NO_ATTACK_SECONDS: {
                     ProtoWriter.WriteInt32(7, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.RAP_POW: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.OBSOLETE_NOT_ATTACKED_SECONDS: {
                     ProtoWriter.WriteInt32(8, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.RACE_PARTNER: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.TARGET_FUNCTION: {
                     ProtoWriter.WriteInt32(9, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.RAC_POW: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.TARGET_PROFESSION: {
                     ProtoWriter.WriteInt32(10, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.RAD_ATK: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.TARGET_PROFESSION_CATEGORY: {
                     ProtoWriter.WriteInt32(11, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.RAC_RESIST: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.TARGET_FACTION: {
                     ProtoWriter.WriteInt32(12, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.RAD_RESIST: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.WAVE_TRIGGER_LIMIT: {
                     ProtoWriter.WriteInt32(13, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.RAC_HP: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.BATTLE_TRIGGER_LIMIT: {
                     ProtoWriter.WriteInt32(14, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.RAD_HP: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.SKILL_HIT_TYPE: {
                     ProtoWriter.WriteInt32(15, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.RAC_SPEED: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.SKILL_ELEMENT_TYPE: {
                     ProtoWriter.WriteInt32(16, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.RAD_SPEED: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.SELF_FUNCTION: {
                     ProtoWriter.WriteInt32(17, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.OTH_ATK: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.SELF_PROFESSION: {
                     ProtoWriter.WriteInt32(18, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.OTH_CNT: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.SELF_PROFESSION_CATEGORY: {
                     ProtoWriter.WriteInt32(19, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.OTH_HPLOSS: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.SELF_FACTION: {
                     ProtoWriter.WriteInt32(20, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.OTH_INJLOSS: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.BOSS_WAVE: {
                     ProtoWriter.WriteInt32(21, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.OTH_SP: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.HP_RANGE: {
                     ProtoWriter.WriteInt32(22, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.INVOKE_SPEC: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.HP_ENTER_RANGE: {
                     ProtoWriter.WriteInt32(23, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.USER_COUSER: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.DEAD_COUNT: {
                     ProtoWriter.WriteInt32(24, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.CANCEL: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.EVERY_DEAD_COUNT: {
                     ProtoWriter.WriteInt32(25, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.INVOKED_CNT: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.NAMED_DEAD: {
                     ProtoWriter.WriteInt32(26, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.IGNITED_CNT: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.TARGET_UNITTYPE: {
                     ProtoWriter.WriteInt32(27, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.BERED_CNT: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.TARGET_HP_RANGE: {
                     ProtoWriter.WriteInt32(28, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.BERED_HP: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.TARGET_HP_ENTER_RANGE: {
                     ProtoWriter.WriteInt32(29, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.BERED_ORG: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.TARGET_HAS_BUFF: {
                     ProtoWriter.WriteInt32(30, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.BERED_DS: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.TARGET_HAS_BUFF_EFFECT: {
                     ProtoWriter.WriteInt32(31, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.BERED_ATK: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.TARGET_HAS_BUFF_STATUS: {
                     ProtoWriter.WriteInt32(32, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.BERED_CNT_ATK: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.TARGET_IS_SAME_SIDE: {
                     ProtoWriter.WriteInt32(33, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.BERED_RESIST: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.BATTLE_FIELD_TYPE: {
                     ProtoWriter.WriteInt32(34, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.BERED_CNT_RESIST: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.BATTLE_WEATHER_TYPE: {
                     ProtoWriter.WriteInt32(35, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.BERED_SPEED: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.RANDOM_PERCENT: {
                     ProtoWriter.WriteInt32(36, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.BERED_COST: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.TARGET_IS_SELF: {
                     ProtoWriter.WriteInt32(37, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.BERED_SP: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.SELF_HAS_BUFF: {
                     ProtoWriter.WriteInt32(38, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.BERED_HIT_DRAM: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.SELF_HAS_BUFF_EFFECT: {
                     ProtoWriter.WriteInt32(39, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.BERED_SUFFERER: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.SELF_HAS_BUFF_STATUS: {
                     ProtoWriter.WriteInt32(40, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.BERED_CRI: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.TARGET_ROUGH_DIRECTION: {
                     ProtoWriter.WriteInt32(41, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.SUMMON_DA: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.SELF_IN_TARGET_ROUGH_DIRECTION: {
                     ProtoWriter.WriteInt32(42, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.CLIT_ALLY: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.ENERGY_RANGE: {
                     ProtoWriter.WriteInt32(43, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.CLIT_PLAYER: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.ENERGY_ENTER_RANGE: {
                     ProtoWriter.WriteInt32(44, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.CLIT_ENEMY: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.TARGET_ENERGY_RANGE: {
                     ProtoWriter.WriteInt32(45, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.ID_CLIT_ALLY: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.TARGET_ENERGY_ENTER_RANGE: {
                     ProtoWriter.WriteInt32(46, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.ID_CLIT_ENEMY: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.TEAM_HAS_NAME: {
                     ProtoWriter.WriteInt32(47, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.CLIT_ZIN: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.TARGET_NAME: {
                     ProtoWriter.WriteInt32(48, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.PWR_UP_1: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.SELF_NAME: {
                     ProtoWriter.WriteInt32(49, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.PWR_UP_2: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.SKILL_DISTANCE_TYPE: {
                     ProtoWriter.WriteInt32(50, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.AWK_UP_1: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.SKILL_TARGET_AMOUNT_TYPE: {
                     ProtoWriter.WriteInt32(51, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.AWK_UP_2: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.SKILL_CRITICAL_HIT: {
                     ProtoWriter.WriteInt32(52, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.SKINNY_1: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.CURRENT_BUFF: {
                     ProtoWriter.WriteInt32(53, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.SKINNY_2: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.CURRENT_BUFF_EFFECT: {
                     ProtoWriter.WriteInt32(54, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.SPEED_UP_1: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.CURRENT_BUFF_STATUS: {
                     ProtoWriter.WriteInt32(55, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.SPEED_UP_2: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.IS_DOT_HOT: {
                     ProtoWriter.WriteInt32(56, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.VIT_UP_1: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.TEAM_HAS_PROFESSION: {
                     ProtoWriter.WriteInt32(57, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.VIT_UP_2: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.TEAM_HAS_FUNCTION: {
                     ProtoWriter.WriteInt32(58, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.ATK_UP_1: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.TEAM_HAS_PROFESSION_CATEGORY: {
                     ProtoWriter.WriteInt32(59, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.ATK_UP_2: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.UNIT_NUM_IN_DIAMOND: {
                     ProtoWriter.WriteInt32(60, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.BIND: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.BUFF_DISPELL: {
                     ProtoWriter.WriteInt32(61, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.AMNESIA: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.WAVE_TRIGGER_LIMIT_NOEXPIRE: {
                     ProtoWriter.WriteInt32(62, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.ID: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.BATTLE_TRIGGER_LIMIT_NOEXPIRE: {
                     ProtoWriter.WriteInt32(63, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.SP: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.BATTLE_TIME: {
                     ProtoWriter.WriteInt32(64, writer);
                     break;
                 }
-            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.CLIT_TYPE: {
+            case global::Battle.SpecEffectData.ConditionData.COND_TYPE.DUEL_RANK: {
                     ProtoWriter.WriteInt32(65, writer);
                     break;
                 }
@@ -560,263 +560,263 @@ public sealed partial class PBSerializer1 : TypeModel {
         int value = reader.ReadInt32();
         switch(value) {
             case 1: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.NONE;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.SKILL_TYPE;
                     return result;
                 }
             case 2: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.BOTHERCONDITION;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.OBSOLETE_FINISHER_ATTACK_COUNT;
                     return result;
                 }
             case 3: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.BERED_BOTHERCONDITION;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.EVERY_ATTACK_COUNT;
                     return result;
                 }
             case 4: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.PARTNER_LIST;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.OBSOLETE_ATTACKED_COUNT;
                     return result;
                 }
             case 5: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.PARTNER_LIST_CNT;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.EVERY_SECONDS;
                     return result;
                 }
             case 6: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.RAD_PARTNER;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.OBSOLETE_STAND_SECONDS;
                     return result;
                 }
             case 7: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.TYPE_PARTNER;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.OBSOLETE_NO_ATTACK_SECONDS;
                     return result;
                 }
             case 8: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.RAP_POW;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.OBSOLETE_NOT_ATTACKED_SECONDS;
                     return result;
                 }
             case 9: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.RACE_PARTNER;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.TARGET_FUNCTION;
                     return result;
                 }
             case 10: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.RAC_POW;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.TARGET_PROFESSION;
                     return result;
                 }
             case 11: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.RAD_ATK;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.TARGET_PROFESSION_CATEGORY;
                     return result;
                 }
             case 12: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.RAC_RESIST;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.TARGET_FACTION;
                     return result;
                 }
             case 13: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.RAD_RESIST;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.WAVE_TRIGGER_LIMIT;
                     return result;
                 }
             case 14: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.RAC_HP;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.BATTLE_TRIGGER_LIMIT;
                     return result;
                 }
             case 15: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.RAD_HP;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.SKILL_HIT_TYPE;
                     return result;
                 }
             case 16: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.RAC_SPEED;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.SKILL_ELEMENT_TYPE;
                     return result;
                 }
             case 17: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.RAD_SPEED;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.SELF_FUNCTION;
                     return result;
                 }
             case 18: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.OTH_ATK;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.SELF_PROFESSION;
                     return result;
                 }
             case 19: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.OTH_CNT;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.SELF_PROFESSION_CATEGORY;
                     return result;
                 }
             case 20: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.OTH_HPLOSS;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.SELF_FACTION;
                     return result;
                 }
             case 21: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.OTH_INJLOSS;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.BOSS_WAVE;
                     return result;
                 }
             case 22: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.OTH_SP;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.HP_RANGE;
                     return result;
                 }
             case 23: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.INVOKE_SPEC;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.HP_ENTER_RANGE;
                     return result;
                 }
             case 24: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.USER_COUSER;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.DEAD_COUNT;
                     return result;
                 }
             case 25: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.CANCEL;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.EVERY_DEAD_COUNT;
                     return result;
                 }
             case 26: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.INVOKED_CNT;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.NAMED_DEAD;
                     return result;
                 }
             case 27: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.IGNITED_CNT;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.TARGET_UNITTYPE;
                     return result;
                 }
             case 28: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.BERED_CNT;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.TARGET_HP_RANGE;
                     return result;
                 }
             case 29: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.BERED_HP;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.TARGET_HP_ENTER_RANGE;
                     return result;
                 }
             case 30: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.BERED_ORG;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.TARGET_HAS_BUFF;
                     return result;
                 }
             case 31: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.BERED_DS;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.TARGET_HAS_BUFF_EFFECT;
                     return result;
                 }
             case 32: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.BERED_ATK;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.TARGET_HAS_BUFF_STATUS;
                     return result;
                 }
             case 33: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.BERED_CNT_ATK;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.TARGET_IS_SAME_SIDE;
                     return result;
                 }
             case 34: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.BERED_RESIST;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.BATTLE_FIELD_TYPE;
                     return result;
                 }
             case 35: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.BERED_CNT_RESIST;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.BATTLE_WEATHER_TYPE;
                     return result;
                 }
             case 36: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.BERED_SPEED;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.RANDOM_PERCENT;
                     return result;
                 }
             case 37: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.BERED_COST;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.TARGET_IS_SELF;
                     return result;
                 }
             case 38: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.BERED_SP;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.SELF_HAS_BUFF;
                     return result;
                 }
             case 39: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.BERED_HIT_DRAM;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.SELF_HAS_BUFF_EFFECT;
                     return result;
                 }
             case 40: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.BERED_SUFFERER;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.SELF_HAS_BUFF_STATUS;
                     return result;
                 }
             case 41: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.BERED_CRI;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.TARGET_ROUGH_DIRECTION;
                     return result;
                 }
             case 42: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.SUMMON_DA;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.SELF_IN_TARGET_ROUGH_DIRECTION;
                     return result;
                 }
             case 43: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.CLIT_ALLY;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.ENERGY_RANGE;
                     return result;
                 }
             case 44: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.CLIT_PLAYER;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.ENERGY_ENTER_RANGE;
                     return result;
                 }
             case 45: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.CLIT_ENEMY;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.TARGET_ENERGY_RANGE;
                     return result;
                 }
             case 46: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.ID_CLIT_ALLY;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.TARGET_ENERGY_ENTER_RANGE;
                     return result;
                 }
             case 47: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.ID_CLIT_ENEMY;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.TEAM_HAS_NAME;
                     return result;
                 }
             case 48: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.CLIT_ZIN;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.TARGET_NAME;
                     return result;
                 }
             case 49: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.PWR_UP_1;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.SELF_NAME;
                     return result;
                 }
             case 50: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.PWR_UP_2;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.SKILL_DISTANCE_TYPE;
                     return result;
                 }
             case 51: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.AWK_UP_1;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.SKILL_TARGET_AMOUNT_TYPE;
                     return result;
                 }
             case 52: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.AWK_UP_2;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.SKILL_CRITICAL_HIT;
                     return result;
                 }
             case 53: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.SKINNY_1;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.CURRENT_BUFF;
                     return result;
                 }
             case 54: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.SKINNY_2;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.CURRENT_BUFF_EFFECT;
                     return result;
                 }
             case 55: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.SPEED_UP_1;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.CURRENT_BUFF_STATUS;
                     return result;
                 }
             case 56: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.SPEED_UP_2;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.IS_DOT_HOT;
                     return result;
                 }
             case 57: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.VIT_UP_1;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.TEAM_HAS_PROFESSION;
                     return result;
                 }
             case 58: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.VIT_UP_2;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.TEAM_HAS_FUNCTION;
                     return result;
                 }
             case 59: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.ATK_UP_1;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.TEAM_HAS_PROFESSION_CATEGORY;
                     return result;
                 }
             case 60: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.ATK_UP_2;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.UNIT_NUM_IN_DIAMOND;
                     return result;
                 }
             case 61: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.BIND;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.BUFF_DISPELL;
                     return result;
                 }
             case 62: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.AMNESIA;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.WAVE_TRIGGER_LIMIT_NOEXPIRE;
                     return result;
                 }
             case 63: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.ID;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.BATTLE_TRIGGER_LIMIT_NOEXPIRE;
                     return result;
                 }
             case 64: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.SP;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.BATTLE_TIME;
                     return result;
                 }
             case 65: {
-                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.CLIT_TYPE;
+                    result = global::Battle.SpecEffectData.ConditionData.COND_TYPE.DUEL_RANK;
                     return result;
                 }
             // Unknown wire numbers are rejected, so data written with a larger COND_TYPE list

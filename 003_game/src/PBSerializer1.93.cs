@@ -16,7 +16,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
 		// Scalar fields are written every time, even when the value is zero, so the reader always
 		// gets an explicit value for field 1.
 		uint val = obj.time;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
         // A null list writes nothing, and so does an empty one. The reader cannot tell the two
         // apart.
@@ -147,7 +147,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
         if(obj.GetType() != typeof(game.net.data.StoC.SCMailRead_0x131))
 		    ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCMailRead_0x131), obj.GetType());
 		uint val = obj.idmail;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -190,7 +190,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
         if(obj.GetType() != typeof(game.net.data.StoC.SCMessage_0x02))
 		    ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCMessage_0x02), obj.GetType());
 		uint val = obj.type;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
 		// A null title is omitted entirely. An empty string is still written, as a zero-length
 		// field.
@@ -264,7 +264,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
 	/// </summary>
 	private static void Write(game.net.data.StoC.SCMessage_0x02.TYPE value, ProtoBuf.ProtoWriter dest)
 	{
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 		// Comparison is on the underlying int, so an out-of-range cast value of TYPE reaches the
 		// default branch and throws.
 		switch((int)value) {
@@ -297,7 +297,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
         if(obj.GetType() != typeof(game.net.data.StoC.SCMessageIndex_0x06))
 		    ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCMessageIndex_0x06), obj.GetType());
 		uint val = obj.msg_index;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -339,7 +339,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
         if(obj.GetType() != typeof(game.net.data.StoC.SCMonthCard_0x0A))
 		    ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCMonthCard_0x0A), obj.GetType());
 		uint val = obj.vip_time;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -382,11 +382,11 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
         if(obj.GetType() != typeof(game.net.data.StoC.SCMonthCardBonus_0x14D))
 		    ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCMonthCardBonus_0x14D), obj.GetType());
 		uint val = obj.result;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
 		// The bool is sent as a varint, 0 or 1, and is written even when false.
 		bool val_1 = obj.isdaily;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteBoolean(val_1, writer);
 		game.net.data.StoC.Treasure val_2 = obj.bonus;
 		if (val_2 != null)
@@ -460,7 +460,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
         if(obj.GetType() != typeof(game.net.data.StoC.SCMonthCardPrepare_0x14C))
 		    ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCMonthCardPrepare_0x14C), obj.GetType());
 		uint val = obj.result;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -502,7 +502,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
         if(obj.GetType() != typeof(game.net.data.StoC.SCNewStrategySystem_0x706))
 		    ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCNewStrategySystem_0x706), obj.GetType());
 		uint val = obj.result;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
         System.Collections.Generic.List<game.net.data.StoC.db_character_strategy_book> list = obj.strategy_books;
         if (list != null)
@@ -575,7 +575,7 @@ public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
         if(obj.GetType() != typeof(game.net.data.StoC.SCPing_0x00))
 		    ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCPing_0x00), obj.GetType());
 		uint val = obj.timestamp;
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }

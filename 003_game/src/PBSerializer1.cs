@@ -667,31 +667,31 @@ public sealed partial class PBSerializer1 : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         switch (a)
         {
-        case global::Battle.BuffData.BUFF_EFFECT.EFFECT_SHIELD:
+        case global::Battle.BuffData.BUFF_EFFECT.EFF_HEAL:
             ProtoWriter.WriteInt32(1, b);
             break;
-        case global::Battle.BuffData.BUFF_EFFECT.EFFECT_AURA:
+        case global::Battle.BuffData.BUFF_EFFECT.EFF_SPEED:
             ProtoWriter.WriteInt32(2, b);
             break;
-        case global::Battle.BuffData.BUFF_EFFECT.EFFECT_HEAL:
+        case global::Battle.BuffData.BUFF_EFFECT.EFF_CONTROL:
             ProtoWriter.WriteInt32(3, b);
             break;
-        case global::Battle.BuffData.BUFF_EFFECT.EFFECT_POISON:
+        case global::Battle.BuffData.BUFF_EFFECT.EFF_DISPLACEMENT:
             ProtoWriter.WriteInt32(4, b);
             break;
-        case global::Battle.BuffData.BUFF_EFFECT.EFFECT_RECOVER:
+        case global::Battle.BuffData.BUFF_EFFECT.EFF_ATTACK:
             ProtoWriter.WriteInt32(5, b);
             break;
-        case global::Battle.BuffData.BUFF_EFFECT.EFFECT_BURNING:
+        case global::Battle.BuffData.BUFF_EFFECT.EFF_DEFENSE:
             ProtoWriter.WriteInt32(6, b);
             break;
-        case global::Battle.BuffData.BUFF_EFFECT.EFFECT_INSPIRE:
+        case global::Battle.BuffData.BUFF_EFFECT.EFF_SHIELD:
             ProtoWriter.WriteInt32(7, b);
             break;
-        case global::Battle.BuffData.BUFF_EFFECT.EFFECT_DEFENSE:
+        case global::Battle.BuffData.BUFF_EFFECT.EFF_FORTIFY:
             ProtoWriter.WriteInt32(8, b);
             break;
-        case global::Battle.BuffData.BUFF_EFFECT.EFFECT_ATTACK:
+        case global::Battle.BuffData.BUFF_EFFECT.EFF_FIELD:
             ProtoWriter.WriteInt32(9, b);
             break;
         // Any value without a case throws instead of being sent as a raw number. This covers
@@ -714,31 +714,31 @@ public sealed partial class PBSerializer1 : TypeModel
         switch (value)
         {
         case 1:
-            buffEffect = global::Battle.BuffData.BUFF_EFFECT.EFFECT_SHIELD;
+            buffEffect = global::Battle.BuffData.BUFF_EFFECT.EFF_HEAL;
             break;
         case 2:
-            buffEffect = global::Battle.BuffData.BUFF_EFFECT.EFFECT_AURA;
+            buffEffect = global::Battle.BuffData.BUFF_EFFECT.EFF_SPEED;
             break;
         case 3:
-            buffEffect = global::Battle.BuffData.BUFF_EFFECT.EFFECT_HEAL;
+            buffEffect = global::Battle.BuffData.BUFF_EFFECT.EFF_CONTROL;
             break;
         case 4:
-            buffEffect = global::Battle.BuffData.BUFF_EFFECT.EFFECT_POISON;
+            buffEffect = global::Battle.BuffData.BUFF_EFFECT.EFF_DISPLACEMENT;
             break;
         case 5:
-            buffEffect = global::Battle.BuffData.BUFF_EFFECT.EFFECT_RECOVER;
+            buffEffect = global::Battle.BuffData.BUFF_EFFECT.EFF_ATTACK;
             break;
         case 6:
-            buffEffect = global::Battle.BuffData.BUFF_EFFECT.EFFECT_BURNING;
+            buffEffect = global::Battle.BuffData.BUFF_EFFECT.EFF_DEFENSE;
             break;
         case 7:
-            buffEffect = global::Battle.BuffData.BUFF_EFFECT.EFFECT_INSPIRE;
+            buffEffect = global::Battle.BuffData.BUFF_EFFECT.EFF_SHIELD;
             break;
         case 8:
-            buffEffect = global::Battle.BuffData.BUFF_EFFECT.EFFECT_DEFENSE;
+            buffEffect = global::Battle.BuffData.BUFF_EFFECT.EFF_FORTIFY;
             break;
         case 9:
-            buffEffect = global::Battle.BuffData.BUFF_EFFECT.EFFECT_ATTACK;
+            buffEffect = global::Battle.BuffData.BUFF_EFFECT.EFF_FIELD;
             break;
         // An unlisted code fails the whole read rather than being kept as an unknown value. A
         // sender with newer codes is therefore rejected here until matching cases are added.
@@ -758,70 +758,70 @@ public sealed partial class PBSerializer1 : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         switch (a)
         {
-        case global::Battle.BuffData.BUFF_STATUS.STATUS_HP:
+        case global::Battle.BuffData.BUFF_STATUS.POISON:
             ProtoWriter.WriteInt32(1, b);
             break;
-        case global::Battle.BuffData.BUFF_STATUS.STATUS_ATTACK:
+        case global::Battle.BuffData.BUFF_STATUS.CURSED:
             ProtoWriter.WriteInt32(2, b);
             break;
-        case global::Battle.BuffData.BUFF_STATUS.STATUS_DEFENCE:
+        case global::Battle.BuffData.BUFF_STATUS.COLD:
             ProtoWriter.WriteInt32(3, b);
             break;
-        case global::Battle.BuffData.BUFF_STATUS.STATUS_CRITICAL_ATTACK:
+        case global::Battle.BuffData.BUFF_STATUS.FROZEN:
             ProtoWriter.WriteInt32(4, b);
             break;
-        case global::Battle.BuffData.BUFF_STATUS.STATUS_ALL_ATTACK:
+        case global::Battle.BuffData.BUFF_STATUS.PETRIFIED:
             ProtoWriter.WriteInt32(5, b);
             break;
-        case global::Battle.BuffData.BUFF_STATUS.STATUS_CURE_BEFORE:
+        case global::Battle.BuffData.BUFF_STATUS.SLEEPING:
             ProtoWriter.WriteInt32(6, b);
             break;
-        case global::Battle.BuffData.BUFF_STATUS.STATUS_CURE_AFTER:
+        case global::Battle.BuffData.BUFF_STATUS.CHARMED:
             ProtoWriter.WriteInt32(7, b);
             break;
-        case global::Battle.BuffData.BUFF_STATUS.STATUS_MIND:
+        case global::Battle.BuffData.BUFF_STATUS.SEAL_SKILLED:
             ProtoWriter.WriteInt32(8, b);
             break;
-        case global::Battle.BuffData.BUFF_STATUS.STATUS_NEIGHBOR_ALL:
+        case global::Battle.BuffData.BUFF_STATUS.TAUNTED:
             ProtoWriter.WriteInt32(9, b);
             break;
-        case global::Battle.BuffData.BUFF_STATUS.STATUS_TOP:
+        case global::Battle.BuffData.BUFF_STATUS.SLOW:
             ProtoWriter.WriteInt32(10, b);
             break;
-        case global::Battle.BuffData.BUFF_STATUS.STATUS_FRONT:
+        case global::Battle.BuffData.BUFF_STATUS.FAST:
             ProtoWriter.WriteInt32(11, b);
             break;
-        case global::Battle.BuffData.BUFF_STATUS.STATUS_MIDDLE:
+        case global::Battle.BuffData.BUFF_STATUS.ATTACK_STRENTHEN:
             ProtoWriter.WriteInt32(12, b);
             break;
-        case global::Battle.BuffData.BUFF_STATUS.STATUS_BACK:
+        case global::Battle.BuffData.BUFF_STATUS.ATTACK_WEAKEN:
             ProtoWriter.WriteInt32(13, b);
             break;
-        case global::Battle.BuffData.BUFF_STATUS.STATUS_BOTTOM:
+        case global::Battle.BuffData.BUFF_STATUS.DEFENCE_STRENTHEN:
             ProtoWriter.WriteInt32(14, b);
             break;
-        case global::Battle.BuffData.BUFF_STATUS.STATUS_CRITICAL_RATE:
+        case global::Battle.BuffData.BUFF_STATUS.DEFENCE_WEAKEN:
             ProtoWriter.WriteInt32(15, b);
             break;
-        case global::Battle.BuffData.BUFF_STATUS.STATUS_FINISHER_ATTACK:
+        case global::Battle.BuffData.BUFF_STATUS.RENEWING:
             ProtoWriter.WriteInt32(16, b);
             break;
-        case global::Battle.BuffData.BUFF_STATUS.STATUS_FINISHER_DEFENCE:
+        case global::Battle.BuffData.BUFF_STATUS.TRIGGER_RENEW:
             ProtoWriter.WriteInt32(17, b);
             break;
-        case global::Battle.BuffData.BUFF_STATUS.STATUS_CRITICAL_RESIST:
+        case global::Battle.BuffData.BUFF_STATUS.SHIELD:
             ProtoWriter.WriteInt32(18, b);
             break;
-        case global::Battle.BuffData.BUFF_STATUS.STATUS_CRITICAL_REDUCE:
+        case global::Battle.BuffData.BUFF_STATUS.STEALTH:
             ProtoWriter.WriteInt32(19, b);
             break;
-        case global::Battle.BuffData.BUFF_STATUS.STATUS_CONTROL_FORBIDDANCE:
+        case global::Battle.BuffData.BUFF_STATUS.DAZED:
             ProtoWriter.WriteInt32(20, b);
             break;
-        case global::Battle.BuffData.BUFF_STATUS.STATUS_CONTROL_IMMUNE:
+        case global::Battle.BuffData.BUFF_STATUS.BLEEDING:
             ProtoWriter.WriteInt32(21, b);
             break;
-        case global::Battle.BuffData.BUFF_STATUS.STATUS_ADD_CONTROL:
+        case global::Battle.BuffData.BUFF_STATUS.BURNING:
             ProtoWriter.WriteInt32(22, b);
             break;
         // Unlisted values throw, so no number outside 1 to 22 is ever written.
@@ -842,70 +842,70 @@ public sealed partial class PBSerializer1 : TypeModel
         switch (value)
         {
         case 1:
-            buffStatus = global::Battle.BuffData.BUFF_STATUS.STATUS_HP;
+            buffStatus = global::Battle.BuffData.BUFF_STATUS.POISON;
             break;
         case 2:
-            buffStatus = global::Battle.BuffData.BUFF_STATUS.STATUS_ATTACK;
+            buffStatus = global::Battle.BuffData.BUFF_STATUS.CURSED;
             break;
         case 3:
-            buffStatus = global::Battle.BuffData.BUFF_STATUS.STATUS_DEFENCE;
+            buffStatus = global::Battle.BuffData.BUFF_STATUS.COLD;
             break;
         case 4:
-            buffStatus = global::Battle.BuffData.BUFF_STATUS.STATUS_CRITICAL_ATTACK;
+            buffStatus = global::Battle.BuffData.BUFF_STATUS.FROZEN;
             break;
         case 5:
-            buffStatus = global::Battle.BuffData.BUFF_STATUS.STATUS_ALL_ATTACK;
+            buffStatus = global::Battle.BuffData.BUFF_STATUS.PETRIFIED;
             break;
         case 6:
-            buffStatus = global::Battle.BuffData.BUFF_STATUS.STATUS_CURE_BEFORE;
+            buffStatus = global::Battle.BuffData.BUFF_STATUS.SLEEPING;
             break;
         case 7:
-            buffStatus = global::Battle.BuffData.BUFF_STATUS.STATUS_CURE_AFTER;
+            buffStatus = global::Battle.BuffData.BUFF_STATUS.CHARMED;
             break;
         case 8:
-            buffStatus = global::Battle.BuffData.BUFF_STATUS.STATUS_MIND;
+            buffStatus = global::Battle.BuffData.BUFF_STATUS.SEAL_SKILLED;
             break;
         case 9:
-            buffStatus = global::Battle.BuffData.BUFF_STATUS.STATUS_NEIGHBOR_ALL;
+            buffStatus = global::Battle.BuffData.BUFF_STATUS.TAUNTED;
             break;
         case 10:
-            buffStatus = global::Battle.BuffData.BUFF_STATUS.STATUS_TOP;
+            buffStatus = global::Battle.BuffData.BUFF_STATUS.SLOW;
             break;
         case 11:
-            buffStatus = global::Battle.BuffData.BUFF_STATUS.STATUS_FRONT;
+            buffStatus = global::Battle.BuffData.BUFF_STATUS.FAST;
             break;
         case 12:
-            buffStatus = global::Battle.BuffData.BUFF_STATUS.STATUS_MIDDLE;
+            buffStatus = global::Battle.BuffData.BUFF_STATUS.ATTACK_STRENTHEN;
             break;
         case 13:
-            buffStatus = global::Battle.BuffData.BUFF_STATUS.STATUS_BACK;
+            buffStatus = global::Battle.BuffData.BUFF_STATUS.ATTACK_WEAKEN;
             break;
         case 14:
-            buffStatus = global::Battle.BuffData.BUFF_STATUS.STATUS_BOTTOM;
+            buffStatus = global::Battle.BuffData.BUFF_STATUS.DEFENCE_STRENTHEN;
             break;
         case 15:
-            buffStatus = global::Battle.BuffData.BUFF_STATUS.STATUS_CRITICAL_RATE;
+            buffStatus = global::Battle.BuffData.BUFF_STATUS.DEFENCE_WEAKEN;
             break;
         case 16:
-            buffStatus = global::Battle.BuffData.BUFF_STATUS.STATUS_FINISHER_ATTACK;
+            buffStatus = global::Battle.BuffData.BUFF_STATUS.RENEWING;
             break;
         case 17:
-            buffStatus = global::Battle.BuffData.BUFF_STATUS.STATUS_FINISHER_DEFENCE;
+            buffStatus = global::Battle.BuffData.BUFF_STATUS.TRIGGER_RENEW;
             break;
         case 18:
-            buffStatus = global::Battle.BuffData.BUFF_STATUS.STATUS_CRITICAL_RESIST;
+            buffStatus = global::Battle.BuffData.BUFF_STATUS.SHIELD;
             break;
         case 19:
-            buffStatus = global::Battle.BuffData.BUFF_STATUS.STATUS_CRITICAL_REDUCE;
+            buffStatus = global::Battle.BuffData.BUFF_STATUS.STEALTH;
             break;
         case 20:
-            buffStatus = global::Battle.BuffData.BUFF_STATUS.STATUS_CONTROL_FORBIDDANCE;
+            buffStatus = global::Battle.BuffData.BUFF_STATUS.DAZED;
             break;
         case 21:
-            buffStatus = global::Battle.BuffData.BUFF_STATUS.STATUS_CONTROL_IMMUNE;
+            buffStatus = global::Battle.BuffData.BUFF_STATUS.BLEEDING;
             break;
         case 22:
-            buffStatus = global::Battle.BuffData.BUFF_STATUS.STATUS_ADD_CONTROL;
+            buffStatus = global::Battle.BuffData.BUFF_STATUS.BURNING;
             break;
         // Codes outside 1 to 22 throw and abort the read. No fallback status is substituted.
         default:

@@ -15,12 +15,12 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
             var tmp = value.result;
             // Scalar fields in this message are written even when zero, so a zero result or seat
             // still appears on the wire as field 1 or 2.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(tmp, writer);
         }
         { // idseat=2
             var tmp = value.idseat;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(tmp, writer);
         }
         // A null list writes nothing, and so does an empty one, so a reader cannot tell an empty
@@ -31,7 +31,7 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
             {
                 // Each card id gets its own header (unpacked encoding); the reader accepts both
                 // this form and the packed form.
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(tmp, writer);
             }
         }
@@ -98,7 +98,7 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
                 else
                 {
                     var token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                    while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader)) field.Add(reader.ReadUInt32());
+                    while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader)) field.Add(reader.ReadUInt32());
                     global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                 }
                 break;
@@ -139,7 +139,7 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
         }
         { // time=1
             var tmp = value.time;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(tmp, writer);
         }
         if(value.accomplishs != null)
@@ -266,7 +266,7 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
         }
         { // result=1
             var tmp = value.result;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             // The result is always written, even when zero, so field 1 is present in every encoded
             // message.
             global::ProtoBuf.ProtoWriter.WriteUInt32(tmp, writer);
@@ -303,7 +303,7 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
         }
         { // result=1
             var tmp = value.result;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(tmp, writer);
         }
         // The card and materials sub-messages are optional: a null reference writes no field at
@@ -326,12 +326,12 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
             // activity_page_id and limit_count are written unconditionally, so a zero value still
             // costs a header and a byte.
             var tmp = value.activity_page_id;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(tmp, writer);
         }
         { // limit_count=5
             var tmp = value.limit_count;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(tmp, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
@@ -402,17 +402,17 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
         }
         { // result=1
             var tmp = value.result;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(tmp, writer);
         }
         { // idcard=2
             var tmp = value.idcard;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(tmp, writer);
         }
         { // sub_money=3
             var tmp = value.sub_money;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(tmp, writer);
         }
         if(value.materials != null)
@@ -424,22 +424,22 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
         }
         { // advanced_card_id=5
             var tmp = value.advanced_card_id;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(tmp, writer);
         }
         { // weapon_id=6
             var tmp = value.weapon_id;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(tmp, writer);
         }
         { // level=7
             var tmp = value.level;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(tmp, writer);
         }
         { // exp=8
             var tmp = value.exp;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(tmp, writer);
         }
         { // isexchange=9
@@ -448,14 +448,14 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
             var tmp = value.isexchange;
             if(tmp)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(tmp, writer);
             }
         }
         { // isbaptize=10
             // Unlike isexchange, isbaptize and is_five_baptize are written even when false.
             var tmp = value.isbaptize;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteBoolean(tmp, writer);
         }
         // Weapons are written in list order, one length-delimited entry per item under field 11.
@@ -471,7 +471,7 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
         }
         { // is_five_baptize=12
             var tmp = value.is_five_baptize;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteBoolean(tmp, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
@@ -601,17 +601,17 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
         }
         { // result=1
             var tmp = value.result;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(tmp, writer);
         }
         { // idcard=2
             var tmp = value.idcard;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(tmp, writer);
         }
         { // weapon_id=3
             var tmp = value.weapon_id;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(tmp, writer);
         }
         { // level=4
@@ -620,7 +620,7 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
             // keeps its default of zero, or any prior value when merging.
             if(tmp != default(uint))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(tmp, writer);
             }
         }
@@ -628,7 +628,7 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
             var tmp = value.exp;
             if(tmp != default(uint))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(tmp, writer);
             }
         }
@@ -637,7 +637,7 @@ public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
             // isoriginal is written only when true; false is left implicit.
             if(tmp)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(tmp, writer);
             }
         }

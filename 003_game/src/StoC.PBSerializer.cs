@@ -1,7 +1,7 @@
 using System;
 using ProtoBuf.Meta;
 
-public sealed class PBSerializer1 : TypeModel
+public sealed partial class PBSerializer1 : TypeModel
 {
     /// <summary>
     /// Reads the message field by field until ReadFieldHeader returns zero at the end of the input.
@@ -51,15 +51,15 @@ public sealed class PBSerializer1 : TypeModel
         uint tmp0 = instance.result;
         // Scalar fields are written even when they hold zero, so the output always contains fields
         // 1 to 3.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteUInt32(tmp0, dest);
         uint tmp1 = instance.honor_id;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteUInt32(tmp1, dest);
         // honor_stive is signed and written as a plain Int32 varint, not zigzag. A negative value
         // such as -1 therefore takes ten bytes on the wire.
         int tmp2 = instance.honor_stive;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(tmp2, dest);
         // Extension data captured by Read is written back after the known fields, which keeps
         // unknown fields when a message is round-tripped.
@@ -120,11 +120,11 @@ public sealed class PBSerializer1 : TypeModel
         if (instance.GetType() != typeof(game.net.data.StoC.SCLifeCardBonus_0x153)) TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCLifeCardBonus_0x153), instance.GetType());
         // result is always written, even when it is zero.
         uint tmp0 = instance.result;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteUInt32(tmp0, dest);
         // The bool is written as a varint 0 or 1, and it is written even when false.
         bool tmp1 = instance.isdaily;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteBoolean(tmp1, dest);
         if (instance.bonus != null)
         {
@@ -181,7 +181,7 @@ public sealed class PBSerializer1 : TypeModel
     {
         if (instance.GetType() != typeof(game.net.data.StoC.SCLifeCardPrepare_0x152)) TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCLifeCardPrepare_0x152), instance.GetType());
         uint tmp0 = instance.result;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteUInt32(tmp0, dest);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -209,7 +209,7 @@ public sealed class PBSerializer1 : TypeModel
     {
         if (instance.GetType() != typeof(game.net.data.StoC.SCLoadSuspectedBattle_0x189)) TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCLoadSuspectedBattle_0x189), instance.GetType());
         uint tmp0 = instance.result;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteUInt32(tmp0, dest);
         // A null array writes no field 2 at all. An empty array still writes the header with a
         // zero length.
@@ -270,10 +270,10 @@ public sealed class PBSerializer1 : TypeModel
     {
         if (instance.GetType() != typeof(game.net.data.StoC.SCLoginBonus_0x14F)) TypeModel.ThrowUnexpectedSubtype(typeof(game.net.data.StoC.SCLoginBonus_0x14F), instance.GetType());
         uint tmp0 = instance.result;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteUInt32(tmp0, dest);
         uint tmp1 = instance.login_bonus;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteUInt32(tmp1, dest);
         if (instance.bonuses != null)
         {
@@ -335,7 +335,7 @@ public sealed class PBSerializer1 : TypeModel
             {
                 var tmp1 = tmp0[i];
                 
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(tmp1, dest);
             }
         }
@@ -351,7 +351,7 @@ public sealed class PBSerializer1 : TypeModel
         if(instance.count != default(uint))
         {
             uint tmp2 = instance.count;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteUInt32(tmp2, dest);
         }
         if (instance.chests != null)
@@ -361,7 +361,7 @@ public sealed class PBSerializer1 : TypeModel
             {
                 var tmp4 = tmp3[i];
                 
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(tmp4, dest);
             }
         }
@@ -384,7 +384,7 @@ public sealed class PBSerializer1 : TypeModel
                     // per header, and TryReadFieldHeader keeps taking values while the next header
                     // has the same field number. For example, the ids 5, 6 and 7 arrive either as
                     // one block of three varints or as three separate field-1 entries.
-                    if (source.WireType == ProtoBuf.WireType.String) { var token0 = ProtoBuf.ProtoReader.StartSubItem(source); while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source)) { tmp0.Add(source.ReadUInt32()); } ProtoBuf.ProtoReader.EndSubItem(token0, source);}
+                    if (source.WireType == ProtoBuf.WireType.String) { var token0 = ProtoBuf.ProtoReader.StartSubItem(source); while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) { tmp0.Add(source.ReadUInt32()); } ProtoBuf.ProtoReader.EndSubItem(token0, source);}
                     else { int readerFieldNumber = source.FieldNumber; do { tmp0.Add(source.ReadUInt32()); } while (source.TryReadFieldHeader(readerFieldNumber)); }
 
                     continue;
@@ -412,7 +412,7 @@ public sealed class PBSerializer1 : TypeModel
 
                     // Chests are read the same way as field 1, so both packed and one-per-header
                     // input are accepted.
-                    if (source.WireType == ProtoBuf.WireType.String) { var token0 = ProtoBuf.ProtoReader.StartSubItem(source); while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source)) { tmp3.Add(source.ReadUInt32()); } ProtoBuf.ProtoReader.EndSubItem(token0, source);}
+                    if (source.WireType == ProtoBuf.WireType.String) { var token0 = ProtoBuf.ProtoReader.StartSubItem(source); while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) { tmp3.Add(source.ReadUInt32()); } ProtoBuf.ProtoReader.EndSubItem(token0, source);}
                     else { int readerFieldNumber = source.FieldNumber; do { tmp3.Add(source.ReadUInt32()); } while (source.TryReadFieldHeader(readerFieldNumber)); }
 
                     continue;
@@ -431,7 +431,7 @@ public sealed class PBSerializer1 : TypeModel
         // count is written unconditionally here, unlike the count in the attachments and delete
         // messages, so a zero appears on the wire.
         uint tmp0 = instance.count;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteUInt32(tmp0, dest);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -467,7 +467,7 @@ public sealed class PBSerializer1 : TypeModel
             {
                 var tmp1 = tmp0[i];
                 
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(tmp1, dest);
             }
         }
@@ -476,7 +476,7 @@ public sealed class PBSerializer1 : TypeModel
         if(instance.count != default(uint))
         {
             uint tmp2 = instance.count;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteUInt32(tmp2, dest);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -495,7 +495,7 @@ public sealed class PBSerializer1 : TypeModel
 
                     // Both packed and repeated-header encodings of the mail ids are accepted here,
                     // as in the attachments message.
-                    if (source.WireType == ProtoBuf.WireType.String) { var token0 = ProtoBuf.ProtoReader.StartSubItem(source); while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source)) { tmp0.Add(source.ReadUInt32()); } ProtoBuf.ProtoReader.EndSubItem(token0, source);}
+                    if (source.WireType == ProtoBuf.WireType.String) { var token0 = ProtoBuf.ProtoReader.StartSubItem(source); while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) { tmp0.Add(source.ReadUInt32()); } ProtoBuf.ProtoReader.EndSubItem(token0, source);}
                     else { int readerFieldNumber = source.FieldNumber; do { tmp0.Add(source.ReadUInt32()); } while (source.TryReadFieldHeader(readerFieldNumber)); }
 
                     continue;

@@ -6,19 +6,21 @@ public class JSProtoBuf
 	
 	public class PBSerializerWrapper
 	{
+		private PBSerializer1 model = new PBSerializer1();
+		
 		public void Serialize<T>(Stream outputStream, T instance)
 		{
-			ProtoBuf.Serializer.Serialize<T>(outputStream, instance);
+			model.Serialize(outputStream, instance);
 		}
 		
 		public T Deserialize<T>(Stream inputStream)
 		{
-			return ProtoBuf.Serializer.Deserialize<T>(inputStream);
+			return (T)model.Deserialize(inputStream, null, typeof(T));
 		}
 		
 		public T DeepClone<T>(T instance)
 		{
-			return ProtoBuf.Serializer.DeepClone<T>(instance);
+			return (T)model.DeepClone(instance);
 		}
 	}
 

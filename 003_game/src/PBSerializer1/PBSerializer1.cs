@@ -1,7 +1,5 @@
 using System;
 #pragma warning disable CS1591, CS0612, NV1006
-namespace PBSerializer1
-{
     public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
     {
         /// <summary>
@@ -835,5 +833,4 @@ namespace PBSerializer1
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, source);
         }
     }
-}
 #pragma warning restore CS1591, CS0612, NV1006

@@ -1,6 +1,4 @@
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace center
-{
 
     public sealed partial class PBSerializer1 : global::ProtoBuf.Meta.TypeModel
     {
@@ -821,101 +819,101 @@ namespace center
                 // Each case writes the member's own numeric value, so the number on the wire is
                 // whatever the enum declares. Renumbering a member changes what the other side
                 // receives.
-                case global::center.GuildCommand.COMMAND.C_GET:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.C_GET, dest);
+                case global::center.GuildCommand.COMMAND.CREATE:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.CREATE, dest);
                     break;
-                case global::center.GuildCommand.COMMAND.C_LIST:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.C_LIST, dest);
+                case global::center.GuildCommand.COMMAND.QUIT:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.QUIT, dest);
                     break;
-                case global::center.GuildCommand.COMMAND.C_LIST_MEMBER:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.C_LIST_MEMBER, dest);
+                case global::center.GuildCommand.COMMAND.REQUEST:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.REQUEST, dest);
                     break;
-                case global::center.GuildCommand.COMMAND.C_LIST_REQUEST:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.C_LIST_REQUEST, dest);
+                case global::center.GuildCommand.COMMAND.REQUEST_CANCEL:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.REQUEST_CANCEL, dest);
                     break;
-                case global::center.GuildCommand.COMMAND.C_LIST_MESSAGE:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.C_LIST_MESSAGE, dest);
+                case global::center.GuildCommand.COMMAND.REQUEST_AGREE:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.REQUEST_AGREE, dest);
                     break;
-                case global::center.GuildCommand.COMMAND.C_CREATE:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.C_CREATE, dest);
+                case global::center.GuildCommand.COMMAND.REQUEST_REFUSE:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.REQUEST_REFUSE, dest);
                     break;
-                case global::center.GuildCommand.COMMAND.C_UPDATE:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.C_UPDATE, dest);
+                case global::center.GuildCommand.COMMAND.KICK:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.KICK, dest);
                     break;
-                case global::center.GuildCommand.COMMAND.C_REQUEST:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.C_REQUEST, dest);
+                case global::center.GuildCommand.COMMAND.NAME:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.NAME, dest);
                     break;
-                case global::center.GuildCommand.COMMAND.C_APPROVE:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.C_APPROVE, dest);
+                case global::center.GuildCommand.COMMAND.BADGE:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.BADGE, dest);
                     break;
-                case global::center.GuildCommand.COMMAND.C_DENY:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.C_DENY, dest);
+                case global::center.GuildCommand.COMMAND.DESC:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.DESC, dest);
                     break;
-                case global::center.GuildCommand.COMMAND.C_INVITE:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.C_INVITE, dest);
+                case global::center.GuildCommand.COMMAND.NOTICE:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.NOTICE, dest);
                     break;
-                case global::center.GuildCommand.COMMAND.C_KICK:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.C_KICK, dest);
+                case global::center.GuildCommand.COMMAND.TAG:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.TAG, dest);
                     break;
-                case global::center.GuildCommand.COMMAND.C_PROMOTE:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.C_PROMOTE, dest);
+                case global::center.GuildCommand.COMMAND.CONDITION:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.CONDITION, dest);
                     break;
-                case global::center.GuildCommand.COMMAND.C_LEAVE:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.C_LEAVE, dest);
+                case global::center.GuildCommand.COMMAND.MESSAGE:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.MESSAGE, dest);
                     break;
-                case global::center.GuildCommand.COMMAND.C_RESEARCH:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.C_RESEARCH, dest);
+                case global::center.GuildCommand.COMMAND.SIGN:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.SIGN, dest);
                     break;
-                case global::center.GuildCommand.COMMAND.C_LIST_TECH:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.C_LIST_TECH, dest);
+                case global::center.GuildCommand.COMMAND.DONATE:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.DONATE, dest);
                     break;
-                case global::center.GuildCommand.COMMAND.C_LIST_MEMBERTECH:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.C_LIST_MEMBERTECH, dest);
+                case global::center.GuildCommand.COMMAND.BUILD:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.BUILD, dest);
                     break;
-                case global::center.GuildCommand.COMMAND.C_BUYMATERIAL:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.C_BUYMATERIAL, dest);
+                case global::center.GuildCommand.COMMAND.MATERIAL:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.MATERIAL, dest);
                     break;
-                case global::center.GuildCommand.COMMAND.C_DISSOLVE:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.C_DISSOLVE, dest);
+                case global::center.GuildCommand.COMMAND.MEMBER_LIST:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.MEMBER_LIST, dest);
                     break;
-                case global::center.GuildCommand.COMMAND.C_LIST_PRACTICE:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.C_LIST_PRACTICE, dest);
+                case global::center.GuildCommand.COMMAND.REQUEST_LIST:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.REQUEST_LIST, dest);
                     break;
-                case global::center.GuildCommand.COMMAND.C_PRACTICE:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.C_PRACTICE, dest);
+                case global::center.GuildCommand.COMMAND.MESSAGE_LIST:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.MESSAGE_LIST, dest);
                     break;
-                case global::center.GuildCommand.COMMAND.C_LIST_SHOP:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.C_LIST_SHOP, dest);
+                case global::center.GuildCommand.COMMAND.TECH_RESEARCH:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.TECH_RESEARCH, dest);
                     break;
-                case global::center.GuildCommand.COMMAND.C_SHOP:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.C_SHOP, dest);
+                case global::center.GuildCommand.COMMAND.TECH_LEARN:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.TECH_LEARN, dest);
                     break;
-                case global::center.GuildCommand.COMMAND.C_REMOVE:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.C_REMOVE, dest);
+                case global::center.GuildCommand.COMMAND.PROMOTE:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.PROMOTE, dest);
                     break;
-                case global::center.GuildCommand.COMMAND.C_CLEAR:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.C_CLEAR, dest);
+                case global::center.GuildCommand.COMMAND.PRACTICE_LIST:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.PRACTICE_LIST, dest);
                     break;
-                case global::center.GuildCommand.COMMAND.C_REQUESTCLEAR:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.C_REQUESTCLEAR, dest);
+                case global::center.GuildCommand.COMMAND.PRACTICE_START:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.PRACTICE_START, dest);
                     break;
-                case global::center.GuildCommand.COMMAND.C_APPROVETOP:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.C_APPROVETOP, dest);
+                case global::center.GuildCommand.COMMAND.PRACTICE_STOP:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.PRACTICE_STOP, dest);
                     break;
-                case global::center.GuildCommand.COMMAND.C_GETREQUEST:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.C_GETREQUEST, dest);
+                case global::center.GuildCommand.COMMAND.PRACTICE_FINISH:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.PRACTICE_FINISH, dest);
                     break;
-                case global::center.GuildCommand.COMMAND.C_LIST_PRACTICECANDLE:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.C_LIST_PRACTICECANDLE, dest);
+                case global::center.GuildCommand.COMMAND.TECH_LIST:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.TECH_LIST, dest);
                     break;
-                case global::center.GuildCommand.COMMAND.C_PICK_PRACTICECANDLE:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.C_PICK_PRACTICECANDLE, dest);
+                case global::center.GuildCommand.COMMAND.MEMBER_INFO:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.MEMBER_INFO, dest);
                     break;
-                case global::center.GuildCommand.COMMAND.C_LEVELUP_PRACTICECANDLE:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.C_LEVELUP_PRACTICECANDLE, dest);
+                case global::center.GuildCommand.COMMAND.SHOP:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.SHOP, dest);
                     break;
-                case global::center.GuildCommand.COMMAND.C_OPEN_PRACTICECANDLE:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.C_OPEN_PRACTICECANDLE, dest);
+                case global::center.GuildCommand.COMMAND.DISMISS:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::center.GuildCommand.COMMAND.DISMISS, dest);
                     break;
                 default:
                     // A value outside the listed members throws rather than sending a number the
@@ -925,6 +923,5 @@ namespace center
             }
         }
     }
-}
 
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

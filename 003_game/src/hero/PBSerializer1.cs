@@ -1,5 +1,3 @@
-namespace hero
-{
 	public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel
 	{
 		/// <summary>
@@ -980,4 +978,3 @@ namespace hero
 			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
 		}
 	}
-}

@@ -1,9 +1,8 @@
 #pragma warning disable 1591
 
-namespace ProtoBuf.Meta
-{
     using System;
     using ProtoBuf;
+    using ProtoBuf.Meta;
 
     public sealed partial class PBSerializer1 : TypeModel
     {
@@ -781,6 +780,5 @@ namespace ProtoBuf.Meta
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
     }
-}
 
 #pragma warning restore 1591

@@ -3,8 +3,6 @@ using System;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
-namespace ProtoBuf.Serializers
-{
     /// <summary>
     /// PBSerializer1
     /// </summary>
@@ -944,4 +942,3 @@ namespace ProtoBuf.Serializers
             ProtoWriter.AppendExtensionData(instance, writer);
         }
     }
-}

@@ -1,5 +1,3 @@
-namespace game.net.data.StoC
-{
 	using ProtoBuf;
 	using ProtoBuf.Meta;
 
@@ -720,4 +718,3 @@ namespace game.net.data.StoC
 	}
 
     #pragma warning restore CS1591, CS0612, CS3021, IDE1006
-}

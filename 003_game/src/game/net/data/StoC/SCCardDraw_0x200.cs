@@ -159,11 +159,10 @@ namespace game.net.data.StoC
     }
     /// <summary>
     /// Written unpacked, one varint per element. Reading accepts both the packed and the unpacked
-    /// encoding. The DefaultValue on a list has no effect in the writer shown.
+    /// encoding.
     /// </summary>
     private readonly global::System.Collections.Generic.List<uint> _loop_card_idtemplate = new global::System.Collections.Generic.List<uint>();
     [global::ProtoBuf.ProtoMember(18, Name=@"loop_card_idtemplate", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.ComponentModel.DefaultValue(default(uint))]
     public global::System.Collections.Generic.List<uint> loop_card_idtemplate
     {
       get { return _loop_card_idtemplate; }

@@ -4,7 +4,6 @@ using ProtoBuf.Meta;
 using System;
 using System.Collections.Generic;
 using scg = global::System.Collections.Generic;
-namespace Com.Cartoon.Protocol.Df.protobuf {
   public sealed partial class PBSerializer1 : ProtoBuf.Meta.TypeModel  {
     /// <summary>
     /// Reads a Guilds message. It fills the given instance, or creates one when null is passed.
@@ -863,5 +862,4 @@ namespace Com.Cartoon.Protocol.Df.protobuf {
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
       }
     }
-  }
 #pragma warning restore CS0612, CS0618, CS1591
