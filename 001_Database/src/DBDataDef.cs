@@ -169,6 +169,7 @@ namespace Database
             PIERCE = 3,   // 突刺
             SPELL = 4,   // 术法
             HEAL = 5,   // 恢复
+            HEALING = HEAL,   // the battle code's name
             INSPIRE = 6,   // 鼓舞
             STAT = 7,   // 状态
             DESTAT = 8,   // 卸甲

@@ -705,7 +705,7 @@ public class AchievementImproveUI : BaseUI
         }
         else if (type == 42)
         {
-            UIManager.getUI<CardUI>().MyLoading(null);
+            UIManager.getUI<CardUI>().MyLoading((Database.Card)null);
         }
         else if (type == (byte)game.data.AchievementCondition.Type.kCityOpen)           //43
         {

@@ -1,5 +1,6 @@
 using UnityEngine;
 using Database;
+using Quest = Database.Quest;
 using System.Collections.Generic;
 using System.Linq;
 using game.net.data.CtoS;
@@ -30,6 +31,7 @@ public class ActivityUI : BaseUI
 		kNone = 0,
 		kStrategy = 1,
 		kReplay = 2,
+		kDetail = 3,
 	};
 	
 	public enum QuestMode
@@ -49,6 +51,7 @@ public class ActivityUI : BaseUI
 		kReturnToPrevUI = 0,
 		kReturnToQuestList = 1,
 		kReturnToCheckPoint = 2,
+		kReturnToActivityList = 3,
 	};
 	
 	public ReturnState m_returnState = ReturnState.kReturnToPrevUI;
@@ -697,7 +700,7 @@ public class ActivityUI : BaseUI
 		packet.consume.type = consumeType;
 		packet.consume.count = consumeCount;
 		packet.idactivity = a.id;
-		Global.m_client.Send<game.net.data.CtoS.CSActivityBuy_0x13A>((ushort)game.net.data.CtoS.CSActivityBuy_0x13A.PID, packet, sc_activity_buy_0x13A);	
+		Global.m_client.Send<game.net.data.CtoS.CSActivityBuy_0x13A>((ushort)0x13A, packet, sc_activity_buy_0x13A);	
 	}
 	
 	public void sc_activity_buy_0x13A(object pktObj, object arg)
@@ -706,7 +709,7 @@ public class ActivityUI : BaseUI
 			return;
 		
 		game.net.data.StoC.SCActivityBuy_0x13A packet = pktObj as game.net.data.StoC.SCActivityBuy_0x13A;
-		if (packet.result == (uint)game.net.ErrorCode.NO_ERROR)
+		if (packet.result == (uint)ErrorCode.NO_ERROR)
 		{
 			// A remain_count of -1 shows the unlimited text instead of a number.
 			m_cityCtrl.m_lbRemainCount.text =  activity.remain_count == -1 ? Global.getText(45) : activity.remain_count.ToString()+Global.getText(63);
@@ -1107,7 +1110,7 @@ public class ActivityUI : BaseUI
 		m_bInit = false;
 		game.net.data.CtoS.CSActivityRefresh_0x139 packet = new game.net.data.CtoS.CSActivityRefresh_0x139();
 		packet.idactivity = id;
-		Global.m_client.Send<game.net.data.CtoS.CSActivityRefresh_0x139>((ushort)game.net.data.CtoS.CSActivityRefresh_0x139.PID, packet, sc_activity_refresh_0x139);
+		Global.m_client.Send<game.net.data.CtoS.CSActivityRefresh_0x139>((ushort)0x139, packet, sc_activity_refresh_0x139);
 	}
 	
 	public void sc_activity_refresh_0x139(object pktObj, object arg)
@@ -1219,7 +1222,7 @@ public class ActivityUI : BaseUI
 			}
 			Database._character_activity _ca = Global.character_.getActivity(activity.template.id);
 			packet.progress_point = _ca.progress_point;
-			Global.m_client.Send<game.net.data.CtoS.CSGetActivityAward_0x22D>((ushort)game.net.data.CtoS.CSGetActivityAward_0x22D.PID, packet, sc_get_activiry_award_0x22D);	
+			Global.m_client.Send<game.net.data.CtoS.CSGetActivityAward_0x22D>((ushort)0x22D, packet, sc_get_activiry_award_0x22D);	
 		}
 		else 
 		{
@@ -1234,7 +1237,7 @@ public class ActivityUI : BaseUI
 		packet.progress.Add(_progress);
 		Database._character_activity _ca = Global.character_.getActivity(activity.template.id);
 		packet.progress_point = _ca.progress_point;
-		Global.m_client.Send<game.net.data.CtoS.CSGetActivityAward_0x22D>((ushort)game.net.data.CtoS.CSGetActivityAward_0x22D.PID, packet, sc_get_activiry_award_0x22D);	
+		Global.m_client.Send<game.net.data.CtoS.CSGetActivityAward_0x22D>((ushort)0x22D, packet, sc_get_activiry_award_0x22D);	
 	}
 	
 	public void sc_get_activiry_award_0x22D(object pktObj, object arg)

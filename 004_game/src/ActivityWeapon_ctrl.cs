@@ -2,14 +2,9 @@ using UnityEngine;
 
 using Database;
 using game.net;
-using game.net.Event;
-using game.net.Request;
-using game.net.PKT;
-using game.net.Sproto;
 using game.net.data.CtoS;
 using game.net.data.StoC;
 
-using LuaInterface;
 
 using System.Collections.Generic;
 

@@ -246,7 +246,7 @@ public class AllGemViewUI : BaseSynthesisUI
             sendInfo.idgem.Add(m_allGemView_Ctrl.m_disassemblyList[i].m_gem.id);
         }
         sendInfo.money = (uint)m_allGemView_Ctrl.needMoney;
-        Global.m_client.Send<CSGemDisassembly_0x242>((ushort)CtoS.GEMDISASSEMBLY, sendInfo, sc_disassemblyGem_0x242);
+        Global.m_client.Send<CSGemDisassembly_0x242>((ushort)0x242, sendInfo, sc_disassemblyGem_0x242);
 
     }
 
@@ -349,7 +349,7 @@ public class AllGemViewUI : BaseSynthesisUI
         // Parse throws.
         int num = int.Parse(m_allGemView_Ctrl.m_selectGemAdvancedCtrl.m_lbNeedMoney.text);
         sendInfo.money = (uint)num;//消费
-        Global.m_client.Send<CSGemAdvanced_0x23F>((ushort)CtoS.GEMADVANCED, sendInfo, sc_gemadvanced_0x23F);
+        Global.m_client.Send<CSGemAdvanced_0x23F>((ushort)0x23F, sendInfo, sc_gemadvanced_0x23F);
 
     }
 

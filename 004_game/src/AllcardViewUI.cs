@@ -3,7 +3,6 @@ using UnityEngine;
 using Database;
 using game.net.data.CtoS;
 using game.net.data.StoC;
-using DataTable;
 
 /// <summary>
 /// Card screen that switches between browsing all cards and selecting cards to disassemble.
@@ -114,7 +113,7 @@ public class AllcardViewUI : BaseSynthesisUI
             info.idcard.Add(m_allCardViewCtrl.m_disassemblyList[i].card.id);
         }        
         info.money = m_allCardViewCtrl.m_totalMoney;
-        Global.m_client.Send<CSDisassemblyCard_0x206>((ushort)CtoS.DISASSEMBLYCARD, info, sc_disassemblyCard_0x206);
+        Global.m_client.Send<CSDisassemblyCard_0x206>((ushort)0x206, info, sc_disassemblyCard_0x206);
 
     }
 

@@ -109,7 +109,7 @@ public class ApBuyItem : MonoBehaviour {
 	private void cs_buy_ap_0x136(uint consume_type, int consume_count, int param0)
 	{
 		CSAPBuy_0x136 task = new CSAPBuy_0x136();
-		task.consume = new Consume();
+		task.consume = new game.net.data.CtoS.Consume();
 		task.consume.type = consume_type;
 		task.consume.param0 = param0;
 		task.consume.count = consume_count;

@@ -2,14 +2,9 @@ using UnityEngine;
 
 using Database;
 using game.net;
-using game.net.Event;
-using game.net.Request;
-using game.net.PKT;
-using game.net.Sproto;
 using game.net.data.CtoS;
 using game.net.data.StoC;
 
-using LuaInterface;
 
 
 /// <summary>
@@ -115,7 +110,7 @@ public class ApEat_ctrl : GameEventSub_ctrl
 			BaseUI.GetMessageBox().set(MessageBox_ctrl.InfoType.kInform, Global.getText(153), null);
 		else {
 			CSAPEat_0x135 pktObj = new CSAPEat_0x135();
-			Global.m_client.Send<CSAPEat_0x135>(PktOpcodes.Code<CSAPEat_0x135>(), pktObj, sc_ap_eat_0x135);
+			Global.m_client.Send<CSAPEat_0x135>(0x135, pktObj, sc_ap_eat_0x135);
 		}
 	}
 

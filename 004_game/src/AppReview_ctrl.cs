@@ -15,6 +15,6 @@ public class AppReview_ctrl : Base_ctrl
 		PluginsCtl.sendgatrack("appreview", "evaluate", string.Empty, 0);
 		PluginsCtl.appstoreReview(string.Empty);
 		game.net.data.CtoS.CSAppReview_0x45 pkt = new game.net.data.CtoS.CSAppReview_0x45();
-		Global.m_client.Send<game.net.data.CtoS.CSAppReview_0x45>((ushort)PacketType.CS_APP_REVIEW, pkt);
+		Global.m_client.Send<game.net.data.CtoS.CSAppReview_0x45>((ushort)0x45, pkt);
 	}
 }

@@ -5,9 +5,8 @@ using Database;
 using Battle;
 
 using Object = UnityEngine.Object;
-using Global = Database.Global;
 
-using JSProtoBuf;
+using static JSProtoBuf;
 
 using game.net;
 using game.net.data.CtoS;
@@ -126,7 +125,7 @@ public class ArenaUI : BaseUI
 		// character yet.
 		req.first_enter = Global.character_.arena == null;
 
-		Global.m_client.Send(MessageId.CS_ARENA_ENTER_0x120, req, sc_arena_enter_0x120);
+		Global.m_client.Send(0x120, req, sc_arena_enter_0x120);
 	}
 
 	private void sc_arena_enter_0x120(object pktObj, object arg)
@@ -183,7 +182,7 @@ public class ArenaUI : BaseUI
 		game.net.data.CtoS.CSArenaWantRevenge_0x125 req = new game.net.data.CtoS.CSArenaWantRevenge_0x125();
 		req.idreport = report.idreport;
 
-		Global.m_client.Send(MessageId.CS_ARENA_WANT_REVENGE_0x125, req, sc_arena_want_revenge_0x125);
+		Global.m_client.Send(0x125, req, sc_arena_want_revenge_0x125);
 	}
 
 	private void sc_arena_want_revenge_0x125(object pktObj, object arg)
@@ -236,7 +235,7 @@ public class ArenaUI : BaseUI
         //使用道具
         else if (Global.character_.checkBonus("arena_challenge", 0, 1))
 		{
-            Database._treasure_type bonus = Database.Global.getTreasureType("arena_challenge");
+            Database._treasure_type bonus = Global.getTreasureType("arena_challenge");
             GetMessageBox().set(MessageBox_ctrl.InfoType.kChoice, Global.formatText(103, bonus.desc, Global.getText(105)), new MessageBox_ctrl.delBtnSure(ChallengeWithItem));
 		}
 		//元宝购买
@@ -297,7 +296,7 @@ public class ArenaUI : BaseUI
 		req.consume.type = consume_type;
 		req.consume.count = consume_count;
 
-		Global.m_client.Send(MessageId.CS_ARENA_CHALLENGE_BUY_0x128, req, sc_arena_challenge_buy_0x128);
+		Global.m_client.Send(0x128, req, sc_arena_challenge_buy_0x128);
 	}
 
 	private void sc_arena_challenge_buy_0x128(object pktObj, object arg)
@@ -330,7 +329,7 @@ public class ArenaUI : BaseUI
 		req.consume.count = consume_count;
 		req.idreport = idreport;
 
-		Global.m_client.Send(MessageId.CS_ARENA_CHALLENGE_0x122, req, sc_arena_challenge_0x122);
+		Global.m_client.Send(0x122, req, sc_arena_challenge_0x122);
 	}
 
 	private void sc_arena_challenge_0x122(object pktObj, object arg)
@@ -425,7 +424,7 @@ public class ArenaUI : BaseUI
         //使用道具
         else if (Global.character_.checkBonus("arena_refresh", 0, 1))
         {
-            Database._treasure_type bonus = Database.Global.getTreasureType("arena_refresh");
+            Database._treasure_type bonus = Global.getTreasureType("arena_refresh");
             GetMessageBox().set(MessageBox_ctrl.InfoType.kChoice, Global.formatText(103, bonus.desc, Global.getText(106)), new MessageBox_ctrl.delBtnSure(RefreshWithItem));
         }
         //元宝购买
@@ -464,7 +463,7 @@ public class ArenaUI : BaseUI
 		req.consume.type = consume_type;
 		req.consume.count = consume_count;
 
-		Global.m_client.Send(MessageId.CS_ARENA_REFRESH_OPPONENTS_0x121, req, sc_arena_refresh_opponents_0x121);
+		Global.m_client.Send(0x121, req, sc_arena_refresh_opponents_0x121);
 	}
 
 	private void sc_arena_refresh_opponents_0x121(object pktObj, object arg)
@@ -501,7 +500,7 @@ public class ArenaUI : BaseUI
 		req.command = command;
 		
 
-		Global.m_client.Send(MessageId.CS_ARENA_RANKLIST_0x124, req, sc_arena_ranklist_0x124);
+		Global.m_client.Send(0x124, req, sc_arena_ranklist_0x124);
 	}
 
 	private void sc_arena_ranklist_0x124(object pktObj, object arg)
@@ -554,7 +553,7 @@ public class ArenaUI : BaseUI
 
 		// is_refresh_info is set before sending, so a second call made before the reply is
 		// dropped.
-		Global.m_client.Send(MessageId.CS_ARENA_REFRESH_0x127, req, sc_arena_refresh_0x127, true);
+		Global.m_client.Send(0x127, req, sc_arena_refresh_0x127, true);
 	}
 
 	private void sc_arena_refresh_0x127(object pktObj, object arg)

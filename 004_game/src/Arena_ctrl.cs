@@ -144,7 +144,7 @@ public class Arena_ctrl : Base_ctrl {
 			}
 		}
 		if (packet.idreports.Count > 0) {
-			Global.m_client.Send<CSArenaReportsNew_0x126>((ushort)PacketCode.CSArenaReportsNew_0x126, packet, null);
+			Global.m_client.Send<CSArenaReportsNew_0x126>((ushort)0x126, packet, null);
 		}
 	}
 	

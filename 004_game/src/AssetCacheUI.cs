@@ -2,8 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 
 using Database;
-using Global = Database.Global;
-using AssetBundles;
 
 /// <summary>
 /// Keeps the current team's battle assets cached: first releases cached entries no longer used,

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Global = Database.Global;
 
 /// <summary>
 /// Loads assets kept for the whole session, then opens the main screen or the campaign map.

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 
 using Database;
-using Global = Database.Global;
 
 /// <summary>
 /// Loads asset_md5 and then asset_dep in two passes before handing off to LoadingUI.

@@ -1,7 +1,6 @@
 using UnityEngine;
 
 using Database;
-using Global = Database.Global;
 
 /// <summary>
 /// Holds the left and right buttons assigned on the object.

@@ -875,6 +875,11 @@ public class BaseAsset : EventDispatcher
 		return bundle.Load(name);
 	}
 
+	public static UnityEngine.Object LoadAsset(AssetBundle bundle, string name, Type type)
+	{
+		return (type == null) ? bundle.Load(name) : bundle.Load(name, type);
+	}
+
 	public static void IncrObjectRef(string name, string owner)
 	{
 		if (cached_objects.ContainsKey(name))

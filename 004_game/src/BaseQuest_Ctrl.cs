@@ -2,6 +2,7 @@ using game.net.data.CtoS;
 using System.Collections.Generic;
 using UnityEngine;
 using Database;
+using Treasure = Database.Treasure;
 
 
 public class BaseQuest_Ctrl : Base_ctrl

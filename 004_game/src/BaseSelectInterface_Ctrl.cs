@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using game.main;
-using Database = game.main.Database;
-using Logger = game.main.Logger;
 
 /// <summary>
 /// 所有卡牌展示界面的基类，继承自Base_ctrl
@@ -445,7 +442,7 @@ public class BaseSelectInterface_Ctrl : Base_ctrl
             send.consume.type = (uint)consumeType;
             send.consume.param0 = consumeParam0;
             send.consume.count = consumeCount;
-            Global.m_client.Send((ushort)game.net.data.CtoS.ID._CSCardMaxBuy, send, sc_card_max_buy_0x137);
+            Global.m_client.Send((ushort)0x137, send, sc_card_max_buy_0x137);
         }
     }
     /// <summary>

@@ -386,7 +386,7 @@ public partial class BattleActor : BattleEntity {
     if (skill_ctx.skill.projectile == null) {
       // No projectile, trigger effect and sound at once.
       if (skill_set.impact_effect != null) {
-        mgr_.VisualCtrl.AddSkillEffect(new SkillEffectContext(skill_set.impact_effect), mgr_.VisualCtrl.field_control.XYToWorldPos(BattleField.displayXY(origin.Pos)));
+        mgr_.VisualCtrl.AddSkillEffect(new SkillEffectContext(skill_set.impact_effect, 1.0f, null), mgr_.VisualCtrl.field_control.XYToWorldPos(BattleField.displayXY(origin.Pos)));
       }
       SoundEffectHandler.Instance.PlaySkillSound(0.0f, skill_set.impact_sound, false);
       if (BattleManager.SkillData.SkillTargetGround(skill_ctx.skill)) {
@@ -740,7 +740,7 @@ public partial class BattleActor : BattleEntity {
     // never below it.
     if (current_shield_ == 0) {
       max_shield_ = 0;
-      DispellBuff(0, 0, (uint)Database._buff.SUB_TYPE.SHIELD);
+      DispellBuff(0, 0, (uint)Database._buff.SUB_TYPE.SHIELD, null);
     }
     if (Ctrl != null) {
       var obj = mgr_.VisualCtrl.CreateShieldDamageNum(v);

@@ -172,7 +172,7 @@ public partial class BattleActor : BattleEntity {
         // Chase skills always report NORMAL; other skills get their result from ModResult with the
         // thresholds 130 and 70.
         BattleManager.HitPointMod.HIT_MOD_RESULT mod_result = (BattleManager.HitPointMod.HIT_MOD_RESULT)(skill_ctx.type == Database._skill.TYPE.CHASE ? 
-            BattleManager.HitPointMod.HIT_MOD_RESULT.NORMAL : 
+            BattleManager.HitPointMod.HIT_MOD_RESULT.NOT_BUFFED : 
             spec_ctx.hit_point_mod.ModResult(130, 70)
         );
 
@@ -202,7 +202,7 @@ public partial class BattleActor : BattleEntity {
         }
 
         if (skill_effect != null)
-            SoundEffectHandler.Instance.PlaySkillSound(skill_effect.hit_sound);
+            SoundEffectHandler.Instance.PlaySkillSound(skill_effect.hit_sound, false);
 
         CheckSpeciality(SpecialityCondition.CONDITION_PHYSICAL_HIT_STRONG, target, spec_ctx, stat);
         target.CheckSpeciality(SpecialityCondition.CONDITION_PHYSICAL_HIT_NORMAL, this, spec_ctx);
@@ -754,7 +754,7 @@ public partial class BattleActor : BattleEntity {
                 if (Ctrl == null) { // make Ctrl avaliable with delay of 0.5 seconds
                     EnterDelay = 500;
                     var effect_ = mgr_.VisualCtrl.CreateEffect("shunyi_di", mgr_.VisualCtrl.field_control.XYToWorldPos(DisplayCurrentPos));
-                    effect_.Play();
+                    effect_.Play(1f);
                     mgr_.VisualCtrl.RemoveEffect(effect_, 2);
                 } else {
                     EnterDelay = 0;

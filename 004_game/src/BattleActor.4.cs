@@ -449,7 +449,7 @@ public partial class BattleActor : BattleEntity
         Battle.Skill skill = GetSkill(0);
         // A healing skill counts as having an effective target only when at least one chosen
         // target is below full HP.
-        if (skill.hit_type == (uint)Battle._skill.HIT_TYPE.HEALING)
+        if (skill.hit_type == (uint)Database._skill.HIT_TYPE.HEALING)
         {
             for (int i = 0; i < common_selected_target_.actor_list.Count; ++i)
             {
@@ -513,7 +513,7 @@ public partial class BattleActor : BattleEntity
             BV.Components.BehaviorComponent bvCheckStayStatus
                  = new Seq(
                         new Sel(new Cond(() => !can_stay_ && !new_grid_found),   // state: 停留或移动到下格的过程: 当前不能停留, 没有找到格子, 且当前不是移动状态
-                            new Cond(() => (move_mode_ == MoveMode.Idle || move_mode_ == BattleEntity.MoveMode.NotMoving)
+                            new Cond(() => (move_mode_ == MoveMode.Idle || move_mode_ == BattleEntity.MoveMode.Idle)
                                 && target_block_reached() && strategy_ctrl_.manual_walking == false)),
                         new Sel(
                             new Seq(

@@ -1,5 +1,4 @@
 using UnityEngine;
-using pbdata;
 using BehaviorLibrary;
 using BehaviorLibrary.Components;
 using BehaviorLibrary.Components.Actions;
@@ -207,8 +206,8 @@ public partial class BattleActor : BattleEntity
 
 	public bool canControl()
 	{
-		return !this.HasBuffStatus(7u) && 
-			!this.HasBuffStatus(9u);
+		return !this.HasBuffStatus(7u, null) && 
+			!this.HasBuffStatus(9u, null);
 	}
 
 	public void HandleAction(Battle.Report.Action action)
@@ -252,7 +251,7 @@ public partial class BattleActor : BattleEntity
 
 	public void initFaceDirection()
 	{
-		SetFaceDirection(Side == BattleManager.BattleSide.Enemy ? BattleField.FaceDirection.S : BattleField.FaceDirection.N);
+		SetFaceDirection(Side == BattleManager.BattleSide.Enemy ? BattleField.FaceDirection.Down : BattleField.FaceDirection.Up);
 	}
 
 	public bool CheckCanStay()
@@ -344,13 +343,13 @@ public partial class BattleActor : BattleEntity
     
 	public BehaviorReturnCode face_forward()
 	{
-		SetFaceDirection(Side == BattleManager.BattleSide.Enemy ? BattleField.FaceDirection.S : BattleField.FaceDirection.N);
+		SetFaceDirection(Side == BattleManager.BattleSide.Enemy ? BattleField.FaceDirection.Down : BattleField.FaceDirection.Up);
 		return BehaviorReturnCode.Success;
 	}
 
 	void face_backward()
 	{
-		SetFaceDirection(Side == BattleManager.BattleSide.Enemy ? BattleField.FaceDirection.N : BattleField.FaceDirection.S);
+		SetFaceDirection(Side == BattleManager.BattleSide.Enemy ? BattleField.FaceDirection.Up : BattleField.FaceDirection.Down);
 	}
 
 	public BehaviorReturnCode step_move_to(Vector2i target_pos)

@@ -1015,6 +1015,8 @@ public partial class BattleActor : BattleEntity
 
         public ConfusionInt32 critical_rate = (ConfusionInt32)0;
 
+        public ConfusionInt32 level, hp, max_hp, patk, pdef, matk, mdef, pdodge, mdodge, block, critical, unmiss, uncritical;
+
         public BattleActor.Attributes.FixedDamage fixed_damage_param = new BattleActor.Attributes.FixedDamage();
 
         public BattleActor.Attributes.FixedDamage[] element_fixed_damage_param = new BattleActor.Attributes.FixedDamage[6];
@@ -1112,6 +1114,8 @@ public partial class BattleActor : BattleEntity
 		public LeanList<BattleManager.Buff> buff_list = new LeanList<BattleManager.Buff>();
 
 		public LeanList<uint> buff_status_list = new LeanList<uint>();
+
+		public Vector2i position;
 
 		public Dictionary<uint, BattleManager.ParamMod> param_mod = new Dictionary<uint, BattleManager.ParamMod>();
 

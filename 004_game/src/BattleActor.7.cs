@@ -289,7 +289,8 @@ public partial class BattleActor : BattleEntity {
 
         public enum CooldownType {
             ManualMove,
-            AutoMove
+            AutoMove,
+            None
         }
     }
     public static class SkillIndexType {

@@ -816,7 +816,7 @@ public partial class BattleActor : BattleEntity {
         double rate = ((float)spd >= 0 ? 0.5f + 0.5f * ((float)spd / 1000.0f) : 0.5f * System.Math.Pow(0.9f, (Math.Abs(spd) / 1000.0f)));
         // The interval is in milliseconds per attack. A rate of 0.5 gives 2000, 1.0 gives 1000 and
         // 0.45 gives about 2222.
-        return Util.Round(1000.0 / rate);
+        return Util.Round((float)(1000.0 / rate));
     }
 
     BehaviorLibrary.BehaviorReturnCode doSkillAttack(int index, BattleManager.SkillContext.SelectTargetResult select_result) {
@@ -874,8 +874,8 @@ public partial class BattleActor : BattleEntity {
     //================
 
     public void SetInitHashValue(Battle.Unit unit) {
-        ingame_stat_.position.x = hash(x_, "position.x", false);
-        ingame_stat_.position.y = hash(y_, "position.y", false);
+        ingame_stat_.position.x = hash(CurrentPosi.x, "position.x", false);
+        ingame_stat_.position.y = hash(CurrentPosi.y, "position.y", false);
 
         attr_data.level = hash(unit.level, "attr.level", false);
         attr_data.hp = hash(unit.attr.hp, "attr.hp", true);
@@ -905,6 +905,12 @@ public partial class BattleActor : BattleEntity {
         energy_per_second_.SetValue(hash(energy_per_second_, "actor.energy_per_second", false), false);
         origin_energy_per_second_.SetValue(hash(origin_energy_per_second_, "actor.origin_energy_per_second", false), false);
         skill_point_limit_.SetValue(hash(skill_point_limit_, "actor.skill_point_limit", false), false);
+    }
+
+    int hash_value_ = 0;
+    int hash(int v, string name, bool check) {
+        hash_value_ = hash_value_ * 31 + v;
+        return v;
     }
     #endregion
 

@@ -793,7 +793,7 @@ public class BattleField
 
                     // Player-controlled left-side units may not evaluate grids outside
                     // playerReachable.
-                    if(actor.Side == BattleManager.BattleSide.LEFT // Player
+                    if(actor.Side == BattleManager.BattleSide.Player // Player
                         && actor.CurrentPlayerControllable 
                         && !this.playerReachable(n_p, actor.Mgr.isPvP))
                         continue;

@@ -4,11 +4,8 @@ using System.Collections.Generic;
 using Database;
 using Battle;
 using Debug = UnityEngine.Debug;
-using ClientCommon;
-using AIInfo = System.Collections.Generic.Dictionary<uint, Battle._ai_info>;
-using PlayerSkillCommandList = System.Collections.Generic.List<Battle.controller_show_player_skill_list_script.controller_show_player_skill_list_command>;
+using AIInfo = System.Collections.Generic.Dictionary<uint, Database._ai_info>;
 using Skill = Battle.Skill;
-using SkillHandler = Battle.GroundSkillHandler;
 
 public partial class BattleManager
 {

@@ -2,9 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using System.IO;
-using Global;
-using Confusion;
-using TA;
 
 public partial class BattleManager {
     public void InitData(Mode m, Battle.SetupData data, Battle.Status status)
@@ -346,7 +343,7 @@ public partial class BattleManager {
         // Setup mode 2 is never interactive, whatever the local mode is.
         if (setup_data.mode == 2)
             return false;
-        if (mode == Mode.Normal || mode == Mode.Replay)
+        if (mode == Mode.Play || mode == Mode.Replay)
             return false;
         else if (mode == Mode.Play)
             return !force_ai_only_;

@@ -270,7 +270,7 @@ private bool enemy_in_blocks(Vector2i[] blocks)
     return false;
 }
 public bool BlockEnemy { get { return setup_data.block_enemy; } }
-public bool isPvP { get { return setup_data.mode == (uint)Mode.PvP || setup_data.battle_type == (uint)BattleType.eBattlePVP_Object || setup_data.battle_type == (uint)BattleType.eBattlePVM_Object || setup_data.battle_type == (uint)BattleType.eBattlePVP_City || setup_data.as_pvp; } }
+public bool isPvP { get { return setup_data.mode == (uint)BattleMode.PVP || setup_data.battle_type == (uint)BattleType.eBattlePVP_Object || setup_data.battle_type == (uint)BattleType.eBattlePVM_Object || setup_data.battle_type == (uint)BattleType.eBattlePVP_City || setup_data.as_pvp; } }
 /// <summary>
 /// One blocking cell per row just past the right edge, x equal to realWidth.
 /// </summary>
@@ -298,7 +298,7 @@ public BehaviorLibrary.BehaviorReturnCode Tick()
     BehaviorLibrary.BehaviorReturnCode ret = BehaviorLibrary.BehaviorReturnCode.Running;
     if (!end_pending)
     {
-        if (current_state_ == BattleLoopState.Running || current_state_ == BattleLoopState.WaitForPendingEnd)
+        if (current_state_ == BattleLoopState.AllLogicRunning || current_state_ == BattleLoopState.WaitForPendingEnd)
         {
             ret = tick();
             ++tick_cnt_;
@@ -309,7 +309,7 @@ public BehaviorLibrary.BehaviorReturnCode Tick()
         return ret;
     if (current_state_ != BattleLoopState.LogicStopped)
     {
-        if (current_state_ == BattleLoopState.Running)
+        if (current_state_ == BattleLoopState.AllLogicRunning)
             return BehaviorLibrary.BehaviorReturnCode.Running;
         return tick_after_finished();
     }
@@ -335,9 +335,9 @@ private BehaviorLibrary.BehaviorReturnCode tick()
             && report_.action[report_last_processed_action_index].tick == tick_cnt_)
         {
             Battle.Report.Action action = report_.action[report_last_processed_action_index];
-            if (action.op == (uint)Battle.Report.Action._op.eAutoMove)
+            if (action.op == (uint)Battle.Report.Action.ActionManual.AutoMove)
                 handleAutoMove(action.enable_flag, report_last_processed_action_index);
-            else if (action.op == (uint)Battle.Report.Action._op.eAutoFinisher)
+            else if (action.op == (uint)Battle.Report.Action.ActionManual.AutoFinisher)
                 handleAutoFinisher(action.enable_flag, report_last_processed_action_index);
             else
                 full_action_list.Add(action);
@@ -346,7 +346,7 @@ private BehaviorLibrary.BehaviorReturnCode tick()
     }
     // Slave and replay runs end one tick after the last recorded tick and take the recorded result
     // rather than simulating an end.
-    if (mode == Mode.Slave || mode == Mode.Replay)
+    if (mode == Mode.ViewReport || mode == Mode.Replay)
     {
         if (tick_cnt_ > report_last_tick_)
             return report_.result == (uint)Battle.Report.Result.eWin ? BehaviorLibrary.BehaviorReturnCode.Success : BehaviorLibrary.BehaviorReturnCode.Failure;
@@ -462,7 +462,7 @@ private BehaviorLibrary.BehaviorReturnCode tick()
         troops_[i].PostCheckAura();
     // The result is acted on only once: after leaving Running, later ticks run the loop but ignore
     // handle_result.
-    if (current_state_ == BattleLoopState.Running)
+    if (current_state_ == BattleLoopState.AllLogicRunning)
     {
         if (handle_result != HandleActorResult.BattleRunning)
         {
@@ -774,7 +774,7 @@ public void MakeActorPosition(float t)
         uint id = (ba.function << 24) | (uint)ba.idcard_template;
         sorted.Add(new _CardSort(id, ba));
     }
-    sorted.Sort((x, y) => x.id.CompareTo(y.id));
+    sorted.Sort((x, y) => x.sort_id.CompareTo(y.sort_id));
     foreach (_CardSort cs in sorted)
     {
         Vector2i pos = FindActorPosition(BattleSide.Player, cs.actor.function, columns);

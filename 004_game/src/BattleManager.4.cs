@@ -562,7 +562,7 @@ public partial class BattleManager {
             rand_gen = new RanrotB(Time.frameCount);
         }
         int range = System.Math.Abs(max - min);
-        int val = Util.Round(range * rand_gen.NextDouble());
+        int val = Util.Round((float)(range * rand_gen.NextDouble()));
         // Rounding can reach range itself, which would fall outside the half-open interval; it is
         // pulled back to range - 1. When min equals max, range is 0 and the result becomes min -
         // 1.

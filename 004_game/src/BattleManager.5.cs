@@ -1,7 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Scenario;
-using StartupLegacy;
 
 public partial class BattleManager 
 {
@@ -754,7 +752,7 @@ public partial class BattleManager
 		public SpecialityEffect from_spec_eff;
 		public BattleSide actor_side;
 		public BattleSide skill_side;
-		public Skill skill;
+		public Battle.Skill skill;
 		public uint element_type;
 		public Database._skill.TYPE type = Database._skill.TYPE.attack;
 		public SkillData.Range.RangeOffset range_grid_offset;

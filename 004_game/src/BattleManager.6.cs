@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Constant;
 using UnityEngine;
-using ConfuseMust;
 using Battle;
 public partial class BattleManager
 {
@@ -13,8 +11,8 @@ public partial class BattleManager
             public partial class RangeOffset
             {
                 public bool    isAll;
-                public LeanList<npc_data.Vector2i>[] direction_offset;
-                public npc_data.Vector2i[]             total_offset;
+                public LeanList<Vector2i>[] direction_offset;
+                public Vector2i[]             total_offset;
                 public RangeOffset ()
                 {
                     // The default instance covers the whole field.
@@ -29,10 +27,10 @@ public partial class BattleManager
                         return;
                     }
                     //按照朝向生成攻击范围
-                    direction_offset = new LeanList<npc_data.Vector2i>[BattleManager.SkillData.Range.direction_num];
+                    direction_offset = new LeanList<Vector2i>[BattleManager.SkillData.Range.direction_num];
                     getAllDirectionRangeOffset(actor_side, dir, range_type, range_param);
                     //计算总攻击范围
-                    List<npc_data.Vector2i> offset_total = new List<npc_data.Vector2i>();
+                    List<Vector2i> offset_total = new List<Vector2i>();
                     // The total is the union of all facings, with duplicates dropped and kept in
                     // the order first met.
                     for (int i = 0; i < direction_offset.Length; ++i)
@@ -60,7 +58,7 @@ public partial class BattleManager
                     RangePosFuncDic_.Add(6, get_diamond_range_pos);
                 }
 
-                public bool      inDirectionRange  (BattleField field, int dir_index, npc_data.Vector2i start_pos)
+                public bool      inDirectionRange  (BattleField field, int dir_index, Vector2i start_pos)
                 {
                     // With isAll, only the start point itself has to be on the field.
                     if (isAll)
@@ -83,7 +81,7 @@ public partial class BattleManager
                     }
                     return false;
                 }
-                public bool      inRange           (BattleField field,  npc_data.Vector2i start_pos)
+                public bool      inRange           (BattleField field,  Vector2i start_pos)
                 {
                     if (isAll)
                         return field.insideField(start_pos);
@@ -106,11 +104,11 @@ public partial class BattleManager
                     // -1 means no facing has any offset.
                     return -1;
                 }
-                public LeanList<npc_data.Vector2i> GetInRangeGrid    (BattleField field, npc_data.Vector2i start_pos, LeanList<npc_data.Vector2i> dest_list)
+                public LeanList<Vector2i> GetInRangeGrid    (BattleField field, Vector2i start_pos, LeanList<Vector2i> dest_list)
                 {
                     // Appends to dest_list without clearing it and skips cells already present, so
                     // several start points can be merged into one list.
-                    LeanList<npc_data.Vector2i> result = dest_list == null ? new LeanList<npc_data.Vector2i>() : dest_list;
+                    LeanList<Vector2i> result = dest_list == null ? new LeanList<Vector2i>() : dest_list;
                     if (isAll)
                     {
                         // With isAll, start_pos is ignored and every field cell is listed,
@@ -119,8 +117,8 @@ public partial class BattleManager
                         {
                             for (int y = 0; y < field.realHeight; ++y)
                             {
-                                var grid = new npc_data.Vector2i(x + 3, y + 1);
-                                if (!LeanList<npc_data.Vector2i>.ContainsVector2i(result, grid))
+                                var grid = new Vector2i(x + 3, y + 1);
+                                if (!LeanList<Vector2i>.ContainsVector2i(result, grid))
                                     result.Add(grid);
                             }
                         }
@@ -128,15 +126,15 @@ public partial class BattleManager
                         for (int i = 0; i < total_offset.Length; ++i)
                         {
                             var pos = start_pos + total_offset[i];
-                            if (field.insideField(pos) && !LeanList<npc_data.Vector2i>.ContainsVector2i(result, pos))
+                            if (field.insideField(pos) && !LeanList<Vector2i>.ContainsVector2i(result, pos))
                                 result.Add(pos);
                         }
                     }
                     return result;
                 }
-                public LeanList<npc_data.Vector2i> GetDirectionRangeGrid    (BattleField field, npc_data.Vector2i start_pos, int dir_index, LeanList<npc_data.Vector2i> dest_list)
+                public LeanList<Vector2i> GetDirectionRangeGrid    (BattleField field, Vector2i start_pos, int dir_index, LeanList<Vector2i> dest_list)
                 {
-                    LeanList<npc_data.Vector2i> result = dest_list == null ? new LeanList<npc_data.Vector2i>() : dest_list;
+                    LeanList<Vector2i> result = dest_list == null ? new LeanList<Vector2i>() : dest_list;
                     // Unlike GetInRangeGrid, dest_list is cleared first and duplicates are not
                     // checked.
                     result.Clear();
@@ -146,7 +144,7 @@ public partial class BattleManager
                         {
                             for (int y = 0; y < field.realHeight; ++y)
                             {
-                                var grid = new npc_data.Vector2i(x + 3, y + 1);
+                                var grid = new Vector2i(x + 3, y + 1);
                                 result.Add(grid);
                             }
                         }
@@ -182,7 +180,7 @@ public partial class BattleManager
                         // direction_offset[i] is never null after construction and an empty list
                         // means that facing is off. Bit i of direction enables facing i; for
                         // example, direction 5 enables indices 0 and 2.
-                        direction_offset[dir_index] = new LeanList<npc_data.Vector2i>();
+                        direction_offset[dir_index] = new LeanList<Vector2i>();
                         if (((1 << dir_index) & direction) == 0)
                             continue;
                         // range_type must be registered in RangePosFuncDic_, otherwise the
@@ -193,7 +191,7 @@ public partial class BattleManager
 
                 #region AoeGetter
                 //face direction
-                static void get_direction_range_pos(BattleSide side, int dir_index, List<int> range_param, LeanList<npc_data.Vector2i> range_pos)
+                static void get_direction_range_pos(BattleSide side, int dir_index, List<int> range_param, LeanList<Vector2i> range_pos)
                 {
                     int dir = BattleField.get_direction_iterate_index(side2index(side), dir_index);
                     // Sign and order of the two parameters do not matter: (1, 3) and (-3, 1) both
@@ -203,13 +201,13 @@ public partial class BattleManager
                     int max_step = Math.Max(Math.Abs(range_param[0]), Math.Abs(range_param[1]));
                     for (int len = min_step; len <= max_step; ++len)
                     {
-                        npc_data.Vector2i off = new npc_data.Vector2i(BattleField.face_direction_offset[dir].x * len,
+                        Vector2i off = new Vector2i(BattleField.face_direction_offset[dir].x * len,
                                                     BattleField.face_direction_offset[dir].y * len);
-                        if (!LeanList<npc_data.Vector2i>.ContainsVector2i(range_pos, off))
+                        if (!LeanList<Vector2i>.ContainsVector2i(range_pos, off))
                             range_pos.Add(off);
                     }
                 }
-                static void get_rect_range_pos (BattleSide side, int dir_index, List<int> range_param, LeanList<npc_data.Vector2i> range_pos)
+                static void get_rect_range_pos (BattleSide side, int dir_index, List<int> range_param, LeanList<Vector2i> range_pos)
                 {
                     int min_x    = Math.Min(Math.Abs(range_param[0]), Math.Abs(range_param[1]));
                     int max_x    = Math.Max(Math.Abs(range_param[0]), Math.Abs(range_param[1]));
@@ -226,13 +224,13 @@ public partial class BattleManager
                             if (x > -min_x && x < min_x && y > -min_y && y < min_y)
                                 continue;
                             
-                            npc_data.Vector2i raw = new npc_data.Vector2i();
+                            Vector2i raw = new Vector2i();
                             // x is negated before the facing transform, and offsets the transform
                             // rejects are left out.
-                            if (BattleField.TryGetDirectionTransformedOffset(dir, new npc_data.Vector2i(-x, y), ref raw))
+                            if (BattleField.TryGetDirectionTransformedOffset(dir, new Vector2i(-x, y), ref raw))
                             {
-                                npc_data.Vector2i off = raw;
-                                if (!LeanList<npc_data.Vector2i>.ContainsVector2i(range_pos, off))
+                                Vector2i off = raw;
+                                if (!LeanList<Vector2i>.ContainsVector2i(range_pos, off))
                                     range_pos.Add(off);
                             }
                         }
@@ -240,7 +238,7 @@ public partial class BattleManager
 
                 }
 
-                static void get_block_range_pos (BattleSide side, int dir_index, List<int> range_param, LeanList<npc_data.Vector2i> range_pos)
+                static void get_block_range_pos (BattleSide side, int dir_index, List<int> range_param, LeanList<Vector2i> range_pos)
                 {
                     // Unlike the rectangle, x keeps its sign here, so the block can start behind
                     // the caster. Parameters (1, 3, 1) give three columns of three cells, nine
@@ -253,11 +251,11 @@ public partial class BattleManager
                     {
                         for (int y = -max_y; y <= max_y; ++y)
                         {
-                            npc_data.Vector2i raw = new npc_data.Vector2i();
-                            if (BattleField.TryGetDirectionTransformedOffset(dir, new npc_data.Vector2i(-x, y), ref raw))
+                            Vector2i raw = new Vector2i();
+                            if (BattleField.TryGetDirectionTransformedOffset(dir, new Vector2i(-x, y), ref raw))
                             {
                                 var off = raw;
-                                if (!LeanList<npc_data.Vector2i>.ContainsVector2i(range_pos, off))
+                                if (!LeanList<Vector2i>.ContainsVector2i(range_pos, off))
                                     range_pos.Add(off);
                             }
                         }
@@ -265,7 +263,7 @@ public partial class BattleManager
 
                 }
 
-                static void get_cone_range_pos (BattleSide side, int dir_index, List<int> range_param, LeanList<npc_data.Vector2i> range_pos)
+                static void get_cone_range_pos (BattleSide side, int dir_index, List<int> range_param, LeanList<Vector2i> range_pos)
                 {
                     int min_step = Math.Min(Math.Abs(range_param[0]), Math.Abs(range_param[1]));
                     int max_step = Math.Max(Math.Abs(range_param[0]), Math.Abs(range_param[1]));
@@ -276,11 +274,11 @@ public partial class BattleManager
                         // per step. Parameters (1, 2) give 3 + 5 = 8 offsets.
                         for (int y = -x; y <= x; ++y)
                         {
-                            npc_data.Vector2i raw = new npc_data.Vector2i();
-                            if (BattleField.TryGetDirectionTransformedOffset(dir, new npc_data.Vector2i(-x, y), ref raw))
+                            Vector2i raw = new Vector2i();
+                            if (BattleField.TryGetDirectionTransformedOffset(dir, new Vector2i(-x, y), ref raw))
                             {
-                                npc_data.Vector2i off = raw;
-                                if (!LeanList<npc_data.Vector2i>.ContainsVector2i(range_pos, off))
+                                Vector2i off = raw;
+                                if (!LeanList<Vector2i>.ContainsVector2i(range_pos, off))
                                     range_pos.Add(off);
                             }
                         }
@@ -392,7 +390,7 @@ public partial class BattleManager
         // Return: 技能目标数量
         public int SelectTargetInRange (BattleActor caster, Vector2 start_pos, int dir_index, SelectTargetResult result, LeanList<BattleActor> hit_target_list)
         {
-            LeanList<npc_data.Vector2i> grid_list = result.grid_list;
+            LeanList<Vector2i> grid_list = result.grid_list;
 
             // With no custom grids, a backup caster whose start point is off the field can only
             // use ALL-range skills; anything else selects nothing.
@@ -400,7 +398,7 @@ public partial class BattleManager
             {
                 if (custom_grids == null || custom_grids.Count == 0)
                 {
-                    if (!caster.Mgr.Field.insideField(new npc_data.Vector2i(start_pos)))
+                    if (!caster.Mgr.Field.insideField(new Vector2i(start_pos)))
                     {
                         if (skill.targeting.range_type != (uint)BattleConst.RangeType.ALL)
                             return 0;
@@ -431,7 +429,7 @@ public partial class BattleManager
                         return 0;
                     }
                     result.direction_index = dir_index;
-                    npc_data.Vector2i direction = new npc_data.Vector2i(start_pos);
+                    Vector2i direction = new Vector2i(start_pos);
                     // DIAMOND offsets exist only at index 0, so that index is used whatever the
                     // facing.
                     grid_list = range_grid_offset.GetDirectionRangeGrid(caster.Mgr.Field, direction, skill.targeting.range_type != (uint)BattleConst.RangeType.DIAMOND ? dir_index : 0, result.grid_list);
@@ -458,7 +456,7 @@ public partial class BattleManager
                             // distinct picks. With 10 cells and target_num 3 there are three
                             // swaps, then seven pops.
                             int rand = mgr_.Random(0, i + 1) + j;
-                            npc_data.Vector2i temp = grid_list[j];
+                            Vector2i temp = grid_list[j];
                             grid_list[j] = grid_list[rand];
                             grid_list[rand] = temp;
                         }
@@ -471,7 +469,7 @@ public partial class BattleManager
             }
 
             //选定格子内的技能门目标
-            SelectTargetInGrids(caster, actor_side == BattleSide.SIDE_LEFT ? -1 : 1, start_pos, grid_list, result.actor_list, hit_target_list, skill.targeting.target_param[0]);
+            SelectTargetInGrids(caster, actor_side == BattleSide.Player ? -1 : 1, start_pos, grid_list, result.actor_list, hit_target_list, skill.targeting.target_param[0]);
             // target_ground skills turn the chosen actors into their cells and empty the actor
             // list, so the count returned is a cell count.
             if (skill.target_ground)
@@ -489,7 +487,7 @@ public partial class BattleManager
 
 
         //获取某块区域内的技能目标
-        public int   SelectTargetInGrids(BattleActor caster, int priority_dir, Vector2 start_pos, LeanList<npc_data.Vector2i> grid_list, LeanList<BattleActor> actor_list, LeanList<BattleActor> hit_target_list, int max_num)
+        public int   SelectTargetInGrids(BattleActor caster, int priority_dir, Vector2 start_pos, LeanList<Vector2i> grid_list, LeanList<BattleActor> actor_list, LeanList<BattleActor> hit_target_list, int max_num)
         {
             // A caster in the backup team gets no targets from CERTAIN_TYPE, CLOSE or FAR skills.
             if (caster.in_backup)
@@ -525,7 +523,7 @@ public partial class BattleManager
                     // Removal does not advance i, so the entry that shifts into slot i is checked
                     // next. Entries already in the list stay only if they are alive and stand on a
                     // cell of grid_list.
-                    if (!actor_list[i].isAlive() || !LeanList<npc_data.Vector2i>.ContainsVector2i(grid_list, actor_list[i].CurrentPosi)) {
+                    if (!actor_list[i].isAlive() || !LeanList<Vector2i>.ContainsVector2i(grid_list, actor_list[i].CurrentPosi)) {
                     actor_list.RemoveAt(i);
                     }
                     else
@@ -616,7 +614,7 @@ public partial class BattleManager
         {
             result.actor_list.Clear();
             result.pos_list.Clear();
-            SelectTargetInGrids(caster, actor_side == BattleSide.SIDE_LEFT ? -1 : 1, start_pos, result.grid_list, result.actor_list, hit_target_list, skill.targeting.target_param[0]);
+            SelectTargetInGrids(caster, actor_side == BattleSide.Player ? -1 : 1, start_pos, result.grid_list, result.actor_list, hit_target_list, skill.targeting.target_param[0]);
             if (skill.target_ground)
             {
                 result.GetTargetGrid();
@@ -637,7 +635,7 @@ public partial class BattleManager
         //target_type       目标选择方式
         //target_param      选择参数
         //target_list       选择主要目标
-        public static int SelectTargetInAllRange(BattleManager mgr, BattleSide side, int priority_dir, npc_data.Vector2i start_pos, uint target_type, List<int> target_param, List<Battle.Skill.AdditionalTargeting> additional_target, LeanList<BattleActor> target_list, LeanList<BattleActor> hit_target_list)
+        public static int SelectTargetInAllRange(BattleManager mgr, BattleSide side, int priority_dir, Vector2i start_pos, uint target_type, List<int> target_param, List<Battle.Skill.AdditionalTargeting> additional_target, LeanList<BattleActor> target_list, LeanList<BattleActor> hit_target_list)
         {
             // Returns only how many actors this call appended; entries already in target_list are
             // untouched. For ALL, actors go straight into target_list; otherwise they are gathered
@@ -905,7 +903,7 @@ public partial class BattleManager
             // A main range that covers everything keeps the all-field default.
             if (range_grid_offset.isAll)
                 return;
-            var offset_total = new List<npc_data.Vector2i>();
+            var offset_total = new List<Vector2i>();
             for (int i = 0; i < range_grid_offset.total_offset.Length; ++i)
                 offset_total.Add(range_grid_offset.total_offset[i]);
 
@@ -923,7 +921,7 @@ public partial class BattleManager
                     // end.
                     if (spread[i].context.range_grid_offset.isAll)
                         return;
-                    npc_data.Vector2i[] spread_total = spread[i].context.range_grid_offset.total_offset;
+                    Vector2i[] spread_total = spread[i].context.range_grid_offset.total_offset;
                     for (int j = 0; j < spread_total.Length; ++ j)
                     {
                         for (int k = 0; k < main_total_count; ++k)
@@ -949,7 +947,7 @@ public partial class BattleManager
             public int                      skill_side = -1;
             public LeanList<BattleActor>    actor_list = new LeanList<BattleActor>();
             public LeanList<Vector2>        pos_list = new LeanList<Vector2>();
-            public LeanList<npc_data.Vector2i>   grid_list = new LeanList<npc_data.Vector2i>();
+            public LeanList<Vector2i>   grid_list = new LeanList<Vector2i>();
             public SelectTargetResult()
             {
             }

@@ -5,14 +5,6 @@ using UnityEngine;
 
 public partial class BattleManager
 {
-    public enum Mode
-    {
-        Play,
-        Record,
-        Report,
-        Checkup
-    }
-
     const uint BATTLE_RESULT_COND_TYPE_WIN = 1;
     const uint BATTLE_RESULT_COND_TYPE_LOSE = 2;
 
@@ -364,7 +356,7 @@ public partial class BattleManager
                     }
                 }
                 if(all_dead)
-                    return cond_type == BATTLE_RESULT_COND_TYPE_WIN ? HandleActorResult.PlayerWin : HandleActorResult.EnemyWin;
+                    return cond_type == BATTLE_RESULT_COND_TYPE_WIN ? HandleActorResult.BattleWin : HandleActorResult.BattleLose;
             }
         }
         return HandleActorResult.BattleRunning;
@@ -390,7 +382,7 @@ public partial class BattleManager
                     }
                 }
                 if(all_escaped)
-                    return cond_type == BATTLE_RESULT_COND_TYPE_WIN ? HandleActorResult.PlayerWin : HandleActorResult.EnemyWin;
+                    return cond_type == BATTLE_RESULT_COND_TYPE_WIN ? HandleActorResult.BattleWin : HandleActorResult.BattleLose;
             }
         }
         return HandleActorResult.BattleRunning;
@@ -451,14 +443,6 @@ public partial class BattleManager
     // treasure
     public List<Database.Treasure> chests = new List<Database.Treasure>();
     public List<Database.Treasure> debris = new List<Database.Treasure>();
-
-    enum BattleLoopState
-    {
-        LogicStopped,
-        AllLogicRunning,
-        FinisherRunning,
-        FinisherStopped,
-    }
 
     BattleLoopState current_state_ = BattleLoopState.LogicStopped;
 
@@ -702,8 +686,8 @@ public partial class BattleManager
             if (card_template == null)
                 continue;
             var model = Global.getTemplate("unit_model", card_template.model) as Database._unit_model;
-            Database.Card.GetVoiceList(1, list, card_template, model, army.idcard_fashion);
-            Database.Card.GetVoiceList(3, list, card_template, model, army.idcard_fashion);
+            Database.Card.GetVoiceList(1, list, card_template, model, army.idcard_fashion, 0);
+            Database.Card.GetVoiceList(3, list, card_template, model, army.idcard_fashion, 0);
             for (int j = 0; j < army.bubbles.Count; ++j)
             {
                 var bubble = Global.getTemplate("battle_wave_unit_bubble", army.bubbles[j]) as Database._battle_wave_unit_bubble;

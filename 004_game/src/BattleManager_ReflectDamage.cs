@@ -51,7 +51,7 @@ public partial class BattleManager
                 context.hit_point_mod.InitHitPointValue(Math.Min(limit_, base_ + context.hit_point_mod.hit_point * damage_percentage_ / 100));
                 // 确保指向当前技能效果所在的技能
                 context.spec_eff = this;
-                owner.damageOther(owner.GetStatSnapshot(), target, context);
+                owner.damageOther(owner.GetStatSnapshot(), target, context, HitPointMod.HIT_MOD_RESULT.NOT_BUFFED, false);
                 context.spec_eff = null;
             }
             return true;

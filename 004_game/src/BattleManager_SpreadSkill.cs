@@ -60,7 +60,7 @@ public partial class BattleManager
                     // 按照父级技能的类型来表现技能
                     sub_ctx.context.type = context.skill_context.type;
                 }
-                caster.SpreadSkill(start_posi, stat, sub_ctx, target);
+                caster.SpreadSkill(start_posi, stat, sub_ctx, target, null);
             }
             return true;
         }

@@ -50,7 +50,7 @@ public partial class BattleManager
             // Lets spec type 26 effects modify the heal value before it is applied and healed.
             owner.CheckSpeciality(26u, null, context);
             context.hit_point_mod.Apply();
-            owner.healHP(context.hit_point_mod.hit_point);
+            owner.healHP(context.hit_point_mod.hit_point, HitPointMod.HIT_MOD_RESULT.NOT_BUFFED);
             return true;
         }
     }

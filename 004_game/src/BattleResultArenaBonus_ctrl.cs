@@ -1,5 +1,6 @@
 using UnityEngine;
 using Database;
+using Treasure = game.net.data.StoC.Treasure;
 using game.net;
 using game.net.data.CtoS;
 using game.net.data.StoC;

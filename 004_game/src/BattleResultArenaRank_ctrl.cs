@@ -1,5 +1,4 @@
 using UnityEngine;
-using Config;
 
 /// <summary>
 /// Shows the old and new rank badges after an arena fight; the Next collider is enabled only after

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Config;
 
 /// <summary>
 /// Arena result screen. The win path never calls SetWin, so it relies on the caller having done so.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Config;
 
 /// <summary>
 /// Boss-rush result screen. It shows the boss's health before the fight, then animates it to the

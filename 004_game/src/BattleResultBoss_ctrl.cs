@@ -1,5 +1,4 @@
 using UnityEngine;
-using Config;
 
 /// <summary>
 /// Event-boss result screen. After a loss it offers attack or assist prompts.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Config;
 
 /// <summary>
 /// Contest result screen. The coin balance comes from treasure slot 64/2.
@@ -28,7 +27,7 @@ public class BattleResultContest_ctrl : BattleResult_ctrl
             lbOpponentNameLose.text = pkt.opponent_name;
             lbMyNameLose.text = Global.character_.name;
         }
-        Database.CharacterTreasure coinBo = Global.character_.GetCharacterTreasure((byte)64, (uint)(2));
+        Database.CharacterTreasure coinBo = Global.character_.GetCharacterTreasure((byte)64, (int)(2));
 
         lbCoin.text = coinBo.count.ToString();
         lbCoinGet.text = "+" + pkt.coin;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Config;
 
 /// <summary>
 /// Duel result screen. The coin balance comes from treasure slot 64/3.
@@ -30,7 +29,7 @@ public class BattleResultDuel_ctrl : BattleResult_ctrl
             lbOpponentNameLose.text = pkt.opponent_name;
             lbMyNameLose.text = Global.character_.name;
         }
-        Database.CharacterTreasure coinBo = Global.character_.GetCharacterTreasure((byte)64, (uint)(3));
+        Database.CharacterTreasure coinBo = Global.character_.GetCharacterTreasure((byte)64, (int)(3));
 
         lbCoin.text = coinBo.count.ToString();
         lbCoinGet.text = "+" + pkt.coin;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Config;
 
 /// <summary>
 /// After a loss, offers shortcuts to strategy, replay, card detail, strengthening and card draw.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Config;
 
 /// <summary>
 /// Morale breakdown screen: morale before and after, deductions for time and deaths, and a colour

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Config;
 
 /// <summary>
 /// Quest result screen. Next is unlocked in a chain: talents first, then card effects one at a

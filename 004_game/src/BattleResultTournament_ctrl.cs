@@ -1,5 +1,4 @@
 using UnityEngine;
-using Config;
 
 /// <summary>
 /// Tournament result screen. On a win it shows the rank badge and the position within that rank.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Config;
 
 /// <summary>
 /// Base result screen. It switches between win and loss, plays music, and enables Next after a

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Config;
 
 /// <summary>
 /// Opening banner. The first tap plays the skip tween, the second hides the banner, and a timer

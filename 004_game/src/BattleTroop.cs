@@ -364,7 +364,7 @@ public class BattleTroop
 					battleActor2.CastBackupAuraToActor(battleTroop.actor_list[j]);
 				}
 				Vector2i currentPosi = battleActor2.CurrentPosi;
-				if (battleActor2.OriginSide == BattleManager.BattleSide.Ally)
+				if (battleActor2.OriginSide == BattleManager.BattleSide.Player)
 				{
 					// The retreat target is off-field: realWidth + 6 for allies, and x = 0 for
 					// enemies.

@@ -2374,8 +2374,8 @@ public class BattleUI : BaseUI
     /// before loading.
     /// </summary>
     public void SetBattleParam(
-        uint type, uint idquest, uint progress, ulong idopponent, ulong idreport, uint idactivity,
-        game.net.data.StoC.SCBattleEnd_0x103 pkt
+        uint type, uint idquest, uint progress = 0, ulong idopponent = 0, ulong idreport = 0, uint idactivity = 0,
+        game.net.data.StoC.SCBattleEnd_0x103 pkt = null
         )
     {
         battle_type = type;
@@ -3477,7 +3477,7 @@ public class BattleUI : BaseUI
                     int all_card_exp = (int)pkt.card_exp;
                     LevelUp_Ctrl lvup_ctrl = result2_ctrl.GetComponent<LevelUp_Ctrl>();
                     lvup_ctrl.startExp = (int)Global.character_.exp;
-                    lvup_ctrl.startLevelUpExp = ((Global.getTemplate("exp", Global.character_.level) as _exp).exp);
+                    lvup_ctrl.startLevelUpExp = ((Global.getTemplate("exp", (uint)(int)Global.character_.level) as _exp).exp);
                     lvup_ctrl.m_level = (int)Global.character_.level;
                     int pre_level = (int)Global.character_.level;
                     result.talents_get.Clear();
@@ -3689,7 +3689,7 @@ public class BattleUI : BaseUI
                     Global.character_.addBonus("money", 0, all_money);
 
                     lvup_ctrl.endEXP = (int)Global.character_.exp;
-                    lvup_ctrl.endLevelUpExp = ((Global.getTemplate("exp", Global.character_.level) as _exp).exp);
+                    lvup_ctrl.endLevelUpExp = ((Global.getTemplate("exp", (uint)(int)Global.character_.level) as _exp).exp);
                     lvup_ctrl.count = (int)(Global.character_.level - pre_level);
                     lvup_ctrl.isStart = true;
                     lvup_ctrl.m_isInitStart = true;

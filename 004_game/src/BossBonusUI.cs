@@ -61,7 +61,7 @@ public class BossBonusUI : BaseUI
         {
             packet.scores.Add(scores[i]);
         }
-        Global.m_client.Send<game.net.data.CtoS.CSEventBossScoreBonus_0x147>((ushort)game.net.PKT.C2S.EVENTBOSS_SCORE_BONUS_0x147, packet, sc_eventboss_score_bonus_0x147);
+        Global.m_client.Send<game.net.data.CtoS.CSEventBossScoreBonus_0x147>((ushort)0x147, packet, sc_eventboss_score_bonus_0x147);
     }
 
     private void sc_eventboss_score_bonus_0x147(object pktObj, object arg)

@@ -41,7 +41,7 @@ public class BossRushUI:BaseUI
         {
             game.net.data.CtoS.CSBossRushEnter_0x174 enter = new game.net.data.CtoS.CSBossRushEnter_0x174();
             // Sent with no reply handler, so nothing here waits on or checks its result.
-            Global.m_client.Send<game.net.data.CtoS.CSBossRushEnter_0x174>((ushort)game.net.PKT.C2S.BOSSRUSH_ENTER_0x174, enter, null);
+            Global.m_client.Send<game.net.data.CtoS.CSBossRushEnter_0x174>((ushort)0x174, enter, null);
         }
 
         // 任务底层资源
@@ -190,7 +190,7 @@ public class BossRushUI:BaseUI
         packet.consume.type = type;
         packet.consume.count = count;
 
-        Global.m_client.Send<game.net.data.CtoS.CSBossRushApBuy_0x173>((ushort)game.net.PKT.C2S.BOSSRUSH_AP_BUY_0x173, packet, sc_boss_rush_ap_buy_0x173);
+        Global.m_client.Send<game.net.data.CtoS.CSBossRushApBuy_0x173>((ushort)0x173, packet, sc_boss_rush_ap_buy_0x173);
     }
 
     private void sc_boss_rush_ap_buy_0x173(object pktObj, object arg)
@@ -250,7 +250,7 @@ public class BossRushUI:BaseUI
         packet.idboss = Global.boss_rush.id;
         packet.level = level;
         packet.isdebug = isdebug;
-        Global.m_client.Send<game.net.data.CtoS.CSBossRushWantChallenge_0x170>((ushort)game.net.PKT.C2S.BOSSRUSH_WANT_CHALLENGE_0x170, packet, sc_boss_rush_want_challenge_0x170);
+        Global.m_client.Send<game.net.data.CtoS.CSBossRushWantChallenge_0x170>((ushort)0x170, packet, sc_boss_rush_want_challenge_0x170);
     }
 
     private void sc_boss_rush_want_challenge_0x170(object pktObj, object arg)
@@ -291,7 +291,7 @@ public class BossRushUI:BaseUI
         packet.idhelper = idhelper;
         packet.isdebug = challenge_debug;
         packet.isrestart = isrestart;
-        Global.m_client.Send<game.net.data.CtoS.CSBossRushChallenge_0x171>((ushort)game.net.PKT.C2S.BOSSRUSH_CHALLENGE_0x171, packet, sc_boss_rush_challenge_0x171);
+        Global.m_client.Send<game.net.data.CtoS.CSBossRushChallenge_0x171>((ushort)0x171, packet, sc_boss_rush_challenge_0x171);
     }
 
     private void sc_boss_rush_challenge_0x171(object pktObj, object arg)
@@ -335,7 +335,7 @@ public class BossRushUI:BaseUI
                 uint qid = (blevel != null ? blevel.idquest : 0);
                 u.m_debug_battle = challenge_debug;
                 u.setData(sdata, null);
-                u.SetBattleParam((uint)game.BattleType.BOSS_RUSH, qid);
+                u.SetBattleParam((uint)BattleType.BOSS_RUSH, qid);
                 u.MyLoading();
                 // Debug mode lasts for one battle only.
                 challenge_debug = false;
@@ -368,7 +368,7 @@ public class BossRushUI:BaseUI
         if (rank_time + 30 > TimeUtil.Now) return;
 
         game.net.data.CtoS.CSBossRushRankList_0x172 packet = new game.net.data.CtoS.CSBossRushRankList_0x172();
-        Global.m_client.Send<game.net.data.CtoS.CSBossRushRankList_0x172>((ushort)game.net.PKT.C2S.BOSSRUSH_RANK_LIST_0x172, packet, sc_boss_rush_rank_list_0x172);
+        Global.m_client.Send<game.net.data.CtoS.CSBossRushRankList_0x172>((ushort)0x172, packet, sc_boss_rush_rank_list_0x172);
     }
 
     private void sc_boss_rush_rank_list_0x172(object pktObj, object arg)

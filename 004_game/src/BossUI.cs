@@ -70,7 +70,7 @@ public class BossUI:BaseUI
         TeamImproveUI.delegateStartBattle = StartBattle;
 
         // The boss-change push is handled only while this screen is visible; Hide unregisters it.
-        Global.m_client.handler_set((ushort)game.net.PKT.S2C.EVENTBOSS_CHANGED_0x146, sc_eventboss_change_0x146);
+        Global.m_client.handler_set((ushort)0x146, sc_eventboss_change_0x146);
     }
 
     public override void Hide()
@@ -80,7 +80,7 @@ public class BossUI:BaseUI
         UIManager.getTopCtrl().objAp.SetActive(true);
         UIManager.getTopCtrl().objBossAp.SetActive(false);
 
-        Global.m_client.handler_set((ushort)game.net.PKT.S2C.EVENTBOSS_CHANGED_0x146, null);
+        Global.m_client.handler_set((ushort)0x146, null);
     }
 
     public override void EscapeReturn()
@@ -101,7 +101,7 @@ public class BossUI:BaseUI
         if (!CheckAp(1)) return;
 
         game.net.data.CtoS.CSEventBossRefresh_0x140 packet = new game.net.data.CtoS.CSEventBossRefresh_0x140();
-        Global.m_client.Send<game.net.data.CtoS.CSEventBossRefresh_0x140>((ushort)game.net.PKT.C2S.EVENTBOSS_REFRESH_0x140, packet, sc_eventboss_refresh_0x140);
+        Global.m_client.Send<game.net.data.CtoS.CSEventBossRefresh_0x140>((ushort)0x140, packet, sc_eventboss_refresh_0x140);
     }
 
     private void sc_eventboss_refresh_0x140(object pktObj, object arg)
@@ -155,7 +155,7 @@ public class BossUI:BaseUI
         packet.consume.type = type;
         packet.consume.count = count;
 
-        Global.m_client.Send<game.net.data.CtoS.CSEventBossApBuy_0x144>((ushort)game.net.PKT.C2S.EVENTBOSS_AP_BUY_0x144, packet, sc_eventboss_ap_buy_0x144);
+        Global.m_client.Send<game.net.data.CtoS.CSEventBossApBuy_0x144>((ushort)0x144, packet, sc_eventboss_ap_buy_0x144);
     }
 
     private void sc_eventboss_ap_buy_0x144(object pktObj, object arg)
@@ -215,7 +215,7 @@ public class BossUI:BaseUI
         packet.boss_ap = ap;
         packet.idopponent = idopponent;
         packet.isdebug = isdebug;
-        Global.m_client.Send<game.net.data.CtoS.CSEventBossWantChallenge_0x145>((ushort)game.net.PKT.C2S.EVENTBOSS_WANT_CHALLENGE_0x145, packet, sc_eventboss_want_challenge_0x145);
+        Global.m_client.Send<game.net.data.CtoS.CSEventBossWantChallenge_0x145>((ushort)0x145, packet, sc_eventboss_want_challenge_0x145);
     }
 
     private void sc_eventboss_want_challenge_0x145(object pktObj, object arg)
@@ -249,7 +249,7 @@ public class BossUI:BaseUI
         game.net.data.CtoS.CSEventBossChallenge_0x141 packet = new game.net.data.CtoS.CSEventBossChallenge_0x141();
         packet.idhelper = idhelper;
         packet.isdebug = challenge_debug;
-        Global.m_client.Send<game.net.data.CtoS.CSEventBossChallenge_0x141>((ushort)game.net.PKT.C2S.EVENTBOSS_CHALLENGE_0x141, packet, sc_eventboss_challenge_0x141);
+        Global.m_client.Send<game.net.data.CtoS.CSEventBossChallenge_0x141>((ushort)0x141, packet, sc_eventboss_challenge_0x141);
     }
 
     private void sc_eventboss_challenge_0x141(object pktObj, object arg)
@@ -289,7 +289,7 @@ public class BossUI:BaseUI
                 u.m_debug_battle = challenge_debug;
                 u.setData(sdata, null);
                 // Unlike boss rush, no quest id is passed; the opponent id goes instead.
-                u.SetBattleParam((uint)game.BattleType.BOSS, 0, 0, packet.idopponent);
+                u.SetBattleParam((uint)BattleType.BOSS, 0, 0, packet.idopponent);
                 u.MyLoading();
                 challenge_debug = false;
             }
@@ -312,7 +312,7 @@ public class BossUI:BaseUI
     public void cs_eventboss_bonus_0x143()
     {
         game.net.data.CtoS.CSEventBossBonus_0x143 packet = new game.net.data.CtoS.CSEventBossBonus_0x143();
-        Global.m_client.Send<game.net.data.CtoS.CSEventBossBonus_0x143>((ushort)game.net.PKT.C2S.EVENTBOSS_BONUS_0x143, packet, sc_eventboss_bonus_0x143);
+        Global.m_client.Send<game.net.data.CtoS.CSEventBossBonus_0x143>((ushort)0x143, packet, sc_eventboss_bonus_0x143);
     }
 
     private void sc_eventboss_bonus_0x143(object pktObj, object arg)
@@ -393,7 +393,7 @@ public class BossUI:BaseUI
         packet.consume.type = (uint)Global.CONSUME_TYPE.COIN;
         packet.consume.count = (int)d.m_unitPrice;
 
-        Global.m_client.Send<game.net.data.CtoS.CSEventBossBuyItem_0x148>((ushort)game.net.PKT.C2S.EVENTBOSS_BUY_ITEM_0x148, packet, sc_eventboss_buy_item_0x148);
+        Global.m_client.Send<game.net.data.CtoS.CSEventBossBuyItem_0x148>((ushort)0x148, packet, sc_eventboss_buy_item_0x148);
     }
 
     private void sc_eventboss_buy_item_0x148(object pktObj, object arg)

@@ -13,7 +13,7 @@ public class BuddyUI : BaseUI
     {
         buddy_help_callback = func;
         game.net.data.CtoS.CSBuddyHelpBonus_0x10B packet = new game.net.data.CtoS.CSBuddyHelpBonus_0x10B();
-        Global.m_client.Send<game.net.data.CtoS.CSBuddyHelpBonus_0x10B>((ushort)game.net.PKT.C2S.BUDDY_HELPBONUS_0x10B, packet, sc_buddy_help_bonus_0x10B, noCover);
+        Global.m_client.Send<game.net.data.CtoS.CSBuddyHelpBonus_0x10B>((ushort)0x10B, packet, sc_buddy_help_bonus_0x10B, noCover);
     }
 
     private static void sc_buddy_help_bonus_0x10B(object pktObj, object arg)
@@ -43,6 +43,6 @@ public class BuddyUI : BaseUI
         game.net.data.CtoS.CSBuddyRequest_0x106 packet = new game.net.data.CtoS.CSBuddyRequest_0x106();
         packet.idbuddy = idbuddy;
         // Sent without a reply handler.
-        Global.m_client.Send<game.net.data.CtoS.CSBuddyRequest_0x106>((ushort)game.net.PKT.C2S.BUDDY_REQUEST_0x106, packet);
+        Global.m_client.Send<game.net.data.CtoS.CSBuddyRequest_0x106>((ushort)0x106, packet);
     }
 }

@@ -75,7 +75,7 @@ public class Campaign1_ctrl : MonoBehaviour
     {
         CSCompleteTeaching_0x222 cs = new CSCompleteTeaching_0x222();
         cs.id_teaching = 12;
-        Global.m_client.Send((ushort)ctos.CS_COMPLETE_TEACHING, cs);
+        Global.m_client.Send((ushort)0x222, cs);
     }
     public void GotoMyLoading()
     {

@@ -2,7 +2,6 @@ using game.net.data.CtoS;
 
 using UnityEngine;
 
-using game.net.Handler;
 using game.net.data.StoC;
 
 public class CardDebug_ctrl: Base_ctrl
@@ -36,7 +35,7 @@ public class CardDebug_ctrl: Base_ctrl
         card = d;
 
         level = d.level;
-        advanced = d.advanced;
+        advanced = (int)d.advanced;
         star = (int)d.star;
         rank = d.rank;
 
@@ -168,7 +167,7 @@ public class CardDebug_ctrl: Base_ctrl
         cs.specs = specs;
         // Only the server's reply changes the local card. Until it arrives, the card keeps its old
         // values even though the panel shows the edits.
-        Global.m_client.Send<CSDebugCardSet_0x91>((ushort) Command.kDebugCardSet, cs, sc_debug_cardset_0x91);
+        Global.m_client.Send<CSDebugCardSet_0x91>((ushort) 0x91, cs, sc_debug_cardset_0x91);
         return;
     }
 
@@ -209,7 +208,7 @@ public class CardDebug_ctrl: Base_ctrl
     {
         CSDebugCardStrategyClear_0x710 cs = new CSDebugCardStrategyClear_0x710();
         cs.cardid = card.id;
-        Global.m_client.Send<CSDebugCardStrategyClear_0x710>((ushort)Command.kDebugCardStrategyClear, cs, sc_debug_card_strategy_clear_0x710);
+        Global.m_client.Send<CSDebugCardStrategyClear_0x710>((ushort)0x710, cs, sc_debug_card_strategy_clear_0x710);
     }
 
     public void sc_debug_card_strategy_clear_0x710(object pktObj, object arg)

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using Database;
-using game.net.Handler;
 using game.net.data;
 
 /// <summary>
@@ -74,7 +73,7 @@ public class CardIntroduce_ctrl : Base_ctrl
 		// The card's own language is used only when its saved setting has use_special on;
 		// otherwise the global voice language decides. Language 2 plays the second list, any other
 		// value plays the first.
-		uint temp_language = cvD != null && cvD.use_special ? cvD.idcard_voice_language : Global.voice_language;
+		uint temp_language = cvD != null && cvD.use_special ? cvD.idcard_voice_language : (uint)Global.voice_language;
 		if(temp_language == 2)
 		{
 			PlayCVJP();
@@ -117,13 +116,13 @@ public class CardIntroduce_ctrl : Base_ctrl
 		Database.CharacterCardVoice cvD = Global.character_.getCardVoice(card.idcard_template);		
 		// Unlike PlayCV, this takes the saved language whenever a setting exists, even if
 		// use_special is off.
-		uint temp_language = cvD != null ? cvD.idcard_voice_language : Global.voice_language;
+		uint temp_language = cvD != null ? cvD.idcard_voice_language : (uint)Global.voice_language;
 		ChangeCVMode(true, temp_language);
 	}
 	public void DisableCVMode()
 	{
 		Database.CharacterCardVoice cvD = Global.character_.getCardVoice(card.idcard_template);		
-		uint temp_language = cvD != null ? cvD.idcard_voice_language : Global.voice_language;
+		uint temp_language = cvD != null ? cvD.idcard_voice_language : (uint)Global.voice_language;
 		ChangeCVMode(false, temp_language);
 	}
 	

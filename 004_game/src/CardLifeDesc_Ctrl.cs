@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Database;
-using game.net.Handler;
 using game.net.data;
 using ZXing;
 using ZXing.Common;

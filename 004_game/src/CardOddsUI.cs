@@ -1,4 +1,3 @@
-using mytools;
 using System;
 using UnityEngine;
 

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 
 using Database;
-using DataTable;
 using game.net;
 using game.net.data.StoC;
 using game.net.data.CtoS;

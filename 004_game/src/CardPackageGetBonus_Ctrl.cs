@@ -2,8 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using Database;
-using DataTable;
-using Currency;
 
 /// <summary>
 /// Reveals drawn rewards one at a time on a fixed interval, pauses for each new card popup, then

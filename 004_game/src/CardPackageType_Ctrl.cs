@@ -30,6 +30,7 @@ public class CardPackageType_Ctrl : MonoBehaviour
     {
         kCardPackge = 0,
         kTicket     = 1,               // TypeState的状态
+        kNormal     = kCardPackge,
     }
     public TypeState                        m_typeState;
     public static OpenPlaneDel              delegateOP = null;
@@ -71,7 +72,7 @@ public class CardPackageType_Ctrl : MonoBehaviour
             {
                 m_objTime.SetActive(false);
             }
-            else if (confusion.TimeUtil.Now >= m_package.start_time && confusion.TimeUtil.Now <= m_package.end_time)
+            else if (TimeUtil.Now >= m_package.start_time && TimeUtil.Now <= m_package.end_time)
             {
                 updateRemainTime();
             }
@@ -126,19 +127,19 @@ public class CardPackageType_Ctrl : MonoBehaviour
         if (m_package.template.is_newbie == 1)
         {
             //显示横幅的倒计时
-            m_remainTime = m_package.db_end_time - confusion.TimeUtil.Now;
+            m_remainTime = m_package.db_end_time - TimeUtil.Now;
             // Special packs show a countdown only within the last 30 days.
             if (m_remainTime <= 2592000)
             {
                 m_objTime.SetActive(true);
-                m_lbTime.text = Global.getText(1356) + confusion.TimeUtil.getTimeOnlyOneUnit((int)m_remainTime);
+                m_lbTime.text = Global.getText(1356) + TimeUtil.getTimeOnlyOneUnit((int)m_remainTime);
             }
         }
         else
         {
-            m_remainTime = m_package.end_time - confusion.TimeUtil.Now;
+            m_remainTime = m_package.end_time - TimeUtil.Now;
             m_objTime.SetActive(true);
-            m_lbTime.text = Global.getText(1356) + confusion.TimeUtil.getTimeOnlyOneUnit((int)m_remainTime);
+            m_lbTime.text = Global.getText(1356) + TimeUtil.getTimeOnlyOneUnit((int)m_remainTime);
         }
     }
 

@@ -6,6 +6,8 @@ using game.net;
 using game.net.data.CtoS;
 using game.net.data.StoC;
 using Database;
+using Quest = Database.Quest;
+using Treasure = Database.Treasure;
 
 public class CardUI : BaseUI
 {
@@ -582,7 +584,7 @@ public class CardUI : BaseUI
 
             // The cost-update handler is registered while the card data is shown. Hide clears it,
             // so updates arriving after the screen closes are not delivered here.
-            Global.m_client.handler_set((int)PacketType.sc_cardcost_update, sc_cardcostupdate_0x719);
+            Global.m_client.handler_set((int)0x719, sc_cardcostupdate_0x719);
         }
     }
     // Use to add the specs( speciality spec only ) icon in the view
@@ -787,7 +789,7 @@ public class CardUI : BaseUI
         }
         m_cardCtrl.m_roleFashionSpecList.Clear();
 
-        LeanList<uint> fashion_specs = card.specs.fashion_specs;
+        List<uint> fashion_specs = card.specs.fashion_specs;
 
         if (fashion_specs != null && fashion_specs.Count > 0)
         {
@@ -1061,7 +1063,7 @@ public class CardUI : BaseUI
             uint bookIdx = data.m_slotid / 100;
             if (!m_cardCtrl.m_cardRoleStrategyDetailsCtrl.m_strategyBookDic.ContainsKey(bookIdx))
             {
-                GameObject strategyBook_go = BaseUI.NGUIAddChild(m_cardCtrl.m_cardRoleStrategyDetailsCtrl.m_gridStrategyBook.gameObject, BaseAsset.LoadAsset(basebundle, "CardStrategyBookImprove"
+                GameObject strategyBook_go = NGUIAddChild(m_cardCtrl.m_cardRoleStrategyDetailsCtrl.m_gridStrategyBook.gameObject, BaseAsset.LoadAsset(basebundle, "CardStrategyBookImprove"
                                                    ) as GameObject);
                 CardStrategyBookImprove_Ctrl strategyBook_ctrl = strategyBook_go.GetComponent<CardStrategyBookImprove_Ctrl>();
                 strategyBook_ctrl.init(bookIdx);
@@ -1069,7 +1071,7 @@ public class CardUI : BaseUI
                 m_cardCtrl.m_cardRoleStrategyDetailsCtrl.m_strategyBookDic.Add(bookIdx, strategyBook_ctrl);
             }
 
-            GameObject go = BaseUI.NGUIAddChild(m_cardCtrl.m_cardRoleStrategyDetailsCtrl.m_strategyBookDic[bookIdx].m_gridStrategy.gameObject
+            GameObject go = NGUIAddChild(m_cardCtrl.m_cardRoleStrategyDetailsCtrl.m_strategyBookDic[bookIdx].m_gridStrategy.gameObject
                                                 , BaseAsset.LoadAsset(basebundle, "CardStrategyImprove") as GameObject);
             CardStrategyImprove_Ctrl ctrl = go.GetComponent<CardStrategyImprove_Ctrl>();
             ctrl.init(data, m_isShowStrategyStatus, m_isBuddy);
@@ -1530,7 +1532,7 @@ public class CardUI : BaseUI
             pkt.idcard = card.id;
         else
             Logger.Log("card id null ");
-        Global.m_client.Send<CSSetLock_0x211>((ushort)PacketType.cs_setlock, pkt, sc_setLock_0x211);
+        Global.m_client.Send<CSSetLock_0x211>((ushort)0x211, pkt, sc_setLock_0x211);
     }
     public void sc_setLock_0x211(object pktObj, object arg)
     {
@@ -1902,7 +1904,7 @@ public class CardUI : BaseUI
         m_cardCtrl.CloseAttributeDetail();
         m_cardCtrl.m_cardEquipDetailCtrl.closeAllSubView();
 
-        Global.m_client.handler_set((int)PacketType.sc_cardcost_update, null);
+        Global.m_client.handler_set((int)0x719, null);
     }
 
 
@@ -1924,7 +1926,7 @@ public class CardUI : BaseUI
 
             // The slot id is passed as the callback argument. The handler itself reads the slot
             // from the reply instead.
-            Global.m_client.Send<CSCardStrategyUnlock_0x704>((ushort)PacketType.cs_card_strategy_unlock, pkt, sc_strategy_unlock_0x704, pkt.slotid);
+            Global.m_client.Send<CSCardStrategyUnlock_0x704>((ushort)0x704, pkt, sc_strategy_unlock_0x704, pkt.slotid);
         }
     }
 
@@ -2014,7 +2016,7 @@ public class CardUI : BaseUI
             CSCardWeaponSlotUnlock_0x717 pkt = new CSCardWeaponSlotUnlock_0x717();
             pkt.cardid = card.id;
 
-            Global.m_client.Send<CSCardWeaponSlotUnlock_0x717>((ushort)PacketType.cs_card_weapon_slot_unlock, pkt, sc_card_weapon_slot_unlock_0x717);
+            Global.m_client.Send<CSCardWeaponSlotUnlock_0x717>((ushort)0x717, pkt, sc_card_weapon_slot_unlock_0x717);
         }
     }
 
@@ -2068,7 +2070,7 @@ public class CardUI : BaseUI
             CSCardWeaponSlotEquip_0x718 pkt = new CSCardWeaponSlotEquip_0x718();
             pkt.cardid = cardid;
             pkt.weapon_slot_id = weaponSlotid;
-            Global.m_client.Send<CSCardWeaponSlotEquip_0x718>((ushort)PacketType.cs_card_weapon_slot_equip, pkt, sc_card_weapon_slot_equip_0x718);
+            Global.m_client.Send<CSCardWeaponSlotEquip_0x718>((ushort)0x718, pkt, sc_card_weapon_slot_equip_0x718);
         }
     }
 
@@ -2128,7 +2130,7 @@ public class CardUI : BaseUI
         pkt.card_id = card.id;
         pkt.honor_id = m_cardCtrl.m_cardEquipDetailCtrl.curSelectedHonor.id;
         pkt.is_equip = true;
-        Global.m_client.Send<CSCardEquipHonor_0x240>((ushort)PacketType.cs_card_equip_honor, pkt, sc_card_equip_honor_0x240);
+        Global.m_client.Send<CSCardEquipHonor_0x240>((ushort)0x240, pkt, sc_card_equip_honor_0x240);
     }
 
 
@@ -2143,7 +2145,7 @@ public class CardUI : BaseUI
         pkt.card_id = card.id;
         pkt.honor_id = m_cardCtrl.m_cardEquipDetailCtrl.curSelectedHonor.id;
         pkt.is_equip = false;
-        Global.m_client.Send<CSCardEquipHonor_0x240>((ushort)PacketType.cs_card_equip_honor, pkt, sc_card_equip_honor_0x240);
+        Global.m_client.Send<CSCardEquipHonor_0x240>((ushort)0x240, pkt, sc_card_equip_honor_0x240);
     }
 
 
@@ -2194,7 +2196,7 @@ public class CardUI : BaseUI
         CSHonorAdvanced_0x241 pkt = new CSHonorAdvanced_0x241();
         pkt.honor_id = m_cardCtrl.m_cardEquipDetailCtrl.m_tooltipHonor.m_honor.id;
         pkt.honor_stive = m_cardCtrl.m_cardEquipDetailCtrl.m_tooltipHonor.m_honor.honor_price.price;
-        Global.m_client.Send<CSHonorAdvanced_0x241>((ushort)PacketType.cs_honor_advanced, pkt, sc_honor_advanced_0x241);
+        Global.m_client.Send<CSHonorAdvanced_0x241>((ushort)0x241, pkt, sc_honor_advanced_0x241);
     }
 
     public void sc_honor_advanced_0x241(object pktObj, object arg)
@@ -2251,7 +2253,7 @@ public class CardUI : BaseUI
         pkt.money = (uint)takeOffPrice;
         pkt.card_id = card.id;
         pkt.gem_id = gem.id;
-        Global.m_client.Send<CSCardEquipGem_0x23E>((ushort)PacketType.cs_card_equip_gem, pkt, sc_card_equip_gem_0x23E);
+        Global.m_client.Send<CSCardEquipGem_0x23E>((ushort)0x23E, pkt, sc_card_equip_gem_0x23E);
     }
 
     public void sc_card_equip_gem_0x23E(object pktObj, object arg)
@@ -2318,7 +2320,7 @@ public class CardUI : BaseUI
         // int.Parse throw before anything is sent.
         int cost = int.Parse(m_cardCtrl.m_cardEquipDetailCtrl.m_selectGemAdvancedCtrl.m_lbNeedMoney.text);
         pkt.money = (uint)cost;
-        Global.m_client.Send<CSGemAdvanced_0x23F>((ushort)PacketType.cs_gem_advanced, pkt, sc_gemadvanced_0x23F);
+        Global.m_client.Send<CSGemAdvanced_0x23F>((ushort)0x23F, pkt, sc_gemadvanced_0x23F);
     }
 
     public void sc_gemadvanced_0x23F(object pktObj, object arg)
@@ -2360,7 +2362,7 @@ public class CardUI : BaseUI
         pkt.money = (uint)gem.gem_price.equip;
         pkt.card_id = card.id;
         pkt.gem_id = gem.id;
-        Global.m_client.Send<CSCardEquipGem_0x23E>((ushort)PacketType.cs_card_equip_gem, pkt, sc_card_equip_gem_0x23E);
+        Global.m_client.Send<CSCardEquipGem_0x23E>((ushort)0x23E, pkt, sc_card_equip_gem_0x23E);
     }
 
     // 设置锁定
@@ -2373,7 +2375,7 @@ public class CardUI : BaseUI
         // only from the state the server echoes back.
         pkt.is_lock = !gem.locked;
 
-        Global.m_client.Send<CSSetGemLock_0x243>((ushort)PacketType.cs_set_gem_lock, pkt, sc_setgemlock_0x243);
+        Global.m_client.Send<CSSetGemLock_0x243>((ushort)0x243, pkt, sc_setgemlock_0x243);
     }
 
     public void sc_setgemlock_0x243(object pktObj, System.Object arg)

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityStandardAssets.ImageEffects;
-using qxmobile.protobuf;
 using UnityEngine;
 
 public class CardWeaponDetail_Ctrl : BaseItem

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Database;
-using confusion;
 
 /// <summary>
 /// One card entry in a pack detail list. Tapping opens details or, in free-select mode, selection;

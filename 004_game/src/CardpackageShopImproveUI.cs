@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Database;
+using Treasure = Database.Treasure;
 using game.net;
 using game.net.data.StoC;
-using game.net.Handler;
 using game.net.data.CtoS;
 
 public class CardpackageShopImproveUI : BaseUI
@@ -550,7 +550,7 @@ public class CardpackageShopImproveUI : BaseUI
         packet.draw_times = 0;
         packet.ticket_id = m_cardpackageCtrl.m_currentCardPackageTicket.id;
         packet.ticket_card_template_id = m_cardpackageCtrl.m_selectedFreeCard.idcard_template;
-        Global.m_client.Send<CSCardDraw_0x200>((ushort)PacketType.CMD_CARD_DRAW, packet, sc_drawcard_0x200);
+        Global.m_client.Send<CSCardDraw_0x200>((ushort)0x200, packet, sc_drawcard_0x200);
     }
 
     public void specChoiceDrawcard()
@@ -573,7 +573,7 @@ public class CardpackageShopImproveUI : BaseUI
         // A spec-choice ticket draw sends no template; the free-select draw sends the chosen one.
         packet.ticket_card_template_id = 0;     // 指定卡不需要指定模板.
 
-        Global.m_client.Send<CSCardDraw_0x200>((ushort)PacketType.CMD_CARD_DRAW, packet, sc_drawcard_0x200);
+        Global.m_client.Send<CSCardDraw_0x200>((ushort)0x200, packet, sc_drawcard_0x200);
     }
     public void singleButton()
     {
@@ -641,7 +641,7 @@ public class CardpackageShopImproveUI : BaseUI
         packet.type = (uint)m_cardpackageCtrl.m_buyPlane.m_singleType;
         packet.cost = m_cardpackageCtrl.m_buyPlane.m_singleCost;
         packet.draw_times = 1;
-        Global.m_client.Send<CSCardDraw_0x200>((ushort)PacketType.CMD_CARD_DRAW, packet, sc_drawcard_0x200);
+        Global.m_client.Send<CSCardDraw_0x200>((ushort)0x200, packet, sc_drawcard_0x200);
 
     }
     public void RealTeamButton(bool bOK, object arg)
@@ -653,7 +653,7 @@ public class CardpackageShopImproveUI : BaseUI
         packet.type = (uint)m_cardpackageCtrl.m_buyPlane.m_teamType;
         packet.cost = m_cardpackageCtrl.m_buyPlane.m_teamCost;
         packet.draw_times = m_cardpackageCtrl.m_buyPlane.m_teamCount;
-        Global.m_client.Send<CSCardDraw_0x200>((ushort)PacketType.CMD_CARD_DRAW, packet, sc_drawcard_0x200);
+        Global.m_client.Send<CSCardDraw_0x200>((ushort)0x200, packet, sc_drawcard_0x200);
     }
 
     public void teamButton()
@@ -716,7 +716,7 @@ public class CardpackageShopImproveUI : BaseUI
         packet.type = 2;
         packet.cost = 0;
         packet.draw_times = 10;
-        Global.m_client.Send<CSCardDraw_0x200>((ushort)PacketType.CMD_CARD_DRAW, packet,sc_drawcard_0x200);
+        Global.m_client.Send<CSCardDraw_0x200>((ushort)0x200, packet,sc_drawcard_0x200);
     }
 
 
@@ -1132,7 +1132,7 @@ public class CardpackageShopImproveUI : BaseUI
                 packet.dog_food_id.Add(m_cardpackageCtrl.m_getBonusCtrl.m_cardList[i].id);
             }
         }
-        Global.m_client.Send<CSCardOneKeyStarUpAndRecycle_0x23D>((ushort)PacketType.CMD_ONEKEY_CARD_UPPER_OR_RESOLVE, packet, sc_OneKeyStarupAndRecycle_0x23D);
+        Global.m_client.Send<CSCardOneKeyStarUpAndRecycle_0x23D>((ushort)0x23D, packet, sc_OneKeyStarupAndRecycle_0x23D);
     }
     public void sc_OneKeyStarupAndRecycle_0x23D(object pktObj, object arg)
     {

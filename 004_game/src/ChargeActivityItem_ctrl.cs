@@ -1,15 +1,11 @@
 using UnityEngine;
 
 using Database;
+using Treasure = Database.Treasure;
 using game.net;
-using game.net.Event;
-using game.net.Request;
-using game.net.PKT;
-using game.net.Sproto;
 using game.net.data.CtoS;
 using game.net.data.StoC;
 
-using LuaInterface;
 
 
 /// <summary>
@@ -87,7 +83,7 @@ public class ChargeActivityItem_ctrl : Base_ctrl
 		CSChargeActivityBonus_0x191 pktObj = new CSChargeActivityBonus_0x191();
 		pktObj.idcharge_activity = data.idcharge_activity;
 		pktObj.idcharge_activity_item = data.idcharge_activity_item;
-		Global.m_client.Send<CSChargeActivityBonus_0x191>(PktOpcodes.Code<CSChargeActivityBonus_0x191>(), pktObj, sc_charge_activity_bonus_0x191);
+		Global.m_client.Send<CSChargeActivityBonus_0x191>(0x191, pktObj, sc_charge_activity_bonus_0x191);
 	}
 
 	private void sc_charge_activity_bonus_0x191(object pktObj, object arg)

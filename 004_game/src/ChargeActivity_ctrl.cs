@@ -2,14 +2,9 @@ using UnityEngine;
 
 using Database;
 using game.net;
-using game.net.Event;
-using game.net.Request;
-using game.net.PKT;
-using game.net.Sproto;
 using game.net.data.CtoS;
 using game.net.data.StoC;
 
-using LuaInterface;
 
 using System.Collections.Generic;
 
@@ -39,7 +34,7 @@ public class ChargeActivity_ctrl : GameEventSub_ctrl
 		if (lblContent != null) lblContent.text = data.activity.desc;
 		
 		// Marks the page as seen, which clears the badge for a never-opened page.
-		sub_isshow["chargeactivity" + data.idcharge_activity] = true;
+		GameEvent_ctrl.sub_isshow["chargeactivity" + data.idcharge_activity] = true;
 
         Visible();
     }
@@ -144,7 +139,7 @@ public class ChargeActivity_ctrl : GameEventSub_ctrl
         }
 
         // A page never opened shows a badge of 1 even with nothing to claim.
-        if (num == 0 && !sub_isshow.ContainsKey("chargeactivity" + activity_id))
+        if (num == 0 && !GameEvent_ctrl.sub_isshow.ContainsKey("chargeactivity" + activity_id))
             num++;
 
         return num;

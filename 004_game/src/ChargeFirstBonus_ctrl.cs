@@ -1,15 +1,11 @@
 using UnityEngine;
 
 using Database;
+using Treasure = Database.Treasure;
 using game.net;
-using game.net.Event;
-using game.net.Request;
-using game.net.PKT;
-using game.net.Sproto;
 using game.net.data.CtoS;
 using game.net.data.StoC;
 
-using LuaInterface;
 
 
 //首次充值
@@ -64,7 +60,7 @@ public class ChargeFirstBonus_ctrl : GameEventSub_ctrl
 	private void cs_chargefirst_bonus_0x14E()
 	{
 		CSChargeFirstBonus_0x14E pktObj = new CSChargeFirstBonus_0x14E();
-		Global.m_client.Send<CSChargeFirstBonus_0x14E>(PktOpcodes.Code<CSChargeFirstBonus_0x14E>(), pktObj, sc_chargefirst_bonus_0x14E);
+		Global.m_client.Send<CSChargeFirstBonus_0x14E>(0x14E, pktObj, sc_chargefirst_bonus_0x14E);
 	}
 	private void sc_chargefirst_bonus_0x14E(object pktObj, object arg)
 	{
@@ -105,7 +101,7 @@ public class ChargeFirstBonus_ctrl : GameEventSub_ctrl
             num++;
 
         // Badge of 1 until the page is first opened, even before any top-up.
-        if (num == 0 && !sub_isshow.ContainsKey("chargefirst"))
+        if (num == 0 && !GameEvent_ctrl.sub_isshow.ContainsKey("chargefirst"))
             num++;
 
         return num;

@@ -2,14 +2,9 @@ using UnityEngine;
 
 using Database;
 using game.net;
-using game.net.Event;
-using game.net.Request;
-using game.net.PKT;
-using game.net.Sproto;
 using game.net.data.CtoS;
 using game.net.data.StoC;
 
-using LuaInterface;
 
 
 /// <summary>
@@ -104,8 +99,8 @@ public class ChargePackage_ctrl : GameEventSub_ctrl
         base.Visible();
         InitData();
         // Purchase and global-event handlers are active only while visible. Hide clears both.
-        Global.m_client.handler_set((ushort)PktOpcodes.Code<SCPurchaseNotice_0x0E>(), sc_purchase_notice_0x0E);
-        Global.m_client.handler_set((ushort)PktOpcodes.Code<SCGlobalEvents_0x07>(), sc_global_events_0x07);
+        Global.m_client.handler_set((ushort)0x0E, sc_purchase_notice_0x0E);
+        Global.m_client.handler_set((ushort)0x07, sc_global_events_0x07);
         // The changed flag is cleared on show. A global-events packet alone then does not reopen
         // the pack unless changed is set again.
         if (Global.charge_package != null)
@@ -116,8 +111,8 @@ public class ChargePackage_ctrl : GameEventSub_ctrl
     {
         base.Hide();
 
-        Global.m_client.handler_set((ushort)PktOpcodes.Code<SCPurchaseNotice_0x0E>(), null);
-        Global.m_client.handler_set((ushort)PktOpcodes.Code<SCGlobalEvents_0x07>(), null);
+        Global.m_client.handler_set((ushort)0x0E, null);
+        Global.m_client.handler_set((ushort)0x07, null);
     }
 
     protected override void Update()
@@ -153,7 +148,7 @@ public class ChargePackage_ctrl : GameEventSub_ctrl
     {
         int num = 0;
         // Badge only while the pack is unbought and the page has not been opened.
-        if (Global.charge_package != null && !Global.charge_package.got && !sub_isshow.ContainsKey("chargepackage"))
+        if (Global.charge_package != null && !Global.charge_package.got && !GameEvent_ctrl.sub_isshow.ContainsKey("chargepackage"))
             return 1;
 
         return num;

@@ -20,7 +20,7 @@ public class ChargeUI : BaseUI
 		// content.
 		game.net.data.CtoS.CSChargeEnter_0x158 cSChargeEnter_0x = new game.net.data.CtoS.CSChargeEnter_0x158();
 		cSChargeEnter_0x.charge_version = Global.charge_version;
-		Global.m_client.Send<game.net.data.CtoS.CSChargeEnter_0x158>(ProtoIndexes.CS_CHARGE_ENTER, cSChargeEnter_0x, new game.net.Handler.delegate_handler(this.sc_charge_enter_0x158));
+		Global.m_client.Send<game.net.data.CtoS.CSChargeEnter_0x158>(0x158, cSChargeEnter_0x, new game.net.Handler.delegate_handler(this.sc_charge_enter_0x158));
 		base.AddAsset("ui/charge");
 		base.AddAsset("ui/shopitem");
 		Dictionary<uint, object> templates = Global.getTemplates("gold_shop");
@@ -224,7 +224,7 @@ public class ChargeUI : BaseUI
 		game.net.data.CtoS.CSChargePrepare_0x14A cSChargePrepare_0x14A = new game.net.data.CtoS.CSChargePrepare_0x14A();
 		cSChargePrepare_0x14A.id = id;
 		cSChargePrepare_0x14A.count = (uint)count;
-		Global.m_client.Send<game.net.data.CtoS.CSChargePrepare_0x14A>(ProtoIndexes.CS_CHARGE_PREPARE, cSChargePrepare_0x14A, new game.net.Handler.delegate_handler(this.sc_charge_prepare_0x14A));
+		Global.m_client.Send<game.net.data.CtoS.CSChargePrepare_0x14A>(0x14A, cSChargePrepare_0x14A, new game.net.Handler.delegate_handler(this.sc_charge_prepare_0x14A));
 	}
 	/// <summary>
 	/// Shared result codes for the prepare handlers: 1 lets the purchase go ahead. 12 offers the
@@ -261,7 +261,7 @@ public class ChargeUI : BaseUI
 	public void cs_monthcard_prepare_0x14C()
 	{
 		game.net.data.CtoS.CSMonthCardPrepare_0x14C obj = new game.net.data.CtoS.CSMonthCardPrepare_0x14C();
-		Global.m_client.Send<game.net.data.CtoS.CSMonthCardPrepare_0x14C>(ProtoIndexes.CS_MONTHCARD_PREPARE, obj, new game.net.Handler.delegate_handler(this.sc_monthcard_prepare_0x14C));
+		Global.m_client.Send<game.net.data.CtoS.CSMonthCardPrepare_0x14C>(0x14C, obj, new game.net.Handler.delegate_handler(this.sc_monthcard_prepare_0x14C));
 	}
 	private void sc_monthcard_prepare_0x14C(object pktObj, object arg)
 	{
@@ -292,7 +292,7 @@ public class ChargeUI : BaseUI
 	public void cs_lifecard_prepare_0x152()
 	{
 		game.net.data.CtoS.CSLifeCardPrepare_0x152 obj = new game.net.data.CtoS.CSLifeCardPrepare_0x152();
-		Global.m_client.Send<game.net.data.CtoS.CSLifeCardPrepare_0x152>(ProtoIndexes.CS_LIFECARD_PREPARE, obj, new game.net.Handler.delegate_handler(this.sc_lifecard_prepare_0x152));
+		Global.m_client.Send<game.net.data.CtoS.CSLifeCardPrepare_0x152>(0x152, obj, new game.net.Handler.delegate_handler(this.sc_lifecard_prepare_0x152));
 	}
 	private void sc_lifecard_prepare_0x152(object pktObj, object arg)
 	{
@@ -325,7 +325,7 @@ public class ChargeUI : BaseUI
 		game.net.data.CtoS.CSPurchasePrepare_0x157 cSPurchasePrepare_0x = new game.net.data.CtoS.CSPurchasePrepare_0x157();
 		cSPurchasePrepare_0x.type = type;
 		cSPurchasePrepare_0x.extra_param = extra_param;
-		Global.m_client.Send<game.net.data.CtoS.CSPurchasePrepare_0x157>(ProtoIndexes.CS_PURCHASE_PREPARE, cSPurchasePrepare_0x, new game.net.Handler.delegate_handler(this.sc_purchase_prepare_0x157));
+		Global.m_client.Send<game.net.data.CtoS.CSPurchasePrepare_0x157>(0x157, cSPurchasePrepare_0x, new game.net.Handler.delegate_handler(this.sc_purchase_prepare_0x157));
 	}
 	private void sc_purchase_prepare_0x157(object pktObj, object arg)
 	{
@@ -420,7 +420,7 @@ public class ChargeUI : BaseUI
 		game.net.data.CtoS.CSGoldBuy_0x14B cSGoldBuy_0x14B = new game.net.data.CtoS.CSGoldBuy_0x14B();
 		cSGoldBuy_0x14B.gold = gold;
 		cSGoldBuy_0x14B.item_id = id;
-		Global.m_client.Send<game.net.data.CtoS.CSGoldBuy_0x14B>(ProtoIndexes.CS_GOLD_BUY, cSGoldBuy_0x14B, new game.net.Handler.delegate_handler(this.sc_gold_buy_0x14B));
+		Global.m_client.Send<game.net.data.CtoS.CSGoldBuy_0x14B>(0x14B, cSGoldBuy_0x14B, new game.net.Handler.delegate_handler(this.sc_gold_buy_0x14B));
 	}
 	private void sc_gold_buy_0x14B(object pktObj, object arg)
 	{

@@ -109,7 +109,7 @@ public class ChatItem_ctrl : BaseItem
 		{
 			game.net.data.CtoS.CSBuddyRequest_0x106 msg = new game.net.data.CtoS.CSBuddyRequest_0x106();
 			msg.idbuddy = data.sender_id;
-			Global.m_client.Send((ushort)Runtime.Events.Event.BUDDY_REQUEST, msg);
+			Global.m_client.Send((ushort)0x106, msg);
 		}
 	}
 }

@@ -108,7 +108,7 @@ public class Chat_ctrl : Base_ctrl
 		game.net.data.CtoS.CSChat_0x20 msg = new game.net.data.CtoS.CSChat_0x20();
         msg.channel = 3;
 		msg.content = lblChat.text;
-		Global.m_client.Send((ushort)Runtime.Events.Event.CHAT, msg);
+		Global.m_client.Send((ushort)0x20, msg);
 		lblChat.text = string.Empty;
 		inputChat.value = string.Empty;
 

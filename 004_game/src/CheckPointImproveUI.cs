@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Database;
+using Quest = Database.Quest;
 using System;
 using game.data;
 using Object = UnityEngine.Object;
@@ -379,7 +380,7 @@ public class CheckPointImproveUI : BaseUI
                     continue;
                 if (!a.Value.have_quest)
                     continue;
-                if (a.Value.template.type == (byte)activity.Activity.ActivityType.KActivityTypeOutside)
+                if (a.Value.template.type == (byte)ActivityType.ETypeOutside)
                     continue;
                 AddAssetSub(a.Value.m_icon);
             }
@@ -548,7 +549,7 @@ public class CheckPointImproveUI : BaseUI
     {
         foreach (var a in Global.activitys.Values)
         {
-            if (a.template.type == (byte)activity.Activity.ActivityType.KActivityTypeOutside && a.template.unlocked)
+            if (a.template.type == (byte)ActivityType.ETypeOutside && a.template.unlocked)
             {
                 return true;
             }
@@ -655,7 +656,7 @@ public class CheckPointImproveUI : BaseUI
                         continue;
                     if (!a.Value.have_quest)
                         continue;
-                    if (a.Value.template.type == (byte)activity.Activity.ActivityType.KActivityTypeOutside)
+                    if (a.Value.template.type == (byte)ActivityType.ETypeOutside)
                         continue;
                     // The character's own count and buy count overwrite the shared activity object
                     // before the row is built.

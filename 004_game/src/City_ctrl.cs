@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Database;
+using Quest = Database.Quest;
 using game.net.data.CtoS;
-using game.net.Handler;
 using game.net.data.StoC;
 
 /// <summary>

@@ -1,5 +1,6 @@
 using UnityEngine;
 using Database;
+using Treasure = Database.Treasure;
 using game.net.data.CtoS;
 
 public class CollectionBonus_ctrl : Base_ctrl

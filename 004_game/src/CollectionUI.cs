@@ -98,7 +98,7 @@ public class CollectionUI : BaseUI
 		{
 			// Runs on every Show, not only the first, so the pool can add or reuse an object for
 			// each card.
-			GameObject go = ctrl.role_pool.AddOrGetGameObject(this, c);
+			CollectionCardItem go = ctrl.role_pool.AddOrGetGameObject(this, c);
 		}
 
 		m_bShow = true;
@@ -168,9 +168,9 @@ public class CollectionUI : BaseUI
 	#region 与服务器交互
 	public void cs_collection_enter_0x119()
 	{
-		CSCollectionEnter_0x119 info = new CSCollectionEnter_0x119();
+		game.net.data.CtoS.CSCollectionEnter_0x119 info = new game.net.data.CtoS.CSCollectionEnter_0x119();
 		
-		Global.m_client.Send<CSCollectionEnter_0x119>(PacketDefine.CS_COLLECTION_ENTER_0x119, info, sc_collection_enter_0x119);
+		Global.m_client.Send<game.net.data.CtoS.CSCollectionEnter_0x119>(0x119, info, sc_collection_enter_0x119);
 	}
 
 	private void sc_collection_enter_0x119(System.Object pktObj, System.Object arg)
@@ -183,9 +183,9 @@ public class CollectionUI : BaseUI
 			return;
 		}
 
-		SCCollectionEnter_0x119 enter = pktObj as SCCollectionEnter_0x119;
+		game.net.data.StoC.SCCollectionEnter_0x119 enter = pktObj as game.net.data.StoC.SCCollectionEnter_0x119;
 
-		foreach (db_character_accomplish r in enter.accomplishs)
+		foreach (game.net.data.StoC.db_character_accomplish r in enter.accomplishs)
 		{
 			// Accomplishment type 7 carries a card level, 28 its advancement and 32 its star
 			// count, with the card id in param0. Records for unlisted cards are ignored.
@@ -258,10 +258,10 @@ public class CollectionUI : BaseUI
 
 	public void cs_collection_finish_0x118(uint id)
 	{
-		CSCollectionFinish_0x118 info = new CSCollectionFinish_0x118();
+		game.net.data.CtoS.CSCollectionFinish_0x118 info = new game.net.data.CtoS.CSCollectionFinish_0x118();
 		info.idcollection = id;
 
-		Global.m_client.Send<CSCollectionFinish_0x118>(PacketDefine.CS_COLLECTION_FINISH_0x118, info, sc_collection_finish_0x118);
+		Global.m_client.Send<game.net.data.CtoS.CSCollectionFinish_0x118>(0x118, info, sc_collection_finish_0x118);
 	}
 	private void sc_collection_finish_0x118(System.Object pktObj, System.Object arg)
 	{
@@ -270,7 +270,7 @@ public class CollectionUI : BaseUI
 			return;
 		}
 
-		SCCollectionFinish_0x118 finish = pktObj as SCCollectionFinish_0x118;
+		game.net.data.StoC.SCCollectionFinish_0x118 finish = pktObj as game.net.data.StoC.SCCollectionFinish_0x118;
 
 		if (finish.result == 1)
 		{

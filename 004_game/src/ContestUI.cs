@@ -130,11 +130,11 @@ public class ContestUI : BaseUI
 	#region 协议交互相关
 	void cs_contest_enter_0x180()
 	{
-		CSContestEnter_0x180 enter = new CSContestEnter_0x180();
+		game.net.data.CtoS.CSContestEnter_0x180 enter = new game.net.data.CtoS.CSContestEnter_0x180();
 		// The first entry is flagged when the character has no contest data yet.
 		enter.first_enter = (Global.character_.contest == null);
 
-		Global.m_client.Send<CSContestEnter_0x180>(PacketDefine.CS_CONTEST_ENTER_0x180, enter, sc_contest_enter_0x180);
+		Global.m_client.Send<game.net.data.CtoS.CSContestEnter_0x180>(0x180, enter, sc_contest_enter_0x180);
 	}
 
 	void sc_contest_enter_0x180(System.Object pktObj, System.Object arg)
@@ -222,7 +222,7 @@ public class ContestUI : BaseUI
 		game.net.data.CtoS.CSContestChallenge_0x182 con = new game.net.data.CtoS.CSContestChallenge_0x182();
 		con.idopponent = opponent.iduser;
 
-		Global.m_client.Send<game.net.data.CtoS.CSContestChallenge_0x182>(PacketDefine.CS_CONTEST_CHALLENGE_0x182, con, sc_contest_challenge_0x182);
+		Global.m_client.Send<game.net.data.CtoS.CSContestChallenge_0x182>(0x182, con, sc_contest_challenge_0x182);
 	}
 
 	void sc_contest_challenge_0x182(System.Object pktObj, System.Object arg)
@@ -309,7 +309,7 @@ public class ContestUI : BaseUI
 
 		game.net.data.CtoS.CSContestRefreshOpponents_0x181 con = new game.net.data.CtoS.CSContestRefreshOpponents_0x181();
 		
-		Global.m_client.Send<game.net.data.CtoS.CSContestRefreshOpponents_0x181>(PacketDefine.CS_CONTEST_REFRESH_OPPONENTS_0x181, con, sc_contest_refresh_opponents_0x181);
+		Global.m_client.Send<game.net.data.CtoS.CSContestRefreshOpponents_0x181>(0x181, con, sc_contest_refresh_opponents_0x181);
 	}
 
 	void EnableOpponent()
@@ -380,7 +380,7 @@ public class ContestUI : BaseUI
 		game.net.data.CtoS.CSContestScoreList_0x184 msg = new game.net.data.CtoS.CSContestScoreList_0x184();
 		msg.command = command;
 
-		Global.m_client.Send(PacketDefine.CS_CONTEST_SCORELIST_0x184, msg, sc_contest_scorelist_0x184);
+		Global.m_client.Send(0x184, msg, sc_contest_scorelist_0x184);
 	}
 
 	void sc_contest_scorelist_0x184(System.Object pktObj, System.Object arg)
@@ -438,7 +438,7 @@ public class ContestUI : BaseUI
 
 		game.net.data.CtoS.CSContestRefresh_0x185 con = new game.net.data.CtoS.CSContestRefresh_0x185();
 
-		Global.m_client.Send<game.net.data.CtoS.CSContestRefresh_0x185>(PacketDefine.CS_CONTEST_REFRESH_0x185, con, sc_contest_refresh_0x185, true);
+		Global.m_client.Send<game.net.data.CtoS.CSContestRefresh_0x185>(0x185, con, sc_contest_refresh_0x185, true);
 	}
 
 	void sc_contest_refresh_0x185(System.Object pktObj, System.Object arg)

@@ -3,7 +3,6 @@ using System;
 using UnityEngine;
 
 using Database;
-using Database.Def;
 
 using game.net.data;
 using game.net.data.CtoS;
@@ -56,7 +55,7 @@ public class CreateUI : BaseUI
     {
         CSRename_0x215 msg = new CSRename_0x215();
         msg.real_name = ctrl.lblName.text;
-		Global.m_client.Send<CSRename_0x215>(PacketDefine.CS_RENAME_0x215, msg, sc_rename_0x215);
+		Global.m_client.Send<CSRename_0x215>(0x215, msg, sc_rename_0x215);
         Global.PlayerProgress(3);
     }
 

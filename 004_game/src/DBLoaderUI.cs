@@ -4,9 +4,6 @@ using System.Collections;
 using System.Threading;
 using System.Collections.Generic;
 using Database;
-using JalriRo.Common;
-using SkillCSVLoad;
-using Util = Common.Utility;
 
 /// <summary>
 /// Loads the template database, then parses it on a worker thread before play starts.

@@ -2,10 +2,8 @@ using UnityEngine;
 using game.net.data.StoC;
 using Database;
 using Battle;
-using JSProtoBuf;
 using game.net;
 using game.net.data;
-using statistics;
 
 /// <summary>
 /// Debug battle picker filled from an SCDebugBattleInfoList_0x83 packet stored by MyLoading.

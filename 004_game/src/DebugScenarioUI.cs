@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Database;
-using statistics;
 
 public class DebugScenarioUI : BaseUI 
 {

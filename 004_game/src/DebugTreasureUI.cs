@@ -1,6 +1,5 @@
 using UnityEngine;
 using Database;
-using statistics;
 using System.Collections.Generic;
 
 public class DebugTreasureUI : BaseUI 

@@ -78,7 +78,7 @@ public class Debug_ctrl : Base_ctrl
     {
 		// 向服务器发送测试战斗的包
         CSDebugBattleInfoList_0x83 oPkt = new CSDebugBattleInfoList_0x83();
-        Global.m_client.Send<CSDebugBattleInfoList_0x83>( Packet.DEBUG_BATTLEINFOLIST, oPkt, sc_debug_battleinfolist_0x83 );
+        Global.m_client.Send<CSDebugBattleInfoList_0x83>( 0x83, oPkt, sc_debug_battleinfolist_0x83 );
     }
 
 	
@@ -169,7 +169,7 @@ public class Debug_ctrl : Base_ctrl
     public void ReloadTemplate()
     {
         CSDebugReloadTemplate_0x81 pktReload = new CSDebugReloadTemplate_0x81();
-        Global.m_client.Send<CSDebugReloadTemplate_0x81>(Packet.DEBUG_RELOADTEMPLATE, pktReload, null);
+        Global.m_client.Send<CSDebugReloadTemplate_0x81>(0x81, pktReload, null);
     }
 	
 	/// <summary>
@@ -178,7 +178,7 @@ public class Debug_ctrl : Base_ctrl
     public void ReloadGame()
     {
         CSDebugReloadGame_0x82 pktReloadGame = new CSDebugReloadGame_0x82();
-        Global.m_client.Send<CSDebugReloadGame_0x82>(Packet.DEBUG_RELOADGAME, pktReloadGame, null);
+        Global.m_client.Send<CSDebugReloadGame_0x82>(0x82, pktReloadGame, null);
     }
 
 	
@@ -206,7 +206,7 @@ public class Debug_ctrl : Base_ctrl
 			CSDebugUnlockStrategyCampaign_0x237 pkt = new CSDebugUnlockStrategyCampaign_0x237();
 			pkt.idcampaign = idcampaign;
 			
-			Global.m_client.Send<CSDebugUnlockStrategyCampaign_0x237>(Packet.DEBUG_UNLOCK_STRATEGY_CAMPAIGN, pkt, sc_DebugUnlockStrategyCampaign_0x237);
+			Global.m_client.Send<CSDebugUnlockStrategyCampaign_0x237>(0x237, pkt, sc_DebugUnlockStrategyCampaign_0x237);
 		}
     }
 	
@@ -259,7 +259,7 @@ public class Debug_ctrl : Base_ctrl
 		pktAdd.treasure_type = (uint)treasure_type;
         pktAdd.param0 = param0;
         pktAdd.param1 = param1;
-        Global.m_client.Send<CSDebugTreasureAdd_0x84>(Packet.DEBUG_TREASURE_ADD, pktAdd, null);
+        Global.m_client.Send<CSDebugTreasureAdd_0x84>(0x84, pktAdd, null);
     }
 
 	/// <summary>
@@ -286,7 +286,7 @@ public class Debug_ctrl : Base_ctrl
     public void CardAll()
     {
         CSDebugCardAll_0x85 pktCard = new CSDebugCardAll_0x85();
-        Global.m_client.Send<CSDebugCardAll_0x85>(Packet.DEBUG_CARD_ALL, pktCard, null);
+        Global.m_client.Send<CSDebugCardAll_0x85>(0x85, pktCard, null);
     }
 
 	/// <summary>
@@ -415,7 +415,7 @@ public class Debug_ctrl : Base_ctrl
         // player confirms.
         pkt.idcampaign = (uint)MapUI.campaign.idcampaign;
 
-        Global.m_client.Send<CSDebugCampaignReset_0x86>(Packet.DEBUG_CAMPAIGN_RESET, pkt, sc_debugcampaign_reset_0x86);
+        Global.m_client.Send<CSDebugCampaignReset_0x86>(0x86, pkt, sc_debugcampaign_reset_0x86);
     }
     private void sc_debugcampaign_reset_0x86(System.Object pktObj, System.Object arg)
     {
@@ -445,7 +445,7 @@ public class Debug_ctrl : Base_ctrl
         Global.character_.init_achievements = false;
         CSDebugAllReset_0x87 pkt = new CSDebugAllReset_0x87();
 
-        Global.m_client.Send<CSDebugAllReset_0x87>(Packet.DEBUG_ALL_RESET, pkt, sc_debugallreset_0x87);
+        Global.m_client.Send<CSDebugAllReset_0x87>(0x87, pkt, sc_debugallreset_0x87);
     }
     private void sc_debugallreset_0x87(System.Object pktObj, System.Object arg)
     {
@@ -475,7 +475,7 @@ public class Debug_ctrl : Base_ctrl
         Global.character_.init_achievements = false;
 
 		CSDebugUnlockAllSystems_0x8A pktUnlock = new CSDebugUnlockAllSystems_0x8A();
-        Global.m_client.Send<CSDebugUnlockAllSystems_0x8A>(Packet.DEBUG_UNLOCK_ALL_SYSTEM, pktUnlock, null);
+        Global.m_client.Send<CSDebugUnlockAllSystems_0x8A>(0x8A, pktUnlock, null);
     }
 
 
@@ -787,7 +787,7 @@ public class Debug_ctrl : Base_ctrl
         TimeSpan ts = dt_offset - TimeUtil.NowTime;
         CSDebugOffsetTime_0x88 pktOffset = new CSDebugOffsetTime_0x88();
         pktOffset.offset_time = (int)ts.TotalSeconds + TimeUtil._offsettime;
-        Global.m_client.Send<CSDebugOffsetTime_0x88>(Packet.DEBUG_OFFSET_TIME, pktOffset, null);
+        Global.m_client.Send<CSDebugOffsetTime_0x88>(0x88, pktOffset, null);
     }
 	/// <summary>
 	/// 恢复时间
@@ -801,7 +801,7 @@ public class Debug_ctrl : Base_ctrl
         CSDebugOffsetTime_0x88 pktOffset = new CSDebugOffsetTime_0x88();
         // Sending 0 clears the server-side time shift.
         pktOffset.offset_time = 0;
-        Global.m_client.Send<CSDebugOffsetTime_0x88>(Packet.DEBUG_OFFSET_TIME, pktOffset, null);
+        Global.m_client.Send<CSDebugOffsetTime_0x88>(0x88, pktOffset, null);
     }
 
     // Debug界面的显隐藏
@@ -817,7 +817,7 @@ public class Debug_ctrl : Base_ctrl
 
         CSDebugUnFinishTeaching_0x8F pktUn = new CSDebugUnFinishTeaching_0x8F();
         pktUn.idteaching = (uint)unFinishTeachingId;
-        Global.m_client.Send<CSDebugUnFinishTeaching_0x8F>(Packet.DEBUG_UNFINISH_TEACHING, pktUn, null);
+        Global.m_client.Send<CSDebugUnFinishTeaching_0x8F>(0x8F, pktUn, null);
     }
 
     //弹出策略大赛关卡选择界面
@@ -831,7 +831,7 @@ public class Debug_ctrl : Base_ctrl
     public void strategyUnlockAll()
     {
         CSDebugStrategyUnlockAll_0x707 pkt = new CSDebugStrategyUnlockAll_0x707();
-        Global.m_client.Send<CSDebugStrategyUnlockAll_0x707>(Packet.DEBUG_STRATEGY_UNLOCK_ALL, pkt, sc_debug_strategy_unlock_all_0x707);
+        Global.m_client.Send<CSDebugStrategyUnlockAll_0x707>(0x707, pkt, sc_debug_strategy_unlock_all_0x707);
     }
 
     // 打开debug全部解锁的回包
@@ -853,7 +853,7 @@ public class Debug_ctrl : Base_ctrl
     public void strategyClearAll()
     {
         CSDebugStrategyClearAll_0x708 pkt = new CSDebugStrategyClearAll_0x708();
-        Global.m_client.Send<CSDebugStrategyClearAll_0x708>(Packet.DEBUG_STRATEGY_CLEAR_ALL, pkt, sc_debug_strategy_clear_all_0x708);
+        Global.m_client.Send<CSDebugStrategyClearAll_0x708>(0x708, pkt, sc_debug_strategy_clear_all_0x708);
     }
 
     // 打开debug全部重置的回包
@@ -875,7 +875,7 @@ public class Debug_ctrl : Base_ctrl
     public void strategyBookMaxRank()
     {
         CSDebugStrategyBookMaxRank_0x709 pkt = new CSDebugStrategyBookMaxRank_0x709();
-        Global.m_client.Send<CSDebugStrategyBookMaxRank_0x709>(Packet.DEBUG_STRATEGY_MAXRANK, pkt, sc_debug_strategy_book_max_rank_0x709);
+        Global.m_client.Send<CSDebugStrategyBookMaxRank_0x709>(0x709, pkt, sc_debug_strategy_book_max_rank_0x709);
     }
 
     // 得到策略大赛关卡设为最高响应
@@ -901,7 +901,7 @@ public class Debug_ctrl : Base_ctrl
         uint challenge = uint.Parse(m_lbStrategyChallenge.text);
         CSDebugSetStrategyChallenge_0x234 pkt = new CSDebugSetStrategyChallenge_0x234();
         pkt.challenge = challenge;
-        Global.m_client.Send<CSDebugSetStrategyChallenge_0x234>(Packet.DEBUG_SET_STRATEGY_CHALLENGE, pkt, null);
+        Global.m_client.Send<CSDebugSetStrategyChallenge_0x234>(0x234, pkt, null);
     }
 
     public void CheckResource()

@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Database;
+using Treasure = Database.Treasure;
 using game.net.data.CtoS;
 using game.net;
 using game.net.data.StoC;
@@ -38,7 +39,7 @@ public class DrawCardPerformUI : BaseUI
 		Reloading();
 	}
 
-	public	void	MyLoading(List<Card> dList,bool _isGetCardShard,bool _isCanLoop)
+	public	void	MyLoading(List<Card> dList,bool _isGetCardShard = false,bool _isCanLoop = false)
 	{
 		cardList.Clear ();
 		cardTexture.Clear ();
@@ -183,7 +184,7 @@ public class DrawCardPerformUI : BaseUI
 		send.type = 2;
 		send.cost = 0;
 		send.draw_times = 10;
-		Global.m_client.Send<CSCardDraw_0x200>(CtoS_Packet_Sample.CScard_draw_0x200, send, sc_drawcard_0x200_loop);
+		Global.m_client.Send<CSCardDraw_0x200>(0x200, send, sc_drawcard_0x200_loop);
 		
 	}
 
@@ -216,7 +217,7 @@ public class DrawCardPerformUI : BaseUI
 		// regret is false, so this message keeps the current draw.
 		send.regret = false;
 		send.type = 2;
-		Global.m_client.Send<CSCardDrawSureOrRegret_0x239>(CtoS_Packet_Sample.CScard_draw_surce_or_regret_0x239, send, sc_carddrawsureorregret_0x239);
+		Global.m_client.Send<CSCardDrawSureOrRegret_0x239>(0x239, send, sc_carddrawsureorregret_0x239);
 	}
 
 	private void sc_carddrawsureorregret_0x239(object pktObj,object arg)

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using qxmobile.protobuf;
 using UnityStandardAssets.ImageEffects;
 using UnityEngine;
 

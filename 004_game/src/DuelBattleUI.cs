@@ -4,10 +4,8 @@ using Database;
 using game.net.data.StoC;
 using game.net;
 using game.net.data;
-using statistics;
 using System.IO;
-using CardUI;
-using JSProtoBuf;
+using static JSProtoBuf;
 using Battle;
 
 

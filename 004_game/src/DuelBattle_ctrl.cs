@@ -27,7 +27,7 @@ public class DuelBattle_ctrl : Base_ctrl
     public void Init(DuelBattleUI _ui)
     {
         // Sets both the local ui and the base class field.
-        ui = baseui = _ui;
+        baseui = ui = _ui;
 
         // Both textures in each pair show the same portrait.
         texRole[0].mainTexture = texRole[1].mainTexture = ui.LoadTexture(ui.my_show_card.portrait);

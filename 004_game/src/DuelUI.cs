@@ -1,6 +1,5 @@
 using UnityEngine;
 using Database;
-using DbData;
 using game.net.data.CtoS;
 using game.net.data.StoC;
 using game.net;
@@ -166,7 +165,7 @@ public class DuelUI : BaseUI
         CSDuelEnter_0x1A0 p = new CSDuelEnter_0x1A0();
         // The first entry is detected by the character having no arena data yet.
         p.first_enter = (null == Global.character_.arena);
-        Global.m_client.Send((ushort)CtoS.DUEL_ENTER, p, sc_duel_enter_0x1A0);
+        Global.m_client.Send((ushort)0x1A0, p, sc_duel_enter_0x1A0);
     }
 
     private void sc_duel_enter_0x1A0(object pktObj, object arg)
@@ -181,7 +180,7 @@ public class DuelUI : BaseUI
         }
 
         SCDuelEnter_0x1A0 p = pktObj as SCDuelEnter_0x1A0;
-        if (p.result == (uint)StoC.Result.SUCCESS)
+        if (p.result == (uint)1)
         {
             duel = Global.character_.duel;
 
@@ -199,11 +198,11 @@ public class DuelUI : BaseUI
                 Init();
             }
         }
-        else if (p.result == (uint)StoC.Result.DUEL_NOT_ENOUGH_TEAM)
+        else if (p.result == (uint)8)
         {
             GetMessageBox().set(MessageBox_ctrl.InfoType.kInform, Global.getText(523), this.EnterError);
         }
-        else if(p.result == (uint)StoC.Result.DUEL_TOO_LOW)
+        else if(p.result == (uint)19)
         {
             GetMessageBox().set(MessageBox_ctrl.InfoType.kInform, Global.getText(524), this.EnterError);
         }
@@ -280,7 +279,7 @@ public class DuelUI : BaseUI
         p.consume = new game.net.data.CtoS.Consume();
         p.consume.type = consume_type;
         p.consume.count = consume_count;
-        Global.m_client.Send((ushort)CtoS.DUEL_CHALLENGE_BUY, p, sc_arena_challenge_buy_0x128);
+        Global.m_client.Send((ushort)0x1A6, p, sc_arena_challenge_buy_0x128);
     }
 
     private void sc_arena_challenge_buy_0x128(object pktObj, object arg)
@@ -288,7 +287,7 @@ public class DuelUI : BaseUI
         if (null == pktObj) return;
 
         SCDuelChallengeBuy_0x1A6 p = pktObj as SCDuelChallengeBuy_0x1A6;
-        if (p.result == (uint)StoC.Result.SUCCESS)
+        if (p.result == (uint)1)
         {
             // The label shows the count out of a fixed 10, for example "3/10".
             ctrl.lblChallenge.text = duel.challenge_count + "/" + 10;
@@ -306,7 +305,7 @@ public class DuelUI : BaseUI
         p.consume.type = consume_type;
         p.consume.count = consume_count;
 
-        Global.m_client.Send((ushort)CtoS.DUEL_CHALLENGE, p, sc_duel_challenge_0x1A1);
+        Global.m_client.Send((ushort)0x1A1, p, sc_duel_challenge_0x1A1);
     }
 
     private void sc_duel_challenge_0x1A1(object pktObj, object arg)
@@ -314,7 +313,7 @@ public class DuelUI : BaseUI
         if (null == pktObj) return;
 
         SCDuelChallenge_0x1A1 p = pktObj as SCDuelChallenge_0x1A1;
-        if (p.result == (uint)StoC.Result.SUCCESS)
+        if (p.result == (uint)1)
         {
             UIManager.getUI<DuelBattleUI>().MyLoading(p);
         }
@@ -325,7 +324,7 @@ public class DuelUI : BaseUI
     {
         CSDuelRankList_0x1A3 p = new CSDuelRankList_0x1A3();
         p.command = command;
-        Global.m_client.Send((ushort)CtoS.DUEL_RANKLIST, p, sc_duel_ranklist_0x1A3);
+        Global.m_client.Send((ushort)0x1A3, p, sc_duel_ranklist_0x1A3);
     }
 
     private void sc_duel_ranklist_0x1A3(object pktObj, object arg)
@@ -353,7 +352,7 @@ public class DuelUI : BaseUI
     {
         CSDuelCardItems_0x1A7 p = new CSDuelCardItems_0x1A7();
 
-        Global.m_client.Send((ushort)CtoS.DUEL_CARDITEMS, p, sc_duel_carditems_0x1A7);
+        Global.m_client.Send((ushort)0x1A7, p, sc_duel_carditems_0x1A7);
     }
 
     private void sc_duel_carditems_0x1A7(object pktObj, object arg)
@@ -408,7 +407,7 @@ public class DuelUI : BaseUI
         CSDuelRefresh_0x1A5 p = new CSDuelRefresh_0x1A5();
 
         // The extra true argument is passed only on this request.
-        Global.m_client.Send((ushort)CtoS.DUEL_REFRESH, p, sc_duel_refresh_0x1A5, true);
+        Global.m_client.Send((ushort)0x1A5, p, sc_duel_refresh_0x1A5, true);
     }
 
     void sc_duel_refresh_0x1A5(object pktObj, object arg)
@@ -419,7 +418,7 @@ public class DuelUI : BaseUI
 
         SCDuelRefresh_0x1A5 p = pktObj as SCDuelRefresh_0x1A5;
 
-        if (p.result == (uint)StoC.Result.SUCCESS)
+        if (p.result == (uint)1)
         {
             ctrl.environment_ctrl.SetInfo();
 
@@ -437,7 +436,7 @@ public class DuelUI : BaseUI
         p.isbuy = isbuy;
         p.idcrown = id;
         p.consume_coin = coin;
-        Global.m_client.Send((ushort)CtoS.DUELCROWN_GET, p, sc_duelcrown_get_0x1A8);
+        Global.m_client.Send((ushort)0x1A8, p, sc_duelcrown_get_0x1A8);
     }
 
     void sc_duelcrown_get_0x1A8(object pktObj, object arg)
@@ -445,13 +444,13 @@ public class DuelUI : BaseUI
         if (null == pktObj) return;
 
         SCDuelCrownGet_0x1A8 p = pktObj as SCDuelCrownGet_0x1A8;
-        if (p.result == (uint)StoC.Result.SUCCESS)
+        if (p.result == (uint)1)
         {
             ctrl.makeCrowns();
 
             // The single crown bonus is wrapped in a list because GetBonusUI takes a list.
             LeanList<Database.Treasure> bonus = new LeanList<Database.Treasure>();
-            bonus.Add(new Treasure(p.bonus));
+            bonus.Add(new Database.Treasure(p.bonus));
 
             GetBonusUI ui = UIManager.getUI<GetBonusUI>();
             ui.MyLoading(bonus, false, null);

@@ -1,15 +1,11 @@
 using UnityEngine;
 
 using Database;
+using Treasure = Database.Treasure;
 using game.net;
-using game.net.Event;
-using game.net.Request;
-using game.net.PKT;
-using game.net.Sproto;
 using game.net.data.CtoS;
 using game.net.data.StoC;
 
-using LuaInterface;
 
 
 /// <summary>
@@ -166,12 +162,12 @@ public class FateEncounterBonus_ctrl : Base_ctrl
         if (bOK)
         {
             CSFateEncounterChange_0x155 pktObj = new CSFateEncounterChange_0x155();
-            pktObj.consume = new Consume();
+            pktObj.consume = new game.net.data.CtoS.Consume();
             pktObj.consume.type = consumeType;
             pktObj.consume.param0 = consumeParam0;
             pktObj.consume.count = consumeCount;
 
-            Global.m_client.Send<CSFateEncounterChange_0x155>(PktOpcodes.Code<CSFateEncounterChange_0x155>(), pktObj, sc_fateencounter_change_0x155);
+            Global.m_client.Send<CSFateEncounterChange_0x155>(0x155, pktObj, sc_fateencounter_change_0x155);
         }
     }
 
@@ -191,7 +187,7 @@ public class FateEncounterBonus_ctrl : Base_ctrl
             CSFateEncounterBonus_0x154 pktObj = new CSFateEncounterBonus_0x154();
             pktObj.day = (uint)bonus_day;
 
-            Global.m_client.Send<CSFateEncounterBonus_0x154>(PktOpcodes.Code<CSFateEncounterBonus_0x154>(), pktObj, sc_fateencounter_bonus_0x154);
+            Global.m_client.Send<CSFateEncounterBonus_0x154>(0x154, pktObj, sc_fateencounter_bonus_0x154);
         }
     }
 

@@ -195,7 +195,7 @@ public class FateEncounterSelect_ctrl : Base_ctrl {
     {
         game.net.data.CtoS.CSFateEncounterSet_0x156 cs = new game.net.data.CtoS.CSFateEncounterSet_0x156();
         cs.encounter_id = id;
-        Global.m_client.Send<game.net.data.CtoS.CSFateEncounterSet_0x156>((ushort)game.net.CS.CMDCode.fate_encounter_set, cs, sc_fateencounter_set_0x156);
+        Global.m_client.Send<game.net.data.CtoS.CSFateEncounterSet_0x156>((ushort)0x156, cs, sc_fateencounter_set_0x156);
     }
 
     void sc_fateencounter_set_0x156(object pktObj, object arg)
@@ -301,7 +301,7 @@ public class Fund_ctrl : GameEventSub_ctrl {
         // reuse the cached items.
         if (Global.character_.fund_items == null) {
             game.net.data.CtoS.CSFundItems_0x194 cs = new CSFundItems_0x194();
-            Global.m_client.Send<CSFundItems_0x194>((ushort)game.net.CS.CMDCode.fund_items, cs, sc_fund_items_0x194);
+            Global.m_client.Send<CSFundItems_0x194>((ushort)0x194, cs, sc_fund_items_0x194);
         } else {
             InitData();
         }
@@ -393,7 +393,7 @@ public class Fund_ctrl : GameEventSub_ctrl {
     {
         if (bOK) {
             game.net.data.CtoS.CSFundBuy_0x195 cs = new CSFundBuy_0x195();
-            Global.m_client.Send<CSFundBuy_0x195>((ushort)game.net.CS.CMDCode.fund_buy, cs, sc_fund_buy_0x195);
+            Global.m_client.Send<CSFundBuy_0x195>((ushort)0x195, cs, sc_fund_buy_0x195);
         }
     }
 
@@ -449,7 +449,7 @@ public class Fund_ctrl : GameEventSub_ctrl {
                 cs.level.Add(item.id);
             }
         }
-        Global.m_client.Send<game.net.data.CtoS.CSFundBonus_0x193>((ushort)game.net.CS.CMDCode.fund_bonus, cs, sc_fund_bonus_0x193);
+        Global.m_client.Send<game.net.data.CtoS.CSFundBonus_0x193>((ushort)0x193, cs, sc_fund_bonus_0x193);
     }
 
     void sc_fund_bonus_0x193(object pktObj, object arg)

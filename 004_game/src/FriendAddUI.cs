@@ -1,8 +1,6 @@
 using UnityEngine;
 using Database;
-using DbData;
 using game.net;
-using game.net.Handler;
 using game.net.data.StoC;
 using game.net.data.CtoS;
 using System.Text.RegularExpressions;
@@ -58,7 +56,7 @@ public class FriendAddUI : BaseUI
         {
             CSBuddyRequest_0x106 p = new CSBuddyRequest_0x106();
             p.idbuddy = idbuddy;
-            Global.m_client.Send((ushort)CtoS.BUDDY_REQUEST, p, sc_BuddyRequest_0x106);
+            Global.m_client.Send((ushort)0x106, p, sc_BuddyRequest_0x106);
         }
         else
             BaseUI.GetMessageBox().set(MessageBox_ctrl.InfoType.kInform, Global.getText(422));

@@ -1,9 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Database;
-using DbData;
 using game.net;
-using game.net.Handler;
 using game.net.data.StoC;
 using game.net.data.CtoS;
 
@@ -158,7 +156,7 @@ public class FriendRequestUI : BaseUI
             m_requestCount--;
             CSBuddyRemove_0x108 p = new CSBuddyRemove_0x108();
             p.idbuddy = id;
-            Global.m_client.Send((ushort)CtoS.BUDDY_REMOVE, p);
+            Global.m_client.Send((ushort)0x108, p);
         }
     }
 
@@ -219,7 +217,7 @@ public class FriendRequestUI : BaseUI
             m_requestCount--;
             CSBuddyAccept_0x107 p = new CSBuddyAccept_0x107();
             p.idbuddy = id;
-            Global.m_client.Send((ushort)CtoS.BUDDY_ACCEPT, p);
+            Global.m_client.Send((ushort)0x107, p);
         }
     }
 

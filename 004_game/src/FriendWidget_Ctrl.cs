@@ -1,7 +1,5 @@
 using UnityEngine;
-using DataTable;
 using Database;
-using NetworkCommand;
 
 [AddComponentMenu("Ctrl/FriendWidget_Ctrl")]
 public class FriendWidget_Ctrl : MonoBehaviour

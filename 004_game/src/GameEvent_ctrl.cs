@@ -540,7 +540,7 @@ public class GameEvent_ctrl : Base_ctrl
             {
                 _signin temp = o as _signin;
                 Treasure treasure = new Treasure(temp.treasure_type, temp.param0, temp.param1);
-                if (treasure.type == (byte)gGetType.card_discern)
+                if (treasure.type == (byte)8)
                 {
                     assets.Add(treasure.card_icon);
                 }
@@ -857,7 +857,7 @@ public class GameEvent_ctrl : Base_ctrl
     public void AddWeaponMaterial(LeanList<string> assets, uint materialId)
     {
         Database.Treasure treasure = new Database.Treasure(
-                                    (byte)gGetType.activity_material_weapon, (int)materialId, 1);
+                                    (byte)55, (int)materialId, 1);
         assets.Add(treasure.m_icon);
     }
 
@@ -1056,7 +1056,7 @@ public class GameEvent_ctrl : Base_ctrl
     void cs_ptevent_0x22() {
         game.net.data.CtoS.CSPTEvent_0x22 pak = new game.net.data.CtoS.CSPTEvent_0x22();
         pak.time = Global.ptevent.time;
-        Global.m_client.Send<game.net.data.CtoS.CSPTEvent_0x22>((ushort)game.net.DataTypeLogic.CSPTEvent, pak, sc_ptevent_0x22);
+        Global.m_client.Send<game.net.data.CtoS.CSPTEvent_0x22>((ushort)0x22, pak, sc_ptevent_0x22);
     }
 
     /// <summary>

@@ -52,7 +52,7 @@ public class GetBonusUI : BaseUI
     /// <summary>
     /// Resets per-showing flags so state from a previous draw or unlock screen does not carry over.
     /// </summary>
-    public void MyLoading(LeanList<Treasure> bonuses, bool isSpec, BaseAsset.VoidDelegateFunc func)
+    public void MyLoading(LeanList<Treasure> bonuses, bool isSpec = false, BaseAsset.VoidDelegateFunc func = null)
     {
         m_bonuses = bonuses;
         m_isSpec = isSpec;

@@ -1,11 +1,9 @@
 using UnityEngine;
 
-using engine;
 using engine.support;
 using DBDATA = Database;
 using game.net.data.CtoS;
 using game.net.data.StoC;
-using game.net.Handler;
 
 /// <summary>
 /// Gift-code redemption: sends the typed code and maps each result code to a message.

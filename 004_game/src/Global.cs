@@ -12,6 +12,8 @@ using game.net.data.CtoS;
 using game.net.data.StoC;
 
 using Database;
+using ShopItem = Database.ShopItem;
+using Treasure = Database.Treasure;
 
 public class Global
 {
@@ -365,7 +367,7 @@ public class Global
 		foreach (object o in getTemplates("collection").Values)
 		{
 			_collection collection = o as _collection;
-			if (collection.type != _collection.TYPE.TYPE_CARD)
+			if (collection.type != (byte)_collection.TYPE.TYPE_CARD)
 			{
 				continue;
 			}
@@ -428,7 +430,7 @@ public class Global
 		return null;
 	}
 	
-	public static _buy_template getBuyTemplate(string type, int count)
+	public static _buy_template getBuyTemplate(string type, int count = 0)
 	{
 		foreach (object o in getTemplates("buy_template").Values)
 		{
@@ -599,7 +601,7 @@ public class Global
 			_system_sound sound = o as _system_sound;
 			if (sound.system == system && sound.name == name)
 			{
-				SoundEffectHandler.Instance.Play(sound.asset);
+				SoundEffectHandler.Instance.Play(sound.asset, 1f, 0f, false, 0f, 0);
 				break;
 			}
 		}
@@ -668,7 +670,7 @@ public class Global
 		return string.Empty;
 	}
 	
-	public static string formatText(uint id, object[] args)
+	public static string formatText(uint id, params object[] args)
 	{
 		return string.Format(getText(id), args);
 	}
@@ -693,7 +695,7 @@ public class Global
 		return new Color(color[1], color[2], color[3], color[0]);
 		}
 
-	public static void add_image_message(string name, string url, string md5, uint len)
+	public static void add_image_message(string name, string url, string md5, uint len = 0)
 	{
 		// An existing entry is replaced only if its url changed. A new md5 or length with the same
 		// url is ignored.
@@ -1243,4 +1245,109 @@ public class Global
 	
 	// 重连
 	public static BaseAsset.VoidDelegateFunc relogin_func = null;
+
+	// Treasure types (Treasure.type) of quest drops
+	public enum TREASURE
+	{
+		STAR = 30,
+		WAIHAO = 43,
+		DROP = 53,
+	}
+
+	// Treasure types paid with; BOSS_AP and BOSS_RUSH_AP also name their buy texts
+	public enum CONSUME_TYPE
+	{
+		COIN = 2,
+		BOSS_AP = 6,
+		BOSS_RUSH_AP = 12,
+	}
+
+	public enum BonusType
+	{
+		COIN = 2,
+		MYSTERY_SHOP_REFRESH = 62,
+	}
+
+	public enum TreasureType
+	{
+		card = 8,
+	}
+
+	public enum GOODS_TYPE
+	{
+		armor = 64,
+	}
+
+	public enum SPECIAL_TYPE
+	{
+		money = 2,
+	}
+
+	// Quest template types (quest.type) of the explore quests
+	public enum EXPLORE_QUEST_TYPE
+	{
+		MULTI = 3,
+		ROLE = 4,
+		NEW = 6,
+		CLASS = 7,
+	}
+
+	// Quest play types (quest.play_type) of the explore quests
+	public enum EXPLORE_QUEST_PLAY_TYPE
+	{
+		BONUS = 4,
+		UNIQUE = 5,
+		MULTI = 6,
+	}
+
+	public enum EXPLORE_QUEST_NUM
+	{
+		DROP_COUNT = 3,
+	}
+
+	// speciality.type
+	public enum SpecialityType
+	{
+		SPEC_RES = 1,
+		SPEC_THRONG = 2,
+	}
+
+	// Card template types (card_template.type)
+	public enum HeroType
+	{
+		HT_weapon = 7,
+	}
+
+	public enum CARD_TYPE
+	{
+		product = 8,
+	}
+
+	// Card voice play types: the intensify voice
+	public enum TYPE_OF_READ_VOICE
+	{
+		TOIV = 9,
+	}
+
+	// The material slots of the intensify screen
+	public enum DOG_FOOD
+	{
+		DOG_FOOD_COUNT = 8,
+	}
+
+	public class CAN_WITH_CARD
+	{
+		public const Card.CardState CWC_OK = Card.CardState.kNone;
+	}
+
+	public enum RESULT
+	{
+		RE_RESULT_OK = 1,
+	}
+
+	// Tutorial ids (teaching.id)
+	public class TEACHING_ID
+	{
+		public const uint EQITY_INTENSIFY_OK = 2;
+	}
 }

@@ -5,6 +5,12 @@ using UnityEngine;
 /// </summary>
 public class GoldMysteryShopItemBG_Ctrl : Base_ctrl
 {
+    public enum TweenGroup
+    {
+        kShineBGAnim = 0,
+        kDisAppearBGAnim = 1,
+    }
+
     public GameObject m_objItemBar;
     public TweenResetPlay m_tweenResetPlay;
 }

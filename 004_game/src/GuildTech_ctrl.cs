@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using Global = Global;
 
 /// <summary>
 /// Guild technology screen: a main list of techs, a browse view split into basic and battle pages,

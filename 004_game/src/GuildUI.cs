@@ -5,7 +5,8 @@ using game.net.data.CtoS;
 using game.net.data.StoC;
 using game.net;
 using Database;
-using center;
+using Treasure = Database.Treasure;
+using GuildCommand = center.GuildCommand;
 
 /// <summary>
 /// Guild screen. Show() and sc_guild_info_0x1B1 can finish in either order, so Init runs only once
@@ -59,7 +60,7 @@ public class GuildUI : BaseUI
 			AddAsset( d.icon, false );
 		}
 				
-		foreach (ShopItem i in Guild.shop_items)
+		foreach (Database.ShopItem i in Guild.shop_items)
 		{
 			AddAsset(i.treasure.m_icon, false);
 			// The card icon is loaded only when the treasure has one.
@@ -177,7 +178,7 @@ public class GuildUI : BaseUI
 		game.net.data.CtoS.CSGuildStatus_0x1B4 msg = new game.net.data.CtoS.CSGuildStatus_0x1B4 ();
 		msg.isenter = isEnter;
 
-		Global.m_client.Send (Command.C_GUILD_STATUS_0x1B4, msg, null);
+		Global.m_client.Send (0x1B4, msg, null);
 	}
 
 	/// <summary>
@@ -208,7 +209,7 @@ public class GuildUI : BaseUI
 			msg.cmd_msg = m.GetBuffer();
 		}
 
-		Global.m_client.Send (Command.C_GUILD_COMMAND_0x1B2, msg, sc_guild_command_0x1B2);
+		Global.m_client.Send (0x1B2, msg, sc_guild_command_0x1B2);
 	}
 
 	void sc_guild_command_0x1B2(object pktObj, object arg)
@@ -227,7 +228,7 @@ public class GuildUI : BaseUI
 			cmd = JSProtoBuf.Serializer.Deserialize<center.GuildCommand>(m);
 		}
 			
-		if ((Int32)PacketError.SUCCESS == d.result)
+		if ((Int32)ErrorCode.SUCCESS == d.result)
 		{
 			if (d.command == (UInt32)GuildCommand.COMMAND.GUILD_CREATE) {
 				guild = Global.character_.guild;
@@ -376,7 +377,7 @@ public class GuildUI : BaseUI
 			// These errors show a message and refresh the related view, then return before the
 			// generic handler runs.
 			if (d.command == (UInt32)GuildCommand.COMMAND.GUILD_TECH_RESEARCH_REGIST) {	// tech regist
-				if ((UInt32)PacketError.GUILD_NOT_ENOUGH_TECHPOINT == d.result) {
+				if ((UInt32)ErrorCode.GUILD_NOT_ENOUGH_TECHPOINT == d.result) {
 					BaseUI.GetMessageBox().set(MessageBox_ctrl.InfoType.kInform, Global.getText(237), null);
 					ctrl.tech_ctrl.DetailClose ();
 					ctrl.Tech ();
@@ -385,7 +386,7 @@ public class GuildUI : BaseUI
 			} else if ((d.command == (UInt32)GuildCommand.COMMAND.GUILD_REQUEST_AGREE) ||
 			           (d.command == (UInt32)GuildCommand.COMMAND.GUILD_REQUEST_REFUSE))
 			{
-				if ((UInt32)PacketError.GUILD_MEMBER_NOT_ENOUGH == d.result) {
+				if ((UInt32)ErrorCode.GUILD_MEMBER_NOT_ENOUGH == d.result) {
 					BaseUI.GetMessageBox().set(MessageBox_ctrl.InfoType.kInform, Global.getText(237), null);
 					ctrl.main_ctrl.PageRequest();
 					return ;
@@ -411,7 +412,7 @@ public class GuildUI : BaseUI
 			msg.msg_id = guild.msg_max_id;
 		}
 		
-		Global.m_client.Send (Command.C_GUILD_INFO_0x1B1, msg, sc_guild_info_0x1B1);
+		Global.m_client.Send (0x1B1, msg, sc_guild_info_0x1B1);
 	}
 	
 	private void sc_guild_info_0x1B1(object pktObj, object arg)
@@ -426,7 +427,7 @@ public class GuildUI : BaseUI
 		guilds_request.Clear();
 		guilds_requested.Clear();
 
-		if ((Int32)PacketError.SUCCESS == pkt.result) {
+		if ((Int32)ErrorCode.SUCCESS == pkt.result) {
 			
 			// A non-empty cmd_msg means the player is in a guild. The guild is read back from
 			// Global.character_, not from the packet bytes.

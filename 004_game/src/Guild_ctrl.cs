@@ -1,5 +1,4 @@
 using UnityEngine;
-using Global = Global;
 
 /// <summary>
 /// Guild root screen: switches between lazily created sub-screens and keeps the bottom balance bar

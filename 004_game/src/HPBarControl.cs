@@ -103,6 +103,34 @@ public class HPBarControl : MonoBehaviour
 	}
 	
 	/// <summary>
+	/// One icon per modified attribute (0 attack, 1 defense, 2 finisher attack, 3 finisher
+	/// defense): the first of its pair when raised, the second when lowered. Nothing changes when
+	/// the icons are the same as last time.
+	/// </summary>
+	public void SetStatus(LeanList<uint> status, LeanList<int> flag)
+	{
+		string s = string.Empty;
+		for(int i=0; i<status.Count; ++i)
+		{
+			s += ((i > 0) ? "," : string.Empty) + status_spr_names[status[i], (flag[i] > 0) ? 0 : 1];
+		}
+		if(s == last_status)
+		{
+			return;
+		}
+		last_status = s;
+		for(int i=0; i<m_sprStatus.Length; ++i)
+		{
+			m_sprStatus[i].gameObject.SetActive(i < status.Count);
+			if(i < status.Count)
+			{
+				m_sprStatus[i].spriteName = status_spr_names[status[i], (flag[i] > 0) ? 0 : 1];
+			}
+		}
+		m_StatusGrid.Reposition();
+	}
+
+	/// <summary>
 	/// Shows the same status icons as rhs. last_status is comma-separated, one sprite name per
 	/// slot; any slots beyond the list are hidden.
 	/// </summary>

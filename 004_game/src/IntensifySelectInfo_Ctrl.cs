@@ -272,7 +272,7 @@ public class IntensifySelectInfo_Ctrl : MonoBehaviour
 		{
 			// The key combines the card's exp table with the level, e.g. exp_template 3 at level
 			// 12 reads entry 3012.
-			_exp expTemp = Global.getTemplate("exp", operCard.template.exp_template*1000 + (uint)temp) as Database._exp;
+			_exp expTemp = Global.getTemplate("exp", operCard.template.exp_template*1000u + (uint)temp) as Database._exp;
 			//当前武将经验 + totalExp 如果能升级
 			if ( underway + totalExp >= expTemp.exp)
 			{

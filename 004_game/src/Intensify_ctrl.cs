@@ -576,7 +576,7 @@ public class Intensify_ctrl:IntensifyBase{
 			// The experience table key packs the card's experience template and the current level
 			// as template * 1000 + level. For example, template 3 at level 12 reads row 3012. Each
 			// level must stay below 1000 or it would collide with the next template's rows.
-			Database._exp exp = Global.getTemplate("exp",m_selectFodderCtrl.m_operCard.template.exp_template * 1000 + (uint)(nowLevel)) as Database._exp;//get Exp time
+			Database._exp exp = Global.getTemplate("exp",m_selectFodderCtrl.m_operCard.template.exp_template * 1000u + (uint)(nowLevel)) as Database._exp;//get Exp time
 			
 			if (nowExp + totalExp >= exp.exp)
 			{

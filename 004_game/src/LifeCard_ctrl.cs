@@ -1,6 +1,4 @@
 using UnityEngine;
-using game.net.Exchange;
-using game.net.Handler;
 using game.net.data.CtoS;
 using game.net.data.StoC;
 using MiniJSON;
@@ -88,7 +86,7 @@ public class LifeCard_ctrl : GameEventSub_ctrl
     {
         CSLifeCardBonus_0x153 cs = new CSLifeCardBonus_0x153();
         cs.isdaily = isdaily;
-        Global.m_client.Send(CSLifeCardBonus_0x153.PKTID, cs, sc_lifecard_bonus_0x153);
+        Global.m_client.Send(0x153, cs, sc_lifecard_bonus_0x153);
     }
 
     void sc_lifecard_bonus_0x153(object pktObj, object arg)

@@ -1,6 +1,4 @@
 using UnityEngine;
-using game.net.Exchange;
-using game.net.Handler;
 using game.net.data.CtoS;
 using game.net.data.StoC;
 using MiniJSON;
@@ -99,7 +97,7 @@ public class LoginBonus_ctrl : GameEventSub_ctrl
     {
         CSLoginBonus_0x14F cs = new CSLoginBonus_0x14F();
         cs.day = day;
-        Global.m_client.Send(CSLoginBonus_0x14F.PKTID, cs, sc_login_bonus_0x14F);
+        Global.m_client.Send(0x14F, cs, sc_login_bonus_0x14F);
     }
 
     void sc_login_bonus_0x14F(object pktObj, object arg)

@@ -1,9 +1,7 @@
-using SLG_GameData;
 using game.net;
 using game.net.data.CtoS;
 using game.net.data.GtoC;
 using game.net.data.StoC;
-using game.net.Handler;
 using MiniJSON;
 using System;
 using System.Collections;
@@ -2081,7 +2079,7 @@ public class LoginUI : BaseUI
 
         DestroyImmediate(instance);
         instance = null;
-        BaseUI.basectrl = ctrl = null;
+        basectrl = ctrl = null;
 
         UIManager.getUI<NoticeUI>().Destroy();
         DestroyImmediate(UIManager.getUI<NoticeUI>().instance);

@@ -1,12 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using com.ralvimex.login;
-using com.ralvimex.proxy;
-using com.ralvimex.pay;
-using com.ralvimex.friend;
-using net;
-using pb;
 using Database;
 
 public class Mail_ctrl : Base_ctrl

@@ -221,7 +221,7 @@ public class MainBottom_ctrl : Base_ctrl
 			}
 		}
 
-		Global.m_client.Send((ushort)Runtime.Events.Event.UNLOCK_ACHIEVEMENTS, msg, sc_unlock_achievements_0x111, true);
+		Global.m_client.Send((ushort)0x111, msg, sc_unlock_achievements_0x111, true);
 	}
 
 	

@@ -16,7 +16,7 @@ public class MainUI : BaseUI
 		"battle/ground/shadow",
 		"battle/soldier/main_idle"
 	};
-    public enum State { kMainUI, kMapUI };
+    public enum State { kMainUI, kMapUI, kWorldUI, kIndexUI, kWarlordConstructUI };
     public static State m_state = State.kMainUI;
     class MyRole
     {

@@ -1,4 +1,5 @@
 using Database;
+using Quest = Database.Quest;
 using game.net;
 using game.net.data.CtoS;
 using game.net.data.StoC;
@@ -14,6 +15,7 @@ public class MapUI : BaseUI
         kReturnToQuestList,//返回关卡列表
         kReturnToCity,
         kReturnToCheckPoint,//返回关卡界面
+        kReturnToCampaign,
     }
     public List<Quest> quests = new List<Quest>();
     public List<TweenPosition> questTwPosList = new List<TweenPosition>();

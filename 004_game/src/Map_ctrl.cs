@@ -284,7 +284,7 @@ public class Map_ctrl : Base_ctrl {
 		game.net.data.CtoS.CSCampaignNew_0x117 req = new game.net.data.CtoS.CSCampaignNew_0x117();
 		req.idcampaign = (uint)MapUI.campaign.idcampaign;
 		
-		Global.m_client.Send((ushort)(game.net.PT.ID.CS_CAMPAIGNNEW_0X117), req, null);
+		Global.m_client.Send((ushort)(0x117), req, null);
 
 		if(MapUI.campaign != null && MapUI.campaign.idcampaign == 2)
 		{
@@ -670,7 +670,7 @@ public class Map_ctrl : Base_ctrl {
 		req.idcampaign = (uint)campaign.idcampaign;
 		req.idquest = quest.id;
 		
-		Global.m_client.Send((ushort)(game.net.PT.ID.CS_DEBUGCAMPAIGNBACK_0X89), req, sc_debug_campaign_back_0x89);
+		Global.m_client.Send((ushort)(0x89), req, sc_debug_campaign_back_0x89);
 	}
 	
 	void sc_debug_campaign_back_0x89(object pktObj, object arg)
@@ -708,7 +708,7 @@ public class Map_ctrl : Base_ctrl {
 		req.idcampaign = (uint)campaign.idcampaign;
 		req.idcity = MapUI.city.idcity;
 		
-		Global.m_client.Send((ushort)(game.net.PT.ID.CS_DEBUGCITYRESET_0X8B), req, sc_debug_city_reset_0x8B);
+		Global.m_client.Send((ushort)(0x8B), req, sc_debug_city_reset_0x8B);
 		
 	}
 	

@@ -1,11 +1,9 @@
 using UnityEngine;
 using Database;
 using game.net.data;
-using game.net.data.CtoC;
 using game.net.data.CtoS;
 using game.net.data.StoC;
 
-using BaseAsset;
 
 [AddComponentMenu("Ctrl/MessageBox")]
 public class MessageBox_ctrl : Base_ctrl
@@ -159,6 +157,10 @@ public class MessageBox_ctrl : Base_ctrl
 		strOK = _strOK;
         strCancel = _strCancel;
         strOKOnly = _strOKOnly;
+    }
+    public void set(InfoType _infotype, string _mainContent)
+    {
+        set(_infotype, _mainContent, null, null);
     }
     public void set(InfoType _infotype, string _mainContent, MessageBox_ctrl.delBtnSure func)
     {

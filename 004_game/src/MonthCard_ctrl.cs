@@ -1,6 +1,4 @@
 using UnityEngine;
-using game.net.Exchange;
-using game.net.Handler;
 using game.net.data.CtoS;
 using game.net.data.StoC;
 using MiniJSON;
@@ -110,7 +108,7 @@ public class MonthCard_ctrl : GameEventSub_ctrl
     {
         CSMonthCardBonus_0x14D cs = new CSMonthCardBonus_0x14D();
         cs.isdaily = isdaily;
-        Global.m_client.Send(CSMonthCardBonus_0x14D.PKTID, cs, sc_monthcard_bonus_0x14D);
+        Global.m_client.Send(0x14D, cs, sc_monthcard_bonus_0x14D);
     }
 
     void sc_monthcard_bonus_0x14D(object pktObj, object arg)

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Database;
-using GameResources;
 
 /// <summary>
 /// One shop slot: fills icon or character card, price, currency sprite and badges from a ShopItem,

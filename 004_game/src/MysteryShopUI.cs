@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Lean;
 
 /// <summary>
 /// Shop screen serving two variants from one class; m_mysteryShopBuyType picks which prefab,
@@ -369,7 +368,7 @@ public class MysteryShopUI : BaseUI
         // after the pending fields are cleared.
         this.m_currentBuyItem = currentCtrl;
         this.m_currentBuyItem.m_objNewLabel.SetActive (false);
-        Global.m_client.Send<game.net.data.CtoS.CSBuyMysteryShopItem_0x219> ((ushort)(packet.Type), packet, sc_buy_mysteryshop_item_0x219);
+        Global.m_client.Send<game.net.data.CtoS.CSBuyMysteryShopItem_0x219> ((ushort)(0x219), packet, sc_buy_mysteryshop_item_0x219);
 
         currentShopItem = null;
         currentCtrl = null;
@@ -451,7 +450,7 @@ public class MysteryShopUI : BaseUI
             m_isFromShow = false;
         }
 
-        Global.m_client.Send<game.net.data.CtoS.CSPlayerRefreshMysteryShop_0x218> ((ushort)(packet.Type), packet, sc_refresh_mysteryShop_0x218);
+        Global.m_client.Send<game.net.data.CtoS.CSPlayerRefreshMysteryShop_0x218> ((ushort)(0x218), packet, sc_refresh_mysteryShop_0x218);
     }
 
     public void sc_refresh_mysteryShop_0x218(object pktObj, object arg)
@@ -600,7 +599,7 @@ public class MysteryShopUI : BaseUI
         if (!sended) {
             sended = true;
             game.net.data.CtoS.CSGoldMysteryShopEnter_0x711 packet = new game.net.data.CtoS.CSGoldMysteryShopEnter_0x711 ();
-            Global.m_client.Send<game.net.data.CtoS.CSGoldMysteryShopEnter_0x711> ((ushort)(packet.Type), packet, sc_gold_mystery_shop_enter_0x711);
+            Global.m_client.Send<game.net.data.CtoS.CSGoldMysteryShopEnter_0x711> ((ushort)(0x711), packet, sc_gold_mystery_shop_enter_0x711);
         }
     }
 
@@ -669,7 +668,7 @@ public class MysteryShopUI : BaseUI
                 }
             }
 
-            Global.m_client.Send<game.net.data.CtoS.CSGoldMysteryShopRefresh_0x712> ((ushort)(packet.Type), packet, sc_gold_mystery_shop_refresh_0x712);
+            Global.m_client.Send<game.net.data.CtoS.CSGoldMysteryShopRefresh_0x712> ((ushort)(0x712), packet, sc_gold_mystery_shop_refresh_0x712);
         }
     }
 
@@ -713,7 +712,7 @@ public class MysteryShopUI : BaseUI
             this.m_currentBuyItem.m_objNewLabel.SetActive (false);
             // itemid goes as the callback argument, though the reply handler works from
             // m_currentBuyItem instead.
-            Global.m_client.Send<game.net.data.CtoS.CSGoldMysteryShopBuy_0x713> ((ushort)(packet.Type), packet, sc_gold_mystery_shop_buy_0x713, packet.itemid);
+            Global.m_client.Send<game.net.data.CtoS.CSGoldMysteryShopBuy_0x713> ((ushort)(0x713), packet, sc_gold_mystery_shop_buy_0x713, packet.itemid);
             
             currentShopItem = null;
             currentCtrl = null;

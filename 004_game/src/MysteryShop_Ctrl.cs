@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Database;
-using Protocol;
-using GameResources;
 
 [AddComponentMenu("Ctrl/MysteryShop")]
 public class MysteryShop_Ctrl : Base_ctrl

@@ -26,7 +26,7 @@ static public class NGUIToolsExt
     /// only when every parent has no rotation and unit scale. Parents at (10,0,0) and (5,2,0) with
     /// local (1,1,0) give (16,3,0).
     /// </summary>
-    static public Vector3 GetWorldPos(Transform trans)
+    static public Vector3 GetWorldPos(this Transform trans)
     {
         Vector3 pos = trans.localPosition;
         

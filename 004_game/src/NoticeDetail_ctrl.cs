@@ -1,6 +1,5 @@
 using Database;
 using UnityEngine;
-using BaseAsset;
 public class NoticeDetail_ctrl : Base_ctrl 
 {
 	NoticeItem data;

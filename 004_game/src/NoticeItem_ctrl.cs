@@ -1,7 +1,6 @@
 using Database;
 using UnityEngine;
 
-using BaseAsset;
 public class NoticeItem_ctrl : MonoBehaviour
 {
     public NoticeItem data;

@@ -1,7 +1,6 @@
 using Database;
 using UnityEngine;
 
-using BaseAsset;
 /// <summary>
 /// Banner slide; the image comes from the name given to Init.
 /// </summary>

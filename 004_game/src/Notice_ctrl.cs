@@ -191,7 +191,7 @@ public class Notice_ctrl : Base_ctrl
 			{
 			}
 			else 
-				SoundEffectHandler.Instance.PlayOneShot(audioClip);
+				SoundEffectHandler.Instance.PlayOneShot(audioClip, 1f);
 			
 			// Only tracked while a clip is assigned, so with no clip prevCenterIndex stays at its
 			// last value.

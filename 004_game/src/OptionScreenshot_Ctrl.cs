@@ -1,12 +1,10 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-using engine;
 using engine.support;
 using DBDATA = Database;
 using game.net.data.CtoS;
 using game.net.data.StoC;
-using game.net.Handler;
 
 /// <summary>
 /// Player card for screenshots: level, id, name, shown card portrait and collection progress.

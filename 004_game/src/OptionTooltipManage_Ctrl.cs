@@ -1,11 +1,9 @@
 using UnityEngine;
 
-using engine;
 using engine.support;
 using DBDATA = Database;
 using game.net.data.CtoS;
 using game.net.data.StoC;
-using game.net.Handler;
 
 /// <summary>
 /// Item detail tooltip. It offers use and sell, and the sell count steps up or down while a +/-

@@ -1,6 +1,4 @@
 using UnityEngine;
-using game.net.Exchange;
-using game.net.Handler;
 using game.net.data.CtoS;
 using game.net.data.StoC;
 using MiniJSON;

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using game.net.Exchange;
-using game.net.Handler;
 using game.net.data.CtoS;
 using game.net.data.StoC;
 using System.Collections;

@@ -1,6 +1,15 @@
 using UnityEngine;
 
 public  static class  PluginsCtl {
+    /// <summary>
+    /// The platforms a screenshot can be shared to.
+    /// </summary>
+    public enum claw_social_platform
+    {
+        SINA = 1,
+        WEIXIN = 2,
+        FACEBOOK = 3,
+    }
 
     //登陆
     public const int LOGIN_AFTER_TOUCH_XD = 0;
@@ -310,7 +319,7 @@ public  static class  PluginsCtl {
         return "unknow";
     }
 
-	public static void sendgatrack(string _category, string _action, string _label, int _value)
+	public static void sendgatrack(string _category, string _action, string _label, int _value = 0)
 	{	
 		if(Application.platform == RuntimePlatform.Android)
 		{

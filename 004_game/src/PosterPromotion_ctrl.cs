@@ -96,7 +96,7 @@ public class PosterPromotion_ctrl : Base_ctrl
 		pkt1.id = data.id;
 		pkt1.finished = true;
 		Global.m_client.Send<game.net.data.CtoS.CSPosterPromotionNew_0x190>
-			((ushort)PacketType.CS_POSTER_PROMOTION_NEW, pkt1);
+			((ushort)0x190, pkt1);
 	}
 	/// <summary>
 	/// Countdown is computed only while end_time is ahead, since the values are unsigned and now

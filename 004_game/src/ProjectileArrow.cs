@@ -149,7 +149,7 @@ public class ProjectileArrow : BattleProjectile
 		if (!BattleManager.SkillData.SkillTargetGround(skill))
 		{
 			// The direction is -1 for the ally side and 1 otherwise.
-			skill_context_.SelectTargetInGrids(caster_, (side_ == BattleManager.BattleSide.Ally) ? (-1) : 1, CurrentPos, selected_target.grid_list, selected_target.actor_list, hit_target_list_, hit_count_left);
+			skill_context_.SelectTargetInGrids(caster_, (side_ == BattleManager.BattleSide.Player) ? (-1) : 1, CurrentPos, selected_target.grid_list, selected_target.actor_list, hit_target_list_, hit_count_left);
 		}
 		return (selected_target.actor_list.Count <= 0 && selected_target.grid_list.Count <= 0) ? 
 			BehaviorLibrary.BehaviorReturnCode.Failure : BehaviorLibrary.BehaviorReturnCode.Success;

@@ -1,6 +1,5 @@
 using cross;
 using Database;
-using game.main;
 using UnityEngine;
 
 /// <summary>

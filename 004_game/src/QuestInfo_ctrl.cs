@@ -1,4 +1,5 @@
 using Database;
+using Quest = Database.Quest;
 using game.net;
 using game.net.data.CtoS;
 using game.net.data.StoC;
@@ -342,7 +343,7 @@ public class QuestInfo_ctrl : Base_ctrl
     {
         CSQuestReportGet_0x11A p = new CSQuestReportGet_0x11A();
         p.idquest_sub = m_questsub.idquest_sub;
-        Global.m_client.Send(p.ID, p, sc_questreportget_0x11A);
+        Global.m_client.Send(0x11A, p, sc_questreportget_0x11A);
     }
 
     public void Tooltip()

@@ -1,6 +1,5 @@
 using UnityEngine;
 using game.net;
-using game.net.Xml;
 using game.net.data.StoC;
 using game.net.data.CtoS;
 

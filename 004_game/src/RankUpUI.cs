@@ -271,7 +271,7 @@ public class RankUpUI : BaseSynthesisUI
 				// 素材卡牌选择
 				foreach(KeyValuePair<uint, uint> keyPair in m_rankUpCtrl.m_materialDict)
 				{
-					Material mat = new Material();
+					game.net.data.CtoS.Material mat = new game.net.data.CtoS.Material();
 					// 素材类型
 					if (keyPair.Key != 257)
 					{

@@ -123,7 +123,7 @@ public class RankUp_Base : Base_ctrl
 		}
 		else if(MainUI.m_state == MainUI.State.kMapUI)
 		{
-			UIManager.getUI<MapUI>().MyLoading((uint)Global.character_.cur_campaign);
+			UIManager.getUI<MapUI>().MyLoading(Global.character_.cur_campaign);
 		}
 	}
 

@@ -91,7 +91,7 @@ public class RankUp_Ctrl : RankUp_Base
 	{
 		m_rankUpUI.m_isChildView = false;
 		
-		Database.Treasure material = new Treasure((byte)Treasure_Type._kMaterial,(int)idMaterial,1);
+		Database.Treasure material = new Database.Treasure((byte)Treasure_Type._kMaterial,(int)idMaterial,1);
 		m_rankUpUI.GetComponent<TooltipUI>().MyloadingComefrom(material,null,true);
 	}
 

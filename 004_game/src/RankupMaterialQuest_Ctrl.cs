@@ -1,7 +1,6 @@
 using UnityEngine;
 
 using Database;
-using DataTable;
 
 /// <summary>
 /// Shows one source for a rank-up material, such as a quest, an activity or a crafting recipe, and

@@ -19,7 +19,7 @@ public class RequireResource_Ctrl : BaseItem
 
         if (t.type == (uint)Global.GOODS_TYPE.armor)
         {
-            tmp_count = Global.character_.GetCharacterTreasure((uint)Global.GOODS_TYPE.armor, t.param0).count;
+            tmp_count = Global.character_.GetCharacterTreasure((byte)Global.GOODS_TYPE.armor, t.param0).count;
         }
         else if (t.type == (uint)Global.SPECIAL_TYPE.money)
             tmp_count = (int)Global.character_.money;

@@ -1,7 +1,5 @@
 using UnityEngine;
-using Proto;
 using Database;
-using ClientServerCommon;
 
 /// <summary>
 /// Base list item for one card in the role-selection list; subclasses override OnClick, Init,

@@ -309,7 +309,7 @@ public class RootUI : BaseUI
         PluginsCtl.setLocalNotification(Global.getText(467), seconds, 1, id.ToString());
     }
 
-    public void BattleView(uint idcross, ulong idreport, bool bForceOut, BaseAsset.VoidDelegateFunc func)
+    public void BattleView(uint idcross, ulong idreport, bool bForceOut, BaseAsset.VoidDelegateFunc func = null)
     {
         base.StartCoroutine(battleView(idcross, idreport, bForceOut, func));
     }

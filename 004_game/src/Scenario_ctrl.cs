@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using Database;
-using DataTable;
 
 /// <summary>
 /// Drives one scenario section at a time: queued actions fire once their delay has passed, timed

@@ -29,7 +29,7 @@ public class SelectAdviserTeam_Ctrl : SelectTeamBase_Ctrl
 				base.SetSelectCardState(current2, RoleSelectPlane_ctrl.RoleState.kInSoldierTeam);
 			}
 		}
-		this.m_totalPower = 0u;
+		this.m_totalPower = 0;
 		this.m_totalCost = 0;
 		int j;
 		// Seats up to the character's adviser_count are usable, capped at five; the rest are

@@ -195,7 +195,7 @@ public class SelectCheckPoint_Ctrl : MonoBehaviour
                 foreach (KeyValuePair<uint, _card_template> kv in roles)
                 {
 
-                    Quest q = Card.getRoleQuest(kv.Value);
+                    Database.Quest q = Card.getRoleQuest(kv.Value);
                     // The count is computed but does not affect the result.
                     int num = Card.getFinishQuestCount(kv.Value);
                     if (q != null && q.real_unlocked == true && q.isnew)

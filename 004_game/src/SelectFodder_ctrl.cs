@@ -9,6 +9,14 @@ using UnityEngine;
 /// </summary>
 public class SelectFodder_ctrl : BaseSelectInterface_Ctrl
 {
+    /// <summary>
+    /// Filter ids of the role list; 0 shows every character.
+    /// </summary>
+    public enum SELECT_ROLE_FILTRATE
+    {
+        kCharacter = 0,
+    }
+
     public enum SelectFodderState
     {
         kIntensifyRole,

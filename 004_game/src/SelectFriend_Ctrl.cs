@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using NetworkCommand;
 using Database;
 
 [AddComponentMenu("Ctrl/SelectFriend_Ctrl")]

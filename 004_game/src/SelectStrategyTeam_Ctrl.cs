@@ -1,6 +1,5 @@
 using UnityEngine;
 using game.net.data.CtoS;
-using game.net.Xml;
 using game.net.data.StoC;
 using System.IO;
 using Battle;
@@ -117,7 +116,7 @@ public class SelectStrategyTeam_Ctrl : BaseItem
         cs.idquest = 0;
         cs.progress = 0;
 
-        Team team = Global.character_.GetTeam((byte)m_teamId);
+        Database.Team team = Global.character_.GetTeam((byte)m_teamId);
         if (team == null || team.isEmpty())
         {
             BaseUI.GetMessageBox().set(MessageBox_ctrl.InfoType.kInform, Global.getText(55), null);

@@ -1,5 +1,4 @@
 using UnityEngine;
-using game.net.Handler;
 using game.net.data.StoC;
 
 //------------------------------------------------------------------

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using net;
-using pb;
 
 public class Server_ctrl : Base_ctrl
 {

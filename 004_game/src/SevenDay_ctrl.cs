@@ -1,6 +1,4 @@
 using UnityEngine;
-using game.net.Exchange;
-using game.net.Handler;
 using game.net.data.CtoS;
 using game.net.data.StoC;
 using MiniJSON;
@@ -56,7 +54,7 @@ public class SevenDay_ctrl : GameEventSub_ctrl
     void cs_sevenday_bonus_0x192(uint day)
     {
         CSSevenDayBonus_0x192 cs = new CSSevenDayBonus_0x192();
-        Global.m_client.Send(CSSevenDayBonus_0x192.PKTID, cs, sc_sevenday_bonus_0x192);
+        Global.m_client.Send(0x192, cs, sc_sevenday_bonus_0x192);
     }
 
     void sc_sevenday_bonus_0x192(object pktObj, object arg)

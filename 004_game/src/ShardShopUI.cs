@@ -6,6 +6,7 @@ using game.net.data.CtoS;
 using Database;
 using UnityEngine;
 using Treasure = Database.Treasure;
+using ShopItem = Database.ShopItem;
 
 public class ShardShopUI : BaseUI
 {
@@ -62,7 +63,7 @@ public class ShardShopUI : BaseUI
     /// <summary>
     /// page_id is accepted but not used; only the shop type is kept.
     /// </summary>
-    public void MyLoading(ShopBuyType shopBuyType, uint page_id)
+    public void MyLoading(ShopBuyType shopBuyType, uint page_id = 0)
     {
         m_shopBuyType = shopBuyType;       
         Reloading();
@@ -204,9 +205,9 @@ public class ShardShopUI : BaseUI
 
         // 放这里是为了 不在 VisibleLoadScreenAndLoading 阶段就发请求.
         m_shardShopCtrl.RealInit();
-        Global.m_client.handler_set((ushort)PacketType.SC_PLAYER_REFRESH_SHRAD_SHOP, sc_refresh_shardShop_0x220);
-        Global.m_client.handler_set((ushort)PacketType.SC_EVENT_SHOP_CHANGE, sc_event_shop_change_0x715);
-        Global.m_client.handler_set((ushort)PacketType.SC_PLAYER_REFRESH_RECYCLE_COIN_SHOP, sc_player_refresh_recycle_coin_shop_0x70C);
+        Global.m_client.handler_set((ushort)0x220, sc_refresh_shardShop_0x220);
+        Global.m_client.handler_set((ushort)0x715, sc_event_shop_change_0x715);
+        Global.m_client.handler_set((ushort)0x70C, sc_player_refresh_recycle_coin_shop_0x70C);
 
         UIManager.VisibleBackground();
         // Opens the shop chosen in Show, which addSelectTitle may have changed from the requested
@@ -221,9 +222,9 @@ public class ShardShopUI : BaseUI
     public override void Hide()
     {
         base.Hide();
-        Global.m_client.handler_set((ushort)PacketType.SC_PLAYER_REFRESH_SHRAD_SHOP, null);
-        Global.m_client.handler_set((ushort)PacketType.SC_EVENT_SHOP_CHANGE, null);
-        Global.m_client.handler_set((ushort)PacketType.SC_PLAYER_REFRESH_RECYCLE_COIN_SHOP, null);
+        Global.m_client.handler_set((ushort)0x220, null);
+        Global.m_client.handler_set((ushort)0x715, null);
+        Global.m_client.handler_set((ushort)0x70C, null);
     }
    
     public override void Destroy()
@@ -364,7 +365,7 @@ public class ShardShopUI : BaseUI
         // The server's shop ids are one-based: ShopBuyType value plus one, so kCardShard (0) goes
         // out as shop 1 and kTournament (2) as shop 3.
         p.shop_id = (uint)m_shopBuyType+1;
-        Global.m_client.Send<CSPlayerRefreshShardShop_0x220>((ushort)PacketType.CS_PLAYER_REFRESH_SHARD_SHOP,p);
+        Global.m_client.Send<CSPlayerRefreshShardShop_0x220>((ushort)0x220,p);
         // Throttles automatic refresh requests to at most one every 60 seconds; Destroy resets
         // this to 0 so reopening the screen requests again at once.
         Global.shardshop_next_refresh_time = TimeUtil.Now+60;
@@ -373,7 +374,7 @@ public class ShardShopUI : BaseUI
     {
         m_isShowMessage = _isShowMessage;
         CSPlayerRefreshArenaShop_0x224 p = new CSPlayerRefreshArenaShop_0x224();
-        Global.m_client.Send<CSPlayerRefreshArenaShop_0x224>((ushort)PacketType.CS_ARENA_FRASH_SHOP, p, new Handler.delegate_handler(sc_refresh_arenaShop_0x224));
+        Global.m_client.Send<CSPlayerRefreshArenaShop_0x224>((ushort)0x224, p, new Handler.delegate_handler(sc_refresh_arenaShop_0x224));
 
     }
     /// <summary>
@@ -1017,7 +1018,7 @@ public class ShardShopUI : BaseUI
 
                     if (eventshopitem.m_buyLimit > -1)
                     {
-                        if (eventshopitem.m_buyLimitType == (int)_event_shop_item.LimitType.REFRESH)
+                        if (eventshopitem.m_buyLimitType == ShopItem.BuyLimitType.kRefresh)
                         {
                             m_mysteryShopItemCtrl.m_lbBuyLimit.text = Global.formatText(1371, eventshopitem.m_buyLimit);
                         }
@@ -1058,7 +1059,7 @@ public class ShardShopUI : BaseUI
 
                     if (eventshopitem.m_buyLimit > -1)
                     {
-                        if (eventshopitem.m_buyLimitType == (int)_event_shop_item.LimitType.REFRESH)
+                        if (eventshopitem.m_buyLimitType == ShopItem.BuyLimitType.kRefresh)
                         {
                             m_mysteryShopItemCtrl.m_lbBuyLimit.text = Global.formatText(1371, eventshopitem.m_buyLimit);
                         }
@@ -1244,7 +1245,7 @@ public class ShardShopUI : BaseUI
                     m_mysteryShopItemCtrl.m_lbBuyLimit.gameObject.SetActive(false);
                     m_mysteryShopItemCtrl.m_objBuyLimit.SetActive(false);
                 }
-                else if(shopitem.m_buyLimitType == (int)_event_shop_item.LimitType.REFRESH)
+                else if(shopitem.m_buyLimitType == ShopItem.BuyLimitType.kRefresh)
                 {
                     m_mysteryShopItemCtrl.m_lbBuyLimit.text = Global.formatText(1371, shopitem.m_buyLimit);
                 }
@@ -1441,7 +1442,7 @@ public class ShardShopUI : BaseUI
                 p.price = shopitem.m_mysteryShopPrice;
                 m_currentBuyItem = ctrl;
                 m_currentBuyItem.m_objNewLabel.SetActive(false);
-                Global.m_client.Send<CSBuyShardShopItem_0x221>((ushort)PacketType.CS_BUY_SHARD_SHOP_ITEM, p, new game.net.Handler.delegate_handler(sc_buy_shardshop_item_0x221));
+                Global.m_client.Send<CSBuyShardShopItem_0x221>((ushort)0x221, p, new game.net.Handler.delegate_handler(sc_buy_shardshop_item_0x221));
             }
         }
         //JJC购买物品
@@ -1457,7 +1458,7 @@ public class ShardShopUI : BaseUI
                 p.price = shopitem.m_mysteryShopPrice;
                 m_currentBuyItem = ctrl;
                 m_currentBuyItem.m_objNewLabel.SetActive(false);
-                Global.m_client.Send<CSBuyShardShopItem_0x221>((ushort)PacketType.CS_BUY_SHARD_SHOP_ITEM, p, new game.net.Handler.delegate_handler(sc_buy_shardshop_item_0x221));
+                Global.m_client.Send<CSBuyShardShopItem_0x221>((ushort)0x221, p, new game.net.Handler.delegate_handler(sc_buy_shardshop_item_0x221));
             }
         }
         else if (m_shopBuyType == ShopBuyType.kEvent)
@@ -1480,7 +1481,7 @@ public class ShardShopUI : BaseUI
                 p.price = shopitem.m_mysteryShopPrice;
                 m_currentBuyItem = ctrl;
                 m_currentBuyItem.m_objNewLabel.SetActive(false);
-                Global.m_client.Send<CSBuyShardShopItem_0x221>((ushort)PacketType.CS_BUY_SHARD_SHOP_ITEM, p, new game.net.Handler.delegate_handler(sc_buy_shardshop_item_0x221));
+                Global.m_client.Send<CSBuyShardShopItem_0x221>((ushort)0x221, p, new game.net.Handler.delegate_handler(sc_buy_shardshop_item_0x221));
             }
         }
         else if (m_shopBuyType == ShopBuyType.kFashion)
@@ -1495,7 +1496,7 @@ public class ShardShopUI : BaseUI
             else
             {
                 m_currentBuyItem = ctrl;
-                Global.m_client.Send<CSBuyShardShopItem_0x221>((ushort)PacketType.CS_BUY_SHARD_SHOP_ITEM, p, new game.net.Handler.delegate_handler(sc_buy_shardshop_item_0x221));
+                Global.m_client.Send<CSBuyShardShopItem_0x221>((ushort)0x221, p, new game.net.Handler.delegate_handler(sc_buy_shardshop_item_0x221));
             }
         }
         // Cleared whether or not the order was sent.
@@ -1594,7 +1595,7 @@ public class ShardShopUI : BaseUI
             m_currentBuyItem = currentCtrl;
             m_currentBuyItem.m_objNewLabel.SetActive(false);
             // The item id is passed as the handler argument alongside the packet.
-            Global.m_client.Send<CSEventShopBuy_0x716>((ushort)PacketType.CS_EVENT_SHOP_BUY, p, new game.net.Handler.delegate_handler(sc_event_shop_buy_0x716), p.itemid);   
+            Global.m_client.Send<CSEventShopBuy_0x716>((ushort)0x716, p, new game.net.Handler.delegate_handler(sc_event_shop_buy_0x716), p.itemid);   
             currentShopItem = null;
             currentCtrl = null;
         }
@@ -1611,7 +1612,7 @@ public class ShardShopUI : BaseUI
         if (pktObj == null)
             return;
         SCEventShopBuy_0x716 p = pktObj as SCEventShopBuy_0x716;
-        if (p.result == (byte)PacketErrorCode.RET_SUCCESS)
+        if (p.result == (byte)1)
         {
             LeanList<Treasure> treasures = new LeanList<Treasure>();
             saveId = m_currentBuyItem.m_shopItem.treasure.id;
@@ -1660,7 +1661,7 @@ public class ShardShopUI : BaseUI
             p.cost.param1 = currentShopItem.cost.param1;
             m_currentBuyItem = currentCtrl;
             m_currentBuyItem.m_objNewLabel.SetActive(false);
-            Global.m_client.Send<CSRecycleCoinShopBuy_0x70D>((ushort)PacketType.CS_RECYCLE_COIN_SHOP_BUY, p, new game.net.Handler.delegate_handler(sc_recycle_coin_shop_buy_0x70D));
+            Global.m_client.Send<CSRecycleCoinShopBuy_0x70D>((ushort)0x70D, p, new game.net.Handler.delegate_handler(sc_recycle_coin_shop_buy_0x70D));
             currentShopItem = null;
             currentCtrl = null;
         }
@@ -1673,7 +1674,7 @@ public class ShardShopUI : BaseUI
         if (pktObj == null)
             return;
         SCRecycleCoinShopBuy_0x70D p = pktObj as SCRecycleCoinShopBuy_0x70D;
-        if (p.result == (byte)PacketErrorCode.RET_SUCCESS)
+        if (p.result == (byte)1)
         {
             LeanList<Treasure> treasures = new LeanList<Treasure>();
             saveId = m_currentBuyItem.m_shopItem.treasure.id;
@@ -1714,7 +1715,7 @@ public class ShardShopUI : BaseUI
             p.consume.type = (uint)templ.coin_type;
             p.consume.param0 = templ.coin_param0;
             p.consume.count = templ.coin_param1;
-            Global.m_client.Send<CSCardFashionBuy_0x16C>((ushort)PacketType.CS_CARD_FASHION_BUY, p, new game.net.Handler.delegate_handler(sc_cardfashion_buy_0x16C));
+            Global.m_client.Send<CSCardFashionBuy_0x16C>((ushort)0x16C, p, new game.net.Handler.delegate_handler(sc_cardfashion_buy_0x16C));
             currentShopItem = null;
             currentCtrl = null;
         }
@@ -1729,7 +1730,7 @@ public class ShardShopUI : BaseUI
         if (pktObj == null)
             return;
         SCCardFashionBuy_0x16C p = pktObj as SCCardFashionBuy_0x16C;
-        if (p.result == (byte)PacketErrorCode.RET_SUCCESS)
+        if (p.result == (byte)1)
         {
             if (p.bonus != null)
             {
@@ -1746,7 +1747,7 @@ public class ShardShopUI : BaseUI
         }
         else
         {
-            BaseUI.HandlePacketError((PacketErrorCode)(p.result));
+            BaseUI.HandlePacketError((p.result));
         }
     } 
     #endregion
@@ -1783,7 +1784,7 @@ public class ShardShopUI : BaseUI
         {
             // Refresh-type limits use text 1371, the others text 819, matching the labels set when
             // the tiles were built.
-            if (m_currentBuyItem.m_shopItem.m_buyLimitType == (int)_event_shop_item.LimitType.REFRESH)//回复
+            if (m_currentBuyItem.m_shopItem.m_buyLimitType == ShopItem.BuyLimitType.kRefresh)//回复
             {
                 m_currentBuyItem.m_lbBuyLimit.text = Global.formatText(1371, m_currentBuyItem.m_shopItem.m_buyLimit);
             }
@@ -1811,7 +1812,7 @@ public class ShardShopUI : BaseUI
 
         else if (m_shopBuyType == ShopBuyType.kRecycleCoin)
         {
-            if (m_currentBuyItem.m_shopItem.m_buyLimitType == (int)_event_shop_item.LimitType.REFRESH)//回复
+            if (m_currentBuyItem.m_shopItem.m_buyLimitType == ShopItem.BuyLimitType.kRefresh)//回复
             {
                 m_currentBuyItem.m_lbBuyLimit.text = Global.formatText(1371, m_currentBuyItem.m_shopItem.m_buyLimit);
             }
@@ -1878,7 +1879,7 @@ public class ShardShopUI : BaseUI
             else
             {
                 p.price = shopitem.m_mysteryShopPrice;
-                Global.m_client.Send<CSBuyShardShopItem_0x221>((ushort)PacketType.CS_BUY_SHARD_SHOP_ITEM, p, new game.net.Handler.delegate_handler(sc_buy_shop_sign_0x221));
+                Global.m_client.Send<CSBuyShardShopItem_0x221>((ushort)0x221, p, new game.net.Handler.delegate_handler(sc_buy_shop_sign_0x221));
             }
         }
     }
@@ -1905,7 +1906,7 @@ public class ShardShopUI : BaseUI
             p.consume.count = consumeCount;
             p.id = shopitem.template.id;
             p.idshop = shopitem.template.idshop;
-            Global.m_client.Send<CSShopItemBuy_0x196>((ushort)PacketType.CS_SHOP_ITEM_BUY, p, new game.net.Handler.delegate_handler(sc_shopitem_buy_0x196));
+            Global.m_client.Send<CSShopItemBuy_0x196>((ushort)0x196, p, new game.net.Handler.delegate_handler(sc_shopitem_buy_0x196));
         }
     }
 
@@ -1914,7 +1915,7 @@ public class ShardShopUI : BaseUI
         if (pktObj == null)
             return;
         SCShopItemBuy_0x196 p = pktObj as SCShopItemBuy_0x196;
-        if (p.result == (byte)PacketErrorCode.RET_SUCCESS)
+        if (p.result == (byte)1)
         {
             if (p.bonus != null)
             {
@@ -1926,7 +1927,7 @@ public class ShardShopUI : BaseUI
         }
         else
         {
-            BaseUI.HandlePacketError((PacketErrorCode)(p.result));
+            BaseUI.HandlePacketError((p.result));
         }
     }
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Module.Log;
 
 [AddComponentMenu("Ctrl/ShardShop")]
 public class ShardShop_Ctrl : Base_ctrl

@@ -218,7 +218,7 @@ public class Share_Ctrl : BaseItem
     {
         CSShareToFinishAchievement_0x236 cs = new CSShareToFinishAchievement_0x236();
         cs.type = (uint)m_shareType;
-        Global.m_client.Send((ushort)msg_type.CS_SHARE_TO_FINISH_ACHIEVEMENT, cs);
+        Global.m_client.Send((ushort)0x236, cs);
         Debug.Log("FinishAchievement()======");
     }
 

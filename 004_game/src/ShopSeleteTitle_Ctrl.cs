@@ -28,7 +28,7 @@ public class ShopSeleteTitle_Ctrl : MonoBehaviour
 	public UISprite m_sprIcon = null;
 	public UISprite m_sprZi = null;
 
-	public void init(ShardShopUI _shardShopUI,ShardShopUI.ShopBuyType _shopBuyType,uint _eventId)
+	public void init(ShardShopUI _shardShopUI,ShardShopUI.ShopBuyType _shopBuyType,uint _eventId = 0)
 	{
 		m_shardShopUI = _shardShopUI;
 		m_shopBuyType = _shopBuyType;

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using game.net.Exchange;
-using game.net.Handler;
 using game.net.data.CtoS;
 using game.net.data.StoC;
 using MiniJSON;
@@ -126,7 +124,7 @@ public class Signin_ctrl : GameEventSub_ctrl {
         else
         {
             CSPlayerSignIn_0x201 cs = new CSPlayerSignIn_0x201();
-            Global.m_client.Send(CSPlayerSignIn_0x201.PKTID, cs, sc_playerSignIn_0x201);
+            Global.m_client.Send(0x201, cs, sc_playerSignIn_0x201);
         }
     }
 

@@ -32,7 +32,7 @@ public class SingleTeam_Ctrl :BaseItem {
 	public GameObject m_objAwakenStar;//觉醒卡牌标志
 
 	// 初始化士兵部队
-	public void InitSoldierTeam(BaseUI ui,AssetBundle soldierAssetBundle, Database.Team _team, int standbyTeamIndex, bool isAddFiveRole,Database.Buddy _helpuser, bool isPreset) {
+	public void InitSoldierTeam(BaseUI ui,AssetBundle soldierAssetBundle, Database.Team _team, int standbyTeamIndex, bool isAddFiveRole,Database.Buddy _helpuser, bool isPreset = false) {
 
 		team = _team;	
 		m_signTeamHelpUser = _helpuser;

@@ -7,6 +7,14 @@ using System.Collections.Generic;
 /// </summary>
 public class SoundEffectHandler : MonoBehaviour
 {
+    /// <summary>
+    /// Card voice play types the screens play directly.
+    /// </summary>
+    public enum VoiceType
+    {
+        Click = 1,
+    }
+
     public class SEControl
     {
         public string asset_name;

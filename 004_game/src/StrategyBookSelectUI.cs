@@ -3,7 +3,6 @@ using UnityEngine;
 using game.net;
 using game.net.data.StoC;
 using game.net.data.CtoS;
-using Confusion.UI;
 
 /// <summary>
 /// Strategy book picker: one entry per strategy_book_template row; choosing one hides this screen

@@ -2,6 +2,7 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using Database;
+using Treasure = Database.Treasure;
 using game.net.data;
 using game.net.data.StoC;
 using game.net.data.CtoS;
@@ -363,7 +364,7 @@ public class StrategyBookUI : BaseUI
 
                 // The icons show the rank after the rankup, which is the current book rank plus 1.
                 // The lookup throws if the character has no entry for this book and tier.
-                uint rank = Global.character_.strategyBooks[Global.character_.calcStrategyBookId(bookid, tierid)].rank + 1;
+                uint rank = Global.character_.strategyBooks[Global.character_.calcStrategyBookId(bookid, tierid)].rank + 1u;
                 string path = "icon/strategy/";
                 // Strategies the character doesn't own yet are drawn as locked.
                 bool isLock = !Global.character_.strategys.ContainsKey(template.id);
@@ -495,7 +496,7 @@ public class StrategyBookUI : BaseUI
             CSStrategyUnlock_0x701 data = new CSStrategyUnlock_0x701();
             data.strategyid = strategyid;
 
-            Global.m_client.Send<CSStrategyUnlock_0x701>((ushort)0x701, (object)data, new game.net.Handler.delegate_handler(sc_strategy_unlock_0x701), (object)data.strategyid);
+            Global.m_client.Send<CSStrategyUnlock_0x701>((ushort)0x701, data, new game.net.Handler.delegate_handler(sc_strategy_unlock_0x701), (object)data.strategyid);
         }
     }
 
@@ -537,7 +538,7 @@ public class StrategyBookUI : BaseUI
             data.bookid = bookid;
             data.tierid = tierid;
 
-            Global.m_client.Send<CSStrategyBookTierUnlock_0x702>((ushort)0x702, (object)data, new game.net.Handler.delegate_handler(sc_strategy_book_tier_unlock_0x702), (object)data.tierid);
+            Global.m_client.Send<CSStrategyBookTierUnlock_0x702>((ushort)0x702, data, new game.net.Handler.delegate_handler(sc_strategy_book_tier_unlock_0x702), (object)data.tierid);
         }
     }
 
@@ -570,7 +571,7 @@ public class StrategyBookUI : BaseUI
             data.bookid = bookid;
             data.tierid = tierid;
 
-            Global.m_client.Send<CSStrategyBookTierRankUp_0x703>((ushort)0x703, (object)data, new game.net.Handler.delegate_handler(sc_strategy_book_tier_rankup_0x703), (object)data.tierid);
+            Global.m_client.Send<CSStrategyBookTierRankUp_0x703>((ushort)0x703, data, new game.net.Handler.delegate_handler(sc_strategy_book_tier_rankup_0x703), (object)data.tierid);
         }
     }
 

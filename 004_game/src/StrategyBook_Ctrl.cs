@@ -1,16 +1,9 @@
 using UnityEngine;
 using Database;
-using cs;
 using game.net.data.CtoS;
 using game.net.data.StoC;
 using System.Collections.Generic;
-using LitJson;
 using game.net;
-using AutoCreate;
-using Holoville.HOTween;
-using Holoville.HOTween.Core;
-using PathologicalGames;
-using zxing;
 
 /// <summary>
 /// Screen for one tier of one book. It switches between the unlock and rank-up states and opens the

@@ -1,7 +1,5 @@
 using UnityEngine;
 using Database;
-using Holoville.HOTween;
-using Holoville.HOTween.Core;
 using System;
 public class StrategyDetails_Ctrl : BaseItem
 {

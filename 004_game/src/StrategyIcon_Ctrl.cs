@@ -1,7 +1,5 @@
 using UnityEngine;
 using Database;
-using Holoville.HOTween;
-using Holoville.HOTween.Core;
 
 public class StrategyIcon_Ctrl : BaseItem
 {

@@ -1,9 +1,6 @@
 using UnityEngine;
 using Database;
 using game.net.data.CtoS;
-using Holoville.HOTween;
-using Holoville.HOTween.Core;
-using PathologicalGames;
 
 public class StrategyImprove_Ctrl : BaseItem
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Database;
-using DB;
 
 /// <summary>
 /// Controller for the strategy map screen: city selection, the quest info panel, and the

@@ -1,6 +1,5 @@
 using Database;
 using UnityEngine;
-using DB;
 /// <summary>
 /// 谋略出战选择队伍的上方Bar
 /// </summary>

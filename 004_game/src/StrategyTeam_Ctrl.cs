@@ -16,6 +16,7 @@ public class StrategyTeam_Ctrl : Base_ctrl
         kNotReady,
         kSeted,
         kReadied,
+        kNoReady = kNotReady,
     }
     public StrategyMapUI m_mapui;
     public TeamImproveUI m_teamImproveUI;

@@ -401,7 +401,7 @@ public class SysOptionImprove_Ctrl : Base_ctrl
             return;
         CSSelfIntroduction_0x11C csPacket = new CSSelfIntroduction_0x11C();
         csPacket.intro = m_lbIntro.text;
-        Global.m_client.Send<CSSelfIntroduction_0x11C>((ushort)PacketType.CS_SELF_INTRODUCTION, csPacket,sc_self_introduction_0x11C);
+        Global.m_client.Send<CSSelfIntroduction_0x11C>((ushort)0x11C, csPacket,sc_self_introduction_0x11C);
     }
     public void sc_self_introduction_0x11C(object pktObj, object arg)
     {

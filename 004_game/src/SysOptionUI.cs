@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using game.net.Handler;
 using game.net.data.CtoS;
 using game.net.data.StoC;
 
@@ -257,7 +256,7 @@ public class SysOptionUI : BaseUI
         CSRename_0x215 pkt = new CSRename_0x215();
         pkt.real_name = m_sysOptionCtrl.m_lbChangeName.text;
 
-        Global.m_client.Send<CSRename_0x215>((ushort)PacketDefine.CMD_RENAME, pkt, sc_Rename_0x215);
+        Global.m_client.Send<CSRename_0x215>((ushort)0x215, pkt, sc_Rename_0x215);
     }
 
     public void sc_Rename_0x215(object pktObj, object arg)
@@ -556,7 +555,7 @@ public class SysOptionUI : BaseUI
 
         // Price is unit price times count; 3 items at 50 send 150.
         pkt.money = treasure.m_unitPrice*(uint)sellCount;
-        Global.m_client.Send<CSSellItem_0x216>((ushort)PacketDefine.CMD_SELL_ITEM, pkt, sc_SellItem_0x216);
+        Global.m_client.Send<CSSellItem_0x216>((ushort)0x216, pkt, sc_SellItem_0x216);
     }
 
     public void sc_SellItem_0x216(object pktObj, object arg)

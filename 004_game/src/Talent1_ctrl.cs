@@ -1,14 +1,8 @@
 using UnityEngine;
 using Database;
-using Holoville.HOTween;
-using Holoville.HOTween.Core;
-using PathologicalGames;
-using cs;
 using game.net.data.StoC;
 using game.net;
-using AutoCreate;
 using game.net.data.CtoS;
-using LitJson;
 
 public class Talent1_ctrl : TalentItem_ctrl
 {

@@ -1,14 +1,8 @@
 using UnityEngine;
 using Database;
-using Holoville.HOTween;
-using Holoville.HOTween.Core;
-using PathologicalGames;
 using game.net.data.StoC;
-using cs;
 using game.net;
 using game.net.data.CtoS;
-using AutoCreate;
-using LitJson;
 
 public class Talent2_ctrl : TalentItem_ctrl
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using game.net.data.CtoS;
 using game.net.data.StoC;
-using game.net.Handler;
 
 /// <summary>
 /// Popup showing one finished talent; it closes by hiding instead of leaving the screen.

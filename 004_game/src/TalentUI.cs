@@ -1,7 +1,6 @@
 using UnityEngine;
 using game.net.data.CtoS;
 using game.net.data.StoC;
-using game.net.Handler;
 
 /// <summary>
 /// Talent screen. The category id is only used once, on the next Visible.
@@ -108,7 +107,7 @@ public class TalentUI : BaseUI
 
         CSTalentUse_0x110 use = new CSTalentUse_0x110();
         use.id = idpackage;
-        Global.m_client.Send<CSTalentUse_0x110>((ushort)PacketDefine.CMD_TALENT_USE, use, sc_talent_use_0x110);
+        Global.m_client.Send<CSTalentUse_0x110>((ushort)0x110, use, sc_talent_use_0x110);
     }
 
     void sc_talent_use_0x110(object pktObj, object param)

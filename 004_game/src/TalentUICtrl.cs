@@ -1,8 +1,6 @@
 using UnityEngine;
 using game.net.data.StoC;
-using confusion;
 using System.Collections.Generic;
-using DataContract;
 using Database;
 using game;
 /// <summary>

@@ -1,7 +1,5 @@
 using UnityEngine;
 using game.net.data.StoC;
-using confusion;
-using DataContract;
 using Database;
 using game;
 

@@ -1,17 +1,11 @@
 using System;
 using UnityEngine;
 using System.Collections.Generic;
-using zxing;
-using zxing.common;
 using ProtoBuf;
 using Database;
 using System.Linq;
-using game.net.base_type;
 using game.net.data.StoC;
 using game.net.data.CtoS;
-using protocol.pktbase;
-using protocol.push_message;
-using protocol.game;
 
 public class TeachingAdvance_Ctrl : Teaching_Ctrl
 {

@@ -42,7 +42,9 @@ public class TeamFormation_ctrl : Base_ctrl
 	public enum Side
 	{
 		Attacker = 0,
-		Defender
+		Defender,
+		FRIEND = Attacker,
+		ENEMY = Defender
 	}
 	private Side formation_side;
 	private Database.ArenaEnvironment environment;

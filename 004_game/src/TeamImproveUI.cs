@@ -14,6 +14,7 @@ public class TeamImproveUI : BaseUI
         NORMAL = 0,
         ARENA_DEFENCE = 1,
         DUEL_TEAM = 2,
+        TEAM = 3,
         PRESET_TEAM = 4,
         STRATEGY_TEAM = 5,
     }
@@ -115,7 +116,7 @@ public class TeamImproveUI : BaseUI
     public static TeamImproveUI.ReturnFunc return_func;
     public static BaseAsset.VoidDelegateFuncParam delegateStartBattle = null;
 
-    public void MyLoading(BattleFieldDisplayInfo field_display)
+    public void MyLoading(BattleFieldDisplayInfo field_display = null)
     {
         m_teamState = TeamImproveUI.TeamState.kMainView;
         TeamViewType = ViewType.NORMAL;
@@ -607,7 +608,7 @@ public class TeamImproveUI : BaseUI
 		}
 	}
 
-    public void SaveTeam(bool isReturn)
+    public void SaveTeam(bool isReturn = false)
     {
         game.net.data.CtoS.CSTeamSave_0x101 pkt = new game.net.data.CtoS.CSTeamSave_0x101();
         // Only normal team slots 0 to 4 can become the active team, and only when non-empty;
@@ -673,11 +674,11 @@ public class TeamImproveUI : BaseUI
         // before battle is sent without waiting for the reply.
         if (isReturn)
         {
-            Global.m_client.Send<game.net.data.CtoS.CSTeamSave_0x101>((ushort)CtoEventID.kTeamSave_0x101, pkt, new game.net.Handler.delegate_handler(sc_teamsave_0x101));
+            Global.m_client.Send<game.net.data.CtoS.CSTeamSave_0x101>((ushort)0x101, pkt, new game.net.Handler.delegate_handler(sc_teamsave_0x101));
         }
         else
         {
-            Global.m_client.Send<game.net.data.CtoS.CSTeamSave_0x101>((ushort)CtoEventID.kTeamSave_0x101, pkt, null);
+            Global.m_client.Send<game.net.data.CtoS.CSTeamSave_0x101>((ushort)0x101, pkt, null);
         }
 	}
 
@@ -833,12 +834,12 @@ public class TeamImproveUI : BaseUI
         // check it.
         if (m_bSweep)
         {
-            pkt.sweep_consume = new Consume();
+            pkt.sweep_consume = new game.net.data.CtoS.Consume();
             pkt.sweep_consume.type = (uint)QuestInfo_ctrl.consumeType;
             pkt.sweep_consume.count = QuestInfo_ctrl.consumeCount;
         }
 
-		Global.m_client.Send<CSQuestBattleStart_0x105>( (ushort)CtoEventID.kQuestBattleStart_0x105, pkt, new game.net.Handler.delegate_handler( sc_questbattlestart_0x105 ) );
+		Global.m_client.Send<CSQuestBattleStart_0x105>( (ushort)0x105, pkt, new game.net.Handler.delegate_handler( sc_questbattlestart_0x105 ) );
     }
 
     private void NoBuddyFunc(bool bOK, object arg)
@@ -886,7 +887,7 @@ public class TeamImproveUI : BaseUI
         }
 
         Database.Quest quest = Global.character_.GetQuest(pkt.idquest);
-        Database._quest_sub _quest_sub = quest.template.m_quest_subs[pkt.progress];
+        Database._quest_sub _quest_sub = quest.template.m_quest_subs[(int)pkt.progress];
 
         // A sweep has no live battle: the server sends the end result directly, and the consumed
         // items are removed locally.

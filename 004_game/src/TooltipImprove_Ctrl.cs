@@ -1,5 +1,4 @@
 using UnityEngine;
-using game.proxy;
 
 /// <summary>
 /// Tooltip for a treasure, a card speciality or a reward source, picking the name and description

@@ -2,6 +2,14 @@ using UnityEngine;
 
 public class TooltipUI : BaseUI
 {
+    /// <summary>
+    /// Origins (treasure_type_origin ids) the tooltip is opened for.
+    /// </summary>
+    public enum comeform
+    {
+        COME_INTENSIFY_EXP = 29,
+    }
+
     public CommonTooltip_Ctrl ctrl;
     public Database.Treasure treasure;
     public Database.Card card;

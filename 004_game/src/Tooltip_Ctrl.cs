@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using game.proxy;
 
 /// <summary>
 /// Tooltip window listing one row per enabled speciality of a card, or a single row for a treasure.

@@ -129,7 +129,7 @@ public class TournamentUI : BaseUI
 			{
 				Global.character_.tournament.defence_coin / 20u,
 				Global.character_.tournament.defence_coin
-			}), new MessageBox_ctrl.delBtnSure(this.getDefenceCoin), null, null);
+			}), new MessageBox_ctrl.delBtnSure(this.getDefenceCoin), null);
 		}
 	}
 	private void getDefenceCoin(bool bOK, object arg)
@@ -163,7 +163,7 @@ public class TournamentUI : BaseUI
 		if (pktObj == null)
 		{
             // A null reply means the enter failed, so the screen is closed through EnterError.
-            BaseUI.GetMessageBox().set(MessageBox_ctrl.InfoType.kInform, Global.getText(95u), new MessageBox_ctrl.delBtnSure(this.EnterError), null, null);
+            BaseUI.GetMessageBox().set(MessageBox_ctrl.InfoType.kInform, Global.getText(95u), new MessageBox_ctrl.delBtnSure(this.EnterError), null);
 			return;
 		}
 		game.net.data.StoC.SCTournamentEnter_0x160 sCTournamentEnter_0x = pktObj as game.net.data.StoC.SCTournamentEnter_0x160;
@@ -251,7 +251,7 @@ public class TournamentUI : BaseUI
 					{
 						t.desc,
 						Global.getText(105u)
-					}), new MessageBox_ctrl.delBtnSure(this.ChallengeWithItem), null, null);
+					}), new MessageBox_ctrl.delBtnSure(this.ChallengeWithItem), null);
 				}
 				else
 				{
@@ -334,13 +334,13 @@ public class TournamentUI : BaseUI
 			// handler.
 			if (sCTournamentChallenge_0x.result == 6u)
 			{
-				BaseUI.GetMessageBox().set(MessageBox_ctrl.InfoType.kInform, Global.getText(439u), null, null, null);
+				BaseUI.GetMessageBox().set(MessageBox_ctrl.InfoType.kInform, Global.getText(439u), null, null);
 			}
 			else
 			{
 				if (sCTournamentChallenge_0x.result == 21u)
 				{
-					BaseUI.GetMessageBox().set(MessageBox_ctrl.InfoType.kInform, Global.getText(199u), null, null, null);
+					BaseUI.GetMessageBox().set(MessageBox_ctrl.InfoType.kInform, Global.getText(199u), null, null);
 				}
 				else
 				{
@@ -499,7 +499,7 @@ public class TournamentUI : BaseUI
 				}
 				this.StartLoadingSub();
 				this.ctrl.InitOpponents();
-				BaseUI.GetMessageBox().set(MessageBox_ctrl.InfoType.kInform, Global.getText(199u), null, null, null);
+				BaseUI.GetMessageBox().set(MessageBox_ctrl.InfoType.kInform, Global.getText(199u), null, null);
 			}
 			else
 			{

@@ -192,7 +192,7 @@ public class Tower_ctrl : Base_ctrl
 			// The cached time goes with the request, so the server can answer that nothing
 			// changed.
 			cs.time = time;
-			Global.m_client.Send ((ushort)dataMsg._CS.tower_ranklist_0x177, cs, sc_tower_ranklist_0x177);
+			Global.m_client.Send ((ushort)0x177, cs, sc_tower_ranklist_0x177);
 		}
 		else
 		{

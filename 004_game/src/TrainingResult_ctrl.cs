@@ -263,7 +263,7 @@ public class TrainingResult_ctrl : MonoBehaviour {
 				Database._chest _c = new Database._chest();
 				_c.icon_anim = "ui_baoxiang3";
 				ChestUI m_chestUI = UIManager.getUI<ChestUI>();
-				m_chestUI.MyLoading(_c, training_data.special_bonuss,SpecialBonusClose);
+				m_chestUI.MyLoading(_c, training_data.special_bonuss,SpecialBonusClose, null);
 			}else
 			{
 				result_idx=6;

@@ -1,7 +1,7 @@
 using Database;
 using game.net.data.CtoS;
 using game.net.data.StoC;
-using JSProtoBuf;
+using static JSProtoBuf;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -246,7 +246,7 @@ public class TrainingUI : BaseUI
 		if (campaignCategy != null)
 		{
 			this.cur_campaignCategy = campaignCategy;
-			Dictionary<ushort, Database.Quest>.ValueCollection values = Global.character_.quests.Values;
+			Dictionary<uint, Database.Quest>.ValueCollection values = Global.character_.quests.Values;
 			foreach (Database.Quest current in values)
 			{
 				if (!Global.character_.citys.ContainsKey(current.template.idowner))
@@ -387,7 +387,7 @@ public class TrainingUI : BaseUI
 		bool flag = true;
 		if (this.cur_campaignCategy != null)
 		{
-			Dictionary<ushort, Database.Quest>.ValueCollection values = Global.character_.quests.Values;
+			Dictionary<uint, Database.Quest>.ValueCollection values = Global.character_.quests.Values;
 			foreach (Database.Quest current in values)
 			{
 				if (!Global.character_.citys.ContainsKey(current.template.idowner))

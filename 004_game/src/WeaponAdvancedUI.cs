@@ -886,7 +886,7 @@ public class WeaponAdvancedUI : BaseSynthesisUI
                 setSuccessAnimData();
                 m_weaponAdvancedCtrl.m_weaponFinalSelectCtrl.Init(m_weaponAdvancedCtrl.m_selectWeaponAdvancedCtrl.m_selectedAdvancedCard);
                 Global.PlaySystemSound("advanced_weapon", "button");
-                Global.m_client.Send<CSWeaponAdcanced_0x213>((ushort)CSWeaponAdcanced_0x213.OP_CODE, pkt, sc_AdvancedWeaponCard_0x213);
+                Global.m_client.Send<CSWeaponAdcanced_0x213>((ushort)0x213, pkt, sc_AdvancedWeaponCard_0x213);
             }
             else
             {
@@ -931,7 +931,7 @@ public class WeaponAdvancedUI : BaseSynthesisUI
                 }
 
                 Global.PlaySystemSound("advanced_weapon", "button");
-                Global.m_client.Send<CSWeaponStarUp_0x244>((ushort)CSWeaponStarUp_0x244.OP_CODE, pkt, sc_AdvancedWeaponStarup_0x244);
+                Global.m_client.Send<CSWeaponStarUp_0x244>((ushort)0x244, pkt, sc_AdvancedWeaponStarup_0x244);
             }
         }
         else
@@ -1092,7 +1092,7 @@ public class WeaponAdvancedUI : BaseSynthesisUI
             CSCardWeaponSlotEquip_0x718 sCSCardWeaponSlotEquip = new CSCardWeaponSlotEquip_0x718();
             sCSCardWeaponSlotEquip.cardid = cardid;
             sCSCardWeaponSlotEquip.weapon_slot_id = weaponSlotid;
-            Global.m_client.Send<CSCardWeaponSlotEquip_0x718>((ushort)CSCardWeaponSlotEquip_0x718.OP_CODE, sCSCardWeaponSlotEquip, sc_card_weapon_slot_equip_0x718);
+            Global.m_client.Send<CSCardWeaponSlotEquip_0x718>((ushort)0x718, sCSCardWeaponSlotEquip, sc_card_weapon_slot_equip_0x718);
         }
     }
 

@@ -372,7 +372,7 @@ public class Duel_ctrl : Base_ctrl
 
     public void InitTeam()
     {
-        Team t = Global.character_.GetTeam((byte)Database.Character.duel_team);
+        Database.Team t = Global.character_.GetTeam((byte)Database.Character.duel_team);
         // Always fills five slots. Missing roles or advisers are passed as null so empty slots are
         // drawn.
         for (uint i = 0; i < 5; ++i)

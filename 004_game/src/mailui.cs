@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using NDT = game.net.data.StoC;
-using game.net.Handler;
 using game.net.data.CtoS;
 using game.net.data.StoC;
 
@@ -75,7 +74,7 @@ public class MailUI : BaseUI
     {
         CSMailEnter_0x130 pkt = new CSMailEnter_0x130();
         pkt.time = Global.character_.mail_time;
-        Global.m_client.Send(PacketId.CS_MAIL_ENTER_0X130, pkt, sc_mail_enter_0x130);
+        Global.m_client.Send(0x130, pkt, sc_mail_enter_0x130);
     }
 
     void sc_mail_enter_0x130(object pktObj, object arg)
@@ -116,7 +115,7 @@ public class MailUI : BaseUI
         if (!d.read) {
             CSMailRead_0x131 pkt = new CSMailRead_0x131();
             pkt.idmail = d.idmail;
-            Global.m_client.Send(PacketId.CS_MAIL_READ_0X131, pkt);
+            Global.m_client.Send(0x131, pkt);
             d.read = true;
             Global.character_.mail_new_count--;
 
@@ -159,7 +158,7 @@ public class MailUI : BaseUI
         // Only one post-delete callback is kept; a second delete sent before the first reply
         // replaces it.
         delMailPostFunc = func;
-        Global.m_client.Send(PacketId.CS_MAIL_DELETE_0X132, pkt, sc_mail_delete_0x132);
+        Global.m_client.Send(0x132, pkt, sc_mail_delete_0x132);
     }
 
     void sc_mail_delete_0x132(object pktObj, object arg)
@@ -193,7 +192,7 @@ public class MailUI : BaseUI
         for (int i = 0; i < idmails.Count; i++) {
             pkt.idmails.Add(idmails[i]);
         }
-        Global.m_client.Send(PacketId.CS_MAIL_ATTACHMENTS_GET_0X133, pkt, sc_mail_attachments_get_0x133);
+        Global.m_client.Send(0x133, pkt, sc_mail_attachments_get_0x133);
     }
 
     void sc_mail_attachments_get_0x133(object pktObj, object arg)

@@ -1,4 +1,3 @@
-using game.net.Handler;
 using game.net.data.CtoS;
 using game.net.data.StoC;
 using UnityEngine;

@@ -157,7 +157,7 @@ public class Quest_ctrl :  Base_ctrl{
 				MapUI.ctrl.m_citys[quest.template.idowner].InitHimself();
 				if (quest.drop.type == 53)
                 {
-					UIManager.getUI<ChestUI>().MyLoading(Global.getTemplate("chest",  quest.drop.param0) as Database._chest, quest.final_bonus,BonusShow,quest.final_bonus);
+					UIManager.getUI<ChestUI>().MyLoading(Global.getTemplate("chest",  (uint)quest.drop.param0) as Database._chest, quest.final_bonus,BonusShow,quest.final_bonus);
                 }
                 else
                 {

@@ -265,6 +265,9 @@ namespace Battle
             set { _no_knockback = value; }
         }
 
+        public int level;   // not on the wire: read only by BattleActor.SetInitHashValue
+        public Attributes attr;   // not on the wire: read only by BattleActor.SetInitHashValue
+
         // the battle code's speciality and entry constants, numbered in order of first use
         public static class SpecEffect
         {
@@ -801,6 +804,8 @@ namespace Battle
     public class Attributes : global::ProtoBuf.IExtensible
     {
         public Attributes() {}
+
+        public int patk, pdef, matk, mdef, pdodge, mdodge, block, critical, unmiss, uncritical;   // not on the wire: read only by BattleActor.SetInitHashValue
 
         /// <summary>
         /// hp and max_hp are independent fields. Nothing here keeps hp at or below max_hp.

@@ -39,6 +39,7 @@ namespace Database
         {
             kCard = 0,
             kFormula = 1,
+            kCardComposIntoAndDecompos = 2,
         }
         public FormulaType m_formulaType;
 

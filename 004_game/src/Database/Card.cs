@@ -20,6 +20,42 @@ namespace Database
 			kHelp=8
 		};
 
+		// Card template types (card_template.type), as _card_template.TYPE
+		public class CardType
+		{
+			public const byte kCardTypeRole=1;
+			public const byte kCardTypeIntensify=2;
+			public const byte kCardTypeRankUp=3;
+			public const byte kCardTypePartnerSkillFood=4;
+			public const byte kCardTypeShard=6;
+			public const byte kCardTypeFireArms=7;
+			public const byte kCardTypeTalentPoint=9;
+		}
+
+		public enum Type
+		{
+			kTypeRole=1,
+			kGift=3,
+			kEvolution=8
+		}
+
+		public class CARD_TYPE
+		{
+			public const byte CARD_WEAPON=7;
+			public const byte CARD_EQUIPMENT=9;
+		}
+
+		// card_template.function; kAll fits every function
+		public enum Function
+		{
+			kAll=0
+		}
+
+		public class CardDisassemblyType
+		{
+			public const CardState kNormal=CardState.kNone;
+		}
+
 		public enum AwakenRankState
 		{
 			kNoStar=0,
@@ -29,6 +65,7 @@ namespace Database
 			KNoTemplate,
 			kUseGold,
 			kSuccess,
+			kNoFunc,
 		};
 		
 		// 策略
@@ -39,7 +76,9 @@ namespace Database
 				kLocked=0,
 				kQualified,
 				kCanUnlock,
-				kActive
+				kActive,
+				kUnqualified,
+				kNone
 			}
 
 			public StrategyData.StrategyStatus m_status;
@@ -694,7 +733,7 @@ namespace Database
 			return ret_list;
 		}
 
-		public static LeanList<string> getVoiceList(uint idcard_template, byte play_type, LeanList<string> ret_list, uint idcard_fashion, uint idcard_voice_language)
+		public static LeanList<string> getVoiceList(uint idcard_template, byte play_type, LeanList<string> ret_list, uint idcard_fashion, uint idcard_voice_language = 0)
 		{
 			_card_template ct = global::Global.getTemplate("card_template", idcard_template) as _card_template;
 			if(ct==null){
@@ -726,7 +765,7 @@ namespace Database
 			return ret_list;
 		}
 		// 用于存档
-		public LeanList<string> getVoiceList(byte play_type, LeanList<string> ret_list, uint idcard_voice_language)
+		public LeanList<string> getVoiceList(byte play_type, LeanList<string> ret_list = null, uint idcard_voice_language = 0)
 		{
 			_unit_model um = global::Global.getTemplate("unit_model",template.model) as _unit_model;
 			return GetVoiceList(play_type, ret_list, template, um, card_fashion==null?0:card_fashion.id, idcard_voice_language);
@@ -1067,13 +1106,13 @@ namespace Database
 		{
 			// Exp rows are keyed exp_template*1000 + level, so template 1 at level 35 reads exp
 			// 1035. A missing row throws.
-			_exp e = global::Global.getTemplate("exp",template.exp_template*1000+(uint)level) as _exp;
+			_exp e = global::Global.getTemplate("exp",template.exp_template*1000u+(uint)level) as _exp;
 			return e.exp;
 		}
 
 		public int getLevelUpEXP(int endLevel)
 		{
-			_exp e=global::Global.getTemplate("exp",template.exp_template*1000+(uint)endLevel) as _exp;
+			_exp e=global::Global.getTemplate("exp",template.exp_template*1000u+(uint)endLevel) as _exp;
 			return e.exp;
 		}
 

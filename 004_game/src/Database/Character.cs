@@ -3188,7 +3188,7 @@ namespace Database
         {
             // This indexes strategyBooks directly, so the tier must already be stored or a
             // KeyNotFoundException is thrown.
-            uint currank = strategyBooks[bookid * 100 + tierid].rank + 1;
+            uint currank = strategyBooks[bookid * 100 + tierid].rank + 1u;
             int count = 0;
             Dictionary<uint, object> dict = Global.getTemplates("strategy_book_tier_rank_unlock_resource");
             foreach (object obj in dict.Values)

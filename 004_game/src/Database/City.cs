@@ -6,6 +6,14 @@ namespace Database
     /// </summary>
     public class City : _character_city
     {
+        /// <summary>
+        /// City statuses, as _city.STATUS: above InView a city is unlocked.
+        /// </summary>
+        public class CityStatus
+        {
+            public const byte InView = 2;
+        }
+
         public _city template;
         public byte prev_status;
 

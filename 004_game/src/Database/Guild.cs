@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using game.net.data;
 using game.net.data.StoC;
-using pbdata;
-using dbdata;
 
 namespace Database
 {

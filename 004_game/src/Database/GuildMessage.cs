@@ -1,7 +1,5 @@
 using game.net.data;
 using game.net.data.StoC;
-using pbdata;
-using dbdata;
 
 namespace Database
 {

@@ -1,12 +1,17 @@
 using game.net.data;
 using game.net.data.StoC;
-using pbdata;
-using dbdata;
 
 namespace Database
 {
     public class GuildTech : center.GuildTech
     {
+        // guild_tech_template.type: the basic and battle pages of GuildTech_ctrl
+        public enum Type
+        {
+            kBasic = 1,
+            kBattle = 2,
+        }
+
         public _guild_tech_template template;
         public _guild_tech_level guild_level;
         public _guild_tech_level next_guild_level;

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using game.net.data;
 using game.net.data.StoC;
-using pbdata;
-using dbdata;
 
 namespace Database
 {
@@ -26,6 +24,13 @@ namespace Database
 
         public List<_honor_crown_type> honor_type_list = new List<_honor_crown_type>();
         public Dictionary<uint, List<HonorCrownSpecData>> m_dictHonorSpecData = new Dictionary<uint, List<HonorCrownSpecData>>();
+        /// <summary>
+        /// Speciality statuses of a crown: 1 reached, 2 not reached yet.
+        /// </summary>
+        public class HonorCrownSpecLearnStatus
+        {
+            public const byte kOutOfActivity = 2;
+        }
         public enum LockState
         { 
             kLock,

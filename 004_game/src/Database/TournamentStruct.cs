@@ -44,7 +44,7 @@ namespace Database
                 if (ts != null)
                 {
                     // The product is taken as ulong before dividing, then cast to int.
-                    int coin = (int)((ulong)(global::TimeUtil.Now - this.last_coin_time) * ts.time_coin / 60);
+                    int coin = (int)((ulong)(global::TimeUtil.Now - this.last_coin_time) * (ulong)ts.time_coin / 60);
                     if (coin + (long)this.time_coin > 100000000)
                     {
                         this.time_coin = 100000000;

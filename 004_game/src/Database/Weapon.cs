@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Database;
-using CardSpecs;
+using static Database.CardSpecs;
 
 namespace Database
 {

@@ -46,7 +46,7 @@ namespace UnityEngine
 
 		// The host reads PlayerLoopRunner.QuitRequested and stops.
 		public static void Quit() { PlayerLoopRunner.QuitRequested = true; }
-		public static void CaptureScreenshot(string filename) { Debug.Log("CaptureScreenshot " + filename + " (nothing is drawn)"); }
+		public static void CaptureScreenshot(string filename, int superSize = 0) { Debug.Log("CaptureScreenshot " + filename + " (nothing is drawn)"); }
 		public static void ExternalCall(string functionName, params object[] args) { }
 		public static void OpenURL(string url) { Debug.Log("OpenURL " + url); }
 	}

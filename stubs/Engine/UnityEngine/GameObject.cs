@@ -162,6 +162,14 @@ namespace UnityEngine
 				Debug.LogError("SendMessage " + methodName + " has no receiver!");
 		}
 
+		public void SendMessageUpwards(string methodName)
+		{
+			bool any = false;
+			for (Transform t = m_transform; t != null; t = t.m_parent)
+				if (PlayerLoopRunner.SendTo(t.m_gameObject, methodName, null)) any = true;
+			if (!any) Debug.LogError("SendMessageUpwards " + methodName + " has no receiver!");
+		}
+
 		public void BroadcastMessage(string methodName) { BroadcastMessage(methodName, null, SendMessageOptions.RequireReceiver); }
 		public void BroadcastMessage(string methodName, object parameter) { BroadcastMessage(methodName, parameter, SendMessageOptions.RequireReceiver); }
 		public void BroadcastMessage(string methodName, SendMessageOptions options) { BroadcastMessage(methodName, null, options); }

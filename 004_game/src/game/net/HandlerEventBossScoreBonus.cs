@@ -11,7 +11,7 @@ namespace game.net
     public class HandlerEventBossScoreBonus : HandlerT<SCEventBossScoreBonus_0x147>
     {
         public HandlerEventBossScoreBonus():
-            base((ushort)Command.kEventBossScoreBonus)
+            base(0x147)
         {
 
         }

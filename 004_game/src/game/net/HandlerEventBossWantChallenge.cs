@@ -10,7 +10,7 @@ namespace game.net
     public class HandlerEventBossWantChallenge : HandlerT<SCEventBossWantChallenge_0x145>
     {
         public HandlerEventBossWantChallenge():
-            base((ushort)Command.kEventBossWantChallenge)
+            base(0x145)
         {
 
         }

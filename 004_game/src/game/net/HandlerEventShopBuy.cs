@@ -11,7 +11,7 @@ namespace game.net
     public class HandlerEventShopBuy : HandlerT<SCEventShopBuy_0x716>
     {
         public HandlerEventShopBuy():
-            base((ushort)Command.kEventShopBuy)
+            base(0x716)
         {
 
         }

@@ -11,7 +11,7 @@ namespace game.net
     public class HandlerEventShopSpecial : HandlerT<SCEventShopSpecial_0x46>
     {
         public HandlerEventShopSpecial():
-            base((ushort)Command.kEventShopSpecial)
+            base(0x46)
         {
 
         }
@@ -73,7 +73,7 @@ namespace game.net
                     EventShop event_shop = new EventShop(packet_db);
                     // Items are keyed by treasure id, which matches how the mystery shop stores
                     // its items.
-                    foreach (ShopItem item in event_shop_special.m_items.Values)
+                    foreach (Database.ShopItem item in event_shop_special.m_items.Values)
                         event_shop.m_items[item.treasure.id] = item;
                     event_shop.m_icon = "icon/eventshop/" + event_shop_special.template.icon;
                     Global.event_shops[event_shop_special.id] = event_shop;

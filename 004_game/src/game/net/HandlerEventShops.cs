@@ -12,7 +12,7 @@ namespace game.net
     public class HandlerEventShops : HandlerT<SCEventShops_0x714>
     {
         public HandlerEventShops():
-            base((ushort)Command.kEventShops)
+            base(0x714)
         {
 
         }

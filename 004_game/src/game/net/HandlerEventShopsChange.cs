@@ -12,7 +12,7 @@ namespace game.net
     public class HandlerEventShopsChange : HandlerT<SCEventShopsChange_0x715>
     {
         public HandlerEventShopsChange():
-            base((ushort)Command.kEventShopsChange)
+            base(0x715)
         {
 
         }

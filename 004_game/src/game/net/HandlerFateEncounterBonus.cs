@@ -11,7 +11,7 @@ namespace game.net
     public class HandlerFateEncounterBonus : HandlerT<SCFateEncounterBonus_0x154>
     {
         public HandlerFateEncounterBonus():
-            base((ushort)Command.kFateEncounterBonus)
+            base(0x154)
         {
 
         }

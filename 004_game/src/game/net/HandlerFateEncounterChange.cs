@@ -11,7 +11,7 @@ namespace game.net
     public class HandlerFateEncounterChange : HandlerT<SCFateEncounterChange_0x155>
     {
         public HandlerFateEncounterChange():
-            base((ushort)Command.kFateEncounterChange)
+            base(0x155)
         {
 
         }

@@ -10,7 +10,7 @@ namespace game.net
     public class HandlerFateEncounterSet : HandlerT<SCFateEncounterSet_0x156>
     {
         public HandlerFateEncounterSet():
-            base((ushort)Command.kFateEncounterSet)
+            base(0x156)
         {
 
         }

@@ -10,7 +10,7 @@ namespace game.net
     public class HandlerFlowerOrEgg : HandlerT<SCFlowerOrEgg_0x227>
     {
         public HandlerFlowerOrEgg():
-            base((ushort)Command.kFlowerOrEgg)
+            base(0x227)
         {
 
         }

@@ -10,7 +10,7 @@ namespace game.net
     public class HandlerFundBonus : HandlerT<SCFundBonus_0x193>
     {
         public HandlerFundBonus():
-            base((ushort)Command.kFundBonus)
+            base(0x193)
         {
 
         }

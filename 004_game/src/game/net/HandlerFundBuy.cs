@@ -10,7 +10,7 @@ namespace game.net
     public class HandlerFundBuy:HandlerT<SCFundBuy_0x195>
     {
         public HandlerFundBuy():
-            base((ushort)Command.kFundBuy)
+            base(0x195)
         {
 
         }

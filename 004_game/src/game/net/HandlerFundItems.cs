@@ -12,7 +12,7 @@ namespace game.net
     public class HandlerFundItems : HandlerT<SCFundItems_0x194>
     {
         public HandlerFundItems():
-            base((ushort)Command.kFundItems)
+            base(0x194)
         {
 
         }

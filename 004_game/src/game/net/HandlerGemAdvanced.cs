@@ -12,7 +12,7 @@ namespace game.net
     public class HandlerGemAdvanced : HandlerT<SCGemAdvanced_0x23F>
     {
         public HandlerGemAdvanced():
-            base((ushort)Command.kGemAdvanced)
+            base(0x23F)
         {
 
         }

@@ -11,7 +11,7 @@ namespace game.net
     public class HandlerGemDisassembly : HandlerT<SCGemDisassembly_0x242>
     {
         public HandlerGemDisassembly():
-            base((ushort)Command.kGemDisassembly)
+            base(0x242)
         {
 
         }

@@ -10,7 +10,7 @@ namespace game.net
     public class HandlerGetActivityAward : HandlerT<SCGetActivityAward_0x22D>
     {
         public HandlerGetActivityAward():
-            base((ushort)Command.kGetActivityAward)
+            base(0x22D)
         {
 
         }

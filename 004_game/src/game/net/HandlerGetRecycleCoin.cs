@@ -10,7 +10,7 @@ namespace game.net
     public class HandlerGetRecycleCoin : HandlerT<SCGetRecycleCoin_0x238>
     {
         public HandlerGetRecycleCoin():
-            base((ushort)Command.kGetRecycleCoin)
+            base(0x238)
         {
 
         }

@@ -10,7 +10,7 @@ namespace game.net
     public class HandlerGetReputationCard : HandlerT<SCGetReputationCard_0x209>
     {
         public HandlerGetReputationCard()
-            : base((ushort)Command.kGetReputationCard)
+            : base(0x209)
         {
 
         }

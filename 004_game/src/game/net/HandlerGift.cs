@@ -10,7 +10,7 @@ namespace game.net
     public class HandlerGift : HandlerT<SCGift_0x30>
     {
         public HandlerGift():
-            base((ushort)Command.kGift)
+            base(0x30)
         {
 
         }

@@ -11,7 +11,7 @@ namespace game.net
     public class HandlerGlobalEvents : HandlerT<SCGlobalEvents_0x07>
     {
         public HandlerGlobalEvents():
-            base((ushort)Command.kGlobalEvents)
+            base(0x07)
         {
 
         }

@@ -10,7 +10,7 @@ namespace game.net
     public class HandlerGoldBuy:HandlerT<SCGoldBuy_0x14B>
     {
         public HandlerGoldBuy():
-            base((ushort)Command.kGoldBuy)
+            base(0x14B)
         {
 
         }

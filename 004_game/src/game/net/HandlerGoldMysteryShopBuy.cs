@@ -11,7 +11,7 @@ namespace game.net
     public class HandlerGoldMysteryShopBuy : HandlerT<SCGoldMysteryShopBuy_0x713>
     {
         public HandlerGoldMysteryShopBuy():
-            base((ushort)Command.kGoldMysteryShopBuy)
+            base(0x713)
         {
 
         }

@@ -11,7 +11,7 @@ namespace game.net
     public class HandlerGoldMysteryShopEnter : HandlerT<SCGoldMysteryShopEnter_0x711>
     {
         public HandlerGoldMysteryShopEnter():
-            base((ushort)Command.kGoldMysteryShopEnter)
+            base(0x711)
         {
 
         }
@@ -28,7 +28,7 @@ namespace game.net
                 Global.gold_mystery_shop_items.Clear();
                 for (int i = 0; i < pkt.shop_items.Count; ++i)
                 {
-                    ShopItem shopItem = new ShopItem(pkt.shop_items[i]);
+                    Database.ShopItem shopItem = new Database.ShopItem(pkt.shop_items[i]);
                     Global.gold_mystery_shop_items[shopItem.treasure.id] = shopItem;
                 }
 

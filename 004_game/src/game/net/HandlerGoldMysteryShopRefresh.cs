@@ -10,7 +10,7 @@ namespace game.net
     public class HandlerGoldMysteryShopRefresh : HandlerT<SCGoldMysteryShopRefresh_0x712>
     {
         public HandlerGoldMysteryShopRefresh():
-            base((ushort)Command.kGoldMysteryShopRefresh)
+            base(0x712)
         {
 
         }
@@ -26,7 +26,7 @@ namespace game.net
                 Global.gold_mystery_shop_items.Clear();
                 for (int i = 0; i < pkt.shop_items.Count; ++i)
                 {
-                    ShopItem shopItem = new ShopItem(pkt.shop_items[i]);
+                    Database.ShopItem shopItem = new Database.ShopItem(pkt.shop_items[i]);
                     Global.gold_mystery_shop_items[shopItem.treasure.id] = shopItem;
                 }
 

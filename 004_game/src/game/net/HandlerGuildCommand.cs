@@ -12,7 +12,7 @@ namespace game.net
     public class HandlerGuildCommand : HandlerT<SCGuildCommand_0x1B2>
     {
         public HandlerGuildCommand():
-            base((ushort)Command.kGuildCommand)
+            base(0x1B2)
         {
 
         }
@@ -35,7 +35,7 @@ namespace game.net
                     Global.character_.remBonus((byte)cmd.consume_type, cmd.consume_param0, cmd.consume_param1);
                     Global.character_.addBonus((byte)pkt.bonus.type, pkt.bonus.param0, pkt.bonus.param1);
 
-					ShopItem shopItem = Global.character_.shop_items[cmd.shop_item_id];
+					Database.ShopItem shopItem = Global.character_.shop_items[cmd.shop_item_id];
                     shopItem.buyCount++;
 					// A buy_limit of -1 means unlimited; otherwise the item is marked as got once
 					// its remaining count reaches 0.
@@ -46,7 +46,7 @@ namespace game.net
 					}
                 }
                 else
-                    Guild.Command(pkt.command, cmd);
+                    Database.Guild.Command(pkt.command, cmd, false);
             }
         }
     }

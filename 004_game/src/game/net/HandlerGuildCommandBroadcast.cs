@@ -12,7 +12,7 @@ namespace game.net
     public class HandlerGuildCommandBroadcast : HandlerT<SCGuildCommandBroadcast_0x1B3>
     {
         public HandlerGuildCommandBroadcast():
-            base((ushort)Command.kGuildCommandBroadcast)
+            base(0x1B3)
         {
 
         }
@@ -27,7 +27,7 @@ namespace game.net
             {
                 MemoryStream ms = new MemoryStream(pkt.cmd_msg);
                 GuildCommand cmd = JSProtoBuf.Serializer.Deserialize<GuildCommand>(ms);
-                Guild.Command(pkt.command, cmd, true);
+                Database.Guild.Command(pkt.command, cmd, true);
             }
         }
     }

@@ -12,7 +12,7 @@ namespace game.net
     public class HandlerGuildInfo : HandlerT<SCGuildInfo_0x1B1>
     {
         public HandlerGuildInfo():
-            base((ushort)Command.kGuildInfo)
+            base(0x1B1)
         {
 
         }
@@ -31,11 +31,11 @@ namespace game.net
                     GuildCommand cmd = JSProtoBuf.Serializer.Deserialize<GuildCommand>(ms);
                     // An existing Guild is updated in place so that references to it stay valid.
                     if (Global.character_.guild == null)
-                        Global.character_.guild = new Guild(cmd.guild);
+                        Global.character_.guild = new Database.Guild(cmd.guild);
                     else
                         Global.character_.guild.Set(cmd.guild);
 
-                    Guild guild = Global.character_.guild;
+                    Database.Guild guild = Global.character_.guild;
                     guild.guild_time = cmd.time;
                     guild.tech_time = cmd.time;
                     guild.request_time = cmd.time;
@@ -53,10 +53,10 @@ namespace game.net
                     // Tech ids must already exist in the static Guild.techs table, otherwise the
                     // lookup throws.
                     for (int i = 0; i < cmd.techs.Count; ++i)
-                        Guild.techs[cmd.techs[i].id].Set(cmd.techs[i]);
+                        Database.Guild.techs[cmd.techs[i].id].Set(cmd.techs[i]);
 
                     for (int i = 0; i < cmd.member_techs.Count; ++i)
-                        Guild.techs[cmd.member_techs[i].id].my_level = cmd.member_techs[i].level;
+                        Database.Guild.techs[cmd.member_techs[i].id].my_level = cmd.member_techs[i].level;
 
                     for (int i = 0; i < cmd.msgs.Count; ++i)
                         guild.addMessage(cmd.msgs[i]);

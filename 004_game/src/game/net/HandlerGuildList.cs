@@ -10,7 +10,7 @@ namespace game.net
     public class HandlerGuildList : HandlerT<SCGuildList_0x1B0>
     {
         public HandlerGuildList():
-            base((ushort)Command.kGuildList)
+            base(0x1B0)
         {
 
         }

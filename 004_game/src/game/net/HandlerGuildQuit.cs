@@ -9,7 +9,7 @@ namespace game.net
     public class HandlerGuildQuit : HandlerT<SCGuildQuit_0x1B5>
     {
         public HandlerGuildQuit():
-            base((ushort)Command.kGuildQuit)
+            base(0x1B5)
         {
 
         }

@@ -10,7 +10,7 @@ namespace game.net
     public class HandlerGuildStatus : HandlerT<SCGuildStatus_0x1B4>
     {
         public HandlerGuildStatus():
-            base((ushort)Command.kGuildStatus)
+            base(0x1B4)
         {
 
         }

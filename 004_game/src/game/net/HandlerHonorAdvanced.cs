@@ -23,7 +23,7 @@ namespace game.net
                 Database.HonorCrown crown = Global.character_.honor_crowns[packet.honor_id];
                 crown.level += 1;
                 crown.UpdateTypeTemplate();
-                crown.make(crown.level);
+                crown.make(crown.level, 0);
                 Global.character_.remBonus(76, 0, packet.honor_stive);
             }
         }

@@ -23,7 +23,8 @@ namespace game.net
             PREPARE,
             WAIT,
             RECONNECTING,
-            OK
+            OK,
+            CONNECTION_FAILED
         }
 
         private CONNECTION_STATE _connection_state = CONNECTION_STATE.OK;
@@ -451,6 +452,11 @@ namespace game.net
         public bool IsConnected()
         {
             return Global.m_client.connection_state == CONNECTION_STATE.OK && Global.m_client.connecting_flag == CONNECTING_FLAG.SUCCESSED;
+        }
+
+        public void Send<T>(ushort op, T pkt)
+        {
+            this.Send<T>(op, pkt, null, null, null, false);
         }
 
         public void Send<T>(ushort op, T pkt, Handler.delegate_handler handler)

@@ -19,10 +19,10 @@ namespace game.net.data.StoC
       get { return _idachievement; }
       set { _idachievement = value; }
     }
-    private global::game.net.data.StoC.Treasure _treasure = null;
+    private global::game.net.data.StoC.Treasures _treasure = null;
     [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"treasure", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public global::game.net.data.StoC.Treasure treasure
+    public global::game.net.data.StoC.Treasures treasure
     {
       get { return _treasure; }
       set { _treasure = value; }

@@ -1,0 +1,7 @@
+/// <summary>
+/// Battle setup modes (setup_data.mode).
+/// </summary>
+public enum BattleMode
+{
+	PVP = 1,
+}

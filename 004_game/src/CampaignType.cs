@@ -1,0 +1,8 @@
+/// <summary>
+/// Campaign template types (campaign.type).
+/// </summary>
+public enum CampaignType
+{
+	ECampaignTypeNormal = 1,
+	ECampaignTypeStrategy = 2,
+}

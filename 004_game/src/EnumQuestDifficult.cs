@@ -1,0 +1,7 @@
+/// <summary>
+/// Quest difficulties (quest.difficulty).
+/// </summary>
+public enum EnumQuestDifficult
+{
+	hard = 2,
+}

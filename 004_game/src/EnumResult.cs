@@ -1,0 +1,7 @@
+/// <summary>
+/// Reply results: 1 success.
+/// </summary>
+public enum EnumResult
+{
+	OK = 1,
+}

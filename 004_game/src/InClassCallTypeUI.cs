@@ -1,0 +1,7 @@
+/// <summary>
+/// Callers of FinishTeaching.
+/// </summary>
+public enum InClassCallTypeUI
+{
+	TeachingUI = 1,
+}

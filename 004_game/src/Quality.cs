@@ -1,0 +1,11 @@
+namespace engine.support
+{
+	/// <summary>
+	/// Graphics quality settings.
+	/// </summary>
+	public enum Quality
+	{
+		Mobile = 0,
+		Good = 1,
+	}
+}

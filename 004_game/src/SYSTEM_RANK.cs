@@ -1,0 +1,7 @@
+/// <summary>
+/// Systems an achievement unlocks (unlock_system); 0 none.
+/// </summary>
+public enum SYSTEM_RANK
+{
+	INVALID = 0,
+}

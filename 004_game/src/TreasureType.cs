@@ -1,0 +1,7 @@
+/// <summary>
+/// Treasure types (Treasure.type): 74 an awaken material.
+/// </summary>
+public enum TreasureType
+{
+	ETreasureTypeAwakenMaterial = 74,
+}

@@ -1,0 +1,23 @@
+/// <summary>
+/// Treasure types and the guild coin ids (param0 of the coin type) that Database.Guild reads from
+/// the guild command bonuses. kGuild and kContribution are the contribution balance that Guild_ctrl
+/// shows (treasure 64, 6); the numbers of kExpCard, kResearchPoint, kGuildExp and kMaterial are not
+/// shown by the code and are free values of their kind.
+/// </summary>
+public class bonus
+{
+	public enum TYPE
+	{
+		kNull = 0,
+		kExpCard = 10,
+		kGuild = 64,
+	}
+
+	public enum GUILD_TYPE
+	{
+		kResearchPoint = 5,
+		kContribution = 6,
+		kGuildExp = 7,
+		kMaterial = 8,
+	}
+}
