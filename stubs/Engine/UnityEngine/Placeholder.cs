@@ -106,6 +106,8 @@ namespace UnityEngine
 		public static readonly List<Type> NotInPrefabs = new List<Type>();
 
 		const int MaxDepth = 3;
+		// A blank prefab's serialized arrays hold this many blank elements, so code that indexes them runs.
+		const int BlankArrayLength = 8;
 		static readonly HashSet<Component> pending = new HashSet<Component>(ReferenceEqualityComparer.Instance);
 		static readonly Dictionary<Type, FieldInfo[]> serialized = new Dictionary<Type, FieldInfo[]>();
 
@@ -217,14 +219,42 @@ namespace UnityEngine
 			foreach (FieldInfo f in Serialized(c.GetType()))
 			{
 				Type ft = f.FieldType;
-				if (!typeof(Object).IsAssignableFrom(ft) || f.IsDefined(typeof(HideInInspector), true)) continue;
+				if (f.IsDefined(typeof(HideInInspector), true)) continue;
+				if (ft.IsArray)
+				{
+					FillArray(c, f, depth);
+					continue;
+				}
+				if (!typeof(Object).IsAssignableFrom(ft)) continue;
 				if ((object)f.GetValue(c) != null) continue;
-				object v = null;
-				if (ft == typeof(GameObject)) v = Child(c.gameObject, f.Name);
-				else if (ft == typeof(Transform)) v = Child(c.gameObject, f.Name).transform;
-				else if (typeof(Component).IsAssignableFrom(ft)) { if (Blankable(ft)) v = Above(c, ft) ?? AddBlank(Child(c.gameObject, f.Name), ft, depth + 1); }
-				else v = NewObject(ft, f.Name);
+				object v = Blank(c, ft, f.Name, depth);
 				if (v != null) f.SetValue(c, v);
+			}
+		}
+
+		static object Blank(Component c, Type ft, string name, int depth)
+		{
+			if (ft == typeof(GameObject)) return Child(c.gameObject, name);
+			if (ft == typeof(Transform)) return Child(c.gameObject, name).transform;
+			if (typeof(Component).IsAssignableFrom(ft)) return Blankable(ft) ? Above(c, ft) ?? AddBlank(Child(c.gameObject, name), ft, depth + 1) : null;
+			return NewObject(ft, name);
+		}
+
+		// An empty serialized array gets blank elements; null elements of engine types are filled like single fields.
+		static void FillArray(Component c, FieldInfo f, int depth)
+		{
+			Type et = f.FieldType.GetElementType();
+			Array a = f.GetValue(c) as Array;
+			if (a == null || a.Length == 0)
+			{
+				a = Array.CreateInstance(et, BlankArrayLength);
+				f.SetValue(c, a);
+			}
+			for (int i = 0; i < a.Length; i++)
+			{
+				if (a.GetValue(i) != null) continue;
+				if (et == typeof(string)) a.SetValue("", i);
+				else if (typeof(Object).IsAssignableFrom(et)) a.SetValue(Blank(c, et, f.Name + i, depth), i);
 			}
 		}
 
