@@ -95,7 +95,11 @@ namespace game.net
             {
                 Logger.Log("EndWrite error " + e.Message);
             }
-            client.Send();
+            // A write done at once calls back inside StartSend, before Send has taken the data off its list.
+            if (result.CompletedSynchronously)
+                System.Threading.ThreadPool.QueueUserWorkItem(o => client.Send());
+            else
+                client.Send();
         }
 
         public override void StartReceive()
