@@ -1,0 +1,92 @@
+// The start: does the Unity player's part for the client with the engine stand-in (the scene's objects, then frames until Application.Quit or Ctrl-C).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading;
+using UnityEngine;
+
+public static class Host
+{
+	/// <summary>
+	/// The scene the player loads: `UI Root` with its camera, the object holding RootUI (beside the scene's
+	/// singletons that only their own Awake or Start makes known: the asset manager, the load screen, the music
+	/// and the sound effects), and the login object holding LoginUI, AssetUI, DBLoaderUI and CheckMD5UI.
+	/// </summary>
+	public static void MakeScene()
+	{
+		GameObject root = new GameObject("UI Root");
+		root.AddComponent<UIRoot>();
+		GameObject camera = new GameObject("Camera");
+		camera.transform.parent = root.transform;
+		Camera uicamera = camera.AddComponent<Camera>();
+		camera.AddComponent<UICamera>();
+
+		GameObject rootui = new GameObject("Root");
+		rootui.AddComponent<WebAssetsManager>();
+		rootui.AddComponent<LoadScreen>();
+		rootui.AddComponent<BGMHandler>();
+		rootui.AddComponent<SoundEffectHandler>();
+		rootui.AddComponent<RootUI>();
+
+		GameObject login = new GameObject("Login");
+		login.AddComponent<LoginUI>().uicamera = uicamera;
+		login.AddComponent<AssetUI>();
+		login.AddComponent<DBLoaderUI>();
+		login.AddComponent<CheckMD5UI>();
+	}
+
+	/// <summary>
+	/// The device's settings in the working folder: game.ini (the sign-in address and channel) and the
+	/// login form's fields kept in PlayerPrefs (the IP, and the user name if none is kept yet).
+	/// </summary>
+	public static void Settings(string signin, string user)
+	{
+		File.WriteAllText("game.ini", "url=http://" + signin + "\nchannel_id=1\n");
+		PlayerPrefs.SetString("login_ip", signin);
+		if (user != null || !PlayerPrefs.HasKey("username"))
+			PlayerPrefs.SetString("username", user ?? "player");
+	}
+
+	// Host [--run DIR] [--signin 127.0.0.1:PORT] [--user NAME] [--frames N] [PRESS ...]
+	static void Main(string[] args)
+	{
+		string run = "run";
+		string signin = "127.0.0.1:" + (Environment.GetEnvironmentVariable("SIGNIN_PORT") ?? "8686");
+		string user = null;
+		int frames = 0;
+		List<string> presses = new List<string>();
+		for (int i = 0; i < args.Length; i++)
+		{
+			if (args[i] == "--run")
+				run = args[++i];
+			else if (args[i] == "--signin")
+				signin = args[++i];
+			else if (args[i] == "--user")
+				user = args[++i];
+			else if (args[i] == "--frames")
+				frames = int.Parse(args[++i]);
+			else
+				presses.Add(args[i]);
+		}
+		Directory.CreateDirectory(run);
+		Directory.SetCurrentDirectory(run);
+		Settings(signin, user);
+		MakeScene();
+		// The touch screen: the widgets to press, in order.
+		if (presses.Count > 0)
+			UICamera.QueuePresses(presses);
+		Console.CancelKeyPress += delegate(object sender, ConsoleCancelEventArgs e)
+		{
+			e.Cancel = true;
+			Application.Quit();
+		};
+		for (int frame = 0; !PlayerLoopRunner.QuitRequested && (frames == 0 || frame < frames); frame++)
+		{
+			PlayerLoopRunner.RunFrame();
+			Thread.Sleep(10);
+		}
+		PlayerLoopRunner.Shutdown();
+		// The client's own worker threads (asset decompression) never end by themselves.
+		Environment.Exit(0);
+	}
+}

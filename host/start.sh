@@ -1,0 +1,27 @@
+#!/usr/bin/env bash
+# The start: builds the two stand-ins and the host, starts the sign-in stand-in (HTTP) and the game server
+# stand-in (TCP) on 127.0.0.1 in the background, runs the host in ./run with the presses that carry the client
+# from the login screen to the main screen, and stops the stand-ins when the host ends (Application.Quit,
+# Ctrl-C, or a frame limit: extra arguments go to the host, e.g. --frames 3000 or --user NAME).
+set -e
+cd "$(dirname "$0")/.."
+export SIGNIN_PORT=${SIGNIN_PORT:-8686}
+export GAME_PORT=${GAME_PORT:-2000}
+
+for project in stubs/SignInServer/SignInServer.csproj stubs/GameServer/GameServer.csproj host/Host.csproj; do
+	dotnet build "$project" -nologo -v q -clp:ErrorsOnly
+done
+
+dotnet stubs/SignInServer/bin/Debug/net10.0/SignInServer.dll "$SIGNIN_PORT" "$GAME_PORT" 004_game/data &
+signin=$!
+dotnet stubs/GameServer/bin/Debug/net10.0/GameServer.dll "$GAME_PORT" &
+game=$!
+trap 'status=$?; kill $signin $game 2>/dev/null; wait $signin $game 2>/dev/null || :; exit $status' EXIT
+for port in "$SIGNIN_PORT" "$GAME_PORT"; do
+	until (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; do kill -0 $signin $game; sleep 0.2; done
+done
+
+# The presses: the login form's button, the server screen's start button, then (a new character) the
+# name screen's random-name and create buttons.
+dotnet host/bin/Debug/net10.0/Host.dll --run run --signin "127.0.0.1:$SIGNIN_PORT" \
+	"objLogin:Login" "objStart:StartGame" "Create:RandomName" "Create:Create" "$@"

@@ -1,0 +1,397 @@
+// Stands in for the game server (TCP on 127.0.0.1) that the client logs in to: reads its frames, answers each request with the reply of its op, and keeps the players it created at login.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Threading;
+using game.net.data.CtoS;
+using game.net.data.GtoC;
+using game.net.data.StoC;
+using ProtoBuf;
+
+public partial class GameServer
+{
+	// Store orders (charge, month card, life card, purchase): no store pays here, so they are answered unpaid
+	// (only a test may take an op out to have it answered paid).
+	public readonly HashSet<ushort> unpaid = new HashSet<ushort> { 0x14A, 0x14C, 0x152, 0x157 };
+
+	// A new player's starting card: template 1, the card the shipped tables hold (004_game/data).
+	const uint starting_card_template = 1;
+
+	// A player: what SCPlayerInfo sends (the record, the cards), and the index of the last message sent to it.
+	partial class Player
+	{
+		public db_character record;
+		public List<db_character_card> cards = new List<db_character_card>();
+		public uint index;
+	}
+
+	partial class Session
+	{
+		public Stream stream;
+		public string accname = string.Empty;
+		public ulong userid;
+		public Player player;
+	}
+
+	readonly PBSerializer1 model = new PBSerializer1();
+	readonly Dictionary<ushort, Type> requests = new Dictionary<ushort, Type>();
+	readonly Dictionary<ushort, Type> replies = new Dictionary<ushort, Type>();
+	// The players, by account name.
+	readonly Dictionary<string, Player> players = new Dictionary<string, Player>();
+	readonly TcpListener listener;
+
+	// The answers of a job's requests, by op: each fills the reply of the general rule from the request and the
+	// player's records (or gives another reply, or null for none); one file a group of jobs adds its own.
+	delegate object Answerer(object request, object reply, Session session);
+	readonly Dictionary<ushort, Answerer> answers = new Dictionary<ushort, Answerer>();
+	partial void AddPlayAnswers();
+	partial void AddStoryAnswers();
+	partial void AddVersusAnswers();
+	partial void AddCardAnswers();
+	partial void AddSocialAnswers();
+	partial void AddShopAnswers();
+	partial void AddAccountAnswers();
+
+	public GameServer(int port)
+	{
+		listener = new TcpListener(IPAddress.Loopback, port);
+		AddPlayAnswers();
+		AddStoryAnswers();
+		AddVersusAnswers();
+		AddCardAnswers();
+		AddSocialAnswers();
+		AddShopAnswers();
+		AddAccountAnswers();
+		// A message's op is the number its class name ends with: CSXxx_0xNNN asks, SCXxx_0xNNN / GCXxx_0xNNN answers.
+		Regex name = new Regex(@"^(CS|SC|GC)\w*_0[xX]([0-9A-Fa-f]+)$");
+		foreach (Assembly a in new Assembly[] { typeof(db_character).Assembly, typeof(PBSerializer1).Assembly })
+		{
+			foreach (Type t in a.GetTypes())
+			{
+				Match m = name.Match(t.Name);
+				if (!m.Success || !t.IsClass || t.Namespace == null || !t.Namespace.StartsWith("game.net.data"))
+					continue;
+				ushort op = Convert.ToUInt16(m.Groups[2].Value, 16);
+				Dictionary<ushort, Type> table = m.Groups[1].Value == "CS" ? requests : replies;
+				if (!table.ContainsKey(op))
+					table[op] = t;
+			}
+		}
+	}
+
+	public int Port
+	{
+		get { return ((IPEndPoint)listener.LocalEndpoint).Port; }
+	}
+
+	public void Start()
+	{
+		listener.Start();
+		new Thread(Accept) { IsBackground = true }.Start();
+	}
+
+	public void Stop()
+	{
+		listener.Stop();
+	}
+
+	void Accept()
+	{
+		while (true)
+		{
+			TcpClient client;
+			try
+			{
+				client = listener.AcceptTcpClient();
+			}
+			catch (Exception)
+			{
+				return;
+			}
+			new Thread(() => Serve(client)) { IsBackground = true }.Start();
+		}
+	}
+
+	static bool Read(Stream stream, byte[] buffer)
+	{
+		int got = 0;
+		while (got < buffer.Length)
+		{
+			int n = stream.Read(buffer, got, buffer.Length - got);
+			if (n <= 0)
+				return false;
+			got += n;
+		}
+		return true;
+	}
+
+	// The client's frame: size (low 24 bits, the top bits say which encryption), op, index, then the body.
+	void Serve(TcpClient client)
+	{
+		Session session = new Session();
+		NetworkStream stream = client.GetStream();
+		session.stream = stream;
+		byte[] head = new byte[10];
+		try
+		{
+			while (Read(stream, head))
+			{
+				uint size = BitConverter.ToUInt32(head, 0);
+				ushort op = BitConverter.ToUInt16(head, 4);
+				byte[] body = new byte[size & 0xFFFFFF];
+				if (!Read(stream, body))
+					break;
+				if ((size & 0x40000000) != 0)
+					TCPEncryption.Decrypt(body, string.Empty);
+				else if ((size & 0x80000000) != 0)
+					TCPEncryption2.Decrypt(body, string.Empty);
+				Type type;
+				if (!requests.TryGetValue(op, out type))
+				{
+					Console.WriteLine("[game] <- 0x" + op.ToString("X") + " (no request class)");
+					continue;
+				}
+				try
+				{
+					object request = model.Deserialize(new MemoryStream(body), null, type);
+					Console.WriteLine("[game] <- 0x" + op.ToString("X") + " " + type.Name + (op == 0xF002 ? " " + ((CSUserLogin_0xF002)request).accname : string.Empty));
+					object reply = Answer(op, request, session);
+					if (reply != null)
+						lock (session) Send(stream, op, reply, session);
+				}
+				catch (Exception e) when (!(e is IOException))
+				{
+					Console.WriteLine("[game] 0x" + op.ToString("X") + " " + type.Name + ": " + e.Message);
+				}
+			}
+		}
+		catch (Exception e)
+		{
+			Console.WriteLine("[game] " + e.Message);
+		}
+		if (session.accname.Length > 0)
+			Console.WriteLine("[game] closed " + session.accname);
+		client.Close();
+	}
+
+	// A message the server sends unasked (a push), on the session's connection.
+	void Push(Session session, ushort op, object message)
+	{
+		lock (session)
+		{
+			FillRequired(message, 0);
+			Send(session.stream, op, message, session);
+		}
+	}
+
+	void Send(Stream stream, ushort op, object reply, Session session)
+	{
+		MemoryStream body = new MemoryStream();
+		model.Serialize(body, reply);
+		// The login reply starts the client's count of server messages again.
+		if (op == 0xF002 && session.player != null)
+			session.player.index = 0;
+		uint index = op == 0xF002 || session.player == null ? 0 : ++session.player.index;
+		MemoryStream frame = new MemoryStream();
+		BinaryWriter writer = new BinaryWriter(frame);
+		writer.Write((uint)body.Length);
+		writer.Write(op);
+		writer.Write(index);
+		writer.Write(body.ToArray());
+		stream.Write(frame.ToArray(), 0, (int)frame.Length);
+		MemberInfo result = Members(reply.GetType()).Find(m => m.Name == "result");
+		Console.WriteLine("[game] -> 0x" + op.ToString("X") + " " + reply.GetType().Name + (result != null ? " result=" + Get(result, reply) : string.Empty));
+	}
+
+	// The reply class of the op: result success (0 for the login ops, 1 for the game's), the fields the request
+	// also has copied from it; then the cases where the reply needs the player's records.
+	object Answer(ushort op, object request, Session session)
+	{
+		Type type;
+		if (!replies.TryGetValue(op, out type))
+		{
+			Console.WriteLine("[game]    (no reply class for 0x" + op.ToString("X") + ")");
+			return null;
+		}
+		object reply = Activator.CreateInstance(type);
+		Copy(request, reply);
+		SetResult(reply, op >= 0xF000 || unpaid.Contains(op) ? 0 : 1);
+
+		uint now = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+		if (op == 0xF002)
+		{
+			CSUserLogin_0xF002 login = (CSUserLogin_0xF002)request;
+			session.accname = login.accname;
+			session.userid = login.userid;
+			lock (players)
+			{
+				players.TryGetValue(login.accname, out session.player);
+			}
+			// 1: no character yet, the client asks to create one.
+			((GCUserLogin_0xF002)reply).result = session.player != null ? 0u : 1u;
+		}
+		else if (op == 0xF004)
+		{
+			CSPlayerCreate_0xF004 create = (CSPlayerCreate_0xF004)request;
+			lock (players)
+			{
+				if (session.player != null || players.ContainsKey(session.accname))
+				{
+					// 3: have created
+					((GCPlayerCreate_0xF004)reply).result = 3;
+				}
+				else
+				{
+					session.player = new Player { record = new db_character { id = session.userid, name = create.name ?? string.Empty, level = 1, register_time = now, last_login = now, idcard_show = 1 } };
+					session.player.cards.Add(new db_character_card { id = 1, idcard_template = starting_card_template, level = 1, get_time = now });
+					players[session.accname] = session.player;
+				}
+			}
+		}
+		else if (op == 0xF006)
+		{
+			CSPlayerAutoReconnect_0xF006 reconnect = (CSPlayerAutoReconnect_0xF006)request;
+			lock (players)
+			{
+				foreach (KeyValuePair<string, Player> p in players)
+				{
+					if (p.Value.record.id == reconnect.userid)
+					{
+						session.accname = p.Key;
+						session.userid = reconnect.userid;
+						session.player = p.Value;
+					}
+				}
+			}
+			GCPlayerAutoReconnect_0xF006 answer = (GCPlayerAutoReconnect_0xF006)reply;
+			if (session.player == null)
+			{
+				// Not 0: the client goes back to the login.
+				answer.result = 1;
+			}
+			else
+			{
+				answer.server_msg_index = session.player.index + 1;
+			}
+		}
+		else if (op == 0xF012)
+		{
+			// The name offered is the account's own.
+			((GCCreateRandomNickname_0xF012)reply).nick_male.Add(session.accname);
+			((GCCreateRandomNickname_0xF012)reply).nick_female.Add(session.accname);
+		}
+		else if (op == 0x100)
+		{
+			if (session.player != null)
+			{
+				((SCPlayerInfo_0x100)reply).playerInfo = session.player.record;
+				((SCPlayerInfo_0x100)reply).cards.AddRange(session.player.cards);
+			}
+		}
+		else if (op == 0x215 && session.player != null)
+		{
+			session.player.record.name = ((CSRename_0x215)request).real_name;
+		}
+		Answerer job;
+		if (answers.TryGetValue(op, out job))
+			reply = job(request, reply, session);
+		if (reply != null)
+			FillRequired(reply, 0);
+		return reply;
+	}
+
+	// A message's members are properties (002's style) or plain fields (some of 003's messages).
+	static List<MemberInfo> Members(Type type)
+	{
+		List<MemberInfo> list = new List<MemberInfo>(type.GetFields(BindingFlags.Public | BindingFlags.Instance));
+		foreach (PropertyInfo p in type.GetProperties(BindingFlags.Public | BindingFlags.Instance))
+			if (p.GetIndexParameters().Length == 0)
+				list.Add(p);
+		return list;
+	}
+
+	static Type TypeOf(MemberInfo m)
+	{
+		return m is PropertyInfo ? ((PropertyInfo)m).PropertyType : ((FieldInfo)m).FieldType;
+	}
+
+	static bool CanSet(MemberInfo m)
+	{
+		return m is PropertyInfo ? ((PropertyInfo)m).CanWrite : !((FieldInfo)m).IsInitOnly;
+	}
+
+	static object Get(MemberInfo m, object o)
+	{
+		return m is PropertyInfo ? ((PropertyInfo)m).GetValue(o) : ((FieldInfo)m).GetValue(o);
+	}
+
+	static void Set(MemberInfo m, object o, object value)
+	{
+		if (m is PropertyInfo)
+			((PropertyInfo)m).SetValue(o, value);
+		else
+			((FieldInfo)m).SetValue(o, value);
+	}
+
+	static void Copy(object from, object to)
+	{
+		List<MemberInfo> source = Members(from.GetType());
+		foreach (MemberInfo p in Members(to.GetType()))
+		{
+			MemberInfo q = source.Find(m => m.Name == p.Name);
+			if (q == null || TypeOf(q) != TypeOf(p))
+				continue;
+			if (CanSet(p))
+				Set(p, to, Get(q, from));
+			else if (typeof(IList).IsAssignableFrom(TypeOf(p)) && Get(q, from) != null)
+				foreach (object item in (IList)Get(q, from))
+					((IList)Get(p, to)).Add(item);
+		}
+	}
+
+	static void SetResult(object reply, int value)
+	{
+		MemberInfo p = Members(reply.GetType()).Find(m => m.Name == "result");
+		if (p == null || !CanSet(p))
+			return;
+		Type t = TypeOf(p);
+		Set(p, reply, t.IsEnum ? Enum.ToObject(t, value) : Convert.ChangeType(value, t));
+	}
+
+	// A required member the reply leaves empty gets a blank value, so that it can be written.
+	static void FillRequired(object message, int depth)
+	{
+		if (depth > 8)
+			return;
+		foreach (MemberInfo p in Members(message.GetType()))
+		{
+			ProtoMemberAttribute member = p.GetCustomAttribute<ProtoMemberAttribute>();
+			Type t = TypeOf(p);
+			if (member == null || !CanSet(p) || t.IsValueType)
+				continue;
+			object value = Get(p, message);
+			if (value == null && member.IsRequired)
+			{
+				value = t == typeof(string) ? string.Empty : t == typeof(byte[]) ? new byte[0] : Activator.CreateInstance(t);
+				Set(p, message, value);
+			}
+			if (value != null && t.IsDefined(typeof(ProtoContractAttribute), false))
+				FillRequired(value, depth + 1);
+		}
+	}
+
+	// Args (or env): GAME_PORT (2000, the port the client's editor path tries first).
+	static void Main(string[] args)
+	{
+		string s = args.Length > 0 ? args[0] : Environment.GetEnvironmentVariable("GAME_PORT");
+		GameServer server = new GameServer(string.IsNullOrEmpty(s) ? 2000 : int.Parse(s));
+		server.Start();
+		Console.WriteLine("[game] listening on 127.0.0.1:" + server.Port + ", " + server.requests.Count + " requests, " + server.replies.Count + " replies known");
+		Thread.Sleep(Timeout.Infinite);
+	}
+}
