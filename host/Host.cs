@@ -16,6 +16,8 @@ public static class Host
 	{
 		GameObject root = new GameObject("UI Root");
 		root.AddComponent<UIRoot>();
+		// NGUI's root carries the panel of the screen (the map reads its clip region).
+		root.AddComponent<UIPanel>();
 		GameObject camera = new GameObject("Camera");
 		camera.transform.parent = root.transform;
 		Camera uicamera = camera.AddComponent<Camera>();
@@ -47,12 +49,27 @@ public static class Host
 			PlayerPrefs.SetString("username", user ?? "player");
 	}
 
-	// Host [--run DIR] [--signin 127.0.0.1:PORT] [--user NAME] [--frames N] [PRESS ...]
+	/// <summary>
+	/// The components at the root of the blank prefabs a run needs (004_game/data/prefabs.txt, one
+	/// `name=Component[,Component]` a line), handed to the placeholder loader.
+	/// </summary>
+	public static void Prefabs(string file)
+	{
+		foreach (string line in File.ReadAllLines(file))
+		{
+			string[] kv = line.Split('=');
+			if (kv.Length == 2 && !line.StartsWith("#"))
+				Placeholders.PrefabComponents[kv[0].Trim()] = kv[1].Split(',', StringSplitOptions.TrimEntries);
+		}
+	}
+
+	// Host [--run DIR] [--signin 127.0.0.1:PORT] [--user NAME] [--frames N] [--prefabs FILE] [PRESS ...]
 	static void Main(string[] args)
 	{
 		string run = "run";
 		string signin = "127.0.0.1:" + (Environment.GetEnvironmentVariable("SIGNIN_PORT") ?? "8686");
 		string user = null;
+		string prefabs = "004_game/data/prefabs.txt";
 		int frames = 0;
 		List<string> presses = new List<string>();
 		for (int i = 0; i < args.Length; i++)
@@ -65,9 +82,12 @@ public static class Host
 				user = args[++i];
 			else if (args[i] == "--frames")
 				frames = int.Parse(args[++i]);
+			else if (args[i] == "--prefabs")
+				prefabs = args[++i];
 			else
 				presses.Add(args[i]);
 		}
+		Prefabs(prefabs);
 		Directory.CreateDirectory(run);
 		Directory.SetCurrentDirectory(run);
 		Settings(signin, user);

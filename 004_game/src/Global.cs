@@ -1257,7 +1257,7 @@ public class Global
 	// Treasure types paid with; BOSS_AP and BOSS_RUSH_AP also name their buy texts
 	public enum CONSUME_TYPE
 	{
-		COIN = 2,
+		COIN = 44,
 		BOSS_AP = 6,
 		BOSS_RUSH_AP = 12,
 	}

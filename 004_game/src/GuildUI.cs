@@ -204,9 +204,7 @@ public class GuildUI : BaseUI
 			// serialize guild data
 			MemoryStream m = new MemoryStream();
 			JSProtoBuf.Serializer.Serialize<center.GuildCommand>(m, cmd);
-			// GetBuffer returns the whole internal buffer, which can be longer than the bytes
-			// actually written.
-			msg.cmd_msg = m.GetBuffer();
+			msg.cmd_msg = m.ToArray();
 		}
 
 		Global.m_client.Send (0x1B2, msg, sc_guild_command_0x1B2);

@@ -285,7 +285,7 @@ public class LoginUI : BaseUI
             }
         }
         CancelInvoke();
-        AudioClip clip = Resources.Load("san_06", typeof(GameObject)) as AudioClip;
+        AudioClip clip = Resources.Load("san_06", typeof(AudioClip)) as AudioClip;
         login_bgm = BGMHandler.Instance.Play(clip, "san_06");
         clip = null;
         ctrl.lblInfo.text = Global.getText(442);

@@ -84,7 +84,7 @@ public class SysOptionImprove_Ctrl : Base_ctrl
 	/// <summary>
 	/// 更新为语言包 七个toggle，挨着挨着排序的
 	/// </summary>
-	public UIToggle[] m_uitoggles = new UIToggle[5];
+	public UIToggle[] m_uitoggles = new UIToggle[7];
     /// <summary>
     /// 公告更新提示
     /// </summary>
@@ -136,8 +136,7 @@ public class SysOptionImprove_Ctrl : Base_ctrl
         for (int i = 0; i < m_uitoggles.Length; i++)
         {
             m_uitoggles[i].optionCanBeNone = true;
-            // Index 6 is read here and in Return, so m_uitoggles must hold at least seven entries;
-            // the field initialiser of 5 is replaced by the inspector-assigned array.
+            // Index 6 is read here and in Return: m_uitoggles holds the seven toggles.
             if (i == 6)
             {
                 m_uitoggles[i].value = true;

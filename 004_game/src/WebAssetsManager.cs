@@ -76,7 +76,7 @@ public class WebAssetsManager : MonoBehaviour
         }
         else
         {
-            local_asset_path = server_asset_path;
+            local_asset_path = server_asset_path + "/";
             CheckPath();
         }
 

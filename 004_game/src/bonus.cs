@@ -1,8 +1,8 @@
 /// <summary>
 /// Treasure types and the guild coin ids (param0 of the coin type) that Database.Guild reads from
 /// the guild command bonuses. kGuild and kContribution are the contribution balance that Guild_ctrl
-/// shows (treasure 64, 6); the numbers of kExpCard, kResearchPoint, kGuildExp and kMaterial are not
-/// shown by the code and are free values of their kind.
+/// shows (treasure 64, 6), kResearchPoint the coin GuildTech_ctrl names for research points (coin_type 7);
+/// the numbers of kExpCard, kGuildExp and kMaterial are not shown by the code and are free values of their kind.
 /// </summary>
 public class bonus
 {
@@ -15,9 +15,9 @@ public class bonus
 
 	public enum GUILD_TYPE
 	{
-		kResearchPoint = 5,
+		kGuildExp = 5,
 		kContribution = 6,
-		kGuildExp = 7,
+		kResearchPoint = 7,
 		kMaterial = 8,
 	}
 }

@@ -18,20 +18,27 @@ public partial class GameServer
 	// Store orders (charge, month card, life card, purchase): no store pays here, so they are answered unpaid
 	// (only a test may take an op out to have it answered paid).
 	public readonly HashSet<ushort> unpaid = new HashSet<ushort> { 0x14A, 0x14C, 0x152, 0x157 };
+	// A failure result the login (0xF002) is answered with instead of the player's own (only a test sets one, e.g.
+	// 4: the account is closed).
+	public uint refuse_login;
 
 	// A new player's starting card: template 1, the card the shipped tables hold (004_game/data).
 	const uint starting_card_template = 1;
+	// A new player's systems: the tables' default one, the main screen (system 1, "main").
+	const uint main_system = 1;
 
-	// A player: what SCPlayerInfo sends (the record, the cards), and the index of the last message sent to it.
+	// A player: what SCPlayerInfo sends (the record, the cards, the systems), and the index of the last message sent to it.
 	partial class Player
 	{
 		public db_character record;
 		public List<db_character_card> cards = new List<db_character_card>();
+		public List<db_character_system> systems = new List<db_character_system>();
 		public uint index;
 	}
 
 	partial class Session
 	{
+		public TcpClient client;
 		public Stream stream;
 		public string accname = string.Empty;
 		public ulong userid;
@@ -41,8 +48,9 @@ public partial class GameServer
 	readonly PBSerializer1 model = new PBSerializer1();
 	readonly Dictionary<ushort, Type> requests = new Dictionary<ushort, Type>();
 	readonly Dictionary<ushort, Type> replies = new Dictionary<ushort, Type>();
-	// The players, by account name.
+	// The players, by account name, and the connections open.
 	readonly Dictionary<string, Player> players = new Dictionary<string, Player>();
+	readonly List<Session> sessions = new List<Session>();
 	readonly TcpListener listener;
 
 	// The answers of a job's requests, by op: each fills the reply of the general rule from the request and the
@@ -135,7 +143,9 @@ public partial class GameServer
 	{
 		Session session = new Session();
 		NetworkStream stream = client.GetStream();
+		session.client = client;
 		session.stream = stream;
+		lock (sessions) sessions.Add(session);
 		byte[] head = new byte[10];
 		try
 		{
@@ -176,7 +186,37 @@ public partial class GameServer
 		}
 		if (session.accname.Length > 0)
 			Console.WriteLine("[game] closed " + session.accname);
+		lock (sessions) sessions.Remove(session);
 		client.Close();
+	}
+
+	// The record the server keeps for an account (null if it has no player yet).
+	public db_character Record(string accname)
+	{
+		lock (players)
+		{
+			Player player;
+			return players.TryGetValue(accname, out player) ? player.record : null;
+		}
+	}
+
+	// Sends a push to the account's connections (what a test has the server send unasked).
+	public void PushTo(string accname, ushort op, object message)
+	{
+		foreach (Session s in Sessions(accname))
+			Push(s, op, message);
+	}
+
+	// Drops the account's connections, as a network failure does.
+	public void Drop(string accname)
+	{
+		foreach (Session s in Sessions(accname))
+			s.client.Client.Shutdown(SocketShutdown.Both);
+	}
+
+	List<Session> Sessions(string accname)
+	{
+		lock (sessions) return sessions.FindAll(s => s.accname == accname);
 	}
 
 	// A message the server sends unasked (a push), on the session's connection.
@@ -233,7 +273,7 @@ public partial class GameServer
 				players.TryGetValue(login.accname, out session.player);
 			}
 			// 1: no character yet, the client asks to create one.
-			((GCUserLogin_0xF002)reply).result = session.player != null ? 0u : 1u;
+			((GCUserLogin_0xF002)reply).result = refuse_login != 0 ? refuse_login : session.player != null ? 0u : 1u;
 		}
 		else if (op == 0xF004)
 		{
@@ -247,8 +287,9 @@ public partial class GameServer
 				}
 				else
 				{
-					session.player = new Player { record = new db_character { id = session.userid, name = create.name ?? string.Empty, level = 1, register_time = now, last_login = now, idcard_show = 1 } };
+					session.player = new Player { record = new db_character { id = session.userid, name = create.name ?? string.Empty, level = 1, register_time = now, last_login = now, idcard_show = 1, next_refresh_time = NextDay(now) } };
 					session.player.cards.Add(new db_character_card { id = 1, idcard_template = starting_card_template, level = 1, get_time = now });
+					session.player.systems.Add(new db_character_system { id = main_system });
 					players[session.accname] = session.player;
 				}
 			}
@@ -291,11 +332,19 @@ public partial class GameServer
 			{
 				((SCPlayerInfo_0x100)reply).playerInfo = session.player.record;
 				((SCPlayerInfo_0x100)reply).cards.AddRange(session.player.cards);
+				((SCPlayerInfo_0x100)reply).systems.AddRange(session.player.systems);
 			}
 		}
 		else if (op == 0x215 && session.player != null)
 		{
 			session.player.record.name = ((CSRename_0x215)request).real_name;
+		}
+		else if (op == 0x3B && session.player != null)
+		{
+			// The day's refresh: the next is at the next day's start (UTC).
+			if (now >= session.player.record.next_refresh_time)
+				session.player.record.next_refresh_time = NextDay(now);
+			((SCPlayerRefresh_0x3B)reply).next_refresh_time = session.player.record.next_refresh_time;
 		}
 		Answerer job;
 		if (answers.TryGetValue(op, out job))
@@ -303,6 +352,11 @@ public partial class GameServer
 		if (reply != null)
 			FillRequired(reply, 0);
 		return reply;
+	}
+
+	static uint NextDay(uint now)
+	{
+		return now - now % 86400 + 86400;
 	}
 
 	// A message's members are properties (002's style) or plain fields (some of 003's messages).

@@ -24,7 +24,11 @@ public class SignInServer
 		public bool started;
 	}
 
+	// Files a test has the cdn serve (by path, e.g. "AndroidAssets/ui/x.unity3d"), before the data folder's.
+	public readonly Dictionary<string, byte[]> files = new Dictionary<string, byte[]>();
+
 	readonly HttpListener listener = new HttpListener();
+	readonly List<Dictionary<string, object>> notices = new List<Dictionary<string, object>>();
 	readonly Dictionary<string, Account> accounts = new Dictionary<string, Account>();
 	readonly Random random = new Random();
 	// A day back: the client compares it with its local clock.
@@ -39,6 +43,20 @@ public class SignInServer
 		this.game_port = game_port;
 		this.data_dir = data_dir;
 		listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+		AddNotice("127.0.0.1:" + game_port, "Channel " + channel_id + ", server " + server_id + ".");
+	}
+
+	// A notice the list gives from now on (the channel's first is the game server's address).
+	public void AddNotice(string title, string content)
+	{
+		lock (notices)
+		{
+			notices.Add(new Dictionary<string, object>
+			{
+				{ "id", notices.Count + 1 }, { "version", 1 }, { "title", title }, { "content", content },
+				{ "timestamp", open_time + (uint)notices.Count }, { "tag", "new" }, { "tex_name", "" }, { "tex_url", "" }
+			});
+		}
 	}
 
 	static uint Now()
@@ -124,24 +142,20 @@ public class SignInServer
 		ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
 	}
 
-	// The files under the cdn: those in the data folder (db_template1.bytes); the asset lists (hashes, dependencies)
-	// list nothing, as no art ships; any other asset is blank (the art is not in the repository).
+	// The files of the cdn (this server's root, no cdn path): those in the data folder (db_template1.bytes); the
+	// asset lists (hashes, dependencies) list nothing, as no art ships; any other asset is blank (the art is not in
+	// the repository).
 	void SendFile(HttpListenerContext ctx, string path)
 	{
-		if (!path.StartsWith("/cdn/"))
-		{
-			Console.WriteLine("[signin] " + ctx.Request.HttpMethod + " " + path + " -> 404");
-			ctx.Response.StatusCode = 404;
-			return;
-		}
 		string name = Path.GetFileName(path);
 		string file = Path.Combine(data_dir, name);
 		byte[] bytes;
-		if (File.Exists(file))
+		lock (files) files.TryGetValue(path.TrimStart('/'), out bytes);
+		if (bytes == null && File.Exists(file))
 			bytes = File.ReadAllBytes(file);
-		else if (name == "asset_md5.unity3d" || name == "asset_dep.unity3d")
+		else if (bytes == null && (name == "asset_md5.unity3d" || name == "asset_dep.unity3d"))
 			bytes = Encoding.UTF8.GetBytes("{}");
-		else
+		else if (bytes == null)
 			bytes = new byte[0];
 		Console.WriteLine("[signin] " + ctx.Request.HttpMethod + " " + path + " -> " + (bytes.Length > 0 ? bytes.Length + " bytes" : "blank"));
 		ctx.Response.ContentType = "application/octet-stream";
@@ -162,21 +176,18 @@ public class SignInServer
 
 	Dictionary<string, object> Notices()
 	{
-		Dictionary<string, object> item = new Dictionary<string, object>
+		Dictionary<string, object> items = new Dictionary<string, object>();
+		lock (notices)
 		{
-			{ "id", 1 }, { "version", 1 }, { "title", "127.0.0.1:" + game_port }, { "content", "Channel " + channel_id + ", server " + server_id + "." },
-			{ "timestamp", open_time }, { "tag", "new" }, { "tex_name", "" }, { "tex_url", "" }
-		};
-		return new Dictionary<string, object>
-		{
-			{ "slides", new Dictionary<string, object>() },
-			{ "items", new Dictionary<string, object> { { "1", item } } }
-		};
+			foreach (Dictionary<string, object> item in notices)
+				items[item["id"].ToString()] = item;
+		}
+		return new Dictionary<string, object> { { "slides", new Dictionary<string, object>() }, { "items", items } };
 	}
 
 	Dictionary<string, object> Cdns()
 	{
-		return new Dictionary<string, object> { { "cdn_path", "cdn" }, { "cdns", "http://" + Host + "/" } };
+		return new Dictionary<string, object> { { "cdn_path", "" }, { "cdns", "http://" + Host + "/" } };
 	}
 
 	// The editor's login: any password; the account is made the first time its name is seen.
@@ -214,7 +225,7 @@ public class SignInServer
 		Dictionary<string, object> game_data = new Dictionary<string, object>
 		{
 			{ "domain", Host + "/s" + sid },
-			{ "cdn_path", "cdn" },
+			{ "cdn_path", "" },
 			{ "cdns", "http://" + Host + "/" },
 			{ "hosts", "127.0.0.1:" + game_port },
 			{ "userid", account.userid },

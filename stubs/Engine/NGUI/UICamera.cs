@@ -44,6 +44,21 @@ public class UICamera : MonoBehaviour
 			new GameObject("UICamera").AddComponent<UICamera>();
 	}
 
+	// Presses not yet delivered.
+	public static int PressesLeft
+	{
+		get { return mPresses.Count; }
+	}
+
+	internal static void Forget()
+	{
+		list.Clear();
+		mPresses.Clear();
+		mGap = 0;
+		mSeen = 0;
+		mWaitStart = -1f;
+	}
+
 	protected void OnEnable()
 	{
 		list.Add(this);
@@ -63,7 +78,10 @@ public class UICamera : MonoBehaviour
 			--mGap;
 			return;
 		}
-		string name = mPresses.Peek();
+		// "name:Method" also sends Method, as the prefab's inspector wiring does, to the first object from the
+		// pressed one upward that has it.
+		string[] press = mPresses.Peek().Split(':');
+		string name = press[0];
 		if (mWaitStart < 0f)
 			mWaitStart = Time.realtimeSinceStartup;
 		GameObject go = GameObject.Find(name);
@@ -72,16 +90,19 @@ public class UICamera : MonoBehaviour
 			mSeen = 0;
 			if (Time.realtimeSinceStartup - mWaitStart < pressWaitSeconds)
 				return;
-			Debug.Log("[touch] press " + name + ": no such active object, skipped");
+			Debug.Log("[touch] press " + mPresses.Peek() + ": no such active object, skipped");
 		}
 		else
 		{
 			if (++mSeen < pressSettleFrames)
 				return;
-			Debug.Log("[touch] press " + name);
+			Debug.Log("[touch] press " + mPresses.Peek());
 			go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
 			go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
 			go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+			for (Transform t = go.transform; press.Length > 1 && t != null; t = t.parent)
+				if (t.gameObject.activeInHierarchy && PlayerLoopRunner.SendTo(t.gameObject, press[1], null))
+					break;
 		}
 		mPresses.Dequeue();
 		mSeen = 0;

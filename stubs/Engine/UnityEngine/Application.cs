@@ -30,7 +30,7 @@ namespace UnityEngine
 			return dir.Replace('\\', '/');
 		}
 
-		public static RuntimePlatform platform { get { return RuntimePlatform.WindowsEditor; } }
+		public static RuntimePlatform platform { get { return RuntimePlatform.OSXEditor; } }
 		public static bool isEditor { get { return true; } }
 		public static bool isPlaying { get { return true; } }
 		public static bool isMobilePlatform { get { return false; } }
@@ -215,6 +215,9 @@ namespace UnityEngine
 			}
 			return sb.ToString();
 		}
+
+		// The next access reads the working folder's file again.
+		internal static void Forget() { prefs = null; }
 
 		public static void Save()
 		{

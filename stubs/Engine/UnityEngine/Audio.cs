@@ -10,7 +10,8 @@ namespace UnityEngine
 		internal bool m_ready = true;
 
 		public AudioClip() { }
-		public float length { get; set; } = 1f;
+		// A blank clip lasts a minute (a blank music track replays once a minute, not every second).
+		public float length { get; set; } = 60f;
 		public bool isReadyToPlay { get { return m_ready; } }
 	}
 

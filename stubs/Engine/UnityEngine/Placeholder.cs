@@ -40,6 +40,7 @@ namespace UnityEngine
 			loaded[key] = o;
 			return o;
 		}
+		internal static void Forget() { loaded.Clear(); }
 		public static void UnloadAsset(Object assetToUnload) { }
 		public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(); }
 	}
@@ -49,19 +50,30 @@ namespace UnityEngine
 		public AssetBundle assetBundle { get; internal set; }
 	}
 
-	// Any bundle is a blank one: each asset asked of it is a placeholder named after it.
+	// Any bundle is a blank one: each asset asked of it is a placeholder named after it. Bytes that are text, not a
+	// Unity bundle (no "Unity" signature, no zero byte: the plain files served here, such as the asset lists) are
+	// kept, and the main asset is a TextAsset of them; compressed bytes (LZMA or LZ4 headers) are no bundle at all,
+	// as in Unity.
 	public sealed class AssetBundle : Object
 	{
 		readonly Dictionary<string, Object> loaded = new Dictionary<string, Object>();
+		internal byte[] m_bytes;
 
 		internal AssetBundle() { }
 
-		public static AssetBundle CreateFromFile(string path) { return File.Exists(path) ? new AssetBundle { name = Path.GetFileNameWithoutExtension(path) } : null; }
+		internal static AssetBundle FromBytes(byte[] bytes, string name)
+		{
+			if (bytes == null || bytes.Length >= 5 && (bytes[0] == 0x5D && bytes[1] == 0 && bytes[2] == 0 || bytes[0] == 0x04 && bytes[1] == 0x22 && bytes[2] == 0x4D && bytes[3] == 0x18)) return null;
+			bool text = bytes.Length > 0 && Array.IndexOf(bytes, (byte)0) < 0 && !Encoding.ASCII.GetString(bytes, 0, Math.Min(5, bytes.Length)).Equals("Unity");
+			return new AssetBundle { name = name, m_bytes = text ? bytes : null };
+		}
+
+		public static AssetBundle CreateFromFile(string path) { return File.Exists(path) ? FromBytes(File.ReadAllBytes(path), Path.GetFileNameWithoutExtension(path)) : null; }
 		public static AssetBundle LoadFromFile(string path) { return CreateFromFile(path); }
-		public static AssetBundle CreateFromMemoryImmediate(byte[] binary) { return binary != null && binary.Length > 0 ? new AssetBundle() : null; }
+		public static AssetBundle CreateFromMemoryImmediate(byte[] binary) { return binary != null && binary.Length > 0 ? FromBytes(binary, "") : null; }
 		public static AssetBundleCreateRequest CreateFromMemory(byte[] binary) { return new AssetBundleCreateRequest { assetBundle = CreateFromMemoryImmediate(binary) }; }
 
-		public Object mainAsset { get { return Load(name, typeof(GameObject)); } }
+		public Object mainAsset { get { return m_bytes != null ? new TextAsset { name = name, m_bytes = m_bytes } : Load(name, typeof(GameObject)); } }
 		public bool Contains(string name) { return true; }
 		public Object Load(string name) { return Load(name, typeof(Object)); }
 		public Object Load(string name, Type type)
@@ -94,18 +106,24 @@ namespace UnityEngine
 	///   deriving from UnityEngine.Object are filled: a GameObject field gets a child named after the field (the
 	///   child of that name if there is one), a component field the component of that type already on an object above,
 	///   else such a child with that component, another type (texture, material...) a blank instance.
-	///   Fields of components made this way are filled in turn, to depth 3; deeper ones when GetComponent reaches them.
+	///   Fields of components made this way are filled in turn, to depth 4 (a screen, its panel, a list, its items); deeper ones when GetComponent reaches them.
 	///   Field types listed in NotInPrefabs (or deriving from them) stay null: the host names the screens, which
 	///   prefabs never hold (their code sets those fields).
 	/// - As Unity's serializer does for every MonoBehaviour, null serialized string, array and List fields start as
 	///   "", empty arrays and empty lists.
 	/// - A TextAsset is empty unless a file Resources/&lt;path&gt;.* exists under the working folder.
+	/// - A prefab named in PrefabComponents carries those components at its root from the start.
 	/// </summary>
 	public static class Placeholders
 	{
 		public static readonly List<Type> NotInPrefabs = new List<Type>();
+		// The components a blank prefab carries at its root, by prefab name (the host reads them from
+		// 004_game/data/prefabs.txt): the prefab's own asset data, which isn't here; types are found by name.
+		public static readonly Dictionary<string, string[]> PrefabComponents = new Dictionary<string, string[]>();
+		// Serialized fields ("Type.field") whose object the prefab saves inactive: a view its screen opens later.
+		public static readonly HashSet<string> Inactive = new HashSet<string>();
 
-		const int MaxDepth = 3;
+		const int MaxDepth = 4;
 		// A blank prefab's serialized arrays hold this many blank elements, so code that indexes them runs.
 		const int BlankArrayLength = 8;
 		static readonly HashSet<Component> pending = new HashSet<Component>(ReferenceEqualityComparer.Instance);
@@ -114,7 +132,7 @@ namespace UnityEngine
 		internal static Object Asset(string path, Type type, string resourcesFolder)
 		{
 			string name = Path.GetFileName(path);
-			if (type == typeof(Object) || type == typeof(GameObject)) return NewAsset(name);
+			if (type == typeof(Object) || type == typeof(GameObject)) return Prefab(name);
 			if (typeof(Component).IsAssignableFrom(type)) return OnGet(NewAsset(name), type, null);
 			if (type == typeof(TextAsset))
 			{
@@ -125,6 +143,22 @@ namespace UnityEngine
 				return t;
 			}
 			return NewObject(type, name);
+		}
+
+		static GameObject Prefab(string name)
+		{
+			GameObject go = NewAsset(name);
+			string[] components;
+			if (PrefabComponents.TryGetValue(name, out components))
+				foreach (string c in components)
+					foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+					{
+						Type t = a.GetType(c, false);
+						if (t == null) continue;
+						OnGet(go, t, go.FindComponent(t));
+						break;
+					}
+			return go;
 		}
 
 		static Object NewObject(Type type, string name)
@@ -229,6 +263,7 @@ namespace UnityEngine
 				if ((object)f.GetValue(c) != null) continue;
 				object v = Blank(c, ft, f.Name, depth);
 				if (v != null) f.SetValue(c, v);
+				if (v is Component && Inactive.Contains(c.GetType().Name + "." + f.Name)) ((Component)v).gameObject.SetActive(false);
 			}
 		}
 

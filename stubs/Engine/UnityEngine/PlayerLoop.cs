@@ -117,13 +117,32 @@ namespace UnityEngine
 				if (!c.m_done && c.m_wait is WaitForEndOfFrame && (c.m_frame < Time.frameCount || !c.m_yieldedInEnd)) Step(c);
 			inEndOfFrame = false;
 			coroutines.RemoveAll(c => c.m_done);
-			foreach (KeyValuePair<Object, float> d in pendingDestroy.ToArray())
-			{
-				if (d.Value > Time.time) continue;
-				pendingDestroy.Remove(d);
+			List<KeyValuePair<Object, float>> due = pendingDestroy.FindAll(d => d.Value <= Time.time);
+			pendingDestroy.RemoveAll(d => d.Value <= Time.time);
+			foreach (KeyValuePair<Object, float> d in due)
 				DestroyNow(d.Key);
-			}
 			if (QuitRequested) Shutdown();
+		}
+
+		/// <summary>
+		/// Unloads the scene for a host or test that makes a new one: destroys every live object (OnDisable,
+		/// OnDestroy) and forgets the loop's state (pending Start, coroutines, Invoke, Destroy, quit), the loaded
+		/// resources, the touch screen's presses and the PlayerPrefs read from the working folder.
+		/// </summary>
+		public static void Reset()
+		{
+			foreach (GameObject go in sceneObjects.ToArray())
+				if (!go.m_destroyed && go.transform.m_parent == null) DestroyNow(go);
+			sceneObjects.Clear();
+			behaviours.Clear();
+			coroutines.Clear();
+			pendingDestroy.Clear();
+			QuitRequested = false;
+			shutDown = false;
+			lastFrameSeconds = -1;
+			Resources.Forget();
+			PlayerPrefs.Forget();
+			UICamera.Forget();
 		}
 
 		/// <summary>Calls OnApplicationQuit on every live behaviour and saves PlayerPrefs (once).</summary>
@@ -219,29 +238,32 @@ namespace UnityEngine
 				MonoBehaviour b = c as MonoBehaviour;
 				if (b != null && b.m_onEnabled) { b.m_onEnabled = false; Call(b, "OnDisable", null, false); }
 				if (b != null && b.m_awoken) Call(b, "OnDestroy", null, false);
-				Forget(c);
 				c.m_gameObject.m_components.Remove(c);
+				Forget(c);
 				return;
 			}
 			obj.m_destroyed = true;
 		}
 
+		// Taken out of the lists before it is marked: a destroyed object equals no object (Unity's null).
 		static void MarkDestroyed(GameObject go)
 		{
-			go.m_destroyed = true;
 			sceneObjects.Remove(go);
+			go.m_destroyed = true;
 			foreach (Component c in go.m_components) Forget(c);
 			foreach (Transform child in go.transform.m_children) MarkDestroyed(child.gameObject);
 		}
 
 		static void Forget(Component c)
 		{
-			c.m_destroyed = true;
 			MonoBehaviour b = c as MonoBehaviour;
-			if (b == null) return;
-			b.StopAllCoroutines();
-			b.m_invokes.Clear();
-			behaviours.Remove(b);
+			if (b != null)
+			{
+				b.StopAllCoroutines();
+				b.m_invokes.Clear();
+				behaviours.Remove(b);
+			}
+			c.m_destroyed = true;
 		}
 
 		// ---- Find ----

@@ -120,7 +120,7 @@ namespace UnityEngine
 		}
 		public ThreadPriority threadPriority { get; set; } = ThreadPriority.Normal;
 
-		// Downloaded data gives a blank texture / sound / bundle (Placeholder.cs): nothing is decoded.
+		// Downloaded data gives a blank texture / sound / bundle (Placeholder.cs's AssetBundle): nothing is decoded.
 		public Texture2D texture
 		{
 			get { return m_done && m_error == null ? new Texture2D(2, 2) { name = Path.GetFileNameWithoutExtension(m_url) } : null; }
@@ -136,7 +136,7 @@ namespace UnityEngine
 			get
 			{
 				if (m_bundle == null && m_done && m_error == null && m_bytes != null)
-					m_bundle = new AssetBundle { name = Path.GetFileNameWithoutExtension(m_url) };
+					m_bundle = AssetBundle.FromBytes(m_bytes, Path.GetFileNameWithoutExtension(m_url));
 				return m_bundle;
 			}
 		}

@@ -15,7 +15,8 @@ namespace game.net
             if (pktObj == null)
                 return;
             SCAppReview_0x45 packet = pktObj as SCAppReview_0x45;
-            // Only answers AppReview_ctrl's report; nothing in the player model changes.
+            // The server asks for a review: MainUI's popups open AppReviewUI.
+            Global.want_appreview = true;
         }
     }
 }

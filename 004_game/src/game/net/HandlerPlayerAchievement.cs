@@ -40,7 +40,10 @@ namespace game.net
                     }
                 }
                 else if (achievement.template.type != (uint)ACHIEVEMENT_TYPE.STAGE)
+                {
                     achievement.Set(temp);
+                    achievement.finished = !achievement.IsDaily;
+                }
                 else if (achievement.template.type == (uint)ACHIEVEMENT_TYPE.STAGE)
                 {
                     Global.character_.stage_achievements[achievement.template.stage_id][(uint)achievement.idachievement].Set(temp);

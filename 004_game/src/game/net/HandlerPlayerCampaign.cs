@@ -13,6 +13,8 @@ namespace game.net
         {
             if (pktObj == null) return;
             data.StoC.SCPlayerCampaign_0x38 packet = pktObj as data.StoC.SCPlayerCampaign_0x38;
+            for (int i = 0; i < packet.campaigns.Count; i++)
+                Global.character_.campaigns[packet.campaigns[i].idcampaign] = new Database.Campaign(packet.campaigns[i]);
         }
     }
 }

@@ -957,7 +957,7 @@ namespace game.net
             {
                 Logger.Log("------------------------client disconnect------------------------");
                 m_client.Client.Disconnect(true);
-                m_client.GetStream().Close();
+                m_stream.Close();
                 m_client.Close();
                 m_client = null;
             }

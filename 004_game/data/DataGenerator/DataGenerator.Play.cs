@@ -1,0 +1,54 @@
+// The rows the play jobs need to go on (J7, J10, J11, J17, J29): a campaign of the main category with one city and
+// two quests of one battle each, the units its battle shows, and the experience the result screen reads.
+using Tests;
+
+static partial class DataGenerator
+{
+	static partial void AddPlayRows(BundleWriter writer)
+	{
+		writer
+			// The main category (the campaign book): id, name, desc, content_tex, type (MAIN), sort_id, small_icon.
+			.Row("campaign_category", (byte)1, "", "", "", (byte)1, 1u, "")
+			// The campaign (2: campaign 1 is the prologue the client passes over): id, name, desc, next_campaign,
+			// type (normal), city_start, city_end, category, chapter, version, scenario_start, scenario_end, model,
+			// content, unlocked.
+			.Row("campaign", 2u, "", "", 0u, (byte)1, 1u, 1u, (byte)1, 1u, (byte)0, 0u, 0u, "", "", true)
+			// Its city: id, idcampaign, name, editor_name, desc, idpackage, status (OPEN), sprite_name, visual_data,
+			// type (CITY).
+			.Row("city", 1u, 2u, "", "", "", 0u, (byte)4, "", "", (byte)1)
+			// Its quests, 2 after 1: id, name, editor_name, desc, condition, idowner (the city), prev_quest, type (main),
+			// play_type (battle), sort_id, difficulty, drop, level, battle_score, card_level, ap, ap_protection,
+			// chapter_show, require_level, version, can_sweep, can_revive, auto_battle.
+			.Row("quest", 1u, "", "", "", "", 1u, 0u, (byte)1, (byte)1, (byte)1, (byte)1, 0u, 1u, 0u, 0u, 0, 0, "", 0u, (byte)0, true, false, false)
+			.Row("quest", 2u, "", "", "", "", 1u, 1u, (byte)1, (byte)1, (byte)2, (byte)1, 0u, 1u, 0u, 0u, 0, 0, "", 0u, (byte)0, true, false, false)
+			// Each quest's one battle, the starting card's template coming along as its helper: id, idquest, progress,
+			// drop1 to drop4, money, exp, card_exp, scenario_start, scenario_end, idbattle, iddebris, npc_unit, npc_name,
+			// npc_level, npc_card, desc, condition, battle_random, type (NORMAL), guide, is_teaching, idpreset_team.
+			.Row("quest_sub", 1u, 1u, (byte)0, 0u, 0u, 0u, 0u, 0, 0, 0, 0u, 0u, 1u, 0u, 1u, "", (ushort)1, 1u, "", "", false, (byte)1, "", false, 0u)
+			.Row("quest_sub", 2u, 2u, (byte)0, 0u, 0u, 0u, 0u, 0, 0, 0, 0u, 0u, 2u, 0u, 1u, "", (ushort)1, 1u, "", "", false, (byte)1, "", false, 0u)
+			// Passing quest 1 opens the training (an unlock of type 4, a system): id, idquest, type, idobject.
+			.Row("quest_unlock", 1u, 1u, (byte)4, 3u)
+			.Row("system", (byte)3, "training", "", (byte)0, false)
+			// A training course a seat can deal, a minute long for one card: id, name, desc, category, level,
+			// require_training, require_level, require_achievement, require_time, weight, star, luck, card_count,
+			// card_level; and its category: id, name, icon.
+			.Row("training", (ushort)1, "", "", (byte)1, (ushort)1, (ushort)0, (ushort)0, (ushort)0, 60u, 1u, (byte)1, (byte)0, (byte)1, (ushort)1)
+			.Row("training_category", (byte)1, "", "")
+			// A tutorial without steps (it is done once opened): id, name, desc, prev_teaching, object_id, isdefault,
+			// teaching_type, quest_sub_id, prefab_name.
+			.Row("teaching", 20u, "", "", 0, 0u, false, (byte)1, 0u, "")
+			// The units of the quest's battle (the player's, the enemy's): id, model, icon, idunit_animation,
+			// idle_animation, hello_animation, voice, voice_jp, rc_drop1, rc_drop2, rc_team.
+			.Row("unit_model", 1u, "knight", "", 0u, (byte)0, (byte)0, "", "", "", "", "")
+			.Row("unit_model", 2u, "bandit", "", 0u, (byte)0, (byte)0, "", "", "", "", "")
+			// The experience a level takes, the player's (id = level) and a card's (id = 1000 + level): id, type,
+			// level, exp.
+			.Row("exp", 1u, (ushort)1, (ushort)1, 100)
+			.Row("exp", 2u, (ushort)1, (ushort)2, 200)
+			.Row("exp", 1001u, (ushort)2, (ushort)1, 100)
+			// What a quest costs, stamina, and the sweep's own (five at most): id, name, desc, tooltip, type, unit_price,
+			// limit_count, is_show_count.
+			.Row("treasure_type", (byte)3, "ap", "", "", (byte)0, 0, 0, true)
+			.Row("treasure_type", (byte)59, "sweep_ap", "", "", (byte)0, 0, 5, true);
+	}
+}

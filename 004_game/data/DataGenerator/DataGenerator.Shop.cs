@@ -1,0 +1,34 @@
+// The rows the shop jobs need to go on (J34-J37): a charge, the gold mystery shop's items, a stamina potion, a gold
+// shop item, the daily rewards' packages and the sign-in days.
+using Tests;
+
+static partial class DataGenerator
+{
+	static partial void AddShopRows(BundleWriter writer)
+	{
+		writer
+			// The first charge of the charge screen (Charge_ctrl.Charge1): id, cny, gold, name, desc, type, desc_detail.
+			.Row("gold_charge", 1u, 6, 60, "", "", "", "")
+			// The gold mystery shop's items, each a stamina potion for 10 gold: id, treasure_type, param0, param1, weight,
+			// cardpackage_id, cost_treasure_type, cost_param0, cost_param1.
+			.Row("gold_mystery_shop_item", 1u, (byte)58, 1, 1, 0, 0u, (byte)1, 0, 10)
+			.Row("gold_mystery_shop_item", 2u, (byte)58, 1, 1, 0, 0u, (byte)1, 0, 10)
+			// The stamina potion as a kind of treasure (the model adds it up to limit_count, 0: no limit): id, name,
+			// desc, tooltip, type, unit_price, limit_count, is_show_count.
+			.Row("treasure_type", (byte)58, "ap_potion", "", "", (byte)0, 0, 0, true)
+			// The potion: id, name, desc, ap.
+			.Row("ap_potion", (byte)1, "", "", 50)
+			// The gold shop's item (ShardShopUI's first page, idshop 8), a stamina potion for 10 gold, no limit (-1): id,
+			// idshop, type, param0, param1, cost_type, cost_param0, cost_param1, buy_limit, sort_id, weight, refresh_type
+			// (NONE).
+			.Row("shop_item", 1u, 8u, (byte)58, 1, 1, (byte)1, 0, 10, -1, 1u, 0u, (byte)1);
+		// The weekly login's seven days (packages 2 to 8, GameEvent_ctrl.LoginBonus) and the seven targets' reward
+		// (package 62, SevenTargetUI), each money: id, name, desc, type, param0, icon; and its bonus: id, idpackage,
+		// treasure_type, param0, param1, sort_id.
+		foreach (uint package in new uint[] { 2, 3, 4, 5, 6, 7, 8, 62 })
+			writer.Row("package", package, "", "", "", 0, "").Row("package_bonus", package, package, (byte)2, 0, 1000, 1u);
+		// A phase of the sign-in calendar (Signin_ctrl shows 30 days), each day's money: id, treasure_type, param0, param1.
+		for (uint day = 1; day <= 30; day++)
+			writer.Row("signin", day, (byte)2, 0, 1000);
+	}
+}

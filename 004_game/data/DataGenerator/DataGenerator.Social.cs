@@ -1,0 +1,20 @@
+// The rows the social jobs need to go on (J30-J33): a guild's first level and the guild techs its screens read, and
+// the kind of item a mail's attachment is.
+using Tests;
+
+static partial class DataGenerator
+{
+	static partial void AddSocialRows(BundleWriter writer)
+	{
+		writer
+			// A new guild's level (the main guild screen shows its member limit and exp): id, exp, member_limit, icon_frame.
+			.Row("guild_level", (byte)1, 1000u, 30u, "")
+			// A reel (treasure 62), the item a mail's attachment gives (the claim shows its icon): id, name, desc,
+			// tooltip, type, unit_price, limit_count, is_show_count.
+			.Row("treasure_type", (byte)62, "reel", "", "", (byte)0, 0, 0, true);
+		// The guild techs 1 to 6 that Database.Guild reads by id (exp, research points, seats, rewards, time, shop),
+		// none learnt yet: id, name, desc, type, max_level.
+		for (uint id = 1; id <= 6; id++)
+			writer.Row("guild_tech_template", id, "", "", (byte)1, 1);
+	}
+}

@@ -1,0 +1,54 @@
+// The rows the story and event jobs need to go on (J9, J12-J16): a scenario and the chapter replay that plays it,
+// a tower bonus, the event stamina, a boss rush, a strategy book.
+using Tests;
+
+static partial class DataGenerator
+{
+	static partial void AddStoryRows(BundleWriter writer)
+	{
+		writer
+			// A scenario of one section: id, name, image, x, y, width, height, isset, type (NONE), idowner, sort_id, unlocked.
+			.Row("scenario", 9001u, "", "", 0, 0, 0, 0, false, (byte)1, 0u, (byte)0, false)
+			// Its section: id, idscenario, sort_id, content, name, after_action, delay_time, flag_bits, flag2_bits,
+			// next_section, duration.
+			.Row("scenario_section", 9001u, 9001u, (byte)0, "", "", false, 0, 0u, 0u, 0u, 0)
+			// The replay (main story): id, name, sort_id, type, title, tex.
+			.Row("playback", 1u, "", 1u, (byte)1, "", "playback1")
+			// Its chapter; id 0, the id the replay screen's chapter entries hold while their prefab, which sets it,
+			// is not here: id, idplayback, name, sort_id, tex.
+			.Row("playback_chapter", 0u, 1u, "", 1u, "chapter1")
+			// The chapter's node, open from the start (no previous quest): id, idplayback_chapter, title, name, desc,
+			// prev_quest, sort_id, tex.
+			.Row("playback_node", 1u, 0u, "", "", "", 0u, 1u, "node1")
+			// The scenario the node plays: id, idplayback_node, idscenario, sort_id.
+			.Row("playback_scenario", 1u, 1u, 9001u, 1u)
+			// A tower bonus claimable from the start, 100 money: id, name, point, bonus_type, bonus_param0, bonus_param1.
+			.Row("tower_bonus", 1u, "", 0, (byte)2, 0, 100)
+			// The stamina of the event boss and of the boss rush (BossUI and BossRushUI ask for them by name): id, name,
+			// desc, tooltip, type, unit_price, limit_count, is_show_count.
+			.Row("treasure_type", (byte)6, "boss_ap", "", "", (byte)0, 0, 0, true)
+			.Row("treasure_type", (byte)66, "boss_rush_ap", "", "", (byte)0, 0, 0, true)
+			// A boss rush of one level; its window (start_time, end_time, bonus_end_time) is shut, as the client's clock
+			// is the one that opens it: id, name, match, start_time, end_time, bonus_end_time, player_count.
+			.Row("boss_rush", 1u, "", 1u, 0u, 0u, 0u, 0u)
+			// Its level: id, idboss_rush, level, idquest.
+			.Row("boss_rush_level", 1u, 1u, (byte)1, 9001u)
+			// The level's quest, of one battle (as DataGenerator.Play.cs's, in no city): id, name, editor_name, desc,
+			// condition, idowner, prev_quest, type, play_type, sort_id, difficulty, drop, level, battle_score,
+			// card_level, ap, ap_protection, chapter_show, require_level, version, can_sweep, can_revive, auto_battle.
+			.Row("quest", 9001u, "", "", "", "", 0u, 0u, (byte)1, (byte)1, (byte)1, (byte)1, 0u, 1u, 0u, 0u, 0, 0, "", 0u, (byte)0, false, false, false)
+			// Its battle: id, idquest, progress, drop1 to drop4, money, exp, card_exp, scenario_start, scenario_end,
+			// idbattle, iddebris, npc_unit, npc_name, npc_level, npc_card, desc, condition, battle_random, type,
+			// guide, is_teaching, idpreset_team.
+			.Row("quest_sub", 9001u, 9001u, (byte)0, 0u, 0u, 0u, 0u, 0, 0, 0, 0u, 0u, 9001u, 0u, 0u, "", (ushort)1, 0u, "", "", false, (byte)1, "", false, 0u)
+			// A strategy book of one tier: id, tier_count, name, desc, icon, posX, posY.
+			.Row("strategy_book_template", (ushort)1, (ushort)1, "", "", "1", 0, 0)
+			// The tier (id book*100 + tier): id, book, tier, require_previous_tier_rank, require_campaign.
+			.Row("strategy_book_tier_unlock", 101u, (ushort)1, (ushort)1, (ushort)0, 0u)
+			// The tier's strategy: id, book, tier, name, desc, icon, sortid.
+			.Row("strategy_template", 1u, (ushort)1, (ushort)1, "", "", "1", (ushort)1)
+			// What unlocking it costs (the client asks for a row), no money here: id, idstrategy, treasure_type, param0,
+			// param1.
+			.Row("strategy_unlock_resource", 1u, 1u, 2, 0, 0);
+	}
+}

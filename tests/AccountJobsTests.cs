@@ -1,0 +1,161 @@
+using game.net.data.StoC;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The account jobs (J38 achievements, talents and sharing, J39 profile and options, J41 GM tools) on the booted
+    /// client against the game server stand-in, with the rows of DataGenerator.Account.cs (achievement 1 gives 100
+    /// money; talent package 3 gives 50 money).
+    /// </summary>
+    [Collection("client")]
+    public class AccountJobsTests
+    {
+        readonly ClientFixture fixture;
+
+        public AccountJobsTests(ClientFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        // The account the client logged in with.
+        static string Account
+        {
+            get { return Global.game_data["username"].ToString(); }
+        }
+
+        // The main screen shown (opened as the client opens it, if another screen is up) and the loading screen's
+        // fade over (a screen opened during a fade waits for one that never comes): a test starts and ends there.
+        void MainShown()
+        {
+            if (!(BaseAsset.lds.cur_ui is MainUI))
+                UIManager.getUI<MainUI>().MyLoading();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui is MainUI && UIManager.getUI<MainUI>().IsVisible() && !BaseAsset.lds.loadscreen_ctrl.IsFading());
+        }
+
+        // J38: an achievement the server finishes (push 0x35) is claimed on the achievement screen opened from the
+        // main screen's button (0x111, 0x203): its award is counted and its row moves to the completed ones.
+        [Fact]
+        public void FinishedAchievementClaimedOnItsScreenGivesItsAward()
+        {
+            MainShown();
+            int money = (int)Global.character_.money;
+            fixture.Game.FinishAchievement(Account, 1);
+            fixture.RunUntil(() => Global.character_.GetAchievement(1) != null && Global.character_.GetAchievement(1).finished);
+            UIManager.getUI<MainBottomUI>().Achievement();
+            AchievementImproveUI ui = UIManager.getUI<AchievementImproveUI>();
+            fixture.RunUntil(() => ui.m_achievementCtrl != null && ui.m_achievementCtrl.IsVisible() && ui.m_achievementCtrl.m_achUncompleteWidget.ContainsKey(1));
+            ui.m_achievementCtrl.m_achUncompleteWidget[1].GetAward();
+            GetBonusUI bonus = UIManager.getUI<GetBonusUI>();
+            fixture.RunUntil(() => Global.character_.GetAchievement(1).got && bonus.IsVisible());
+            bonus.Return();
+            ui.Return();
+            MainShown();
+
+            Assert.Equal(money + 100, (int)Global.character_.money);
+            Assert.True(ui.m_achievementCtrl.m_achCompletedWidget.ContainsKey(1));
+        }
+
+        // J38: a talent package used on the talent screen (0x110) gives the package's item and spends the talent;
+        // the share sheet's result (Share_Ctrl.FinishAchievement, where the device SDK's callback lands) is answered.
+        [Fact]
+        public void TalentPackageUsedGivesItsItemAndShareIsAnswered()
+        {
+            MainShown();
+            int money = (int)Global.character_.money;
+            TalentUI ui = UIManager.getUI<TalentUI>();
+            ui.MyLoading(3u);
+            fixture.RunUntil(() => ui.basectrl != null && ui.basectrl.IsVisible());
+            SCTalentUse_0x110 used = null;
+            ui.cs_talent_use_0x110(3u, arg => used = (SCTalentUse_0x110)arg);
+            fixture.RunUntil(() => used != null);
+            ui.Return();
+            MainShown();
+            SCShareToFinishAchievement_0x236 shared = null;
+            Global.m_client.handler_set(0x236, (pkt, arg) => shared = (SCShareToFinishAchievement_0x236)pkt);
+            Share_Ctrl.FinishAchievement();
+            fixture.RunUntil(() => shared != null);
+            Global.m_client.handler_set(0x236, null);
+
+            Assert.Equal(1u, used.idtalent_item);
+            Assert.Equal(money + 50, (int)Global.character_.money);
+            Assert.Equal(0, Global.character_.GetTalent(1).count);
+            Assert.Equal(1u, shared.result);
+        }
+
+        // J39: on the options screen opened from the main screen's top bar, a new name (0x215) and an introduction
+        // (0x11C) become the player's; the name is then set back.
+        [Fact]
+        public void RenameAndIntroductionOnTheOptionsScreenBecomeThePlayers()
+        {
+            MainShown();
+            string name = Global.character_.name;
+            UIManager.getUI<MainTopUI>().openOption();
+            SysOptionUI ui = UIManager.getUI<SysOptionUI>();
+            fixture.RunUntil(() => ui.m_sysOptionCtrl != null && ui.m_sysOptionCtrl.IsVisible());
+            ui.m_sysOptionCtrl.m_lbChangeName.text = "renamed";
+            ui.GotoRename();
+            BaseUI.GetMessageBox().Sure();
+            fixture.RunUntil(() => Global.character_.name == "renamed" && ui.m_sysOptionCtrl.m_lbName.text == "renamed");
+            ui.m_sysOptionCtrl.m_lbIntro.text = "intro of " + name;
+            ui.m_sysOptionCtrl.Intro();
+            fixture.RunUntil(() => Global.character_.intro == "intro of " + name);
+            ui.m_sysOptionCtrl.m_lbChangeName.text = name;
+            ui.GotoRename();
+            BaseUI.GetMessageBox().Sure();
+            fixture.RunUntil(() => Global.character_.name == name);
+            BaseUI.GetMessageBox().Sure();
+            ui.m_sysOptionCtrl.Return();
+            MainShown();
+        }
+
+        // J39: the server's ask for a review (push 0x45) opens the review prompt when the main screen shows; the
+        // review given goes to the store (a device SDK: no store here) and is reported (0x45).
+        [Fact]
+        public void ServersAskForReviewOpensThePrompt()
+        {
+            MainShown();
+            fixture.Game.AskAppReview(Account);
+            fixture.RunUntil(() => Global.want_appreview);
+            AppReviewUI ui = UIManager.getUI<AppReviewUI>();
+            UIManager.getUI<MainUI>().MyLoading();
+            fixture.RunUntil(() => ui.basectrl != null && !Global.want_appreview);
+            ((AppReview_ctrl)ui.basectrl).Evaluate();
+            ((AppReview_ctrl)ui.basectrl).Close();
+            MainShown();
+        }
+
+        // J41: the GM tools' treasure add (0x84) gives the player the treasure: the client counts it.
+        [Fact]
+        public void GmTreasureAddGivesTheTreasure()
+        {
+            MainShown();
+            int money = (int)Global.character_.money;
+            DebugUI debug = UIManager.getUI<DebugUI>();
+            debug.OpenDebug();
+            fixture.RunUntil(() => debug.ctrl != null && debug.ctrl.IsVisible());
+            debug.ctrl.SetTreasure(2, "money");
+            debug.ctrl.lbTreasureParam0.text = "0";
+            debug.ctrl.lbTreasureParam1.text = "200";
+            debug.ctrl.TreasureAdd();
+            fixture.RunUntil(() => (int)Global.character_.money == money + 200);
+            debug.ctrl.Close();
+        }
+
+        // An award the server refuses (the achievement isn't finished, or is taken) shows the client's message
+        // box and changes nothing.
+        [Fact]
+        public void RefusedAwardShowsTheMessageBoxAndChangesNothing()
+        {
+            int money = (int)Global.character_.money;
+            bool got = Global.character_.GetAchievement(1) != null && Global.character_.GetAchievement(1).got;
+            BaseUI.GetMessageBox().m_lbMainContent.text = "";
+            UIManager.getUI<AchievementImproveUI>().GetAward(1);
+            fixture.RunUntil(() => BaseUI.GetMessageBox().m_lbMainContent.text == "Error 0");
+            BaseUI.GetMessageBox().Sure();
+
+            Assert.Equal(money, (int)Global.character_.money);
+            Assert.Equal(got, Global.character_.GetAchievement(1) != null && Global.character_.GetAchievement(1).got);
+        }
+    }
+}

@@ -1,0 +1,234 @@
+using System.Linq;
+using Database;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The card jobs (J22 draws, J23 growing cards, J24 weapons, J25 gems, J26 voice, J27 ratings, J28 collection) on
+    /// the booted client against the game server stand-in; cards, weapons and gems a test needs come as the server's
+    /// pushes (GameServer.GiveCard, GiveWeapon, GiveGem).
+    /// </summary>
+    [Collection("client")]
+    public class CardJobsTests
+    {
+        const string Account = "player";
+        readonly ClientFixture fixture;
+
+        // A screen opened while the load screen still fades stays pending (the blank assets load at once): each test
+        // starts, and each screen is left, with the fade done.
+        public CardJobsTests(ClientFixture fixture)
+        {
+            this.fixture = fixture;
+            fixture.RunUntil(() => !BaseAsset.lds.loadscreen_ctrl.IsFading());
+        }
+
+        // Leaves the screen as its return button does, once the screen before it is back.
+        void Back(BaseUI ui)
+        {
+            ui.Return();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui != ui && !BaseAsset.lds.loadscreen_ctrl.IsFading());
+        }
+
+        // A card of the template the server gives (push 0x31), once the client has it.
+        Card Given(uint template)
+        {
+            uint id = fixture.Game.GiveCard(Account, template);
+            fixture.RunUntil(() => Global.character_.GetCard(id) != null);
+            return Global.character_.GetCard(id);
+        }
+
+        // J22: the main screen's draw button opens the shop; a single draw (0x200) gives one of the package's cards,
+        // which the draw screen shows and then the shop's results list.
+        [Fact]
+        public void SingleDrawFromTheShopGivesOneOfThePackagesCards()
+        {
+            CardpackageShopImproveUI shop = UIManager.getUI<CardpackageShopImproveUI>();
+            UIManager.getUI<MainBottomUI>().GOTODrawCard();
+            fixture.RunUntil(() => shop.IsVisible());
+            uint[] had = Global.character_.cards.Keys.ToArray();
+            shop.singleButton();
+            DrawCardPerformUI perform = UIManager.getUI<DrawCardPerformUI>();
+            fixture.RunUntil(() => perform.IsVisible());
+
+            Card drawn = Global.character_.cards.Values.Single(c => !had.Contains(c.id));
+            Assert.Contains(drawn.idcard_template, new uint[] { 1, 2 });
+            Assert.Same(drawn, perform.recordCardList.Single());
+            perform.GotoGetCardGlance();
+            fixture.RunUntil(() => shop.IsVisible());
+            Assert.Equal(drawn.id, shop.m_cardpackageCtrl.m_getBonusCtrl.m_cardList.Single().id);
+            shop.m_cardpackageCtrl.m_getBonusCtrl.HideMyself();
+            Back(shop);
+        }
+
+        // J22: with the card storage full the shop asks to buy room and draws nothing.
+        [Fact]
+        public void DrawWithFullStorageAsksForRoomAndDrawsNothing()
+        {
+            CardpackageShopImproveUI shop = UIManager.getUI<CardpackageShopImproveUI>();
+            UIManager.getUI<MainBottomUI>().GOTODrawCard();
+            fixture.RunUntil(() => shop.IsVisible());
+            ConfusionMemoryUInt16 room = Global.character_.card_max;
+            int count = Global.character_.cards.Count;
+            Global.character_.card_max = (ConfusionMemoryUInt16)(ushort)count;
+            BaseUI.GetMessageBox().m_lbMainContent.text = "-";
+            shop.singleButton();
+            int frames = 0;
+            fixture.RunUntil(() => ++frames > 20);
+            Global.character_.card_max = room;
+
+            Assert.NotEqual("-", BaseUI.GetMessageBox().m_lbMainContent.text);
+            BaseUI.GetMessageBox().Sure();
+            Assert.Equal(count, Global.character_.cards.Count);
+            Back(shop);
+        }
+
+        // J23: on the intensify screen opened for a card a card fed another card (0x202, sent as the confirmation
+        // sends it) loses the fodder, which the server's push had given.
+        [Fact]
+        public void IntensifyingACardUsesUpTheFodder()
+        {
+            Card card = Given(2);
+            Card fodder = Given(1);
+            IntensifyUI ui = UIManager.getUI<IntensifyUI>();
+            ui.MyLoading(card);
+            fixture.RunUntil(() => ui.IsVisible());
+            ui.m_intensifyCtrl.m_selectFodderCtrl.m_isSelectDog = false;
+            ui.m_intensifyCtrl.m_selectFodderCtrl.m_dogFoodList.Add(fodder);
+            ui.m_intensifyCtrl.SelectSure();
+            ui.RealStartIntensify(true, null);
+            fixture.RunUntil(() => Global.character_.GetCard(fodder.id) == null);
+
+            Assert.Same(card, Global.character_.GetCard(card.id));
+            Assert.Equal("0", ui.m_intensifyCtrl.m_lbneedCost.text);
+            Back(ui);
+        }
+
+        // A request about a card the server doesn't know (a card built for show, id 0) is refused: the client shows
+        // its message box and the card stays as it was.
+        [Fact]
+        public void RefusedLockShowsTheMessageBoxAndChangesNothing()
+        {
+            Card shown = new Card(2u);
+            CardUI ui = UIManager.getUI<CardUI>();
+            Card was = ui.card;
+            ui.card = shown;
+            BaseUI.GetMessageBox().m_lbMainContent.text = "";
+            ui.ChangeLockState(true);
+            fixture.RunUntil(() => BaseUI.GetMessageBox().m_lbMainContent.text == "Error 2");
+            BaseUI.GetMessageBox().Sure();
+            ui.card = was;
+
+            Assert.False(shown.locked);
+        }
+
+        // J24: on the weapon screen opened for a card (as the card screen opens it) the card's weapon fed a weapon
+        // feeder (0x208) uses up the feeder; the success confirmed, the screen's return leaves it.
+        [Fact]
+        public void IntensifyingAWeaponUsesUpTheFeeder()
+        {
+            Card card = Given(2);
+            fixture.Game.GiveWeapon(Account, card.id, 1);
+            fixture.RunUntil(() => Global.character_.GetCard(card.id).weapon.id != 0);
+            card = Global.character_.GetCard(card.id);
+            Card feeder = Given(3);
+            IntensifyWeaponUI ui = UIManager.getUI<IntensifyWeaponUI>();
+            ui.MyLoading(card);
+            fixture.RunUntil(() => ui.IsVisible());
+            ui.m_intensifyWeaponCtrl.m_selectFodderCtrl.m_isSelectDog = false;
+            ui.m_intensifyWeaponCtrl.m_selectFodderCtrl.m_dogFoodList.Add(feeder);
+            ui.m_intensifyWeaponCtrl.SelectSure();
+            ui.StartIntensify();
+            fixture.RunUntil(() => Global.character_.GetCard(feeder.id) == null);
+
+            Assert.Equal("0", ui.m_intensifyWeaponCtrl.m_lbneedCost.text);
+            ui.m_intensifyWeaponCtrl.SuccessAnimSure();
+            ui.m_intensifyWeaponCtrl.MainViewReturn();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui != ui && !BaseAsset.lds.loadscreen_ctrl.IsFading());
+        }
+
+        // J25: a gem the server gives (push 0x49) is listed on the gem screen; its one-star gems broken down (0x242)
+        // are gone and their price is the player's.
+        [Fact]
+        public void BreakingDownOneStarGemsCreditsTheirPrice()
+        {
+            uint gem = fixture.Game.GiveGem(Account, 1);
+            fixture.RunUntil(() => Global.character_.gems.ContainsKey(gem));
+            int gold = (int)Global.character_.GOLD;
+            AllGemViewUI ui = UIManager.getUI<AllGemViewUI>();
+            ui.MyLoading();
+            fixture.RunUntil(() => ui.IsVisible() && ui.m_allGemView_Ctrl.m_dictGemBase.ContainsKey(gem));
+            ui.m_allGemView_Ctrl.AllSelectOneStarGem();
+            int price = ui.m_allGemView_Ctrl.needMoney;
+            ui.GotoDisassembly(true, null);
+            fixture.RunUntil(() => !Global.character_.gems.ContainsKey(gem));
+
+            Assert.True(price >= 10);
+            Assert.Equal(gold + price, (int)Global.character_.GOLD);
+            Back(ui);
+        }
+
+        // J26: on a card's introduction (the view the card screen's fashion view opens with; its 3D view needs the
+        // prefab's viewport, which isn't here) the Japanese voice chosen (0x16D) is the card template's. The card is
+        // a weapon feeder with its weapon: a character's card screen stops at the weapon slots the blank prefab lacks.
+        [Fact]
+        public void ChosenVoiceIsTheCardTemplates()
+        {
+            Card card = Given(3);
+            fixture.Game.GiveWeapon(Account, card.id, 1);
+            fixture.RunUntil(() => Global.character_.GetCard(card.id).weapon != null);
+            card = Global.character_.GetCard(card.id);
+            CardUI ui = UIManager.getUI<CardUI>();
+            ui.MyLoading(card);
+            fixture.RunUntil(() => ui.IsVisible());
+            CardIntroduce_ctrl introduce = ui.m_cardCtrl.m_cardLifeDescCtrl.introduce_ctrl;
+            introduce.Init(card, null, ui);
+            introduce.ChangeJapaneseMode();
+            fixture.RunUntil(() => Global.character_.getCardVoice(card.idcard_template) != null);
+
+            Assert.Equal(2u, Global.character_.getCardVoice(card.idcard_template).idcard_voice_language);
+            Assert.True(Global.character_.getCardVoice(card.idcard_template).use_special);
+            Back(ui);
+        }
+
+        // J27: a comment written on a card's rating screen (0x226) is listed there, and the stars given (0x229) are
+        // the player's.
+        [Fact]
+        public void CommentAndStarsOnTheRatingScreenAreListed()
+        {
+            Card card = Given(2);
+            CardOddsUI ui = UIManager.getUI<CardOddsUI>();
+            ui.MyLoading(card);
+            fixture.RunUntil(() => ui.IsVisible());
+            int listed = ui.m_cardOddsCtrl.m_timeChildDict.Count;
+            ui.m_cardOddsCtrl.m_lbCardOdds.text = "a comment of some length";
+            ui.m_cardOddsCtrl.SubmitCardTemplateEvaluate();
+            fixture.RunUntil(() => ui.m_cardOddsCtrl.m_timeChildDict.Count == listed + 1);
+            BaseUI.GetMessageBox().Sure();
+            uint raters = ui.m_cardOddsCtrl.m_wdOddsInfo.m_totalPeopleNum;
+            ui.m_cardOddsCtrl.SetWillSubStarFour();
+            ui.m_cardOddsCtrl.CardEvaluateStar();
+            fixture.RunUntil(() => ui.m_cardOddsCtrl.m_wdOddsInfo.m_totalPeopleNum == raters + 1);
+            BaseUI.GetMessageBox().Sure();
+
+            Assert.Equal(Global.character_.id, ui.m_cardOddsCtrl.m_timeChildDict.Values.Last().iduser);
+            Back(ui);
+        }
+
+        // J28: the collection screen (0x119) counts the player's card templates, and its rank list (0x151) holds the
+        // player.
+        [Fact]
+        public void CollectionCountsTheCardsAndRanksThePlayer()
+        {
+            int templates = Global.character_.cards.Values.Select(c => c.idcard_template).Distinct().Count();
+            CollectionUI ui = UIManager.getUI<CollectionUI>();
+            ui.MyLoading();
+            fixture.RunUntil(() => ui.IsVisible() && ui.ctrl.lblCardCount.text.StartsWith(templates + "/"));
+            Assert.Equal(templates, Global.character_.collection_card_count);
+            ui.ctrl.OpenRanklist();
+            fixture.RunUntil(() => Global.collection_rankusers != null && Global.collection_rankusers.rank_users.Any(u => u.iduser == Global.character_.id));
+            ui.ctrl.CloseRanklist();
+            Back(ui);
+        }
+    }
+}

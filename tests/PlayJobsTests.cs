@@ -1,0 +1,169 @@
+using System.Linq;
+using Database;
+using game.net.data.CtoS;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The play jobs (J7 campaign map and quest battle, J10 quest reports and battle view, J11 training and
+    /// dispatch, J17 tutorials, J29 team) on the booted client against the game server stand-in.
+    /// </summary>
+    [Collection("client")]
+    public class PlayJobsTests
+    {
+        readonly ClientFixture fixture;
+
+        public PlayJobsTests(ClientFixture fixture)
+        {
+            this.fixture = fixture;
+            // The screens, which prefabs never hold, named to the placeholder loader as the host is to name them.
+            if (!UnityEngine.Placeholders.NotInPrefabs.Contains(typeof(BaseUI)))
+                UnityEngine.Placeholders.NotInPrefabs.Add(typeof(BaseUI));
+        }
+
+        // Wins the campaign's next quest as the player does: the campaign book, the campaign's map, the city's quest
+        // list, the quest's battle button, the team screen's start; the client's battle runs to its end and reports it.
+        Database.Quest WinNextQuest()
+        {
+            CheckPointImproveUI book = UIManager.getUI<CheckPointImproveUI>();
+            book.MyLoading();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui == book && book.m_chapterCtrls.Count > 0);
+            book.m_chapterCtrls[0].OnClick();
+            MapUI map = UIManager.getUI<MapUI>();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui == map && MapUI.ctrl != null);
+            map.LoadCityQuest(Global.character_.GetCity(1), false);
+            Database.Quest quest = Global.character_.GetCity(1).template.m_quests.Select(q => Global.character_.GetQuest(q.id)).First(q => q.unlocked && !q.passed);
+            map.OpenQuest(quest, quest.cur_sub);
+            MapUI.ctrl.m_questInfoCtrl.Battle();
+            TeamImproveUI team = UIManager.getUI<TeamImproveUI>();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui == team, 4000);
+            team.StartBattle();
+            fixture.RunUntil(() => quest.passed, 6000);
+            return quest;
+        }
+
+        // The battle's result screens passed (experience, then the way back to the map), then the main screen.
+        void LeaveBattle()
+        {
+            BattleUI battle = UIManager.getUI<BattleUI>();
+            battle.Result2();
+            battle.Result3();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui is MapUI, 4000);
+            BackToMain();
+        }
+
+        void BackToMain()
+        {
+            UIManager.getUI<MainUI>().MyLoading();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui is MainUI, 4000);
+        }
+
+        // J7: a quest of the campaign map won in the client's own battle is passed, and what it unlocks opens (the
+        // next quest after quest 1, the training after it); the server keeps the quest as the battle left it.
+        [Fact]
+        public void QuestWonOnTheCampaignMapIsPassedAndOpensWhatItUnlocks()
+        {
+            Database.Quest quest = WinNextQuest();
+            Assert.Equal(1, quest.progress);
+            if (quest.idquest == 1)
+                Assert.True(Global.character_.GetQuest(2).unlocked && Global.character_.checkSystem("training"));
+            LeaveBattle();
+        }
+
+        // J10: the report of a won quest battle is listed by the quest's reports, and watching it (0x21) replays the
+        // battle to the same end.
+        [Fact]
+        public void WonBattleIsListedInTheQuestReportsAndReplays()
+        {
+            Database.Quest quest = WinNextQuest();
+            BattleUI battle = UIManager.getUI<BattleUI>();
+            battle.Result2();
+            battle.Result3();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui is MapUI, 4000);
+            UIManager.getUI<MapUI>().OpenQuest(quest, quest.subs[0]);
+            MapUI.ctrl.m_questInfoCtrl.Report();
+            QuestReportItem_ctrl[] items = null;
+            fixture.RunUntil(() => (items = GameObject.Find("UI Root").GetComponentsInChildren<QuestReportItem_ctrl>(true).Where(i => i.data != null).ToArray()).Length > 0);
+            Assert.Equal(Global.character_.name, items[0].data.char_name);
+            Assert.Single(items[0].data.role_cards);
+
+            BattleManager fought = battle.Mgr;
+            BattleUI.cs_battle_view_0x21(items[0].data.idreport);
+            fixture.RunUntil(() => battle.Mgr != fought && battle.Mgr.TickCount > 0 && battle.Mgr.TickCount >= fought.TickCount, 6000);
+            Assert.Equal(fought.PackStatistics(), battle.Mgr.PackStatistics());
+            battle.Result2();
+            BackToMain();
+        }
+
+        // J29: a team changed on the team screen and saved (0x101) is the server's, and the one the player fights with.
+        [Fact]
+        public void TeamSavedOnTheTeamScreenIsTheServers()
+        {
+            TeamImproveUI screen = UIManager.getUI<TeamImproveUI>();
+            screen.MyLoading();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui == screen, 4000);
+            screen.SwitchTeam(1);
+            Global.character_.GetTeam(1).SetRole(Global.character_.GetCard(1));
+            screen.SaveTeam(true);
+            fixture.RunUntil(() => fixture.Game.Team(Global.character_.id, 1) != null);
+            Assert.Equal(1u, fixture.Game.Team(Global.character_.id, 1).role1);
+            BackToMain();
+        }
+
+        // J11: the training screen deals the server's seats (0x10D); a training started there takes the card to its
+        // seat (0x10E), and a dispatch sends a team out (0x23B). The team select, which lays out its grid from the
+        // prefab, is left out: its requests are sent as the screen makes them.
+        [Fact]
+        public void TrainingAndDispatchTakeTheCardsTheyAreSent()
+        {
+            Global.character_.newSystem(3);
+            fixture.Game.GiveTrainingSeat(Global.character_.id, 1, 1);
+            TrainingUI screen = UIManager.getUI<TrainingUI>();
+            screen.MyLoading(TrainingUI.TrainingState.kTraining);
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui == screen, 4000);
+            screen.cs_training_refresh_0x10D(0, 0, false);
+            fixture.RunUntil(() => Global.character_.training_seats.ContainsKey(1));
+
+            CSTrainingStart_0x10E start = new CSTrainingStart_0x10E { idseat = 1, idtraining = 1 };
+            start.idcards.Add(1);
+            Global.m_client.Send(0x10E, start, null);
+            fixture.RunUntil(() => Global.character_.trainings.ContainsKey(1));
+            Assert.Equal(1, Global.character_.GetCard(1).training_seat);
+            Global.m_client.Send(0x10F, new CSTrainingResult_0x10F { id = 1, isstop = true, consume = new Consume() }, null);
+
+            CSDispatchStart_0x23B dispatch = new CSDispatchStart_0x23B { id = 1 };
+            dispatch.roles.Add(1);
+            Global.m_client.Send(0x23B, dispatch, null);
+            fixture.RunUntil(() => Global.character_.dispatchs[1].start_time != 0);
+            Assert.Equal(1, Global.character_.GetCard(1).dispatch_seat);
+            Global.m_client.Send(0x23C, new CSDispatchResult_0x23C { id = 1, isstop = true }, null);
+            Global.character_.GetCard(1).training_seat = Global.character_.GetCard(1).dispatch_seat = 0;
+            BackToMain();
+        }
+
+        // J17: a tutorial without steps is done once opened; the client tells the server (0x222), which keeps it done.
+        [Fact]
+        public void TutorialOpenedAndDoneIsDoneOnTheServer()
+        {
+            Global.character_.newTeaching(20);
+            UIManager.getUI<TeachingUI>().MyloadingFromUI(20);
+            fixture.RunUntil(() => fixture.Game.TeachingDone(Global.character_.id, 20));
+            Assert.True(Global.character_.teachings[20].finished);
+        }
+
+        // A battle view of a report the server doesn't have shows the client's message box and starts no battle.
+        [Fact]
+        public void ViewOfAnUnknownReportShowsTheMessageBoxAndStartsNoBattle()
+        {
+            BattleUI battle = UIManager.getUI<BattleUI>();
+            BattleManager before = battle.Mgr;
+            BaseUI.GetMessageBox().m_lbMainContent.text = "";
+            BattleUI.cs_battle_view_0x21(999999);
+            fixture.RunUntil(() => BaseUI.GetMessageBox().m_lbMainContent.text != "");
+            BaseUI.GetMessageBox().Sure();
+            Assert.Same(before, battle.Mgr);
+        }
+    }
+}

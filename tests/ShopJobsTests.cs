@@ -1,0 +1,136 @@
+using game.net.data.StoC;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The shop jobs (J34 shops, J35 charge and purchase, J36 daily rewards, J37 stamina) on the booted client
+    /// against the game server stand-in, with the rows of DataGenerator.Shop.cs (charge 1: 60 gold; the gold mystery
+    /// shop's items 1 and 2: a stamina potion for 10 gold each; potion 1: 50 ap; each sign-in day: 1000 money).
+    /// </summary>
+    [Collection("client")]
+    public class ShopJobsTests
+    {
+        readonly ClientFixture fixture;
+
+        public ShopJobsTests(ClientFixture fixture)
+        {
+            this.fixture = fixture;
+            // The screens, which prefabs never hold: named to the placeholder loader as the host is to name them
+            // (else a blank prefab's screen field makes a blank screen that UIManager.getUI finds first).
+            if (!UnityEngine.Placeholders.NotInPrefabs.Contains(typeof(BaseUI)))
+                UnityEngine.Placeholders.NotInPrefabs.Add(typeof(BaseUI));
+        }
+
+        // The charge screen's first charge, answered paid by the test's own call: the store's notice brings its gold.
+        void BuyGold()
+        {
+            int gold = Global.character_.GOLD;
+            fixture.Game.unpaid.Remove(0x14A);
+            try
+            {
+                UIManager.getUI<ChargeUI>().cs_charge_prepare_0x14A(1, 1);
+                fixture.RunUntil(() => Global.character_.GOLD == gold + 60);
+            }
+            finally
+            {
+                fixture.Game.unpaid.Add(0x14A);
+            }
+        }
+
+        // A potion (the gold mystery shop's item, 10 gold) bought on the mystery shop picked on its picker (0x711, 0x713).
+        void BuyPotion(uint item)
+        {
+            BuyGold();
+            int potions = Global.character_.GetCharacterTreasure(58, 1).count;
+            MysteryShopSelectUI select = UIManager.getUI<MysteryShopSelectUI>();
+            MysteryShopUI ui = UIManager.getUI<MysteryShopUI>();
+            select.MyLoading();
+            fixture.RunUntil(() => select.m_mysteryShopSelectCtrl != null && select.m_mysteryShopSelectCtrl.IsVisible());
+            select.m_mysteryShopSelectCtrl.openGoldMysteryShopUI();
+            fixture.RunUntil(() => ui.m_goldMysteryCtrl != null && ui.m_goldMysteryCtrl.IsVisible() && ui.m_goldMysteryCtrl.m_dictItem.ContainsKey(item));
+            ui.m_goldMysteryCtrl.m_dictItem[item].BuySure();
+            BaseUI.GetMessageBox().Sure();
+            fixture.RunUntil(() => Global.character_.GetCharacterTreasure(58, 1).count == potions + 1);
+            CloseBonus();
+            // Back to the main screen, as the picker's close does.
+            select.m_mysteryShopSelectCtrl.close();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui is MainUI);
+        }
+
+        // The reward popup a reply opens, closed as the player taps it (the screen's callback runs).
+        void CloseBonus()
+        {
+            GetBonusUI bonus = UIManager.getUI<GetBonusUI>();
+            fixture.RunUntil(() => bonus.basectrl != null && bonus.basectrl.IsVisible());
+            ((GetBonus_ctrl)bonus.basectrl).OnClick();
+        }
+
+        // J34: a shop's item is bought for its row's price; the shop marks it sold.
+        [Fact]
+        public void ShopItemBoughtForItsPrice()
+        {
+            int gold = Global.character_.GOLD;
+            BuyPotion(1);
+            Assert.Equal(gold + 60 - 10, Global.character_.GOLD);
+            Assert.True(Global.gold_mystery_shop_items[1].got);
+        }
+
+        // J35: the store stand-in answers a charge unpaid: the client's message box, no gold.
+        [Fact]
+        public void PurchaseAnsweredUnpaidGivesNothing()
+        {
+            int gold = Global.character_.GOLD;
+            SCChargePrepare_0x14A reply = null;
+            Global.m_client.handler_set(0x14A, (pkt, arg) => reply = (SCChargePrepare_0x14A)pkt);
+            UIManager.getUI<ChargeUI>().cs_charge_prepare_0x14A(1, 1);
+            fixture.RunUntil(() => reply != null);
+            Global.m_client.handler_set(0x14A, null);
+            MessageBox_ctrl box = BaseUI.GetMessageBox();
+            Assert.True(box.m_isOpen);
+            Assert.Equal("Error 0", box.m_lbMainContent.text);
+            box.Sure();
+            Assert.Equal(0u, reply.result);
+            Assert.Equal(gold, Global.character_.GOLD);
+        }
+
+        // J36: the day's sign-in on the events screen (0x201) gives the day's row and moves the calendar on.
+        [Fact]
+        public void SigninGivesTheDaysReward()
+        {
+            int money = (int)Global.character_.money;
+            uint day = Global.character_.signin.iddays;
+            GameEventUI ui = UIManager.getUI<GameEventUI>();
+            ui.MyLoading();
+            fixture.RunUntil(() => ui.basectrl != null && ui.basectrl.IsVisible());
+            GameEvent_ctrl ctrl = (GameEvent_ctrl)ui.basectrl;
+            ctrl.Signin(0);
+            fixture.RunUntil(() => ctrl.cur_ctrl == ctrl.signin_ctrl);
+            ctrl.signin_ctrl.Signin();
+            fixture.RunUntil(() => Global.character_.signin.iddays == day + 1);
+            CloseBonus();
+            ui.Return();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui is MainUI);
+            Assert.Equal(money + 1000, (int)Global.character_.money);
+        }
+
+        // J37: a potion used on the stamina screen (0x136) gives its row's ap.
+        [Fact]
+        public void PotionUsedGivesItsStamina()
+        {
+            BuyPotion(2);
+            int ap = (int)Global.character_.ap, potions = Global.character_.GetCharacterTreasure(58, 1).count;
+            ApBuyUI ui = UIManager.getUI<ApBuyUI>();
+            ui.MyLoading();
+            fixture.RunUntil(() => ui.basectrl != null && ui.basectrl.IsVisible());
+            // The potion item's data, which the blank prefab doesn't hold.
+            ApBuyItem item = ((ApBuy_ctrl)ui.basectrl).items[1];
+            item.potion_id = 1;
+            item.buy();
+            BaseUI.GetMessageBox().Sure();
+            fixture.RunUntil(() => (int)Global.character_.ap == ap + 50);
+            ui.EscapeReturn();
+            Assert.Equal(potions - 1, Global.character_.GetCharacterTreasure(58, 1).count);
+        }
+    }
+}

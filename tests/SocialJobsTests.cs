@@ -1,0 +1,169 @@
+using System.IO;
+using System.Linq;
+using game.net.data.CtoS;
+using game.net.data.StoC;
+using Xunit;
+using COMMAND = center.GuildCommand.COMMAND;
+using Treasure = game.net.data.StoC.Treasure;
+
+namespace Tests
+{
+    /// <summary>
+    /// The social jobs (J30 friends, J31 chat, J32 guild, J33 mail) on the booted client against the game
+    /// server stand-in; each test's second player logs in to the stand-in through GameServer.Ask.
+    /// </summary>
+    [Collection("client")]
+    public class SocialJobsTests
+    {
+        readonly ClientFixture fixture;
+
+        public SocialJobsTests(ClientFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        // A second player the stand-in makes as a client's login does (login, then create); its id.
+        ulong Other(string accname, ulong id)
+        {
+            fixture.Game.Ask(accname, 0xF002, new CSUserLogin_0xF002 { accname = accname, userid = id });
+            fixture.Game.Ask(accname, 0xF004, new CSPlayerCreate_0xF004 { name = accname });
+            return id;
+        }
+
+        // The player can act: no load screen, sub-load or minor load is up (what the client's back key waits for).
+        static bool Idle()
+        {
+            LoadScreen lds = BaseAsset.lds;
+            return !lds.loadscreen_ctrl.IsVisible() && !lds.loadsub_ctrl.IsVisible() && !lds.loadminor_ctrl.IsVisible();
+        }
+
+        // Back from the screen to the main screen, where each test starts.
+        void Back(BaseUI ui)
+        {
+            fixture.RunUntil(Idle);
+            ui.Return();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui is MainUI && Idle());
+        }
+
+        static byte[] Pack(center.GuildCommand cmd)
+        {
+            MemoryStream m = new MemoryStream();
+            JSProtoBuf.Serializer.Serialize(m, cmd);
+            return m.ToArray();
+        }
+
+        // J30: another player's friend request reaches the client (push 0x34); accepted on the request screen it
+        // makes both friends, and the friends screen lists the friend.
+        [Fact]
+        public void FriendRequestAcceptedOnTheRequestScreenMakesBothFriends()
+        {
+            ulong bob = Other("social_friend", 900030);
+            fixture.Game.Ask("social_friend", 0x106, new CSBuddyRequest_0x106 { idbuddy = Global.character_.id });
+            fixture.RunUntil(() => Global.character_.buddys.ContainsKey(bob));
+            FriendRequestUI requests = UIManager.getUI<FriendRequestUI>();
+            requests.MyLoading();
+            fixture.RunUntil(() => requests.IsVisible() && Idle() && requests.m_dictFriendWidget.ContainsKey(bob));
+            requests.m_dictFriendWidget[bob].Agree();
+            fixture.RunUntil(() => Global.character_.buddys[bob].isbuddy && requests.m_requestCount == 0);
+            Back(requests);
+
+            SCBuddyEnter_0x16A theirs = (SCBuddyEnter_0x16A)fixture.Game.Ask("social_friend", 0x16A, new CSBuddyEnter_0x16A());
+            Assert.True(theirs.buddys.Single(b => b.idbuddy == Global.character_.id).isbuddy);
+            FriendUI friends = UIManager.getUI<FriendUI>();
+            friends.MyLoading();
+            fixture.RunUntil(() => friends.IsVisible() && friends.m_friendCtrl.m_dictShowFriendWidget.ContainsKey(bob));
+            Back(friends);
+        }
+
+        // J31: another player's line reaches the open chat; the client's own line is shown once, the server
+        // sending it to the others and not back.
+        [Fact]
+        public void ChatLineGoesToTheOtherPlayersAndNotBackToTheSender()
+        {
+            Other("social_chat", 900031);
+            Main_ctrl main = (Main_ctrl)UIManager.getUI<MainUI>().basectrl;
+            main.ChatUI();
+            main.chat_ctrl.lblChat.text = "hello from player";
+            main.chat_ctrl.Send();
+            fixture.Game.Ask("social_chat", 0x20, new CSChat_0x20 { channel = 3, content = "hello from bob" });
+            fixture.RunUntil(() => Global.chats.Any(c => c.content == "hello from bob") && main.chat_ctrl.chat_id == Global.chat_id);
+            main.ChatUI();
+
+            Assert.Single(Global.chats, c => c.content == "hello from player");
+            Assert.Equal("social_chat", Global.chats.Single(c => c.content == "hello from bob").sender);
+        }
+
+        // J32: a guild made on the guild screen takes in another player who asks to join once its chief agrees;
+        // the chief then dissolves it and the screen closes.
+        [Fact]
+        public void GuildMadeOnTheGuildScreenTakesInAPlayerItsChiefAgreesTo()
+        {
+            ulong bob = Other("social_guild", 900032);
+            GuildUI ui = UIManager.getUI<GuildUI>();
+            ui.MyLoading();
+            fixture.RunUntil(() => ui.IsVisible() && Idle() && ui.ctrl.create_ctrl != null);
+            // What the guild prefabs hold and blank ones don't: no main page (the screen makes it once there is a
+            // guild), and a main page whose pinned system row has no face.
+            ui.ctrl.main_ctrl = null;
+            ((UnityEngine.GameObject)BaseAsset.LoadAsset(ui.basebundle, "guild_main")).GetComponent<GuildMain_ctrl>().first_msg_item.texIcon = null;
+            ui.cs_guild_command_0x1B2(COMMAND.CREATE, new center.GuildCommand { guild = new center.Guild { name = "social", badge = 1, badge_frame = 1, tag = 1 } });
+            fixture.RunUntil(() => Global.character_.guild != null && ui.ctrl.main_ctrl != null);
+
+            fixture.Game.Ask("social_guild", 0x1B2, new CSGuildCommand_0x1B2 { command = (uint)COMMAND.REQUEST, cmd_msg = Pack(new center.GuildCommand { guild = new center.Guild { id = Global.character_.guild.id } }) });
+            ui.ctrl.main_ctrl.PageRequest();
+            fixture.RunUntil(() => Global.character_.guild.requests.ContainsKey(bob));
+            center.GuildCommand agree = new center.GuildCommand();
+            agree.members.Add(new center.GuildMember { iduser = bob });
+            ui.cs_guild_command_0x1B2(COMMAND.APP_AGREE, agree);
+            fixture.RunUntil(() => Global.character_.guild.members.ContainsKey(bob) && Global.character_.guild.requests.Count == 0);
+            SCGuildInfo_0x1B1 info = (SCGuildInfo_0x1B1)fixture.Game.Ask("social_guild", 0x1B1, new CSGuildInfo_0x1B1());
+            Assert.Equal(2, JSProtoBuf.Serializer.Deserialize<center.GuildCommand>(new MemoryStream(info.cmd_msg)).members.Count);
+
+            ui.cs_guild_command_0x1B2(COMMAND.DISSOLVE, new center.GuildCommand());
+            fixture.RunUntil(() => Global.character_.guild == null && BaseAsset.lds.cur_ui is MainUI && Idle());
+        }
+
+        // J33: a mail the server sends is counted (push 0x134), opened on the mail screen, and its attachment
+        // taken: the items are counted in the player's treasures.
+        [Fact]
+        public void MailsAttachmentIsTakenAndItsItemsCounted()
+        {
+            int before = Global.character_.GetCharacterTreasure(62, 1).count;
+            uint idmail = fixture.Game.GiveMail(Global.character_.id, "gift", "three reels", new Treasure { type = 62, param0 = 1, param1 = 3 });
+            fixture.RunUntil(() => Global.character_.mail_new_count > 0);
+            MailUI ui = UIManager.getUI<MailUI>();
+            ui.MyLoading();
+            fixture.RunUntil(() => ui.IsVisible() && Idle() && Global.character_.mails.ContainsKey(idmail));
+            Mail_ctrl ctrl = (Mail_ctrl)ui.basectrl;
+            ui.WantMailRead(Global.character_.mails[idmail]);
+            fixture.RunUntil(() => ctrl.mail == Global.character_.mails[idmail]);
+            ctrl.GetAttachments();
+            fixture.RunUntil(() => Global.character_.mails[idmail].taken && BaseAsset.lds.cur_sub_ui is GetBonusUI && Idle());
+            UIManager.getUI<GetBonusUI>().Return();
+            Back(ui);
+
+            Assert.Equal(before + 3, Global.character_.GetCharacterTreasure(62, 1).count);
+            Assert.Equal(0u, Global.character_.mail_new_count);
+        }
+
+        // A friend request for an id no player has: the stand-in answers a failure, the client shows its error
+        // box and its friends stay as they were.
+        [Fact]
+        public void FailedFriendRequestShowsTheErrorBoxAndChangesNothing()
+        {
+            int before = Global.character_.buddys.Count;
+            FriendAddUI ui = UIManager.getUI<FriendAddUI>();
+            ui.MyLoading();
+            fixture.RunUntil(() => ui.IsVisible() && Idle());
+            ui.m_addFriendCtrl.m_lbInputFriendID.text = "123456789";
+            ui.SearchSure();
+            fixture.RunUntil(() => BaseUI.GetMessageBox().gameObject.activeSelf);
+            string shown = BaseUI.GetMessageBox().m_lbMainContent.text;
+            BaseUI.GetMessageBox().Sure();
+            Back(ui);
+
+            Assert.Equal("Error 2", shown);
+            Assert.Equal(before, Global.character_.buddys.Count);
+        }
+    }
+}

@@ -1,0 +1,175 @@
+using System;
+using System.IO;
+using System.Security.Cryptography;
+using System.Text;
+using game.net.data.StoC;
+using SharpCompress.Compressors.LZMA;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The start (J1 to J4, J40): the client booted by ClientFixture from the login screen to the main
+    /// screen against both stand-ins, then what keeps it there.
+    /// </summary>
+    [Collection("client")]
+    public class StartTests
+    {
+        readonly ClientFixture fixture;
+
+        public StartTests(ClientFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        // J1 and J2 (the boot's own create path: the random name asked for, then the rename): the record the
+        // game server keeps for the new player is the client's Global.character_, and the main screen is shown.
+        [Fact]
+        public void TheStartReachesTheMainScreenWithTheServersPlayer()
+        {
+            db_character record = fixture.Game.Record("player");
+            Assert.Equal(record.id, Global.character_.id);
+            Assert.Equal("player", record.name);
+            Assert.Equal("player", Global.character_.name);
+            Assert.Equal(1u, Global.character_.CardShow.idcard_template);
+            Assert.IsType<MainUI>(BaseAsset.lds.cur_ui);
+            Assert.True(UIManager.getUI<MainUI>().IsVisible());
+        }
+
+        // The handshake's error path: a login answered with a failure shows the client's message box and the
+        // player stays on the login screen; once the server takes the login again, the start goes on to the
+        // main screen (as the options' logout and a new login do).
+        [Fact]
+        public void ALoginAnsweredWithAFailureShowsTheMessageBoxAndStaysOnTheLoginScreen()
+        {
+            LoginUI login = UIManager.getUI<LoginUI>();
+            login.Relogin();
+            fixture.RunUntil(() => login.ctrl != null && login.ctrl.objLogin.activeInHierarchy);
+            fixture.Game.refuse_login = 4;
+            try
+            {
+                fixture.Press("objLogin:Login", "objStart:StartGame");
+                MessageBox_ctrl box = BaseUI.GetMessageBox();
+                fixture.RunUntil(() => box.m_isOpen);
+                Assert.Equal(Global.getText(424), box.m_lbMainContent.text);
+                Assert.False(Global.m_bInit);
+                Assert.IsNotType<MainUI>(BaseAsset.lds.cur_ui);
+                // Its OK: back to the login screen.
+                fixture.Press("objOKOnly:Sure");
+                fixture.RunUntil(() => login.IsVisible());
+                Assert.False(Global.m_client.IsConnected());
+            }
+            finally
+            {
+                fixture.Game.refuse_login = 0;
+            }
+            fixture.Press("objStart:StartGame");
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui is MainUI && Global.m_bInit, 4000);
+        }
+
+        // J3: a server time pushed (0x01) moves the client's clock past the keep-alive, so RootUI pings and
+        // the reply comes back; a dropped connection opens the reconnect overlay, whose retry connects again
+        // and resumes the session with CSPlayerAutoReconnect_0xF006.
+        [Fact]
+        public void TheClientStaysConnectedThroughPingsPushesAndADrop()
+        {
+            uint later = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 40;
+            fixture.Game.PushTo("player", 0x01, new SCServerTime_0x01 { server_time = later });
+            fixture.RunUntil(() => Global.ping_ack_time >= later);
+
+            fixture.Game.Drop("player");
+            fixture.RunUntil(() => Reconnect_ctrl.phase == 1);
+            Assert.False(Global.m_bConnected);
+            // The overlay's retry, as its Update makes it on a failed connection.
+            Reconnect_ctrl.reconnect_func(BaseUI.GetReconnectCtrl().gameObject);
+            fixture.RunUntil(() => Reconnect_ctrl.phase == 0 && Global.m_bConnected && Global.m_client.IsConnected());
+            Assert.Equal(game.net.tcp_client.CONNECTION_STATE.OK, Global.m_client.connection_state);
+            // The clock back to the server's.
+            fixture.Game.PushTo("player", 0x01, new SCServerTime_0x01 { server_time = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds() });
+            fixture.RunUntil(() => Math.Abs((long)TimeUtil.Now - DateTimeOffset.UtcNow.ToUnixTimeSeconds()) < 5);
+        }
+
+        // J4: assets the client downloads compressed (LZMA and LZ4, as the cdn keeps them) are unpacked by its own
+        // worker into the local asset folder and recorded as checked when their MD5 matches the asset list's; one
+        // whose content doesn't match is not recorded (so it is downloaded again).
+        [Fact]
+        public void DownloadedAssetsAreUnpackedAndCheckedAgainstTheAssetList()
+        {
+            byte[] lzma_asset = Encoding.ASCII.GetBytes("UnityFS\0j4 lzma asset\0");
+            byte[] lz4_asset = Encoding.ASCII.GetBytes("UnityFS\0j4 lz4 asset\0");
+            fixture.SignIn.files["AndroidAssets/ui/j4_bad.unity3d"] = Lz4(lz4_asset);
+            fixture.SignIn.files["AndroidAssets/ui/j4_lzma.unity3d"] = Lzma(lzma_asset);
+            fixture.SignIn.files["AndroidAssets/ui/j4_lz4.unity3d"] = Lz4(lz4_asset);
+            AssetHash.Make("{\"ui/j4_bad\":{\"md5\":\"" + Md5(lzma_asset) + "\",\"size\":1},\"ui/j4_lzma\":{\"md5\":\"" + Md5(lzma_asset)
+                + "\",\"size\":1},\"ui/j4_lz4\":{\"md5\":\"" + Md5(lz4_asset) + "\",\"size\":1}}");
+            try
+            {
+                // Loaded one after another, as the main top bar loads its face.
+                MainTopUI top = UIManager.getUI<MainTopUI>();
+                top.AddAssetSub("ui/j4_bad");
+                top.AddAssetSub("ui/j4_lzma");
+                top.AddAssetSub("ui/j4_lz4");
+                top.StartLoadingSub();
+                fixture.RunUntil(() => BaseAsset.was.IsAssetLoaded("ui/j4_lz4"));
+                Assert.Equal(lzma_asset, File.ReadAllBytes("AndroidAssets/ui/j4_lzma.unity3d"));
+                Assert.Equal(lz4_asset, File.ReadAllBytes("AndroidAssets/ui/j4_lz4.unity3d"));
+                Assert.True(AssetHash.CheckLocalHash("ui/j4_lzma"));
+                Assert.True(AssetHash.CheckLocalHash("ui/j4_lz4"));
+                Assert.False(AssetHash.CheckLocalHash("ui/j4_bad"));
+            }
+            finally
+            {
+                AssetHash.Make("{}");
+            }
+        }
+
+        // J40: a new notice version pushed with the data change (0x03) marks the notices changed; the main
+        // screen's popup then fetches the list again from the sign-in service and shows the new notice.
+        [Fact]
+        public void ANewNoticeVersionFetchesTheNoticesAgainIntoThePopup()
+        {
+            fixture.SignIn.AddNotice("J40", "a new notice");
+            fixture.Game.PushTo("player", 0x03, new SCDataChange_0x03 { asset_version = Global.asset_version, notice_version = Global.notice_version + 1 });
+            fixture.RunUntil(() => Global.notice_changed);
+            NoticePopupUI popup = UIManager.getUI<NoticePopupUI>();
+            popup.gotoNotice();
+            fixture.RunUntil(() => popup.IsVisible());
+            Assert.False(Global.notice_changed);
+            Assert.Contains(NoticeUI.items, item => item.title == "J40" && item.content == "a new notice");
+            popup.Hide();
+        }
+
+        // The asset list's MD5: the middle 8 bytes of the digest, lower-case hex.
+        static string Md5(byte[] bytes)
+        {
+            return Convert.ToHexString(MD5.HashData(bytes), 4, 8).ToLower();
+        }
+
+        // The cdn's LZMA file: the 5 property bytes, the 8-byte size, then the stream.
+        static byte[] Lzma(byte[] bytes)
+        {
+            MemoryStream packed = new MemoryStream();
+            LzmaStream lzma = new LzmaStream(new LzmaEncoderProperties(), false, packed);
+            lzma.Write(bytes, 0, bytes.Length);
+            lzma.Close();
+            MemoryStream file = new MemoryStream();
+            file.Write(lzma.Properties, 0, 5);
+            file.Write(BitConverter.GetBytes((long)bytes.Length), 0, 8);
+            file.Write(packed.ToArray(), 0, (int)packed.Length);
+            return file.ToArray();
+        }
+
+        // The cdn's LZ4 file: the 5 magic bytes, the 4-byte size, then one block.
+        static byte[] Lz4(byte[] bytes)
+        {
+            byte[] block = new byte[K4os.Compression.LZ4.LZ4Codec.MaximumOutputSize(bytes.Length)];
+            int n = K4os.Compression.LZ4.LZ4Codec.Encode(bytes, 0, bytes.Length, block, 0, block.Length);
+            MemoryStream file = new MemoryStream();
+            file.Write(new byte[] { 0x04, 0x22, 0x4D, 0x18, 0x64 }, 0, 5);
+            file.Write(BitConverter.GetBytes(bytes.Length), 0, 4);
+            file.Write(block, 0, n);
+            return file.ToArray();
+        }
+    }
+}

@@ -1,0 +1,189 @@
+using game.net.data.StoC;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The story and event jobs (J9 scenarios and chapter replays, J12 activities and events, J13 event boss,
+    /// J14 boss rush, J15 tower, J16 strategy books) on the booted client against the game server stand-in.
+    /// </summary>
+    [Collection("client")]
+    public class StoryJobsTests
+    {
+        // The fixture's account (Host.Settings).
+        const string account = "player";
+
+        readonly ClientFixture fixture;
+
+        public StoryJobsTests(ClientFixture fixture)
+        {
+            this.fixture = fixture;
+            // The screens, which prefabs never hold, named to the placeholder loader as the host is to name them.
+            if (!Placeholders.NotInPrefabs.Contains(typeof(BaseUI)))
+                Placeholders.NotInPrefabs.Add(typeof(BaseUI));
+        }
+
+        void BackToMain()
+        {
+            UIManager.getUI<MainUI>().MyLoading();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui is MainUI, 4000);
+        }
+
+        // The battle the server set up, run by the client from the team screen's start to its reported end and the
+        // result screen that shows it.
+        BattleUI Fight(System.Func<bool> ended)
+        {
+            TeamImproveUI team = UIManager.getUI<TeamImproveUI>();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui == team, 4000);
+            team.StartBattle();
+            BattleUI battle = UIManager.getUI<BattleUI>();
+            fixture.RunUntil(() => ended() && battle.result_ctrl != null && battle.result_ctrl.IsVisible(), 20000);
+            return battle;
+        }
+
+        // J9: the server opens the scenario (push 0x115); the replay screen's chapter, its node, the scenario it plays
+        // to its end; the server keeps it seen.
+        [Fact]
+        public void AChapterReplayPlaysItsScenarioToTheEnd()
+        {
+            fixture.Game.UnlockScenario(account, 9001);
+            fixture.RunUntil(() => Global.character_.scenarioUnlocked(9001));
+            PlaybackUI playback = UIManager.getUI<PlaybackUI>();
+            playback.MyLoading();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui == playback);
+            fixture.Press("chapters0:Enter");
+            fixture.RunUntil(() => GameObject.Find("Playback_Node") != null);
+            fixture.Press("Playback_Node:Enter");
+            ScenarioUI scenario = UIManager.getUI<ScenarioUI>();
+            fixture.RunUntil(() => scenario.IsScenarioOpen && scenario.IsVisible());
+            fixture.Press("btnNext:NextSection");
+            fixture.RunUntil(() => fixture.Game.Seen(account, 9001));
+            Assert.True(Global.character_.scenarioFinished(9001));
+            Assert.False(scenario.IsScenarioOpen);
+            BackToMain();
+        }
+
+        // J12: a points event with another game runs on the server; its page asks for the points and shows them.
+        [Fact]
+        public void ThePointsEventPageShowsTheServersPoints()
+        {
+            SCPTEvent_0x22 pt = new SCPTEvent_0x22 { result = 1, start_time = 1, end_time = int.MaxValue, my_pt = 120, other_pt = 80, name = "pt" };
+            fixture.Game.StartPTEvent(account, pt);
+            fixture.RunUntil(() => Global.ptevent != null);
+            // The points move on at the server; the page asks for them.
+            pt.my_pt = 150;
+            GameEventUI events = UIManager.getUI<GameEventUI>();
+            events.MyLoading("ptevent", 0);
+            fixture.RunUntil(() => events.ctrl != null && events.ctrl.ptevent_ctrl != null && events.ctrl.ptevent_ctrl.lblMyPT.text == "150");
+            Assert.Equal("80", events.ctrl.ptevent_ctrl.lblOtherPT.text);
+            BackToMain();
+        }
+
+        // J13: the event boss fought with the team: the battle the server set up runs in the client, and its end, as the
+        // client's battle computed it, is the boss's at the server.
+        [Fact]
+        public void AnEventBossBattleEndsAsTheClientComputedIt()
+        {
+            fixture.Game.StartEventBoss(account, new SCEventBoss_0x08 { id = 1, icon = "1", start_time = 1, end_time = int.MaxValue, bonus_end_time = int.MaxValue });
+            fixture.RunUntil(() => Global.event_boss != null && Global.event_boss.char_data != null);
+            BossUI boss = UIManager.getUI<BossUI>();
+            boss.MyLoading();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui == boss);
+            // The boss's row, then the attack panel's button.
+            Boss_ctrl ctrl = (Boss_ctrl)boss.basectrl;
+            ctrl.item_ctrl.OnClick();
+            ctrl.Attack();
+            BattleUI battle = Fight(() => fixture.Game.EventBossOf(account).attacked);
+            Assert.Equal(battle.Mgr.report.result == 1, fixture.Game.EventBossOf(account).killed);
+            battle.Result2();
+            BackToMain();
+            fixture.Game.EndEventBoss(account);
+            fixture.RunUntil(() => !Global.event_boss.isOpen);
+        }
+
+        // J14: a level of the boss rush, from the check point screen that shows the rush: its stamina bought at the
+        // table's price, the level fought with the team; the level is the run's as the client's battle ended it.
+        [Fact]
+        public void ABossRushLevelFoughtIsTheRunsAsTheClientComputedIt()
+        {
+            Database._boss_rush rush = Global.getTemplate("boss_rush", 1) as Database._boss_rush;
+            // The rush is on (the client's clock opens it).
+            rush.end_time = rush.bonus_end_time = int.MaxValue;
+            try
+            {
+                CheckPointImproveUI checkpoint = UIManager.getUI<CheckPointImproveUI>();
+                checkpoint.MyLoading();
+                fixture.RunUntil(() => Global.boss_rush != null && BaseAsset.lds.cur_ui == checkpoint);
+                BossRushUI bossrush = UIManager.getUI<BossRushUI>();
+                bossrush.MyLoading();
+                fixture.RunUntil(() => BaseAsset.lds.cur_ui == bossrush);
+                bossrush.WantAttack(Global.character_.boss_rush.levels[1]);
+                fixture.Press("lblGoldConsume:Sure");
+                fixture.RunUntil(() => Global.character_.boss_rush_ap == 1);
+                bossrush.WantAttack(Global.character_.boss_rush.levels[1]);
+                fixture.RunUntil(() => GameObject.Find("questinfo") != null);
+                fixture.Press("questinfo:Battle");
+                BattleUI battle = Fight(() => Global.character_.boss_rush.levels[1].killed || Global.character_.boss_rush.levels[1].attacked);
+                Assert.Equal(battle.Mgr.report.result == 1, Global.character_.boss_rush.levels[1].killed);
+                battle.Result2();
+            }
+            finally
+            {
+                rush.end_time = rush.bonus_end_time = 0;
+            }
+            BackToMain();
+        }
+
+        // J15: the tower's next bonus, claimed (its points reached), is the player's; the rank list shows the players.
+        [Fact]
+        public void ATowerBonusClaimedIsThePlayers()
+        {
+            TowerUI tower = UIManager.getUI<TowerUI>();
+            int money = Global.character_.money;
+            tower.MyLoading();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui == tower);
+            fixture.Press("objNextBonus:Bonus");
+            fixture.RunUntil(() => Global.character_.tower_battle.bonuss[1].got);
+            Assert.Equal(money + 100, (int)Global.character_.money);
+            // The rank list's button, under the bonus screen that shows the bonus.
+            ((Tower_ctrl)tower.basectrl).OpenRanklist();
+            fixture.RunUntil(() => Global.tower_ranklist != null);
+            Assert.Equal(Global.character_.name, Global.tower_rankusers.rank_users[0].name);
+            BackToMain();
+        }
+
+        // J16: a book's tier opened by the server (push 0x706); its strategy, unlocked from the book, is the player's.
+        [Fact]
+        public void AStrategyUnlockedFromItsBookIsThePlayers()
+        {
+            fixture.Game.OpenStrategyBook(account, 1, 1);
+            fixture.RunUntil(() => Global.character_.strategyBooks.ContainsKey(101));
+            StrategyBookSelectUI select = UIManager.getUI<StrategyBookSelectUI>();
+            StrategyBookUI book = UIManager.getUI<StrategyBookUI>();
+            select.MyLoading();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui == select);
+            fixture.Press("strategyBookImprove:openBook");
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui == book && book.m_strategyBookCtrl.m_strategyImproveCtrlDic.ContainsKey(1));
+            fixture.Press("StrategyImprove:openDetail", "m_strategyDetailCtrl:unlock");
+            fixture.RunUntil(() => Global.character_.strategys.ContainsKey(1));
+            BackToMain();
+        }
+
+        // An item the event's shop doesn't sell is refused: the client shows the message box and keeps its coins.
+        [Fact]
+        public void AnItemTheEventDoesNotSellIsRefused()
+        {
+            fixture.Game.StartEventBoss(account, new SCEventBoss_0x08 { id = 2, icon = "2", start_time = 1, end_time = int.MaxValue, bonus_end_time = int.MaxValue });
+            fixture.RunUntil(() => Global.event_boss != null && Global.event_boss.id == 2);
+            int coins = Global.character_.activity_coin;
+            BaseUI.GetMessageBox().m_lbMainContent.text = "-";
+            UIManager.getUI<BossUI>().cs_eventboss_buy_item_0x148(new Database.Treasure(2, 0, 10) { id = 7 });
+            fixture.RunUntil(() => BaseUI.GetMessageBox().m_lbMainContent.text != "-");
+            Assert.Equal(coins, Global.character_.activity_coin);
+            BaseUI.GetMessageBox().Sure();
+            fixture.Game.EndEventBoss(account);
+            fixture.RunUntil(() => !Global.event_boss.isOpen);
+        }
+    }
+}

@@ -1,0 +1,156 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using game.net.data.CtoS;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The versus jobs (J18 arena, J19 tournament, J20 duel, J21 contest, J42 battle check) on the booted client
+    /// against the game server stand-in: each mode is entered from the arena select screen (the capital's arena
+    /// building), its opponents are the stand-in's players (or the player's own team), and a battle's end is the
+    /// one the client's own battle computed.
+    /// </summary>
+    [Collection("client")]
+    public class VersusJobsTests
+    {
+        readonly ClientFixture fixture;
+
+        public VersusJobsTests(ClientFixture fixture)
+        {
+            this.fixture = fixture;
+            if (!UnityEngine.Placeholders.NotInPrefabs.Contains(typeof(BaseUI)))
+                UnityEngine.Placeholders.NotInPrefabs.Add(typeof(BaseUI));
+            // The tournament's challenge view, which its prefab holds closed until an opponent is picked.
+            UnityEngine.Placeholders.Inactive.Add("Tournament_ctrl.challenge_view");
+        }
+
+        // A screen opened as the player opens it: once the load screen's last fade is over (a player can't press
+        // sooner), then frames until it shows. The reply of its enter request is in before the first frame.
+        T Open<T>(System.Action open) where T : BaseUI
+        {
+            fixture.RunUntil(() => !BaseAsset.lds.loadscreen_ctrl.IsFading());
+            open();
+            Thread.Sleep(50);
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui is T, 4000);
+            return (T)BaseAsset.lds.cur_ui;
+        }
+
+        ArenaSelect_ctrl Select()
+        {
+            return (ArenaSelect_ctrl)Open<ArenaSelectUI>(() => UIManager.getUI<ArenaSelectUI>().MyLoading()).basectrl;
+        }
+
+        void BackToMain()
+        {
+            fixture.RunUntil(() => !BaseAsset.lds.loadscreen_ctrl.IsFading());
+            UIManager.getUI<MainUI>().MyLoading();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui is MainUI, 4000);
+        }
+
+        // J18: an arena opponent challenged from the team screen is fought in the client's battle, whose end (0x103)
+        // is the arena's: the report listed on the way back says who was fought and the result the client sent.
+        [Fact]
+        public void ArenaChallengeEndsWithTheClientsResultInTheReports()
+        {
+            ArenaUI arena = Open<ArenaUI>(() => Select().Arena());
+            Database.ArenaOpponent opponent = Global.character_.arena.opponents.Values.First();
+            int reports = Global.character_.arena.reports.Count;
+            arena.Challenge(opponent, 0);
+            TeamImproveUI team = UIManager.getUI<TeamImproveUI>();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui == team, 4000);
+            team.StartBattle();
+            BattleUI battle = UIManager.getUI<BattleUI>();
+            fixture.RunUntil(() => fixture.Game.BattlesOf(Global.character_.id, out _).Count > 0 && battle.Mgr.report.result != 0, 6000);
+            uint result = battle.Mgr.report.result;
+            battle.Result2();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui == arena && Global.character_.arena.reports.Count > reports, 4000);
+            Database.ArenaReport report = Global.character_.arena.reports.Values.Last();
+            Assert.Equal(opponent.name, report.name);
+            Assert.Equal(result == 1, report.iswin);
+            Assert.True(report.isattack);
+            BackToMain();
+        }
+
+        // J19: a tournament opponent's defence is shown (0x168) and challenged (0x162): the battle is viewed, and the
+        // challenge taken and its report come with it (pushes 0x3E, 0x3F).
+        [Fact]
+        public void TournamentChallengeTakesAChallengeAndReportsIt()
+        {
+            TournamentUI screen = Open<TournamentUI>(() => Select().Tournament());
+            Database.Tournament tournament = Global.character_.tournament;
+            Database.TournamentOpponent opponent = tournament.opponents[0];
+            int count = tournament.challenge_count, reports = tournament.reports.Count;
+            screen.WantChallenge(opponent);
+            fixture.RunUntil(() => opponent.defence_cards.Count > 0);
+            screen.Challenge(opponent);
+            fixture.RunUntil(() => tournament.reports.Count > reports && UIManager.getUI<BattleUI>().Mgr.TickCount > 0, 6000);
+            Assert.Equal(count - 1, tournament.challenge_count);
+            Assert.Equal(opponent.name, tournament.reports.Values.Last().name);
+            UIManager.getUI<BattleUI>().ExitUI();
+            BackToMain();
+        }
+
+        // J20: a duel names no opponent; the stand-in's is the player's own team, whose cards the duel screen shows,
+        // and the end it sends with the battle (the stand-in runs none, so it gives no win) is the one applied.
+        [Fact]
+        public void DuelMeetsThePlayersOwnTeamAndEndsWithTheEndSent()
+        {
+            DuelUI screen = Open<DuelUI>(() => Select().Duel());
+            screen.Challenge();
+            DuelBattleUI duel = UIManager.getUI<DuelBattleUI>();
+            fixture.RunUntil(() => duel.pkt != null && duel.opponent_cards.Count > 0);
+            Assert.Equal(Global.character_.cards.Count, duel.opponent_cards.Count);
+            Assert.Equal(Global.character_.name, duel.pkt.opponent_name);
+            // The end sent (not a win) is the one the result screen shows.
+            BattleUI battle = UIManager.getUI<BattleUI>();
+            fixture.RunUntil(() => battle.result_ctrl is BattleResultDuel_ctrl && ((BattleResultDuel_ctrl)battle.result_ctrl).lbOpponentNameLose.text == Global.character_.name, 6000);
+            // The duel's screen is a sub-screen of the battle's: the way back is the arena select screen.
+            battle.Result2();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui is ArenaSelectUI, 4000);
+            BackToMain();
+        }
+
+        // J21: a contest opponent challenged from the team screen (0x182) takes one of the day's challenges; the
+        // battle and its end come from the server, and the contest's reports list it.
+        [Fact]
+        public void ContestChallengeTakesADaysChallengeAndIsReported()
+        {
+            ContestUI screen = Open<ContestUI>(() => Select().Contest());
+            Database.Contest contest = Global.character_.contest;
+            Database.ContestOpponent opponent = contest.opponents[0];
+            int count = contest.challenge_count, reports = contest.reports.Count;
+            screen.WantChallenge(opponent);
+            TeamImproveUI team = UIManager.getUI<TeamImproveUI>();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui == team, 4000);
+            team.StartBattle();
+            BattleUI battle = UIManager.getUI<BattleUI>();
+            fixture.RunUntil(() => battle.result_ctrl is BattleResultContest_ctrl && ((BattleResultContest_ctrl)battle.result_ctrl).lbOpponentNameLose.text == opponent.name, 6000);
+            battle.Result2();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui == screen && contest.reports.Count > reports, 4000);
+            Assert.Equal(count - 1, Global.character_.contest.challenge_count);
+            Assert.Equal(opponent.name, Global.character_.contest.reports.Values.Last().name);
+            BackToMain();
+        }
+
+        // J42: the battle check (the GM tools' recheck) replays the battle the server holds suspected with its report
+        // and sends what it found (0x188); then the server has none to give (result 0) and the run ends.
+        [Fact]
+        public void BattleCheckReplaysTheSuspectedBattleAndReportsItsCheck()
+        {
+            fixture.Game.GiveSuspectedBattle(Global.character_.id);
+            List<CSBattleTestResult_0x188> checks;
+            fixture.Game.BattlesOf(Global.character_.id, out checks);
+            int before = checks.Count;
+            BattleUI.recheck_suspected_report();
+            fixture.RunUntil(() => checks.Count > before, 6000);
+            Assert.Equal(3u, checks.Last().type);
+            BattleUI battle = UIManager.getUI<BattleUI>();
+            Assert.Equal(3u, battle.battle_test_setting.type);
+            battle.battle_test_setting = null;
+            battle.ExitUI();
+            BackToMain();
+        }
+    }
+}
