@@ -14,6 +14,8 @@ public static class Host
 	/// </summary>
 	public static void MakeScene()
 	{
+		// The screens, which the host names (RootUI's objects) and prefabs never hold.
+		Placeholders.NotInPrefabs.Add(typeof(BaseUI));
 		GameObject root = new GameObject("UI Root");
 		root.AddComponent<UIRoot>();
 		// NGUI's root carries the panel of the screen (the map reads its clip region).
@@ -50,16 +52,24 @@ public static class Host
 	}
 
 	/// <summary>
-	/// The components at the root of the blank prefabs a run needs (004_game/data/prefabs.txt, one
-	/// `name=Component[,Component]` a line), handed to the placeholder loader.
+	/// What the blank prefabs a run needs hold (004_game/data/prefabs.txt), handed to the placeholder loader:
+	/// `name=Component[,Component]` the components at a prefab's root, `inactive=Type.field[,...]` the objects a
+	/// prefab saves inactive, `empty=Type.field[,...]` the fields it leaves empty.
 	/// </summary>
 	public static void Prefabs(string file)
 	{
 		foreach (string line in File.ReadAllLines(file))
 		{
 			string[] kv = line.Split('=');
-			if (kv.Length == 2 && !line.StartsWith("#"))
-				Placeholders.PrefabComponents[kv[0].Trim()] = kv[1].Split(',', StringSplitOptions.TrimEntries);
+			if (kv.Length != 2 || line.StartsWith("#"))
+				continue;
+			string[] values = kv[1].Split(',', StringSplitOptions.TrimEntries);
+			if (kv[0] == "inactive")
+				Placeholders.Inactive.UnionWith(values);
+			else if (kv[0] == "empty")
+				Placeholders.Empty.UnionWith(values);
+			else
+				Placeholders.PrefabComponents[kv[0].Trim()] = values;
 		}
 	}
 

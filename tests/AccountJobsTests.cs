@@ -16,6 +16,7 @@ namespace Tests
         public AccountJobsTests(ClientFixture fixture)
         {
             this.fixture = fixture;
+            fixture.ToMain();
         }
 
         // The account the client logged in with.
@@ -24,21 +25,11 @@ namespace Tests
             get { return Global.game_data["username"].ToString(); }
         }
 
-        // The main screen shown (opened as the client opens it, if another screen is up) and the loading screen's
-        // fade over (a screen opened during a fade waits for one that never comes): a test starts and ends there.
-        void MainShown()
-        {
-            if (!(BaseAsset.lds.cur_ui is MainUI))
-                UIManager.getUI<MainUI>().MyLoading();
-            fixture.RunUntil(() => BaseAsset.lds.cur_ui is MainUI && UIManager.getUI<MainUI>().IsVisible() && !BaseAsset.lds.loadscreen_ctrl.IsFading());
-        }
-
         // J38: an achievement the server finishes (push 0x35) is claimed on the achievement screen opened from the
         // main screen's button (0x111, 0x203): its award is counted and its row moves to the completed ones.
         [Fact]
         public void FinishedAchievementClaimedOnItsScreenGivesItsAward()
         {
-            MainShown();
             int money = (int)Global.character_.money;
             fixture.Game.FinishAchievement(Account, 1);
             fixture.RunUntil(() => Global.character_.GetAchievement(1) != null && Global.character_.GetAchievement(1).finished);
@@ -50,7 +41,7 @@ namespace Tests
             fixture.RunUntil(() => Global.character_.GetAchievement(1).got && bonus.IsVisible());
             bonus.Return();
             ui.Return();
-            MainShown();
+            fixture.ToMain();
 
             Assert.Equal(money + 100, (int)Global.character_.money);
             Assert.True(ui.m_achievementCtrl.m_achCompletedWidget.ContainsKey(1));
@@ -61,7 +52,6 @@ namespace Tests
         [Fact]
         public void TalentPackageUsedGivesItsItemAndShareIsAnswered()
         {
-            MainShown();
             int money = (int)Global.character_.money;
             TalentUI ui = UIManager.getUI<TalentUI>();
             ui.MyLoading(3u);
@@ -70,7 +60,7 @@ namespace Tests
             ui.cs_talent_use_0x110(3u, arg => used = (SCTalentUse_0x110)arg);
             fixture.RunUntil(() => used != null);
             ui.Return();
-            MainShown();
+            fixture.ToMain();
             SCShareToFinishAchievement_0x236 shared = null;
             Global.m_client.handler_set(0x236, (pkt, arg) => shared = (SCShareToFinishAchievement_0x236)pkt);
             Share_Ctrl.FinishAchievement();
@@ -88,7 +78,6 @@ namespace Tests
         [Fact]
         public void RenameAndIntroductionOnTheOptionsScreenBecomeThePlayers()
         {
-            MainShown();
             string name = Global.character_.name;
             UIManager.getUI<MainTopUI>().openOption();
             SysOptionUI ui = UIManager.getUI<SysOptionUI>();
@@ -106,7 +95,7 @@ namespace Tests
             fixture.RunUntil(() => Global.character_.name == name);
             BaseUI.GetMessageBox().Sure();
             ui.m_sysOptionCtrl.Return();
-            MainShown();
+            fixture.ToMain();
         }
 
         // J39: the server's ask for a review (push 0x45) opens the review prompt when the main screen shows; the
@@ -114,7 +103,6 @@ namespace Tests
         [Fact]
         public void ServersAskForReviewOpensThePrompt()
         {
-            MainShown();
             fixture.Game.AskAppReview(Account);
             fixture.RunUntil(() => Global.want_appreview);
             AppReviewUI ui = UIManager.getUI<AppReviewUI>();
@@ -122,14 +110,13 @@ namespace Tests
             fixture.RunUntil(() => ui.basectrl != null && !Global.want_appreview);
             ((AppReview_ctrl)ui.basectrl).Evaluate();
             ((AppReview_ctrl)ui.basectrl).Close();
-            MainShown();
+            fixture.ToMain();
         }
 
         // J41: the GM tools' treasure add (0x84) gives the player the treasure: the client counts it.
         [Fact]
         public void GmTreasureAddGivesTheTreasure()
         {
-            MainShown();
             int money = (int)Global.character_.money;
             DebugUI debug = UIManager.getUI<DebugUI>();
             debug.OpenDebug();

@@ -20,6 +20,7 @@ namespace Tests
         public CardJobsTests(ClientFixture fixture)
         {
             this.fixture = fixture;
+            fixture.ToMain();
             fixture.RunUntil(() => !BaseAsset.lds.loadscreen_ctrl.IsFading());
         }
 

@@ -62,7 +62,7 @@ namespace Tests
                 UICamera.QueuePresses(StartPresses);
                 RunUntil(() => UICamera.PressesLeft == 0 && UIManager.getUI<CreateUI>().ctrl != null && UIManager.getUI<CreateUI>().ctrl.lblName.text.Length > 0, 6000);
                 Press("Create:Create");
-                RunUntil(() => BaseAsset.lds.cur_ui is MainUI, 4000);
+                RunUntilMain();
             }
             catch (Exception e)
             {
@@ -97,6 +97,34 @@ namespace Tests
             if (done())
                 return;
             throw new Exception("not reached after " + maxFrames + " frames; the client's last lines:\n" + log.Text());
+        }
+
+        /// <summary>
+        /// The player can tap: no load screen, sub-load or minor load covers the screen and none fades (a screen
+        /// opened under a fading load screen waits for the load that the player couldn't have started).
+        /// </summary>
+        public static bool Idle()
+        {
+            LoadScreen lds = BaseAsset.lds;
+            return !lds.loadscreen_ctrl.IsVisible() && !lds.loadscreen_ctrl.IsFading() && !lds.loadsub_ctrl.IsVisible() && !lds.loadminor_ctrl.IsVisible();
+        }
+
+        /// <summary>Runs until the main screen shows and the player can tap it, where each test starts and ends.</summary>
+        public void RunUntilMain()
+        {
+            RunUntil(() => BaseAsset.lds.cur_ui is MainUI && Idle(), 4000);
+        }
+
+        /// <summary>
+        /// Back on the main screen, opened as the client opens it if another screen is left up, once no load screen
+        /// fades: each test starts there.
+        /// </summary>
+        public void ToMain()
+        {
+            RunUntil(() => !BaseAsset.lds.loadscreen_ctrl.IsFading());
+            if (!(BaseAsset.lds.cur_ui is MainUI))
+                UIManager.getUI<MainUI>().MyLoading();
+            RunUntilMain();
         }
 
         /// <summary>Presses the named widgets in order (`name` or `name:Method`) and runs until all are delivered.</summary>

@@ -18,9 +18,7 @@ namespace Tests
         public PlayJobsTests(ClientFixture fixture)
         {
             this.fixture = fixture;
-            // The screens, which prefabs never hold, named to the placeholder loader as the host is to name them.
-            if (!UnityEngine.Placeholders.NotInPrefabs.Contains(typeof(BaseUI)))
-                UnityEngine.Placeholders.NotInPrefabs.Add(typeof(BaseUI));
+            fixture.ToMain();
         }
 
         // Wins the campaign's next quest as the player does: the campaign book, the campaign's map, the city's quest
@@ -56,8 +54,9 @@ namespace Tests
 
         void BackToMain()
         {
+            fixture.RunUntil(ClientFixture.Idle);
             UIManager.getUI<MainUI>().MyLoading();
-            fixture.RunUntil(() => BaseAsset.lds.cur_ui is MainUI, 4000);
+            fixture.RunUntilMain();
         }
 
         // J7: a quest of the campaign map won in the client's own battle is passed, and what it unlocks opens (the

@@ -16,10 +16,7 @@ namespace Tests
         public ShopJobsTests(ClientFixture fixture)
         {
             this.fixture = fixture;
-            // The screens, which prefabs never hold: named to the placeholder loader as the host is to name them
-            // (else a blank prefab's screen field makes a blank screen that UIManager.getUI finds first).
-            if (!UnityEngine.Placeholders.NotInPrefabs.Contains(typeof(BaseUI)))
-                UnityEngine.Placeholders.NotInPrefabs.Add(typeof(BaseUI));
+            fixture.ToMain();
         }
 
         // The charge screen's first charge, answered paid by the test's own call: the store's notice brings its gold.
@@ -55,7 +52,7 @@ namespace Tests
             CloseBonus();
             // Back to the main screen, as the picker's close does.
             select.m_mysteryShopSelectCtrl.close();
-            fixture.RunUntil(() => BaseAsset.lds.cur_ui is MainUI);
+            fixture.RunUntilMain();
         }
 
         // The reward popup a reply opens, closed as the player taps it (the screen's callback runs).
@@ -109,8 +106,9 @@ namespace Tests
             ctrl.signin_ctrl.Signin();
             fixture.RunUntil(() => Global.character_.signin.iddays == day + 1);
             CloseBonus();
+            fixture.RunUntil(ClientFixture.Idle);
             ui.Return();
-            fixture.RunUntil(() => BaseAsset.lds.cur_ui is MainUI);
+            fixture.RunUntilMain();
             Assert.Equal(money + 1000, (int)Global.character_.money);
         }
 

@@ -20,6 +20,7 @@ namespace Tests
         public SocialJobsTests(ClientFixture fixture)
         {
             this.fixture = fixture;
+            fixture.ToMain();
         }
 
         // A second player the stand-in makes as a client's login does (login, then create); its id.
@@ -30,19 +31,12 @@ namespace Tests
             return id;
         }
 
-        // The player can act: no load screen, sub-load or minor load is up (what the client's back key waits for).
-        static bool Idle()
-        {
-            LoadScreen lds = BaseAsset.lds;
-            return !lds.loadscreen_ctrl.IsVisible() && !lds.loadsub_ctrl.IsVisible() && !lds.loadminor_ctrl.IsVisible();
-        }
-
         // Back from the screen to the main screen, where each test starts.
         void Back(BaseUI ui)
         {
-            fixture.RunUntil(Idle);
+            fixture.RunUntil(ClientFixture.Idle);
             ui.Return();
-            fixture.RunUntil(() => BaseAsset.lds.cur_ui is MainUI && Idle());
+            fixture.RunUntilMain();
         }
 
         static byte[] Pack(center.GuildCommand cmd)
@@ -62,7 +56,7 @@ namespace Tests
             fixture.RunUntil(() => Global.character_.buddys.ContainsKey(bob));
             FriendRequestUI requests = UIManager.getUI<FriendRequestUI>();
             requests.MyLoading();
-            fixture.RunUntil(() => requests.IsVisible() && Idle() && requests.m_dictFriendWidget.ContainsKey(bob));
+            fixture.RunUntil(() => requests.IsVisible() && ClientFixture.Idle() && requests.m_dictFriendWidget.ContainsKey(bob));
             requests.m_dictFriendWidget[bob].Agree();
             fixture.RunUntil(() => Global.character_.buddys[bob].isbuddy && requests.m_requestCount == 0);
             Back(requests);
@@ -101,11 +95,7 @@ namespace Tests
             ulong bob = Other("social_guild", 900032);
             GuildUI ui = UIManager.getUI<GuildUI>();
             ui.MyLoading();
-            fixture.RunUntil(() => ui.IsVisible() && Idle() && ui.ctrl.create_ctrl != null);
-            // What the guild prefabs hold and blank ones don't: no main page (the screen makes it once there is a
-            // guild), and a main page whose pinned system row has no face.
-            ui.ctrl.main_ctrl = null;
-            ((UnityEngine.GameObject)BaseAsset.LoadAsset(ui.basebundle, "guild_main")).GetComponent<GuildMain_ctrl>().first_msg_item.texIcon = null;
+            fixture.RunUntil(() => ui.IsVisible() && ClientFixture.Idle() && ui.ctrl.create_ctrl != null);
             ui.cs_guild_command_0x1B2(COMMAND.CREATE, new center.GuildCommand { guild = new center.Guild { name = "social", badge = 1, badge_frame = 1, tag = 1 } });
             fixture.RunUntil(() => Global.character_.guild != null && ui.ctrl.main_ctrl != null);
 
@@ -120,7 +110,7 @@ namespace Tests
             Assert.Equal(2, JSProtoBuf.Serializer.Deserialize<center.GuildCommand>(new MemoryStream(info.cmd_msg)).members.Count);
 
             ui.cs_guild_command_0x1B2(COMMAND.DISSOLVE, new center.GuildCommand());
-            fixture.RunUntil(() => Global.character_.guild == null && BaseAsset.lds.cur_ui is MainUI && Idle());
+            fixture.RunUntil(() => Global.character_.guild == null && BaseAsset.lds.cur_ui is MainUI && ClientFixture.Idle());
         }
 
         // J33: a mail the server sends is counted (push 0x134), opened on the mail screen, and its attachment
@@ -133,12 +123,12 @@ namespace Tests
             fixture.RunUntil(() => Global.character_.mail_new_count > 0);
             MailUI ui = UIManager.getUI<MailUI>();
             ui.MyLoading();
-            fixture.RunUntil(() => ui.IsVisible() && Idle() && Global.character_.mails.ContainsKey(idmail));
+            fixture.RunUntil(() => ui.IsVisible() && ClientFixture.Idle() && Global.character_.mails.ContainsKey(idmail));
             Mail_ctrl ctrl = (Mail_ctrl)ui.basectrl;
             ui.WantMailRead(Global.character_.mails[idmail]);
             fixture.RunUntil(() => ctrl.mail == Global.character_.mails[idmail]);
             ctrl.GetAttachments();
-            fixture.RunUntil(() => Global.character_.mails[idmail].taken && BaseAsset.lds.cur_sub_ui is GetBonusUI && Idle());
+            fixture.RunUntil(() => Global.character_.mails[idmail].taken && BaseAsset.lds.cur_sub_ui is GetBonusUI && ClientFixture.Idle());
             UIManager.getUI<GetBonusUI>().Return();
             Back(ui);
 
@@ -154,7 +144,7 @@ namespace Tests
             int before = Global.character_.buddys.Count;
             FriendAddUI ui = UIManager.getUI<FriendAddUI>();
             ui.MyLoading();
-            fixture.RunUntil(() => ui.IsVisible() && Idle());
+            fixture.RunUntil(() => ui.IsVisible() && ClientFixture.Idle());
             ui.m_addFriendCtrl.m_lbInputFriendID.text = "123456789";
             ui.SearchSure();
             fixture.RunUntil(() => BaseUI.GetMessageBox().gameObject.activeSelf);

@@ -19,15 +19,14 @@ namespace Tests
         public StoryJobsTests(ClientFixture fixture)
         {
             this.fixture = fixture;
-            // The screens, which prefabs never hold, named to the placeholder loader as the host is to name them.
-            if (!Placeholders.NotInPrefabs.Contains(typeof(BaseUI)))
-                Placeholders.NotInPrefabs.Add(typeof(BaseUI));
+            fixture.ToMain();
         }
 
         void BackToMain()
         {
+            fixture.RunUntil(ClientFixture.Idle);
             UIManager.getUI<MainUI>().MyLoading();
-            fixture.RunUntil(() => BaseAsset.lds.cur_ui is MainUI, 4000);
+            fixture.RunUntilMain();
         }
 
         // The battle the server set up, run by the client from the team screen's start to its reported end and the

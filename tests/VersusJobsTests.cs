@@ -20,17 +20,14 @@ namespace Tests
         public VersusJobsTests(ClientFixture fixture)
         {
             this.fixture = fixture;
-            if (!UnityEngine.Placeholders.NotInPrefabs.Contains(typeof(BaseUI)))
-                UnityEngine.Placeholders.NotInPrefabs.Add(typeof(BaseUI));
-            // The tournament's challenge view, which its prefab holds closed until an opponent is picked.
-            UnityEngine.Placeholders.Inactive.Add("Tournament_ctrl.challenge_view");
+            fixture.ToMain();
         }
 
         // A screen opened as the player opens it: once the load screen's last fade is over (a player can't press
         // sooner), then frames until it shows. The reply of its enter request is in before the first frame.
         T Open<T>(System.Action open) where T : BaseUI
         {
-            fixture.RunUntil(() => !BaseAsset.lds.loadscreen_ctrl.IsFading());
+            fixture.RunUntil(ClientFixture.Idle);
             open();
             Thread.Sleep(50);
             fixture.RunUntil(() => BaseAsset.lds.cur_ui is T, 4000);
@@ -46,7 +43,7 @@ namespace Tests
         {
             fixture.RunUntil(() => !BaseAsset.lds.loadscreen_ctrl.IsFading());
             UIManager.getUI<MainUI>().MyLoading();
-            fixture.RunUntil(() => BaseAsset.lds.cur_ui is MainUI, 4000);
+            fixture.RunUntilMain();
         }
 
         // J18: an arena opponent challenged from the team screen is fought in the client's battle, whose end (0x103)

@@ -122,6 +122,8 @@ namespace UnityEngine
 		public static readonly Dictionary<string, string[]> PrefabComponents = new Dictionary<string, string[]>();
 		// Serialized fields ("Type.field") whose object the prefab saves inactive: a view its screen opens later.
 		public static readonly HashSet<string> Inactive = new HashSet<string>();
+		// Serialized fields ("Type.field") the prefab leaves empty: an object its screen's code makes when it needs it.
+		public static readonly HashSet<string> Empty = new HashSet<string>();
 
 		const int MaxDepth = 4;
 		// A blank prefab's serialized arrays hold this many blank elements, so code that indexes them runs.
@@ -260,7 +262,7 @@ namespace UnityEngine
 					continue;
 				}
 				if (!typeof(Object).IsAssignableFrom(ft)) continue;
-				if ((object)f.GetValue(c) != null) continue;
+				if ((object)f.GetValue(c) != null || Empty.Contains(c.GetType().Name + "." + f.Name)) continue;
 				object v = Blank(c, ft, f.Name, depth);
 				if (v != null) f.SetValue(c, v);
 				if (v is Component && Inactive.Contains(c.GetType().Name + "." + f.Name)) ((Component)v).gameObject.SetActive(false);
