@@ -53,6 +53,7 @@ namespace Tests
 
             dir = Path.Combine(Path.GetTempPath(), "client_" + Environment.ProcessId + "_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
+            Game.reports = SignIn.reports = Path.Combine(dir, "reports");
             Directory.SetCurrentDirectory(dir);
             try
             {

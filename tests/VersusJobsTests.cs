@@ -110,7 +110,7 @@ namespace Tests
         }
 
         // J21: a contest opponent challenged from the team screen (0x182) takes one of the day's challenges; the
-        // battle and its end come from the server, and the contest's reports list it.
+        // battle and its end come from the server, and the contest's reports list it (J10: and its report is watched).
         [Fact]
         public void ContestChallengeTakesADaysChallengeAndIsReported()
         {
@@ -128,6 +128,12 @@ namespace Tests
             fixture.RunUntil(() => BaseAsset.lds.cur_ui == screen && contest.reports.Count > reports, 4000);
             Assert.Equal(count - 1, Global.character_.contest.challenge_count);
             Assert.Equal(opponent.name, Global.character_.contest.reports.Values.Last().name);
+
+            // J10: the report watched from the screen's list is downloaded from the report service and replayed.
+            BattleManager fought = battle.Mgr;
+            screen.ShowReportView(Global.character_.contest.reports.Values.Last());
+            fixture.RunUntil(() => battle.Mgr != fought && battle.Mgr.TickCount > 0, 6000);
+            battle.Result2();
             BackToMain();
         }
 

@@ -39,6 +39,9 @@ public partial class GameServer
 	// The arena ranks the shipped tables hold (004_game/data, DataGenerator.Versus.cs): every player is in rank 1.
 	const uint versus_rank = 1;
 	uint versus_report_id;
+	// The report service's folder (REPORTS_DIR, else run/reports), which the sign-in stand-in serves: each battle
+	// the server decides (contest, duel) is written there as the report the client's battle view downloads.
+	public string reports = Environment.GetEnvironmentVariable("REPORTS_DIR") ?? "run/reports";
 
 	partial void AddVersusAnswers()
 	{
@@ -70,7 +73,7 @@ public partial class GameServer
 			if (p.arena == null)
 				p.arena = new db_character_arena();
 			answer.arena = p.arena;
-			answer.opponents_data = VersusBytes(VersusArenaPlayers(p));
+			answer.opponents_data = Bytes(VersusArenaPlayers(p));
 			answer.reports = new ArenaReports();
 			answer.reports.reports.AddRange(p.arena_reports);
 			answer.rank = versus_rank;
@@ -84,7 +87,7 @@ public partial class GameServer
 		{
 			SCArenaRefreshOpponents_0x121 answer = (SCArenaRefreshOpponents_0x121)reply;
 			answer.consume = VersusConsume(((CSArenaRefreshOpponents_0x121)request).consume);
-			answer.opponents_data = VersusBytes(VersusArenaPlayers(session.player));
+			answer.opponents_data = Bytes(VersusArenaPlayers(session.player));
 			answer.battle_rank = versus_rank;
 			answer.last_refresh_time = session.player.arena.last_refresh_time = VersusNow();
 			return reply;
@@ -104,7 +107,7 @@ public partial class GameServer
 			List<Player> all = VersusPlayers();
 			for (int i = 0; i < all.Count; i++)
 				items.items.Add(new cross.ArenaRankItem { iduser = all[i].record.id, name = all[i].record.name, rank = versus_rank, level = (uint)all[i].record.level, index = i });
-			answer.data = VersusBytes(items);
+			answer.data = Bytes(items);
 			answer.next_daily_time = VersusNextDay();
 			return reply;
 		};
@@ -115,7 +118,7 @@ public partial class GameServer
 			cross.ArenaPlayers players = new cross.ArenaPlayers();
 			if (report != null)
 				players.players.Add(VersusArenaPlayer(VersusPlayer(report.idopponent, session.player)));
-			((SCArenaWantRevenge_0x125)reply).opponents_data = VersusBytes(players);
+			((SCArenaWantRevenge_0x125)reply).opponents_data = Bytes(players);
 			return reply;
 		};
 		answers[0x127] = (request, reply, session) =>
@@ -256,14 +259,15 @@ public partial class GameServer
 			SCDuelChallenge_0x1A1 answer = (SCDuelChallenge_0x1A1)reply;
 			answer.consume = VersusConsume(((CSDuelChallenge_0x1A1)request).consume);
 			answer.data = VersusSetup(p, p);
-			answer.battle_end = VersusBytes(new SCBattleEnd_0x103 { result = 1, type = 13, arena_rank = versus_rank, arena_index = VersusIndex(p), opponent_name = p.record.name });
+			answer.battle_end = Bytes(new SCBattleEnd_0x103 { result = 1, type = 13, arena_rank = versus_rank, arena_index = VersusIndex(p), opponent_name = p.record.name });
 			cross.DuelCards cards = new cross.DuelCards { idcard_show = p.record.idcard_show, level = (uint)p.record.level };
 			foreach (db_character_card card in p.cards)
 				cards.cards.Add(new cross.DuelCard { idcard_template = card.idcard_template, level = card.level, star = card.star, advanced = card.advanced });
-			answer.opponent_card = VersusBytes(cards);
+			answer.opponent_card = Bytes(cards);
 			answer.opponent_index = (uint)VersusIndex(p);
 			answer.opponent_name = p.record.name;
-			p.duel_reports.Add(new db_character_duel_report { idreport = ++versus_report_id, idopponent = p.record.id, name = p.record.name, level = (int)p.record.level, time = VersusNow(), isattack = true });
+			VersusReport(++versus_report_id, answer.data);
+			p.duel_reports.Add(new db_character_duel_report { idreport = versus_report_id, idopponent = p.record.id, name = p.record.name, level = (int)p.record.level, time = VersusNow(), isattack = true });
 			return reply;
 		};
 		answers[0x1A3] = (request, reply, session) =>
@@ -273,7 +277,7 @@ public partial class GameServer
 			List<Player> all = VersusPlayers();
 			for (int i = 0; i < all.Count; i++)
 				items.items.Add(new cross.DuelRankItem { iduser = all[i].record.id, name = all[i].record.name, rank = versus_rank, level = (uint)all[i].record.level, index = i });
-			answer.data = VersusBytes(items);
+			answer.data = Bytes(items);
 			answer.next_daily_time = VersusNextDay();
 			return reply;
 		};
@@ -303,7 +307,7 @@ public partial class GameServer
 					items.card_count++;
 				}
 			}
-			((SCDuelCardItems_0x1A7)reply).data = VersusBytes(items);
+			((SCDuelCardItems_0x1A7)reply).data = Bytes(items);
 			return reply;
 		};
 		// A crown taken is the player's: its count goes up, and it is the treasure given (type 78, as the client
@@ -325,7 +329,7 @@ public partial class GameServer
 			Player p = session.player;
 			SCContestEnter_0x180 answer = (SCContestEnter_0x180)reply;
 			answer.contest = VersusContest(p);
-			answer.opponents_data = VersusBytes(VersusContestPlayers(p));
+			answer.opponents_data = Bytes(VersusContestPlayers(p));
 			answer.reports = new ContestReports();
 			answer.reports.reports.AddRange(p.contest_reports);
 			answer.index = VersusIndex(p);
@@ -336,7 +340,7 @@ public partial class GameServer
 		answers[0x181] = (request, reply, session) =>
 		{
 			SCContestRefreshOpponents_0x181 answer = (SCContestRefreshOpponents_0x181)reply;
-			answer.opponents_data = VersusBytes(VersusContestPlayers(session.player));
+			answer.opponents_data = Bytes(VersusContestPlayers(session.player));
 			answer.last_refresh_time = VersusContest(session.player).last_refresh_time = VersusNow();
 			return reply;
 		};
@@ -348,7 +352,8 @@ public partial class GameServer
 			contest.challenge_count--;
 			answer.idreport = ++versus_report_id;
 			answer.setup_data = VersusSetup(p, opponent);
-			answer.battle_end = VersusBytes(new SCBattleEnd_0x103 { result = 1, type = 9, idopponent = opponent.record.id, opponent_name = opponent.record.name });
+			answer.battle_end = Bytes(new SCBattleEnd_0x103 { result = 1, type = 9, idopponent = opponent.record.id, opponent_name = opponent.record.name });
+			VersusReport(answer.idreport, answer.setup_data);
 			p.contest_reports.Add(new db_character_contest_report { idreport = answer.idreport, idopponent = opponent.record.id, name = opponent.record.name, level = (int)opponent.record.level, time = VersusNow(), isattack = true });
 			return reply;
 		};
@@ -362,7 +367,7 @@ public partial class GameServer
 				for (int i = 0; i < all.Count; i++)
 					items.items.Add(new cross.ContestScoreItem { iduser = all[i].record.id, name = all[i].record.name, level = (uint)all[i].record.level, index = i });
 				items.item_me = items.items.Find(i => i.iduser == session.player.record.id);
-				answer.data = VersusBytes(items);
+				answer.data = Bytes(items);
 			}
 			else
 			{
@@ -370,7 +375,7 @@ public partial class GameServer
 				for (int i = 0; i < all.Count; i++)
 					items.items.Add(new cross.ContestCoinItem { iduser = all[i].record.id, name = all[i].record.name, level = (uint)all[i].record.level, index = i });
 				items.item_me = items.items.Find(i => i.iduser == session.player.record.id);
-				answer.data = VersusBytes(items);
+				answer.data = Bytes(items);
 			}
 			return reply;
 		};
@@ -538,7 +543,7 @@ public partial class GameServer
 			wave.enemy.Add(new Battle.NpcArmy { x = 1, y = i, idunit = VersusUnit(setup, card).id, idcard_template = card.idcard_template, drop_debris = -1,
 				attributes = new Battle.Attributes { level = card.level } });
 		}
-		return VersusBytes(setup);
+		return Bytes(setup);
 	}
 
 	static Battle.Unit VersusUnit(Battle.SetupData setup, db_character_card card)
@@ -554,12 +559,12 @@ public partial class GameServer
 		return c == null ? null : new game.net.data.StoC.Consume { type = c.type, count = c.count, have_count = c.have_count, param0 = c.param0 };
 	}
 
-	byte[] VersusBytes(object message)
+	// A battle the server decides, as the report service gives it: its setup, and a report of no orders (the
+	// stand-in runs no battle), which the client's view replays with both sides driven by its AI.
+	void VersusReport(ulong idreport, byte[] setup)
 	{
-		FillRequired(message, 0);
-		MemoryStream stream = new MemoryStream();
-		model.Serialize(stream, message);
-		return stream.ToArray();
+		Directory.CreateDirectory(reports);
+		File.WriteAllBytes(Path.Combine(reports, idreport.ToString()), Bytes(new Battle.BattleReport { setup_data = setup, report = new byte[0] }));
 	}
 
 	static uint VersusNow()

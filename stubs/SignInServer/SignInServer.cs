@@ -36,6 +36,9 @@ public class SignInServer
 	readonly int port;
 	readonly int game_port;
 	readonly string data_dir;
+	// The report service's folder (REPORTS_DIR, else run/reports), where the game server stand-in writes the reports
+	// of the battles it decides.
+	public string reports = Environment.GetEnvironmentVariable("REPORTS_DIR") ?? "run/reports";
 
 	public SignInServer(int port, int game_port, string data_dir)
 	{
@@ -130,6 +133,15 @@ public class SignInServer
 			answer = Login(fields);
 		else if (path == "/kpsg-qiantai/start.php")
 			answer = StartGame(fields, sid, req.RemoteEndPoint.Address.ToString());
+		else if (path == "/report")
+		{
+			// A battle's report (RootUI.BattleView, under the server's domain), as the game server wrote it; an unknown one is blank.
+			string file = Path.Combine(reports, Path.GetFileName(fields["idreport"] ?? ""));
+			byte[] report = File.Exists(file) ? File.ReadAllBytes(file) : new byte[0];
+			Console.WriteLine("[signin] " + req.HttpMethod + " " + path + " idreport=" + fields["idreport"] + " -> " + report.Length + " bytes");
+			ctx.Response.OutputStream.Write(report, 0, report.Length);
+			return;
+		}
 		else
 		{
 			SendFile(ctx, path);
