@@ -9,9 +9,6 @@ using game.net.data.StoC;
 
 public partial class GameServer
 {
-	// A new player's card storage (db_character.card_max): the client draws only while there is room.
-	const uint starting_card_max = 100;
-
 	// The tables the client ships with, copied beside this program; read at the first need.
 	static Dictionary<string, Dictionary<uint, object>> shipped;
 
@@ -175,17 +172,7 @@ public partial class GameServer
 
 	partial void AddCardAnswers()
 	{
-		// A new player gets room for cards; the player's session (at its data or its reconnection) is kept for the
-		// pushes.
-		Answerer created;
-		answers.TryGetValue(0xF004, out created);
-		answers[0xF004] = (request, reply, session) =>
-		{
-			reply = created != null ? created(request, reply, session) : reply;
-			if (((GCPlayerCreate_0xF004)reply).result == 0)
-				session.player.record.card_max = starting_card_max;
-			return reply;
-		};
+		// The player's session (at its data or its reconnection) is kept for the pushes.
 		Answerer reconnected;
 		answers.TryGetValue(0xF006, out reconnected);
 		answers[0xF006] = (request, reply, session) =>

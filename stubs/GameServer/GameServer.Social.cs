@@ -337,16 +337,6 @@ public partial class GameServer
 
 	partial void AddSocialAnswers()
 	{
-		// A new player lends the card it starts with (FriendUI shows the lent card, Character.CardHelp).
-		Answerer created;
-		answers.TryGetValue(0xF004, out created);
-		answers[0xF004] = (request, reply, session) =>
-		{
-			reply = created != null ? created(request, reply, session) : reply;
-			if (((GCPlayerCreate_0xF004)reply).result == 0)
-				session.player.record.idcard_help = session.player.record.idcard_show;
-			return reply;
-		};
 		// The player's friends and friend requests come with the player.
 		Answerer info;
 		answers.TryGetValue(0x100, out info);
@@ -434,8 +424,7 @@ public partial class GameServer
 				((SCBuddyEnter_0x16A)reply).buddys.AddRange(Buddies(session.player).buddys);
 			return reply;
 		};
-		// 0x113 has no reply of its own: the friends come again as a push (0x34), the class that answers it here.
-		replies[0x113] = typeof(SCPlayerBuddy_0x34);
+		// 0x113 has no reply of its own: the friends come again as a push (0x34).
 		answers[0x113] = (request, reply, session) =>
 		{
 			lock (guilds)

@@ -406,8 +406,7 @@ public partial class GameServer
 			answer.full_report = new byte[0];
 			return reply;
 		};
-		// The check has no reply: its answer keeps it and sends nothing (the reply type named only lets it run).
-		replies[0x188] = typeof(CSBattleTestResult_0x188);
+		// The check has no reply: its answer keeps it and sends nothing.
 		answers[0x188] = (request, reply, session) =>
 		{
 			session.player.battle_checks.Add((CSBattleTestResult_0x188)request);

@@ -24,6 +24,8 @@ public partial class GameServer
 
 	// A new player's starting card: template 1, the card the shipped tables hold (004_game/data).
 	const uint starting_card_template = 1;
+	// A new player's card storage (db_character.card_max): the client draws only while there is room.
+	const uint starting_card_max = 100;
 	// A new player's systems: the tables' default one, the main screen (system 1, "main").
 	const uint main_system = 1;
 
@@ -253,8 +255,12 @@ public partial class GameServer
 	object Answer(ushort op, object request, Session session)
 	{
 		Type type;
+		Answerer job;
 		if (!replies.TryGetValue(op, out type))
 		{
+			// A request with no reply of its own: its job's answer (a push, or nothing) is all.
+			if (answers.TryGetValue(op, out job))
+				return job(request, null, session);
 			Console.WriteLine("[game]    (no reply class for 0x" + op.ToString("X") + ")");
 			return null;
 		}
@@ -287,7 +293,9 @@ public partial class GameServer
 				}
 				else
 				{
-					session.player = new Player { record = new db_character { id = session.userid, name = create.name ?? string.Empty, level = 1, register_time = now, last_login = now, idcard_show = 1, next_refresh_time = NextDay(now) } };
+					session.player = new Player { record = new db_character { id = session.userid, name = create.name ?? string.Empty, level = 1, register_time = now, last_login = now, idcard_show = 1, next_refresh_time = NextDay(now),
+						// It lends the card it starts with (FriendUI shows the lent card, Character.CardHelp).
+						idcard_help = 1, card_max = starting_card_max } };
 					session.player.cards.Add(new db_character_card { id = 1, idcard_template = starting_card_template, level = 1, get_time = now });
 					session.player.systems.Add(new db_character_system { id = main_system });
 					players[session.accname] = session.player;
@@ -346,7 +354,6 @@ public partial class GameServer
 				session.player.record.next_refresh_time = NextDay(now);
 			((SCPlayerRefresh_0x3B)reply).next_refresh_time = session.player.record.next_refresh_time;
 		}
-		Answerer job;
 		if (answers.TryGetValue(op, out job))
 			reply = job(request, reply, session);
 		if (reply != null)
