@@ -1,13 +1,14 @@
 using System.Linq;
 using Database;
+using game.net.data.CtoS;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>
-    /// The card jobs (J22 draws, J23 growing cards, J24 weapons, J25 gems, J26 voice, J27 ratings, J28 collection) on
-    /// the booted client against the game server stand-in; cards, weapons and gems a test needs come as the server's
-    /// pushes (GameServer.GiveCard, GiveWeapon, GiveGem).
+    /// The card jobs (J22 draws, J23 growing cards, J24 weapons, J25 gems, J26 outfits and voice, J27 ratings, J28
+    /// collection) on the booted client against the game server stand-in; cards, weapons and gems a test needs come as
+    /// the server's pushes (GameServer.GiveCard, GiveWeapon, GiveGem).
     /// </summary>
     [Collection("client")]
     public class CardJobsTests
@@ -40,7 +41,7 @@ namespace Tests
         }
 
         // J22: the main screen's draw button opens the shop; a single draw (0x200) gives one of the package's cards,
-        // which the draw screen shows and then the shop's results list.
+        // which the draw screen shows and then the shop's results list, whose one-key star-up feeds it.
         [Fact]
         public void SingleDrawFromTheShopGivesOneOfThePackagesCards()
         {
@@ -57,8 +58,15 @@ namespace Tests
             Assert.Same(drawn, perform.recordCardList.Single());
             perform.GotoGetCardGlance();
             fixture.RunUntil(() => shop.IsVisible());
-            Assert.Equal(drawn.id, shop.m_cardpackageCtrl.m_getBonusCtrl.m_cardList.Single().id);
-            shop.m_cardpackageCtrl.m_getBonusCtrl.HideMyself();
+            CardPackageGetBonus_Ctrl results = shop.m_cardpackageCtrl.m_getBonusCtrl;
+            Assert.Equal(drawn.id, results.m_cardList.Single().id);
+            // The list's one-key star-up and recycling (0x23D), confirmed on its detail, feeds the drawn cards (all
+            // of them: the client's planner mode is on).
+            fixture.RunUntil(() => results.m_objOneKeyAdvancedBtn.activeSelf);
+            results.oneKeyStarUpAndRecycle();
+            results.oneKeyStarUpAndRecycleInDetial();
+            fixture.RunUntil(() => Global.character_.GetCard(drawn.id) == null);
+            results.HideMyself();
             Back(shop);
         }
 
@@ -169,26 +177,41 @@ namespace Tests
             Back(ui);
         }
 
-        // J26: on a card's introduction (the view the card screen's fashion view opens with; its 3D view needs the
-        // prefab's viewport, which isn't here) the Japanese voice chosen (0x16D) is the card template's. The card is
-        // a weapon feeder with its weapon: a character's card screen stops at the weapon slots the blank prefab lacks.
+        // J26: an outfit bought (0x16C, the request the outfit shop sends for the price the outfit names; the shop's
+        // page needs its prefab's sub-pages) is listed as the player's on its card's life view, where the Japanese voice
+        // chosen on the introduction (0x16D) is the card template's; the outfit chosen and worn (0x16B), the card wears
+        // it once the view is left. The card is a weapon feeder with its weapon: a character's card screen stops at
+        // the weapon slots the blank prefab lacks.
         [Fact]
-        public void ChosenVoiceIsTheCardTemplates()
+        public void OutfitBoughtIsWornAndTheVoiceChosen()
         {
-            Card card = Given(3);
+            Card card = Given(4);
             fixture.Game.GiveWeapon(Account, card.id, 1);
             fixture.RunUntil(() => Global.character_.GetCard(card.id).weapon != null);
             card = Global.character_.GetCard(card.id);
+            _card_fashion outfit = Global.getTemplate("card_fashion", 1u) as _card_fashion;
+            CSCardFashionBuy_0x16C buy = new CSCardFashionBuy_0x16C { id = outfit.id, consume = new Consume { type = outfit.coin_type, param0 = outfit.coin_param0, count = outfit.coin_param1 } };
+            Global.m_client.Send<CSCardFashionBuy_0x16C>((ushort)0x16C, buy);
+            fixture.RunUntil(() => Global.character_.getCardFashion(outfit.id) != null);
+
             CardUI ui = UIManager.getUI<CardUI>();
             ui.MyLoading(card);
             fixture.RunUntil(() => ui.IsVisible());
-            CardIntroduce_ctrl introduce = ui.m_cardCtrl.m_cardLifeDescCtrl.introduce_ctrl;
-            introduce.Init(card, null, ui);
-            introduce.ChangeJapaneseMode();
+            CardLifeDesc_Ctrl life = ui.m_cardCtrl.m_cardLifeDescCtrl;
+            ui.m_cardCtrl.ChangeViewMode();
+            life.introduce_ctrl.ChangeJapaneseMode();
             fixture.RunUntil(() => Global.character_.getCardVoice(card.idcard_template) != null);
-
             Assert.Equal(2u, Global.character_.getCardVoice(card.idcard_template).idcard_voice_language);
             Assert.True(Global.character_.getCardVoice(card.idcard_template).use_special);
+            life.ShowFashion();
+            fixture.RunUntil(() => life.fashion_ctrl.fashionItems.ContainsKey(outfit.id));
+            Assert.True(life.fashion_ctrl.fashionItems[outfit.id].data.unlocked);
+            life.fashion_ctrl.fashionItems[outfit.id].Selected();
+            life.fashion_ctrl.fashionItems[outfit.id].Use();
+            fixture.RunUntil(() => Global.character_.getCardFashion(outfit.id).in_use && ClientFixture.Idle());
+            life.Return();
+
+            Assert.Equal(outfit.id, Global.character_.GetCard(card.id).idcard_fashion);
             Back(ui);
         }
 

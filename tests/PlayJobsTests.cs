@@ -22,7 +22,8 @@ namespace Tests
         }
 
         // Wins the campaign's next quest as the player does: the campaign book, the campaign's map, the city's quest
-        // list, the quest's battle button, the team screen's start; the client's battle runs to its end and reports it.
+        // list, the quest's battle button, the helper (with friends, the first the friend list shows), the team
+        // screen's start; the client's battle runs to its end and reports it.
         Database.Quest WinNextQuest()
         {
             CheckPointImproveUI book = UIManager.getUI<CheckPointImproveUI>();
@@ -36,7 +37,13 @@ namespace Tests
             map.OpenQuest(quest, quest.cur_sub);
             MapUI.ctrl.m_questInfoCtrl.Battle();
             TeamImproveUI team = UIManager.getUI<TeamImproveUI>();
-            fixture.RunUntil(() => BaseAsset.lds.cur_ui == team, 4000);
+            SelectFriendUI friends = UIManager.getUI<SelectFriendUI>();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui == team || BaseAsset.lds.cur_ui == friends && ClientFixture.Idle(), 4000);
+            if (BaseAsset.lds.cur_ui == friends)
+            {
+                friends.m_firstBuddy.OnClick();
+                fixture.RunUntil(() => BaseAsset.lds.cur_ui == team, 4000);
+            }
             team.StartBattle();
             fixture.RunUntil(() => quest.passed, 6000);
             return quest;
@@ -60,11 +67,18 @@ namespace Tests
         }
 
         // J7: a quest of the campaign map won in the client's own battle is passed, and what it unlocks opens (the
-        // next quest after quest 1, the training after it); the server keeps the quest as the battle left it.
+        // next quest after quest 1, the training after it); the server keeps the quest as the battle left it. The
+        // helper is picked from the player's friends (0x102's list) and fights in the battle with the card it lends.
         [Fact]
         public void QuestWonOnTheCampaignMapIsPassedAndOpensWhatItUnlocks()
         {
+            fixture.Game.Ask("play_friend", 0xF002, new CSUserLogin_0xF002 { accname = "play_friend", userid = 900070 });
+            fixture.Game.Ask("play_friend", 0xF004, new CSPlayerCreate_0xF004 { name = "play_friend" });
+            fixture.Game.MakeFriends(Global.character_.id, 900070);
             Database.Quest quest = WinNextQuest();
+            Database.Buddy helper = UIManager.getUI<TeamImproveUI>().m_helpUser;
+            Assert.True(helper.isbuddy && Global.character_.buddys.ContainsKey(helper.idbuddy));
+            Assert.Equal(helper.card.idcard_template, UIManager.getUI<BattleUI>().Mgr.setup_data.legion.player_army.Single(a => a.is_helper).idcard_template);
             Assert.Equal(1, quest.progress);
             if (quest.idquest == 1)
                 Assert.True(Global.character_.GetQuest(2).unlocked && Global.character_.checkSystem("training"));
@@ -112,8 +126,9 @@ namespace Tests
         }
 
         // J11: the training screen deals the server's seats (0x10D); a training started there takes the card to its
-        // seat (0x10E), and a dispatch sends a team out (0x23B). The team select, which lays out its grid from the
-        // prefab, is left out: its requests are sent as the screen makes them.
+        // seat (0x10E), and a dispatch sends a team out (0x23B). The team select is left out (its card list divides by
+        // the prefab's UIGrid.maxPerLine, 0 on a blank one; the dispatch bars are the prefab's list
+        // Training_ctrl.m_dispatchTeamCtrlList, empty on a blank one): its requests are sent as the screen makes them.
         [Fact]
         public void TrainingAndDispatchTakeTheCardsTheyAreSent()
         {

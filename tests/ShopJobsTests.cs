@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using game.net.data.StoC;
 using Xunit;
 
@@ -110,6 +111,49 @@ namespace Tests
             ui.Return();
             fixture.RunUntilMain();
             Assert.Equal(money + 1000, (int)Global.character_.money);
+        }
+
+        // J36: the daily pages that go another way than the sign-in. On the events screen the seven days' bonus
+        // (0x192) takes the day the login reached (what it gives, in no table, is set here: 500 money); on the
+        // options screen a gift code given out (0x30) is taken once, a second time it is refused (ERR_Gift_Have_Get).
+        [Fact]
+        public void SevenDayBonusAndGiftCodeAreTakenOnce()
+        {
+            int money = (int)Global.character_.money;
+            fixture.Game.SetSevenDayBonus(0, 2, 0, 500);
+            GameEventUI ui = UIManager.getUI<GameEventUI>();
+            ui.MyLoading();
+            fixture.RunUntil(() => ui.basectrl != null && ui.basectrl.IsVisible());
+            GameEvent_ctrl ctrl = (GameEvent_ctrl)ui.basectrl;
+            ctrl.SevenDay(0);
+            fixture.RunUntil(() => ctrl.cur_ctrl != null && ctrl.cur_ctrl == ctrl.sevenday_ctrl && ctrl.sevenday_ctrl.objGet.activeSelf);
+            ctrl.sevenday_ctrl.Bonus(0);
+            fixture.RunUntil(() => (Global.character_.sevenday_bonus & 0x10000) != 0 && ctrl.sevenday_ctrl.objGot.activeSelf);
+            CloseBonus();
+            fixture.RunUntil(ClientFixture.Idle);
+            ui.Return();
+            fixture.RunUntilMain();
+
+            List<uint> results = new List<uint>();
+            fixture.Game.AddGiftCode("daily gift");
+            Global.m_client.handler_set(0x30, (pkt, arg) => results.Add(((SCGift_0x30)pkt).result));
+            UIManager.getUI<MainTopUI>().openOption();
+            SysOptionUI options = UIManager.getUI<SysOptionUI>();
+            fixture.RunUntil(() => options.m_sysOptionCtrl != null && options.m_sysOptionCtrl.IsVisible());
+            options.m_sysOptionCtrl.GotoGift();
+            options.m_sysOptionCtrl.m_giftCtrl.lblCode.text = "daily gift";
+            for (int i = 1; i <= 2; i++)
+            {
+                options.m_sysOptionCtrl.m_giftCtrl.Exchange();
+                fixture.RunUntil(() => results.Count == i && BaseUI.GetMessageBox().m_isOpen);
+                BaseUI.GetMessageBox().Sure();
+            }
+            Global.m_client.handler_set(0x30, null);
+            options.m_sysOptionCtrl.Return();
+            fixture.ToMain();
+
+            Assert.Equal(money + 500, (int)Global.character_.money);
+            Assert.Equal(new uint[] { 1, 2 }, results);
         }
 
         // J37: a potion used on the stamina screen (0x136) gives its row's ap.

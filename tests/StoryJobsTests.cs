@@ -6,7 +6,7 @@ namespace Tests
 {
     /// <summary>
     /// The story and event jobs (J9 scenarios and chapter replays, J12 activities and events, J13 event boss,
-    /// J14 boss rush, J15 tower, J16 strategy books) on the booted client against the game server stand-in.
+    /// J14 boss rush, J15 tower, J16 strategy campaign and books) on the booted client against the game server stand-in.
     /// </summary>
     [Collection("client")]
     public class StoryJobsTests
@@ -76,6 +76,22 @@ namespace Tests
             events.MyLoading("ptevent", 0);
             fixture.RunUntil(() => events.ctrl != null && events.ctrl.ptevent_ctrl != null && events.ctrl.ptevent_ctrl.lblMyPT.text == "150");
             Assert.Equal("80", events.ctrl.ptevent_ctrl.lblOtherPT.text);
+            BackToMain();
+        }
+
+        // J12: an activity the server starts, the player's record of it to be refreshed (the achievement that opens the
+        // activities finished): its page asks for it anew (0x139) and lists its quest, the player's at the server.
+        [Fact]
+        public void AnActivityRefreshedListsItsQuest()
+        {
+            fixture.Game.StartActivity(account, 1, 9001);
+            fixture.RunUntil(() => Global.activitys.ContainsKey(1) && Global.character_.checkSystem("activity_quest"));
+            // The activity's row in the campaign book (chapter_Ctrl.EnterActivity).
+            ActivityUI activity = UIManager.getUI<ActivityUI>();
+            activity.MyLoading(Global.getActivity(1), false);
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui == activity && activity.m_cityCtrl.m_mainQuestDict.ContainsKey(9101), 4000);
+            Assert.False(Global.character_.getActivity(1).is_refresh);
+            Assert.True(Global.character_.GetQuest(9101).unlocked);
             BackToMain();
         }
 
@@ -166,6 +182,35 @@ namespace Tests
             fixture.RunUntil(() => BaseAsset.lds.cur_ui == book && book.m_strategyBookCtrl.m_strategyImproveCtrlDic.ContainsKey(1));
             fixture.Press("StrategyImprove:openDetail", "m_strategyDetailCtrl:unlock");
             fixture.RunUntil(() => Global.character_.strategys.ContainsKey(1));
+            BackToMain();
+        }
+
+        // J16: a floor of the strategy campaign (its records the player's from the next login), entered from the floors'
+        // list for a challenge: the map asks the server (0x230); the floor's setting and the challenges left are the
+        // server's.
+        [Fact]
+        public void AStrategyFloorEnteredIsThePlayersAtTheServer()
+        {
+            fixture.Game.OpenStrategyCampaign(account, 3, 1);
+            UIManager.getUI<LoginUI>().Relogin();
+            fixture.RunUntil(() => UIManager.getUI<LoginUI>().ctrl != null && UIManager.getUI<LoginUI>().ctrl.objLogin.activeInHierarchy);
+            fixture.Press("objLogin:Login", "objStart:StartGame");
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui is MainUI && Global.m_bInit, 4000);
+            fixture.RunUntilMain();
+            // The campaign book's strategy button (CheckPointImproveUI.EnterStrategy, from level 35), then the floor.
+            ActivityUI floors = UIManager.getUI<ActivityUI>();
+            floors.MyLoadingForStrategy();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui == floors && GameObject.Find("strategycampaignquest") != null, 4000);
+            fixture.Press("strategycampaignquest:OnClick");
+            fixture.RunUntil(() => BaseUI.GetMessageBox().m_isOpen);
+            BaseUI.GetMessageBox().Sure();
+            StrategyMapUI map = UIManager.getUI<StrategyMapUI>();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui == map && Global.character_.strategySettings.ContainsKey(3), 4000);
+            Assert.Equal(0u, (uint)Global.character_.strategy_challenge);
+            // The map's way back, to the floors.
+            fixture.RunUntil(ClientFixture.Idle);
+            map.ctrl.Return();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui == floors, 4000);
             BackToMain();
         }
 

@@ -71,6 +71,16 @@ public partial class GameServer
 		return null;
 	}
 
+	// Makes the two players friends (as a friend request accepted does) and tells the first its friends (push 0x34).
+	public void MakeFriends(ulong id, ulong other)
+	{
+		lock (guilds)
+		{
+			PlayPlayer(id).buddys[other] = PlayPlayer(other).buddys[id] = 6;
+			Tell(PlayPlayer(id), 0x34, Buddies(PlayPlayer(id)));
+		}
+	}
+
 	// Gives the player a training course to pick (a seat, as a refresh deals them out).
 	public void GiveTrainingSeat(ulong id, uint idseat, uint idtraining)
 	{
@@ -102,7 +112,7 @@ public partial class GameServer
 
 	// The battle of a quest: the player's army is the cards the request sends, one to a row; the quest's wave is one
 	// enemy; the skill and tactics are the ones every unit uses here.
-	static Battle.SetupData QuestSetup(uint idquest, IList<uint> roles, Player player)
+	static Battle.SetupData QuestSetup(uint idquest, IList<uint> roles, Player player, Player helper = null)
 	{
 		Battle.SetupData d = new Battle.SetupData { idbattle = idquest, rand_seed = (uint)roles.Count * 7919 + idquest, field_time = 90, msec_tick_interval = 100,
 			field = new Battle.Field { asset_name = "battle01_01", width = 8, height = 4 },
@@ -124,6 +134,15 @@ public partial class GameServer
 			Battle.Unit unit = new Battle.Unit { id = 1, name = "u1", model = 1, id_normal_skill = 10, id_tactic = 12, move_speed = 2000 };
 			d.legion.legion_data.used_unit.Add(unit);
 			d.legion.player_army.Add(new Battle.PlayerArmy { status = Battle.PlayerArmy.STATUS.ACTIVE, x = 6, y = i % 4, unit = unit, idcard_template = card.idcard_template,
+				attributes = new Battle.Attributes { hp = 300, max_hp = 300, attack = 40, defense = 5, level = card.level } });
+		}
+		// The helper picked fights beside them with the card its owner lends.
+		if (helper != null)
+		{
+			db_character_card card = FindCard(helper, helper.record.idcard_help);
+			Battle.Unit unit = new Battle.Unit { id = 3, name = "u3", model = 1, id_normal_skill = 10, id_tactic = 12, move_speed = 2000 };
+			d.legion.legion_data.used_unit.Add(unit);
+			d.legion.player_army.Add(new Battle.PlayerArmy { status = Battle.PlayerArmy.STATUS.ACTIVE, x = 7, y = roles.Count % 4, unit = unit, idcard_template = card.idcard_template, is_helper = true,
 				attributes = new Battle.Attributes { hp = 300, max_hp = 300, attack = 40, defense = 5, level = card.level } });
 		}
 		Battle.WaveData wave = new Battle.WaveData();
@@ -214,6 +233,11 @@ public partial class GameServer
 			answer.npc_name = sub.npc_name;
 			answer.npc_level = sub.npc_level;
 			answer.npc_card = sub.npc_card;
+			// The player's friends, each with the card it lends, to pick a helper from.
+			lock (guilds)
+				foreach (KeyValuePair<ulong, int> buddy in session.player.buddys)
+					if (buddy.Value == 6)
+						answer.help_users.Add(Buddy(session.player, buddy.Key));
 			return reply;
 		};
 
@@ -240,7 +264,7 @@ public partial class GameServer
 					chest_bonus = new Treasures(), debris_bonus = new Treasures() });
 				return reply;
 			}
-			p.battle = answer.data = Bytes(QuestSetup(answer.idquest, start.roles, p));
+			p.battle = answer.data = Bytes(QuestSetup(answer.idquest, start.roles, p, start.idhelper != 0 ? FindPlayer(start.idhelper) : null));
 			p.battle_roles = new List<uint>(start.roles);
 			return reply;
 		};

@@ -21,6 +21,9 @@ public partial class GameServer
 		public List<db_character_strategy> strategys = new List<db_character_strategy>();
 		public List<db_character_strategy_book> strategy_books = new List<db_character_strategy_book>();
 		public List<db_character_card_strategy> card_strategys = new List<db_character_card_strategy>();
+		public List<db_character_campaign_category> campaign_categorys = new List<db_character_campaign_category>();
+		public List<db_character_campaign> strategy_campaigns = new List<db_character_campaign>();
+		public List<db_character_strategy_setting> strategy_settings = new List<db_character_strategy_setting>();
 		public CharacterEventBoss event_boss;
 		public CSBossRushWantChallenge_0x170 boss_rush_want;
 		public List<db_character_boss_rush_level> boss_rush_levels = new List<db_character_boss_rush_level>();
@@ -29,6 +32,8 @@ public partial class GameServer
 	// The events running on the server (a test starts them): the event boss and the points event with another game.
 	SCEventBoss_0x08 event_boss;
 	SCPTEvent_0x22 ptevent;
+	// The activities running (a test starts them), as push 0x04 tells them.
+	readonly List<db_activity> activities = new List<db_activity>();
 
 	partial void AddStoryAnswers()
 	{
@@ -43,6 +48,9 @@ public partial class GameServer
 			answer.strategys.AddRange(p.strategys);
 			answer.strategy_books.AddRange(p.strategy_books);
 			answer.card_strategys.AddRange(p.card_strategys);
+			answer.campaign_categorys.AddRange(p.campaign_categorys);
+			answer.campaigns.AddRange(p.strategy_campaigns);
+			answer.stratgy_settings.AddRange(p.strategy_settings);
 			if (p.event_boss != null)
 				answer.event_bosss.Add(p.event_boss);
 			// After the player's data (its handler makes the player anew): the tower, the running events.
@@ -53,6 +61,8 @@ public partial class GameServer
 					Push(session, 0x08, event_boss);
 				if (ptevent != null)
 					Push(session, 0x22, ptevent);
+				if (activities.Count > 0)
+					Push(session, 0x04, Activities());
 			});
 			return reply;
 		});
@@ -64,6 +74,23 @@ public partial class GameServer
 			return reply;
 		};
 
+		// J12: an activity refreshed: the player's record of it is fresh, its quests are the player's (push 0x36 before
+		// the reply, as the client reloads the activity's quests on it).
+		answers[0x139] = (request, reply, session) =>
+		{
+			CSActivityRefresh_0x139 refresh = (CSActivityRefresh_0x139)request;
+			SCPlayerQuest_0x36 quests = new SCPlayerQuest_0x36();
+			ActivityOf(session.player, refresh.idactivity).is_refresh = false;
+			foreach (Database._activity_quest q in ShippedRows("activity_quest").Values)
+			{
+				if (q.idactivity_template != refresh.idactivity)
+					continue;
+				quests.quests.Add(PlayQuest(session.player, q.idquest));
+				((SCActivityRefresh_0x139)reply).idquests.Add(q.idquest);
+			}
+			Push(session, 0x36, quests);
+			return reply;
+		};
 		// J12: one more play of an activity, at the price the client agreed to.
 		answers[0x13A] = (request, reply, session) =>
 		{
@@ -325,10 +352,43 @@ public partial class GameServer
 		};
 
 		// J16: the strategy campaign and the strategy books.
+		// A floor entered: its setting is the player's, for a challenge (a key when the request says so); the floor's
+		// cities and team limit as its tables give them.
 		answers[0x230] = (request, reply, session) =>
 		{
+			CSStrategyCampaignEnter_0x230 enter = (CSStrategyCampaignEnter_0x230)request;
 			SCStrategyCampaignEnter_0x230 answer = (SCStrategyCampaignEnter_0x230)reply;
-			answer.strategy_challenge = session.player.record.strategy_challenge;
+			db_character r = session.player.record;
+			db_character_strategy_setting setting = session.player.strategy_settings.Find(x => x.idstrategy == enter.idstrategy);
+			if (setting == null)
+			{
+				session.player.strategy_settings.Add(setting = new db_character_strategy_setting { idstrategy = enter.idstrategy });
+				if (enter.is_key)
+					r.strategy_campaign_key--;
+				else
+					r.strategy_challenge--;
+			}
+			answer.stratgy_setting = setting;
+			object floor;
+			if (ShippedRows("strategy_campaign").TryGetValue(enter.idstrategy, out floor))
+				answer.team_limit = ((Database._strategy_campaign)floor).team_limit;
+			foreach (Database._strategy_city city in ShippedRows("strategy_city").Values)
+				if (city.idcampaign == enter.idstrategy)
+					answer.strategy_citys.Add(new db_character_strategy_city { idcity = city.idcity });
+			answer.strategy_challenge = r.strategy_challenge;
+			return reply;
+		};
+		// A floor given up is the player's no more; a floor started has its teams ready.
+		answers[0x232] = (request, reply, session) =>
+		{
+			session.player.strategy_settings.RemoveAll(x => x.idstrategy == ((CSStrategyGiveUp_0x232)request).idstrategy);
+			return reply;
+		};
+		answers[0x233] = (request, reply, session) =>
+		{
+			foreach (db_character_strategy_setting setting in session.player.strategy_settings)
+				if (setting.idstrategy == ((CSStrategyStart_0x233)request).idstrategy)
+					setting.team_is_ready = true;
 			return reply;
 		};
 		// A strategy quest's battle, the team the request names against the quest.
@@ -437,6 +497,22 @@ public partial class GameServer
 		return s;
 	}
 
+	static db_character_activity ActivityOf(Player p, uint id)
+	{
+		db_character_activity a = p.activitys.Find(x => x.id == id);
+		if (a == null)
+			p.activitys.Add(a = new db_character_activity { id = id, unlocked = true });
+		return a;
+	}
+
+	SCActivitys_0x04 Activities()
+	{
+		SCActivitys_0x04 push = new SCActivitys_0x04();
+		lock (activities)
+			push.activitys.AddRange(activities);
+		return push;
+	}
+
 	static db_character_strategy_book BookOf(Player p, uint idbook, uint idtier)
 	{
 		db_character_strategy_book book = p.strategy_books.Find(b => b.idbook == idbook && b.idtier == idtier);
@@ -525,6 +601,22 @@ public partial class GameServer
 		Push(p.session, 0x706, push);
 	}
 
+	/// <summary>
+	/// A floor of the strategy campaign opens to the player with challenges to enter it: the floor's campaign and its
+	/// category are the player's records, from its next login on.
+	/// </summary>
+	public void OpenStrategyCampaign(string accname, uint idcampaign, uint challenges)
+	{
+		Player p = PlayerOf(accname);
+		Database._campaign campaign = (Database._campaign)ShippedRows("campaign")[idcampaign];
+		if (!p.campaign_categorys.Exists(c => c.id == campaign.category))
+			p.campaign_categorys.Add(new db_character_campaign_category { id = campaign.category, unlocked = true });
+		if (!p.strategy_campaigns.Exists(c => c.idcampaign == idcampaign))
+			p.strategy_campaigns.Add(new db_character_campaign { idcampaign = idcampaign, unlocked = true });
+		p.strategy_settings.RemoveAll(s => s.idstrategy == idcampaign);
+		p.record.strategy_challenge = challenges;
+	}
+
 	/// <summary>An event boss starts: every player has its boss at level 1; the logged-in player hears of it.</summary>
 	public void StartEventBoss(string accname, SCEventBoss_0x08 boss)
 	{
@@ -548,6 +640,30 @@ public partial class GameServer
 		event_boss.end_time = event_boss.bonus_end_time = event_boss.start_time;
 		Push(PlayerOf(accname).session, 0x08, event_boss);
 		event_boss = null;
+	}
+
+	/// <summary>
+	/// An activity starts (push 0x04), the player's record of it to be refreshed (push 0x138); the player has finished the
+	/// achievement that opens the activities' system (push 0x35, as its table's unlock_system tells the client).
+	/// </summary>
+	public void StartActivity(string accname, uint idactivity, uint idachievement)
+	{
+		Player p = PlayerOf(accname);
+		lock (activities)
+			if (!activities.Exists(a => a.id == idactivity))
+				activities.Add(new db_activity { id = idactivity, start_time = 1, end_time = int.MaxValue, limit_count = 1, isopen = true });
+		db_character_activity record = ActivityOf(p, idactivity);
+		record.is_refresh = true;
+		Push(p.session, 0x04, Activities());
+		SCActivityRefreshAll_0x138 records = new SCActivityRefreshAll_0x138();
+		records.character_activitys.Add(record);
+		Push(p.session, 0x138, records);
+		db_character_achievement achievement = p.achievements.Find(a => a.idachievement == idachievement);
+		if (achievement == null)
+			p.achievements.Add(achievement = new db_character_achievement { idachievement = idachievement });
+		SCPlayerAchievement_0x35 push = new SCPlayerAchievement_0x35();
+		push.achievements.Add(achievement);
+		Push(p.session, 0x35, push);
 	}
 
 	/// <summary>A points event with another game starts (result 1 and its data as the client shows them).</summary>

@@ -21,11 +21,11 @@ static partial class DataGenerator
 			// chapter_show, require_level, version, can_sweep, can_revive, auto_battle.
 			.Row("quest", 1u, "", "", "", "", 1u, 0u, (byte)1, (byte)1, (byte)1, (byte)1, 0u, 1u, 0u, 0u, 0, 0, "", 0u, (byte)0, true, false, false)
 			.Row("quest", 2u, "", "", "", "", 1u, 1u, (byte)1, (byte)1, (byte)2, (byte)1, 0u, 1u, 0u, 0u, 0, 0, "", 0u, (byte)0, true, false, false)
-			// Each quest's one battle, the starting card's template coming along as its helper: id, idquest, progress,
+			// Each quest's one battle, no helper of its own (the player picks a friend's): id, idquest, progress,
 			// drop1 to drop4, money, exp, card_exp, scenario_start, scenario_end, idbattle, iddebris, npc_unit, npc_name,
 			// npc_level, npc_card, desc, condition, battle_random, type (NORMAL), guide, is_teaching, idpreset_team.
-			.Row("quest_sub", 1u, 1u, (byte)0, 0u, 0u, 0u, 0u, 0, 0, 0, 0u, 0u, 1u, 0u, 1u, "", (ushort)1, 1u, "", "", false, (byte)1, "", false, 0u)
-			.Row("quest_sub", 2u, 2u, (byte)0, 0u, 0u, 0u, 0u, 0, 0, 0, 0u, 0u, 2u, 0u, 1u, "", (ushort)1, 1u, "", "", false, (byte)1, "", false, 0u)
+			.Row("quest_sub", 1u, 1u, (byte)0, 0u, 0u, 0u, 0u, 0, 0, 0, 0u, 0u, 1u, 0u, 0u, "", (ushort)1, 1u, "", "", false, (byte)1, "", false, 0u)
+			.Row("quest_sub", 2u, 2u, (byte)0, 0u, 0u, 0u, 0u, 0, 0, 0, 0u, 0u, 2u, 0u, 0u, "", (ushort)1, 1u, "", "", false, (byte)1, "", false, 0u)
 			// Passing quest 1 opens the training (an unlock of type 4, a system): id, idquest, type, idobject.
 			.Row("quest_unlock", 1u, 1u, (byte)4, 3u)
 			.Row("system", (byte)3, "training", "", (byte)0, false)

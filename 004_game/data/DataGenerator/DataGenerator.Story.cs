@@ -1,5 +1,6 @@
 // The rows the story and event jobs need to go on (J9, J12-J16): a scenario and the chapter replay that plays it,
-// a tower bonus, the event stamina, a boss rush, a strategy book.
+// a tower bonus, the event stamina, a boss rush, a strategy book and a floor of the strategy campaign, an activity of
+// one quest.
 using Tests;
 
 static partial class DataGenerator
@@ -49,6 +50,30 @@ static partial class DataGenerator
 			.Row("strategy_template", 1u, (ushort)1, (ushort)1, "", "", "1", (ushort)1)
 			// What unlocking it costs (the client asks for a row), no money here: id, idstrategy, treasure_type, param0,
 			// param1.
-			.Row("strategy_unlock_resource", 1u, 1u, 2, 0, 0);
+			.Row("strategy_unlock_resource", 1u, 1u, 2, 0, 0)
+			// The strategy campaign's category (ActivityUI lists its floors from category 7): id, name, desc,
+			// content_tex, type, sort_id, small_icon.
+			.Row("campaign_category", (byte)7, "", "", "", (byte)7, 7u, "")
+			// Its campaign, a floor of the strategy campaign (type 4) without cities: id, name, desc, next_campaign,
+			// type, city_start, city_end, category, chapter, version, scenario_start, scenario_end, model, content,
+			// unlocked.
+			.Row("campaign", 3u, "", "", 0u, (byte)4, 0u, 0u, (byte)7, 1u, (byte)0, 0u, 0u, "", "", true)
+			// The floor: idcampaign, floor, team_limit, unlocked, require_level, ap, prefab_name, field_effect_name,
+			// suggest_level.
+			.Row("strategy_campaign", 3u, 1u, 1u, true, 0u, 0u, "strategymap1", "strategyfield1", 1u)
+			// The activities' system (ActivityUI opens only with it): id, name, desc, version, isdefault.
+			.Row("system", (byte)7, "activity_quest", "", (byte)0, false)
+			// The achievement that opens it (off the achievement screens): id, name, desc, type, unlock_system,
+			// prev_achievement, point, sort_id, is_activate, stage_id.
+			.Row("achievement", (ushort)9001, "", "", (byte)1, (byte)7, (ushort)0, 0, 1u, false, 0u)
+			// An activity of one quest: id, name, desc, idquest, type, loop_method, icon, limit_count, buy_name,
+			// isbackend, sort_id, refresh_type, force_refresh_version, unlocked, idactivity_large, big_icon,
+			// small_icon, event_shop_id.
+			.Row("activity_template", 1u, "", "", 0u, (byte)1, (byte)1, "1", 1, "", false, (byte)1, (byte)1, 0u, true, 0u, "", "", 0u)
+			// Its quest: id, idactivity_template, idquest.
+			.Row("activity_quest", 1u, 1u, 9101u)
+			// The quest (an activity quest, type 8, of one battle, in no city), fields as quest 9001's above.
+			.Row("quest", 9101u, "", "", "", "", 0u, 0u, (byte)8, (byte)1, (byte)1, (byte)1, 0u, 1u, 0u, 0u, 0, 0, "", 0u, (byte)0, false, false, false)
+			.Row("quest_sub", 9101u, 9101u, (byte)0, 0u, 0u, 0u, 0u, 0, 0, 0, 0u, 0u, 9001u, 0u, 0u, "", (ushort)1, 0u, "", "", false, (byte)1, "", false, 0u);
 	}
 }

@@ -124,6 +124,8 @@ namespace UnityEngine
 		T[] Collect<T>(bool children, bool includeInactive, bool first)
 		{
 			List<Component> found = Collect(typeof(T), children, includeInactive || !children, first);
+			// On a placeholder, as GetComponentInChildren: a concrete component that isn't there is added blank.
+			if (children && found.Count == 0 && m_placeholder) { Component c = Placeholders.OnGet(this, typeof(T), null); if (c != null) found.Add(c); }
 			T[] result = new T[found.Count];
 			for (int i = 0; i < result.Length; i++) result[i] = (T)(object)found[i];
 			return result;

@@ -150,6 +150,8 @@ namespace UnityEngine
 		static GameObject Prefab(string name)
 		{
 			GameObject go = NewAsset(name);
+			// A prefab named alone in the inactive set is saved inactive itself (its root).
+			if (Inactive.Contains(name)) go.SetActive(false);
 			string[] components;
 			if (PrefabComponents.TryGetValue(name, out components))
 				foreach (string c in components)

@@ -15,10 +15,10 @@ namespace game.net
             if (pktObj == null)
                 return;
             SCActivityRefresh_0x139 packet = pktObj as SCActivityRefresh_0x139;
-            // The activity was refreshed, which Activity.have_new shows; its quests come with 0x36.
+            // The activity is refreshed (ActivityUI reloads it on this reply); its quests come with 0x36.
             Database.CharacterActivity activity = Global.character_.getActivity(packet.idactivity);
             if (activity != null)
-                activity.is_refresh = true;
+                activity.is_refresh = false;
         }
     }
 }
