@@ -54,7 +54,8 @@ public static class Host
 	/// <summary>
 	/// What the blank prefabs a run needs hold (004_game/data/prefabs.txt), handed to the placeholder loader:
 	/// `name=Component[,Component]` the components at a prefab's root, `inactive=Type.field[,...]` the objects a
-	/// prefab saves inactive, `empty=Type.field[,...]` the fields it leaves empty.
+	/// prefab saves inactive, `empty=Type.field[,...]` the fields it leaves empty, `Type.field=N` a value it saves (a
+	/// number, or the count of an array's or list's elements).
 	/// </summary>
 	public static void Prefabs(string file)
 	{
@@ -68,6 +69,8 @@ public static class Host
 				Placeholders.Inactive.UnionWith(values);
 			else if (kv[0] == "empty")
 				Placeholders.Empty.UnionWith(values);
+			else if (kv[0].Contains('.'))
+				Placeholders.Values[kv[0].Trim()] = kv[1].Trim();
 			else
 				Placeholders.PrefabComponents[kv[0].Trim()] = values;
 		}

@@ -124,6 +124,9 @@ namespace UnityEngine
 		public static readonly HashSet<string> Inactive = new HashSet<string>();
 		// Serialized fields ("Type.field") the prefab leaves empty: an object its screen's code makes when it needs it.
 		public static readonly HashSet<string> Empty = new HashSet<string>();
+		// Serialized values ("Type.field" to a number) the prefab saves: a number field's value, or the count of an
+		// array's or a list's blank elements.
+		public static readonly Dictionary<string, string> Values = new Dictionary<string, string>();
 
 		const int MaxDepth = 4;
 		// A blank prefab's serialized arrays hold this many blank elements, so code that indexes them runs.
@@ -258,6 +261,8 @@ namespace UnityEngine
 			{
 				Type ft = f.FieldType;
 				if (f.IsDefined(typeof(HideInInspector), true)) continue;
+				string value;
+				if (Values.TryGetValue(c.GetType().Name + "." + f.Name, out value)) SetValue(c, f, value, depth);
 				if (ft.IsArray)
 				{
 					FillArray(c, f, depth);
@@ -277,6 +282,19 @@ namespace UnityEngine
 			if (ft == typeof(Transform)) return Child(c.gameObject, name).transform;
 			if (typeof(Component).IsAssignableFrom(ft)) return Blankable(ft) ? Above(c, ft) ?? AddBlank(Child(c.gameObject, name), ft, depth + 1) : null;
 			return NewObject(ft, name);
+		}
+
+		static void SetValue(Component c, FieldInfo f, string value, int depth)
+		{
+			Type ft = f.FieldType;
+			if (ft.IsArray) f.SetValue(c, Array.CreateInstance(ft.GetElementType(), int.Parse(value)));
+			else if (ft.IsGenericType)
+			{
+				System.Collections.IList list = (System.Collections.IList)Activator.CreateInstance(ft);
+				for (int i = 0; i < int.Parse(value); i++) list.Add(Blank(c, ft.GetGenericArguments()[0], f.Name + i, depth));
+				f.SetValue(c, list);
+			}
+			else f.SetValue(c, Convert.ChangeType(value, ft, System.Globalization.CultureInfo.InvariantCulture));
 		}
 
 		// An empty serialized array gets blank elements; null elements of engine types are filled like single fields.
