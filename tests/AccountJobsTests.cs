@@ -39,7 +39,9 @@ namespace Tests
             ui.m_achievementCtrl.m_achUncompleteWidget[1].GetAward();
             GetBonusUI bonus = UIManager.getUI<GetBonusUI>();
             fixture.RunUntil(() => Global.character_.GetAchievement(1).got && bonus.IsVisible());
+            fixture.RunUntil(ClientFixture.Idle);
             bonus.Return();
+            fixture.RunUntil(ClientFixture.Idle);
             ui.Return();
             fixture.ToMain();
 
@@ -59,6 +61,7 @@ namespace Tests
             SCTalentUse_0x110 used = null;
             ui.cs_talent_use_0x110(3u, arg => used = (SCTalentUse_0x110)arg);
             fixture.RunUntil(() => used != null);
+            fixture.RunUntil(ClientFixture.Idle);
             ui.Return();
             fixture.ToMain();
             SCShareToFinishAchievement_0x236 shared = null;
@@ -94,6 +97,7 @@ namespace Tests
             BaseUI.GetMessageBox().Sure();
             fixture.RunUntil(() => Global.character_.name == name);
             BaseUI.GetMessageBox().Sure();
+            fixture.RunUntil(ClientFixture.Idle);
             ui.m_sysOptionCtrl.Return();
             fixture.ToMain();
         }

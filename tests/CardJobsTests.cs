@@ -1,6 +1,5 @@
 using System.Linq;
 using Database;
-using game.net.data.CtoS;
 using Xunit;
 
 namespace Tests
@@ -28,6 +27,7 @@ namespace Tests
         // Leaves the screen as its return button does, once the screen before it is back.
         void Back(BaseUI ui)
         {
+            fixture.RunUntil(ClientFixture.Idle);
             ui.Return();
             fixture.RunUntil(() => BaseAsset.lds.cur_ui != ui && !BaseAsset.lds.loadscreen_ctrl.IsFading());
         }
@@ -152,6 +152,7 @@ namespace Tests
 
             Assert.Equal("0", ui.m_intensifyWeaponCtrl.m_lbneedCost.text);
             ui.m_intensifyWeaponCtrl.SuccessAnimSure();
+            fixture.RunUntil(ClientFixture.Idle);
             ui.m_intensifyWeaponCtrl.MainViewReturn();
             fixture.RunUntil(() => BaseAsset.lds.cur_ui != ui && !BaseAsset.lds.loadscreen_ctrl.IsFading());
         }
@@ -177,11 +178,12 @@ namespace Tests
             Back(ui);
         }
 
-        // J26: an outfit bought (0x16C, the request the outfit shop sends for the price the outfit names; the shop's
-        // page needs its prefab's sub-pages) is listed as the player's on its card's life view, where the Japanese voice
-        // chosen on the introduction (0x16D) is the card template's; the outfit chosen and worn (0x16B), the card wears
-        // it once the view is left. The card is a weapon feeder with its weapon: a character's card screen stops at
-        // the weapon slots the blank prefab lacks.
+        // J26: the Buy of an outfit on its card's life view opens the outfit shop's page, whose item bought (0x16C,
+        // confirmed on the message box) is the player's; back on the card screen, the life view opened again lists it
+        // as the player's, the Japanese voice chosen on the introduction (0x16D) is the card template's, and the outfit
+        // chosen and worn (0x16B) the card wears once the view is left. The card is a weapon feeder with its weapon: a
+        // character's card screen stops at the weapon slots the blank prefab lacks (and only a character's card screen
+        // refreshes its outfits on the shop's return, hence the life view opened again).
         [Fact]
         public void OutfitBoughtIsWornAndTheVoiceChosen()
         {
@@ -190,22 +192,31 @@ namespace Tests
             fixture.RunUntil(() => Global.character_.GetCard(card.id).weapon != null);
             card = Global.character_.GetCard(card.id);
             _card_fashion outfit = Global.getTemplate("card_fashion", 1u) as _card_fashion;
-            CSCardFashionBuy_0x16C buy = new CSCardFashionBuy_0x16C { id = outfit.id, consume = new Consume { type = outfit.coin_type, param0 = outfit.coin_param0, count = outfit.coin_param1 } };
-            Global.m_client.Send<CSCardFashionBuy_0x16C>((ushort)0x16C, buy);
-            fixture.RunUntil(() => Global.character_.getCardFashion(outfit.id) != null);
-
             CardUI ui = UIManager.getUI<CardUI>();
             ui.MyLoading(card);
             fixture.RunUntil(() => ui.IsVisible());
             CardLifeDesc_Ctrl life = ui.m_cardCtrl.m_cardLifeDescCtrl;
+            ui.m_cardCtrl.ChangeViewMode();
+            life.ShowFashion();
+            fixture.RunUntil(() => life.fashion_ctrl.fashionItems.ContainsKey(outfit.id));
+            life.fashion_ctrl.fashionItems[outfit.id].Buy();
+            ShardShopUI shop = UIManager.getUI<ShardShopUI>();
+            fixture.RunUntil(() => shop.IsVisible() && ClientFixture.Idle());
+            shop.m_shardShopCtrl.m_dictNoShopSignArenaCtrl[1].m_grid.GetComponentsInChildren<MysteryShopItem_Ctrl>().Single().BuySure();
+            BaseUI.GetMessageBox().Sure();
+            fixture.RunUntil(() => Global.character_.getCardFashion(outfit.id) != null);
+            GetBonusUI bonus = UIManager.getUI<GetBonusUI>();
+            fixture.RunUntil(() => bonus.basectrl != null && bonus.basectrl.IsVisible());
+            ((GetBonus_ctrl)bonus.basectrl).OnClick();
+            Back(shop);
+            fixture.RunUntil(() => ui.IsVisible());
             ui.m_cardCtrl.ChangeViewMode();
             life.introduce_ctrl.ChangeJapaneseMode();
             fixture.RunUntil(() => Global.character_.getCardVoice(card.idcard_template) != null);
             Assert.Equal(2u, Global.character_.getCardVoice(card.idcard_template).idcard_voice_language);
             Assert.True(Global.character_.getCardVoice(card.idcard_template).use_special);
             life.ShowFashion();
-            fixture.RunUntil(() => life.fashion_ctrl.fashionItems.ContainsKey(outfit.id));
-            Assert.True(life.fashion_ctrl.fashionItems[outfit.id].data.unlocked);
+            fixture.RunUntil(() => life.fashion_ctrl.fashionItems.ContainsKey(outfit.id) && life.fashion_ctrl.fashionItems[outfit.id].data.unlocked);
             life.fashion_ctrl.fashionItems[outfit.id].Selected();
             life.fashion_ctrl.fashionItems[outfit.id].Use();
             fixture.RunUntil(() => Global.character_.getCardFashion(outfit.id).in_use && ClientFixture.Idle());

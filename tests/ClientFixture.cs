@@ -97,7 +97,10 @@ namespace Tests
             }
             if (done())
                 return;
-            throw new Exception("not reached after " + maxFrames + " frames; the client's last lines:\n" + log.Text());
+            LoadScreen lds = BaseAsset.lds;
+            string screens = lds == null || lds.loadscreen_ctrl == null ? "" : " (screen " + lds.cur_ui + ", back to " + string.Join(", ", lds.prev_uis)
+                + "; load screen " + (lds.loadscreen_ctrl.IsVisible() ? "up" : "down") + (lds.loadscreen_ctrl.IsFading() ? ", fading)" : ")");
+            throw new Exception("not reached after " + maxFrames + " frames" + screens + "; the client's last lines:\n" + log.Text());
         }
 
         /// <summary>

@@ -125,10 +125,10 @@ namespace Tests
             BackToMain();
         }
 
-        // J11: the training screen deals the server's seats (0x10D); a training started there takes the card to its
-        // seat (0x10E), and a dispatch sends a team out (0x23B). The team select is left out (its card list divides by
-        // the prefab's UIGrid.maxPerLine, 0 on a blank one; the dispatch bars are the prefab's list
-        // Training_ctrl.m_dispatchTeamCtrlList, empty on a blank one): its requests are sent as the screen makes them.
+        // J11: the training screen deals the server's seats (0x10D); the quest's start, a card picked on the team select
+        // and its start take the card to the seat (0x10E), the team's finish brings it back (0x10F). The dispatch
+        // seat, its category and quest lead to the team select, whose start sends the team out (0x23B); the seat's stop
+        // brings it back (0x23C).
         [Fact]
         public void TrainingAndDispatchTakeTheCardsTheyAreSent()
         {
@@ -136,25 +136,52 @@ namespace Tests
             fixture.Game.GiveTrainingSeat(Global.character_.id, 1, 1);
             TrainingUI screen = UIManager.getUI<TrainingUI>();
             screen.MyLoading(TrainingUI.TrainingState.kTraining);
-            fixture.RunUntil(() => BaseAsset.lds.cur_ui == screen, 4000);
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui == screen && ClientFixture.Idle(), 4000);
             screen.cs_training_refresh_0x10D(0, 0, false);
-            fixture.RunUntil(() => Global.character_.training_seats.ContainsKey(1));
-
-            CSTrainingStart_0x10E start = new CSTrainingStart_0x10E { idseat = 1, idtraining = 1 };
-            start.idcards.Add(1);
-            Global.m_client.Send(0x10E, start, null);
+            fixture.RunUntil(() => screen.ctrl.m_firstQuest.data != null && ClientFixture.Idle());
+            screen.ctrl.m_firstQuest.EnterQuest();
+            screen.ctrl.questDetail.StartQuest();
+            PickAndStart(screen, 1);
             fixture.RunUntil(() => Global.character_.trainings.ContainsKey(1));
             Assert.Equal(1, Global.character_.GetCard(1).training_seat);
-            Global.m_client.Send(0x10F, new CSTrainingResult_0x10F { id = 1, isstop = true, consume = new Consume() }, null);
+            Assert.Equal(new uint[] { 1 }, fixture.Game.TrainingCards(Global.character_.id, 1));
+            screen.ctrl.gridTeams.GetComponentsInChildren<TrainingTeam_ctrl>().Single(t => t.data != null).EnterTeam();
+            screen.ctrl.teamDetail.FinishTraining();
+            fixture.RunUntil(() => Global.character_.GetCard(1).training_seat == 0 && ClientFixture.Idle());
+            Assert.Null(fixture.Game.TrainingCards(Global.character_.id, 1));
+            fixture.RunUntil(ClientFixture.Idle);
+            screen.Return();
 
-            CSDispatchStart_0x23B dispatch = new CSDispatchStart_0x23B { id = 1 };
-            dispatch.roles.Add(1);
-            Global.m_client.Send(0x23B, dispatch, null);
+            // A dispatch team is five cards of five templates.
+            uint[] team = new uint[] { 1 }.Concat(fixture.Game.GiveCards(Global.character_.id, 2, 5, 6, 7)).ToArray();
+            fixture.RunUntil(() => team.All(Global.character_.cards.ContainsKey));
+            screen.MyLoading(TrainingUI.TrainingState.kDispatch);
+            fixture.RunUntil(() => ClientFixture.Idle() && screen.ctrl.m_dispatchTeamCtrlList.Count == 1, 4000);
+            screen.ctrl.m_dispatchTeamCtrlList[0].OnClick();
+            fixture.RunUntil(() => screen.m_dispatchStepState == TrainingUI.DispatchStepState.kShowAllCampaignAndActivity && ClientFixture.Idle());
+            screen.m_dispatchSelectCampainCtrls[0].OnClick();
+            fixture.RunUntil(() => screen.m_dispatchQuestCtrls.Count == 1 && ClientFixture.Idle());
+            screen.m_dispatchQuestCtrls[0].OnClick();
+            PickAndStart(screen, team);
             fixture.RunUntil(() => Global.character_.dispatchs[1].start_time != 0);
-            Assert.Equal(1, Global.character_.GetCard(1).dispatch_seat);
-            Global.m_client.Send(0x23C, new CSDispatchResult_0x23C { id = 1, isstop = true }, null);
-            Global.character_.GetCard(1).training_seat = Global.character_.GetCard(1).dispatch_seat = 0;
+            Assert.All(team, id => Assert.Equal(1, Global.character_.GetCard(id).dispatch_seat));
+            Assert.Equal(3u, fixture.Game.Dispatch(Global.character_.id, 1).iddispatch);
+            screen.ctrl.m_dispatchTeamCtrlList[0].OnClick();
+            fixture.RunUntil(() => screen.ctrl.teamDetail.IsVisible() && ClientFixture.Idle());
+            screen.ctrl.teamDetail.StopTraining();
+            BaseUI.GetMessageBox().Sure();
+            fixture.RunUntil(() => team.All(id => Global.character_.GetCard(id).dispatch_seat == 0));
+            Assert.Equal(0u, fixture.Game.Dispatch(Global.character_.id, 1).iddispatch);
             BackToMain();
+        }
+
+        // The team select's card list (as the player taps the cards), then its start.
+        void PickAndStart(TrainingUI screen, params uint[] idcards)
+        {
+            fixture.RunUntil(() => idcards.All(screen.teamselect_ctrl.m_dictRoleSelect.ContainsKey));
+            foreach (uint id in idcards)
+                screen.teamselect_ctrl.m_dictRoleSelect[id].OnClick();
+            screen.teamselect_ctrl.TrainingStart();
         }
 
         // J17: a tutorial without steps is done once opened; the client tells the server (0x222), which keeps it done.

@@ -74,22 +74,24 @@ namespace Tests
             Assert.True(Global.gold_mystery_shop_items[1].got);
         }
 
-        // J35: the store stand-in answers a charge unpaid: the client's message box, no gold.
+        // J35: the charge screen's first charge button orders charge 1 (0x14A); the store stand-in answers it unpaid:
+        // the client's message box, no gold.
         [Fact]
         public void PurchaseAnsweredUnpaidGivesNothing()
         {
             int gold = Global.character_.GOLD;
-            SCChargePrepare_0x14A reply = null;
-            Global.m_client.handler_set(0x14A, (pkt, arg) => reply = (SCChargePrepare_0x14A)pkt);
-            UIManager.getUI<ChargeUI>().cs_charge_prepare_0x14A(1, 1);
-            fixture.RunUntil(() => reply != null);
-            Global.m_client.handler_set(0x14A, null);
+            ChargeUI ui = UIManager.getUI<ChargeUI>();
+            ui.MyLoading();
+            fixture.RunUntil(() => ui.basectrl != null && ui.basectrl.IsVisible() && ClientFixture.Idle());
             MessageBox_ctrl box = BaseUI.GetMessageBox();
-            Assert.True(box.m_isOpen);
-            Assert.Equal("Error 0", box.m_lbMainContent.text);
+            box.m_lbMainContent.text = "";
+            ((Charge_ctrl)ui.basectrl).Charge1();
+            fixture.RunUntil(() => box.m_isOpen && box.m_lbMainContent.text == "Error 0");
             box.Sure();
-            Assert.Equal(0u, reply.result);
             Assert.Equal(gold, Global.character_.GOLD);
+            fixture.RunUntil(ClientFixture.Idle);
+            ui.Return();
+            fixture.RunUntilMain();
         }
 
         // J36: the day's sign-in on the events screen (0x201) gives the day's row and moves the calendar on.
@@ -149,6 +151,7 @@ namespace Tests
                 BaseUI.GetMessageBox().Sure();
             }
             Global.m_client.handler_set(0x30, null);
+            fixture.RunUntil(ClientFixture.Idle);
             options.m_sysOptionCtrl.Return();
             fixture.ToMain();
 
@@ -171,6 +174,7 @@ namespace Tests
             item.buy();
             BaseUI.GetMessageBox().Sure();
             fixture.RunUntil(() => (int)Global.character_.ap == ap + 50);
+            fixture.RunUntil(ClientFixture.Idle);
             ui.EscapeReturn();
             Assert.Equal(potions - 1, Global.character_.GetCharacterTreasure(58, 1).count);
         }

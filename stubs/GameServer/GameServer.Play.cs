@@ -44,10 +44,13 @@ public partial class GameServer
 
 	partial class Player
 	{
-		// A new player has the campaign's first city open, and the starting card in team 0.
-		public List<db_character_campaign> campaigns = new List<db_character_campaign> { new db_character_campaign { idcampaign = play_campaign, unlocked = true, isnew = true, loc_id = play_city } };
-		public List<db_character_city> citys = new List<db_character_city> { new db_character_city { idcity = play_city, status = 4 } };
-		public Dictionary<uint, db_character_quest> quests = new Dictionary<uint, db_character_quest>();
+		// A new player has the campaign's first city open, the strategy campaign's first floor (5, which the dispatch
+		// screen asks for) locked, the dispatch category's side quest (3) passed with three stars, and the starting
+		// card in team 0.
+		public List<db_character_campaign> campaigns = new List<db_character_campaign> { new db_character_campaign { idcampaign = play_campaign, unlocked = true, isnew = true, loc_id = play_city },
+			new db_character_campaign { idcampaign = 5 }, new db_character_campaign { idcampaign = 6, unlocked = true } };
+		public List<db_character_city> citys = new List<db_character_city> { new db_character_city { idcity = play_city, status = 4 }, new db_character_city { idcity = 2, status = 4 } };
+		public Dictionary<uint, db_character_quest> quests = new Dictionary<uint, db_character_quest> { { 3, new db_character_quest { idquest = 3, unlocked = true, passed = true, star = 3, progress = 1 } } };
 		public Dictionary<uint, db_character_team> teams = new Dictionary<uint, db_character_team> { { 0, new db_character_team { id = 0, role1 = 1 } } };
 		public List<db_character_training_seat> training_seats = new List<db_character_training_seat>();
 		public Dictionary<uint, db_character_training> trainings = new Dictionary<uint, db_character_training>();
@@ -93,6 +96,40 @@ public partial class GameServer
 		db_character_team team;
 		PlayPlayer(id).teams.TryGetValue(idteam, out team);
 		return team;
+	}
+
+	// Gives the player cards of the templates (push 0x31, as a card got); returns their ids.
+	public List<uint> GiveCards(ulong id, params uint[] templates)
+	{
+		Player p = PlayPlayer(id);
+		SCPlayerCard_0x31 push = new SCPlayerCard_0x31();
+		lock (guilds)
+		{
+			foreach (uint template in templates)
+			{
+				uint idcard = 1;
+				foreach (db_character_card c in p.cards)
+					idcard = Math.Max(idcard, c.id + 1);
+				db_character_card card = new db_character_card { id = idcard, idcard_template = template, level = 1, get_time = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds() };
+				p.cards.Add(card);
+				push.cards.Add(card);
+			}
+			Tell(p, 0x31, push);
+		}
+		return push.cards.ConvertAll(c => c.id);
+	}
+
+	// The cards in the player's training at the seat (null when none), and the player's dispatch seat.
+	public List<uint> TrainingCards(ulong id, uint idseat)
+	{
+		List<uint> cards;
+		PlayPlayer(id).training_cards.TryGetValue(idseat, out cards);
+		return cards;
+	}
+
+	public db_character_dispatch Dispatch(ulong id, uint idseat)
+	{
+		return PlayPlayer(id).dispatchs[idseat];
 	}
 
 	public bool TeachingDone(ulong id, uint idteaching)
@@ -185,6 +222,8 @@ public partial class GameServer
 			if (p == null)
 				return reply;
 			info.campaigns.AddRange(p.campaigns);
+			// The dispatch category the side quest's campaign is in.
+			info.campaign_categorys.Add(new db_character_campaign_category { id = 5, unlocked = true });
 			info.citys.AddRange(p.citys);
 			foreach (db_character_quest q in p.quests.Values)
 				info.quests.Add(new game.net.data.StoC.Quest { quest = q });

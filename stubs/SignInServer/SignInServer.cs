@@ -252,7 +252,9 @@ public class SignInServer
 			{ "login_type", "pc" },
 			{ "source", "pc" },
 			{ "created_time", account.created_time },
-			{ "ip", ip }
+			{ "ip", ip },
+			// Charging is open: the client's charge buttons send their orders, which the game server answers unpaid.
+			{ "close_charge", 0 }
 		};
 		if (!account.started)
 			game_data["new_user"] = 1;

@@ -13,6 +13,8 @@ static partial class DataGenerator
 			// type (normal), city_start, city_end, category, chapter, version, scenario_start, scenario_end, model,
 			// content, unlocked.
 			.Row("campaign", 2u, "", "", 0u, (byte)1, 1u, 1u, (byte)1, 1u, (byte)0, 0u, 0u, "", "", true)
+			// The strategy campaign's first floor the dispatch screen asks for (5), of the strategy type, no category.
+			.Row("campaign", 5u, "", "", 0u, (byte)2, 0u, 0u, (byte)0, 0u, (byte)0, 0u, 0u, "", "", false)
 			// Its city: id, idcampaign, name, editor_name, desc, idpackage, status (OPEN), sprite_name, visual_data,
 			// type (CITY).
 			.Row("city", 1u, 2u, "", "", "", 0u, (byte)4, "", "", (byte)1)
@@ -26,6 +28,13 @@ static partial class DataGenerator
 			// npc_level, npc_card, desc, condition, battle_random, type (NORMAL), guide, is_teaching, idpreset_team.
 			.Row("quest_sub", 1u, 1u, (byte)0, 0u, 0u, 0u, 0u, 0, 0, 0, 0u, 0u, 1u, 0u, 0u, "", (ushort)1, 1u, "", "", false, (byte)1, "", false, 0u)
 			.Row("quest_sub", 2u, 2u, (byte)0, 0u, 0u, 0u, 0u, 0, 0, 0, 0u, 0u, 2u, 0u, 0u, "", (ushort)1, 1u, "", "", false, (byte)1, "", false, 0u)
+			// A side quest a dispatch lists (type 3, play type 2, in a campaign of the dispatch category, type 5): the
+			// category, its campaign (6), its city (2), the quest (3) and its battle, as the ones above.
+			.Row("campaign_category", (byte)5, "", "", "", (byte)5, 5u, "")
+			.Row("campaign", 6u, "", "", 0u, (byte)1, 2u, 2u, (byte)5, 1u, (byte)0, 0u, 0u, "", "", true)
+			.Row("city", 2u, 6u, "", "", "", 0u, (byte)4, "", "", (byte)1)
+			.Row("quest", 3u, "", "", "", "", 2u, 0u, (byte)3, (byte)2, (byte)1, (byte)1, 0u, 1u, 0u, 0u, 0, 0, "", 0u, (byte)0, true, false, false)
+			.Row("quest_sub", 3u, 3u, (byte)0, 0u, 0u, 0u, 0u, 0, 0, 0, 0u, 0u, 1u, 0u, 0u, "", (ushort)1, 1u, "", "", false, (byte)1, "", false, 0u)
 			// Passing quest 1 opens the training (an unlock of type 4, a system): id, idquest, type, idobject.
 			.Row("quest_unlock", 1u, 1u, (byte)4, 3u)
 			.Row("system", (byte)3, "training", "", (byte)0, false)
@@ -34,9 +43,22 @@ static partial class DataGenerator
 			// card_level; and its category: id, name, icon.
 			.Row("training", (ushort)1, "", "", (byte)1, (ushort)1, (ushort)0, (ushort)0, (ushort)0, 60u, 1u, (byte)1, (byte)0, (byte)1, (ushort)1)
 			.Row("training_category", (byte)1, "", "")
+			// Its one phase (the result screen places its chests by the phases' scores): id, idtraining, phase,
+			// function_bits, training_spec_bits, score, star1 to star3.
+			.Row("training_phase", 1u, 1u, (byte)1, (byte)0, 0u, 100u, (byte)50, (byte)75, (byte)100)
 			// A tutorial without steps (it is done once opened): id, name, desc, prev_teaching, object_id, isdefault,
 			// teaching_type, quest_sub_id, prefab_name.
 			.Row("teaching", 20u, "", "", 0, 0u, false, (byte)1, 0u, "")
+			// Three more cards as the starting card but for their ids (a dispatch team is five cards of five templates).
+			.Row("card_template", 5u, "", "", "", "", "", "", "", "1", (byte)1, (byte)1, (byte)1, (byte)0, (byte)0, (byte)0, (byte)0, (byte)0, 0u,
+				(ushort)0, (ushort)0, 0u, 0u, 0u, 0u, 0u, 0u, 0u, 0u, 0u, 100u, 0u, 0u, 1u, (byte)0, (byte)0, (ushort)0, false,
+				(ushort)0, (ushort)0, (ushort)0, (ushort)0, (ushort)0, 0u, 0u, 0u, (ushort)0, (ushort)0, (ushort)0, (ushort)0, (byte)0, (ushort)0, (ushort)0, (ushort)0, (ushort)0, 0u, 0u, (ushort)0, "")
+			.Row("card_template", 6u, "", "", "", "", "", "", "", "1", (byte)1, (byte)1, (byte)1, (byte)0, (byte)0, (byte)0, (byte)0, (byte)0, 0u,
+				(ushort)0, (ushort)0, 0u, 0u, 0u, 0u, 0u, 0u, 0u, 0u, 0u, 100u, 0u, 0u, 1u, (byte)0, (byte)0, (ushort)0, false,
+				(ushort)0, (ushort)0, (ushort)0, (ushort)0, (ushort)0, 0u, 0u, 0u, (ushort)0, (ushort)0, (ushort)0, (ushort)0, (byte)0, (ushort)0, (ushort)0, (ushort)0, (ushort)0, 0u, 0u, (ushort)0, "")
+			.Row("card_template", 7u, "", "", "", "", "", "", "", "1", (byte)1, (byte)1, (byte)1, (byte)0, (byte)0, (byte)0, (byte)0, (byte)0, 0u,
+				(ushort)0, (ushort)0, 0u, 0u, 0u, 0u, 0u, 0u, 0u, 0u, 0u, 100u, 0u, 0u, 1u, (byte)0, (byte)0, (ushort)0, false,
+				(ushort)0, (ushort)0, (ushort)0, (ushort)0, (ushort)0, 0u, 0u, 0u, (ushort)0, (ushort)0, (ushort)0, (ushort)0, (byte)0, (ushort)0, (ushort)0, (ushort)0, (ushort)0, 0u, 0u, (ushort)0, "")
 			// The units of the quest's battle (the player's, the enemy's): id, model, icon, idunit_animation,
 			// idle_animation, hello_animation, voice, voice_jp, rc_drop1, rc_drop2, rc_team.
 			.Row("unit_model", 1u, "knight", "", 0u, (byte)0, (byte)0, "", "", "", "", "")
