@@ -56,14 +56,7 @@ namespace Tests
             battle.Result2();
             battle.Result3();
             fixture.RunUntil(() => BaseAsset.lds.cur_ui is MapUI, 4000);
-            BackToMain();
-        }
-
-        void BackToMain()
-        {
-            fixture.RunUntil(ClientFixture.Idle);
-            UIManager.getUI<MainUI>().MyLoading();
-            fixture.RunUntilMain();
+            fixture.ToMain();
         }
 
         // J7: a quest of the campaign map won in the client's own battle is passed, and what it unlocks opens (the
@@ -107,7 +100,7 @@ namespace Tests
             fixture.RunUntil(() => battle.Mgr != fought && battle.Mgr.TickCount > 0 && battle.Mgr.TickCount >= fought.TickCount, 6000);
             Assert.Equal(fought.PackStatistics(), battle.Mgr.PackStatistics());
             battle.Result2();
-            BackToMain();
+            fixture.ToMain();
         }
 
         // J29: a team changed on the team screen and saved (0x101) is the server's, and the one the player fights with.
@@ -122,7 +115,7 @@ namespace Tests
             screen.SaveTeam(true);
             fixture.RunUntil(() => fixture.Game.Team(Global.character_.id, 1) != null);
             Assert.Equal(1u, fixture.Game.Team(Global.character_.id, 1).role1);
-            BackToMain();
+            fixture.ToMain();
         }
 
         // J11: the training screen deals the server's seats (0x10D); the quest's start, a card picked on the team select
@@ -172,7 +165,7 @@ namespace Tests
             BaseUI.GetMessageBox().Sure();
             fixture.RunUntil(() => team.All(id => Global.character_.GetCard(id).dispatch_seat == 0));
             Assert.Equal(0u, fixture.Game.Dispatch(Global.character_.id, 1).iddispatch);
-            BackToMain();
+            fixture.ToMain();
         }
 
         // The team select's card list (as the player taps the cards), then its start.

@@ -22,13 +22,6 @@ namespace Tests
             fixture.ToMain();
         }
 
-        void BackToMain()
-        {
-            fixture.RunUntil(ClientFixture.Idle);
-            UIManager.getUI<MainUI>().MyLoading();
-            fixture.RunUntilMain();
-        }
-
         // The battle the server set up, run by the client from the team screen's start to its reported end and the
         // result screen that shows it.
         BattleUI Fight(System.Func<bool> ended)
@@ -60,7 +53,7 @@ namespace Tests
             fixture.RunUntil(() => fixture.Game.Seen(account, 9001));
             Assert.True(Global.character_.scenarioFinished(9001));
             Assert.False(scenario.IsScenarioOpen);
-            BackToMain();
+            fixture.ToMain();
         }
 
         // J12: a points event with another game runs on the server; its page asks for the points and shows them.
@@ -76,7 +69,7 @@ namespace Tests
             events.MyLoading("ptevent", 0);
             fixture.RunUntil(() => events.ctrl != null && events.ctrl.ptevent_ctrl != null && events.ctrl.ptevent_ctrl.lblMyPT.text == "150");
             Assert.Equal("80", events.ctrl.ptevent_ctrl.lblOtherPT.text);
-            BackToMain();
+            fixture.ToMain();
         }
 
         // J12: an activity the server starts, the player's record of it to be refreshed (the achievement that opens the
@@ -92,7 +85,7 @@ namespace Tests
             fixture.RunUntil(() => BaseAsset.lds.cur_ui == activity && activity.m_cityCtrl.m_mainQuestDict.ContainsKey(9101), 4000);
             Assert.False(Global.character_.getActivity(1).is_refresh);
             Assert.True(Global.character_.GetQuest(9101).unlocked);
-            BackToMain();
+            fixture.ToMain();
         }
 
         // J13: the event boss fought with the team: the battle the server set up runs in the client, and its end, as the
@@ -112,7 +105,7 @@ namespace Tests
             BattleUI battle = Fight(() => fixture.Game.EventBossOf(account).attacked);
             Assert.Equal(battle.Mgr.report.result == 1, fixture.Game.EventBossOf(account).killed);
             battle.Result2();
-            BackToMain();
+            fixture.ToMain();
             fixture.Game.EndEventBoss(account);
             fixture.RunUntil(() => !Global.event_boss.isOpen);
         }
@@ -147,7 +140,7 @@ namespace Tests
             {
                 rush.end_time = rush.bonus_end_time = 0;
             }
-            BackToMain();
+            fixture.ToMain();
         }
 
         // J15: the tower's next bonus, claimed (its points reached), is the player's; the rank list shows the players.
@@ -165,7 +158,7 @@ namespace Tests
             ((Tower_ctrl)tower.basectrl).OpenRanklist();
             fixture.RunUntil(() => Global.tower_ranklist != null);
             Assert.Equal(Global.character_.name, Global.tower_rankusers.rank_users[0].name);
-            BackToMain();
+            fixture.ToMain();
         }
 
         // J16: a book's tier opened by the server (push 0x706); its strategy, unlocked from the book, is the player's.
@@ -182,7 +175,7 @@ namespace Tests
             fixture.RunUntil(() => BaseAsset.lds.cur_ui == book && book.m_strategyBookCtrl.m_strategyImproveCtrlDic.ContainsKey(1));
             fixture.Press("StrategyImprove:openDetail", "m_strategyDetailCtrl:unlock");
             fixture.RunUntil(() => Global.character_.strategys.ContainsKey(1));
-            BackToMain();
+            fixture.ToMain();
         }
 
         // J16: a floor of the strategy campaign (its records the player's from the next login), entered from the floors'
@@ -211,7 +204,7 @@ namespace Tests
             fixture.RunUntil(ClientFixture.Idle);
             map.ctrl.Return();
             fixture.RunUntil(() => BaseAsset.lds.cur_ui == floors, 4000);
-            BackToMain();
+            fixture.ToMain();
         }
 
         // An item the event's shop doesn't sell is refused: the client shows the message box and keeps its coins.
