@@ -50,15 +50,9 @@ static partial class DataGenerator
 			// teaching_type, quest_sub_id, prefab_name.
 			.Row("teaching", 20u, "", "", 0, 0u, false, (byte)1, 0u, "")
 			// Three more cards as the starting card but for their ids (a dispatch team is five cards of five templates).
-			.Row("card_template", 5u, "", "", "", "", "", "", "", "1", (byte)1, (byte)1, (byte)1, (byte)0, (byte)0, (byte)0, (byte)0, (byte)0, 0u,
-				(ushort)0, (ushort)0, 0u, 0u, 0u, 0u, 0u, 0u, 0u, 0u, 0u, 100u, 0u, 0u, 1u, (byte)0, (byte)0, (ushort)0, false,
-				(ushort)0, (ushort)0, (ushort)0, (ushort)0, (ushort)0, 0u, 0u, 0u, (ushort)0, (ushort)0, (ushort)0, (ushort)0, (byte)0, (ushort)0, (ushort)0, (ushort)0, (ushort)0, 0u, 0u, (ushort)0, "")
-			.Row("card_template", 6u, "", "", "", "", "", "", "", "1", (byte)1, (byte)1, (byte)1, (byte)0, (byte)0, (byte)0, (byte)0, (byte)0, 0u,
-				(ushort)0, (ushort)0, 0u, 0u, 0u, 0u, 0u, 0u, 0u, 0u, 0u, 100u, 0u, 0u, 1u, (byte)0, (byte)0, (ushort)0, false,
-				(ushort)0, (ushort)0, (ushort)0, (ushort)0, (ushort)0, 0u, 0u, 0u, (ushort)0, (ushort)0, (ushort)0, (ushort)0, (byte)0, (ushort)0, (ushort)0, (ushort)0, (ushort)0, 0u, 0u, (ushort)0, "")
-			.Row("card_template", 7u, "", "", "", "", "", "", "", "1", (byte)1, (byte)1, (byte)1, (byte)0, (byte)0, (byte)0, (byte)0, (byte)0, 0u,
-				(ushort)0, (ushort)0, 0u, 0u, 0u, 0u, 0u, 0u, 0u, 0u, 0u, 100u, 0u, 0u, 1u, (byte)0, (byte)0, (ushort)0, false,
-				(ushort)0, (ushort)0, (ushort)0, (ushort)0, (ushort)0, 0u, 0u, 0u, (ushort)0, (ushort)0, (ushort)0, (ushort)0, (byte)0, (ushort)0, (ushort)0, (ushort)0, (ushort)0, 0u, 0u, (ushort)0, "")
+			.CardTemplate(5u, "1", 1, 0u, 100u, 1u)
+			.CardTemplate(6u, "1", 1, 0u, 100u, 1u)
+			.CardTemplate(7u, "1", 1, 0u, 100u, 1u)
 			// The units of the quest's battle (the player's, the enemy's): id, model, icon, idunit_animation,
 			// idle_animation, hello_animation, voice, voice_jp, rc_drop1, rc_drop2, rc_team.
 			.Row("unit_model", 1u, "knight", "", 0u, (byte)0, (byte)0, "", "", "", "", "")
