@@ -1,8 +1,9 @@
 #!/usr/bin/env bash
 # The start: builds the two stand-ins and the host, starts the sign-in stand-in (HTTP) and the game server
-# stand-in (TCP) on 127.0.0.1 in the background, runs the host in ./run with the presses that carry the client
-# from the login screen to the main screen, and stops the stand-ins when the host ends (Application.Quit,
-# Ctrl-C, or a frame limit: extra arguments go to the host, e.g. --frames 3000 or --user NAME).
+# stand-in (TCP, with the world it starts from: stubs/GameServer/world.txt) on 127.0.0.1 in the background, runs the
+# host in ./run with the presses that carry the client from the login screen to the main screen, and stops the
+# stand-ins when the host ends (Application.Quit, Ctrl-C, or a frame limit: extra arguments go to the host, e.g.
+# --frames 3000 or --user NAME).
 set -e
 cd "$(dirname "$0")/.."
 export SIGNIN_PORT=${SIGNIN_PORT:-8686}
@@ -14,7 +15,7 @@ done
 
 dotnet stubs/SignInServer/bin/Debug/net10.0/SignInServer.dll "$SIGNIN_PORT" "$GAME_PORT" 004_game/data &
 signin=$!
-dotnet stubs/GameServer/bin/Debug/net10.0/GameServer.dll "$GAME_PORT" &
+dotnet stubs/GameServer/bin/Debug/net10.0/GameServer.dll "$GAME_PORT" stubs/GameServer/world.txt &
 game=$!
 trap 'status=$?; kill $signin $game 2>/dev/null; wait $signin $game 2>/dev/null || :; exit $status' EXIT
 for port in "$SIGNIN_PORT" "$GAME_PORT"; do

@@ -67,6 +67,16 @@ public partial class GameServer
 	partial void AddShopAnswers();
 	partial void AddAccountAnswers();
 
+	// The world a run starts from (the world file, README "The world"): a line is `CALL ACCOUNT ARGS...`, a call on
+	// the player of the account (ACCOUNT a user name, or * for each player the server makes), run when that player is
+	// made (at once if it is already) and before its data is first sent; or `CALL ARGS...`, a call on the server's
+	// own state, run when the file is read. One file a group of jobs adds its calls.
+	delegate void WorldCall(string accname, string[] args);
+	readonly Dictionary<string, WorldCall> player_calls = new Dictionary<string, WorldCall>();
+	readonly Dictionary<string, Action<string[]>> server_calls = new Dictionary<string, Action<string[]>>();
+	// The player lines waiting for their player, in the file's order (the lines for each player first).
+	readonly List<string[]> world = new List<string[]>();
+
 	public GameServer(int port)
 	{
 		listener = new TcpListener(IPAddress.Loopback, port);
@@ -77,6 +87,15 @@ public partial class GameServer
 		AddSocialAnswers();
 		AddShopAnswers();
 		AddAccountAnswers();
+		// account NAME ID PLAYER: another account, its player made already (a friend, an opponent): its user name,
+		// the player's id and name.
+		server_calls["account"] = args => MakePlayer(args[0], ulong.Parse(args[1]), args[2]);
+		// record ACCOUNT FIELD VALUE: a starting value of the player's record (db_character: level, exp, money, gold, ap, ...).
+		player_calls["record"] = (accname, args) =>
+		{
+			MemberInfo field = Members(typeof(db_character)).Find(m => m.Name == args[0]);
+			Set(field, players[accname].record, Convert.ChangeType(args[1], TypeOf(field)));
+		};
 		// A message's op is the number its class name ends with: CSXxx_0xNNN asks, SCXxx_0xNNN / GCXxx_0xNNN answers.
 		Regex name = new Regex(@"^(CS|SC|GC)\w*_0[xX]([0-9A-Fa-f]+)$");
 		foreach (Assembly a in new Assembly[] { typeof(db_character).Assembly, typeof(PBSerializer1).Assembly })
@@ -224,6 +243,9 @@ public partial class GameServer
 	// A message the server sends unasked (a push), on the session's connection.
 	void Push(Session session, ushort op, object message)
 	{
+		// A player not connected (being made, another account) hears nothing: its data carries it at its login.
+		if (session == null)
+			return;
 		lock (session)
 		{
 			FillRequired(message, 0);
@@ -293,12 +315,7 @@ public partial class GameServer
 				}
 				else
 				{
-					session.player = new Player { record = new db_character { id = session.userid, name = create.name ?? string.Empty, level = 1, register_time = now, last_login = now, idcard_show = 1, next_refresh_time = NextDay(now),
-						// It lends the card it starts with (FriendUI shows the lent card, Character.CardHelp).
-						idcard_help = 1, card_max = starting_card_max } };
-					session.player.cards.Add(new db_character_card { id = 1, idcard_template = starting_card_template, level = 1, get_time = now });
-					session.player.systems.Add(new db_character_system { id = main_system });
-					players[session.accname] = session.player;
+					session.player = MakePlayer(session.accname, session.userid, create.name ?? string.Empty);
 				}
 			}
 		}
@@ -359,6 +376,56 @@ public partial class GameServer
 		if (reply != null)
 			FillRequired(reply, 0);
 		return reply;
+	}
+
+	// A new player of the account, as its create makes it, then the world's lines for it.
+	Player MakePlayer(string accname, ulong id, string name)
+	{
+		uint now = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+		Player player = new Player { record = new db_character { id = id, name = name, level = 1, register_time = now, last_login = now, idcard_show = 1, next_refresh_time = NextDay(now),
+			// It lends the card it starts with (FriendUI shows the lent card, Character.CardHelp).
+			idcard_help = 1, card_max = starting_card_max } };
+		player.cards.Add(new db_character_card { id = 1, idcard_template = starting_card_template, level = 1, get_time = now });
+		player.systems.Add(new db_character_system { id = main_system });
+		lock (players)
+		{
+			players[accname] = player;
+			foreach (string[] words in world)
+				if (words[1] == "*" || words[1] == accname)
+					player_calls[words[0]](accname, words[2..]);
+		}
+		return player;
+	}
+
+	/// <summary>Reads the world file (see the world's fields above); a line it doesn't know stops the server.</summary>
+	public void LoadWorld(string file)
+	{
+		List<string[]> lines = new List<string[]>();
+		foreach (string text in File.ReadAllLines(file))
+		{
+			// Words, or "quoted words"; # starts a comment.
+			List<string> words = new List<string>();
+			foreach (Match m in Regex.Matches(text.Split('#')[0], "\"([^\"]*)\"|(\\S+)"))
+				words.Add(m.Groups[1].Success ? m.Groups[1].Value : m.Groups[2].Value);
+			if (words.Count == 0)
+				continue;
+			if (!server_calls.ContainsKey(words[0]) && (!player_calls.ContainsKey(words[0]) || words.Count < 2))
+				throw new InvalidDataException(file + ": no such call: " + text);
+			lines.Add(words.ToArray());
+		}
+		lock (players)
+		{
+			world.AddRange(lines.FindAll(words => !server_calls.ContainsKey(words[0]) && words[1] == "*"));
+			foreach (string[] words in lines)
+			{
+				if (server_calls.ContainsKey(words[0]))
+					server_calls[words[0]](words[1..]);
+				else if (players.ContainsKey(words[1]))
+					player_calls[words[0]](words[1], words[2..]);
+				else if (words[1] != "*")
+					world.Add(words);
+			}
+		}
 	}
 
 	static uint NextDay(uint now)
@@ -446,11 +513,13 @@ public partial class GameServer
 		}
 	}
 
-	// Args (or env): GAME_PORT (2000, the port the client's editor path tries first).
+	// Args (or env): GAME_PORT (2000, the port the client's editor path tries first), then the world file, if any.
 	static void Main(string[] args)
 	{
 		string s = args.Length > 0 ? args[0] : Environment.GetEnvironmentVariable("GAME_PORT");
 		GameServer server = new GameServer(string.IsNullOrEmpty(s) ? 2000 : int.Parse(s));
+		if (args.Length > 1)
+			server.LoadWorld(args[1]);
 		server.Start();
 		Console.WriteLine("[game] listening on 127.0.0.1:" + server.Port + ", " + server.requests.Count + " requests, " + server.replies.Count + " replies known");
 		Thread.Sleep(Timeout.Infinite);
