@@ -65,6 +65,10 @@ public partial class GameServer
 
 	partial void AddAccountAnswers()
 	{
+		// The world's calls (README, "The world"): gm ACCOUNT, achievement ACCOUNT ID (finished, its award not taken).
+		player_calls["gm"] = (accname, args) => MakeGM(accname);
+		player_calls["achievement"] = (accname, args) => FinishAchievement(accname, uint.Parse(args[0]));
+
 		// The player's achievements and talents come with the player.
 		Answerer info;
 		answers.TryGetValue(0x100, out info);

@@ -172,6 +172,9 @@ public partial class GameServer
 
 	partial void AddCardAnswers()
 	{
+		// The world's call: card ACCOUNT TEMPLATE, a card of the template the player holds.
+		player_calls["card"] = (accname, args) => GiveCard(accname, uint.Parse(args[0]));
+
 		// The player's session (at its data or its reconnection) is kept for the pushes.
 		Answerer reconnected;
 		answers.TryGetValue(0xF006, out reconnected);

@@ -214,6 +214,9 @@ public partial class GameServer
 
 	partial void AddPlayAnswers()
 	{
+		// The world's call: friends ACCOUNT OTHER, the player and the other account's player are friends.
+		player_calls["friends"] = (accname, args) => MakeFriends(players[accname].record.id, players[args[0]].record.id);
+
 		// The player's campaigns, cities, quests, teams, training, dispatch seats and tutorials.
 		AddAnswer(0x100, (request, reply, session) =>
 		{

@@ -45,6 +45,9 @@ public partial class GameServer
 
 	partial void AddVersusAnswers()
 	{
+		// The world's call: suspectedbattle ACCOUNT, a battle of the player's kept as suspected (J42).
+		player_calls["suspectedbattle"] = (accname, args) => GiveSuspectedBattle(players[accname].record.id);
+
 		// The teams of the versus modes the screens read (arena, tournament attack and defence, contest, duel): a
 		// player that has not set one has its team 0 there (or its first card).
 		Answerer info;
