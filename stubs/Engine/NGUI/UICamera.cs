@@ -1,5 +1,6 @@
-// Stands in for NGUI's UICamera and the touch screen: nothing is under the pointer; presses named by the host reach widgets as OnPress/OnClick.
+// Stands in for NGUI's UICamera and the touch screen: nothing is under the pointer; presses named by the host reach widgets as OnPress/OnSelect/OnClick, held or typing.
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 
 public class UICamera : MonoBehaviour
@@ -8,7 +9,7 @@ public class UICamera : MonoBehaviour
 	public static Camera currentCamera;
 	public static RaycastHit lastHit;
 
-	// The touch screen: names (or paths) of the objects to press, in order; the host fills it.
+	// The touch screen: the presses (names or paths of the objects to press, forms in Update), in order; the host fills it.
 	static Queue<string> mPresses = new Queue<string>();
 	// Frames between two presses, frames an object must have been there and active before it is pressed
 	// (so its own Start has run), and how long (real seconds) a press waits for its object.
@@ -18,6 +19,11 @@ public class UICamera : MonoBehaviour
 	static int mGap = 0;
 	static int mSeen = 0;
 	static float mWaitStart = -1f;
+	// The selected object, the object held down and when it is let go, and what the last press typed.
+	static GameObject mSelected;
+	static GameObject mHeld;
+	static float mReleaseAt = -1f;
+	static string mTyped = "";
 
 	public static Camera mainCamera
 	{
@@ -57,6 +63,11 @@ public class UICamera : MonoBehaviour
 		mGap = 0;
 		mSeen = 0;
 		mWaitStart = -1f;
+		mSelected = null;
+		mHeld = null;
+		mReleaseAt = -1f;
+		mTyped = "";
+		Input.inputString = "";
 	}
 
 	protected void OnEnable()
@@ -71,42 +82,89 @@ public class UICamera : MonoBehaviour
 
 	protected void Update()
 	{
-		if (list.Count == 0 || list[0] != this || mPresses.Count == 0)
+		if (list.Count == 0 || list[0] != this)
+			return;
+		// What the last press typed reaches the selected input in this frame's Update.
+		Input.inputString = mTyped;
+		mTyped = "";
+		if (mPresses.Count == 0)
 			return;
 		if (mGap > 0)
 		{
 			--mGap;
 			return;
 		}
-		// "name:Method" also sends Method, as the prefab's inspector wiring does, to the first object from the
-		// pressed one upward that has it.
-		string[] press = mPresses.Peek().Split(':');
-		string name = press[0];
+		// "name" taps the object; "name~seconds" holds it down that long; "name=text" taps it and types text into its
+		// input; "name:Method" (or "name:Method:argument", a number or an enum value's name) also sends Method, as the
+		// prefab's inspector wiring does, to the first object from the pressed one upward that has it.
+		string press = mPresses.Peek();
+		int typed = press.IndexOf('=');
+		string[] call = (typed < 0 ? press : press.Substring(0, typed)).Split(new char[] { ':' }, 3);
+		string[] held = call[0].Split('~');
+		if (mReleaseAt >= 0f)
+		{
+			if (Time.unscaledTime >= mReleaseAt)
+				Release(mHeld, call);
+			return;
+		}
 		if (mWaitStart < 0f)
 			mWaitStart = Time.realtimeSinceStartup;
-		GameObject go = GameObject.Find(name);
+		GameObject go = GameObject.Find(held[0]);
 		if (go == null || !go.activeInHierarchy)
 		{
 			mSeen = 0;
 			if (Time.realtimeSinceStartup - mWaitStart < pressWaitSeconds)
 				return;
-			Debug.Log("[touch] press " + mPresses.Peek() + ": no such active object, skipped");
+			Debug.Log("[touch] press " + press + ": no such active object, skipped");
+			Next();
+			return;
 		}
-		else
+		if (++mSeen < pressSettleFrames)
+			return;
+		Debug.Log("[touch] press " + press);
+		go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
+		// The pressed object becomes the selected one, as NGUI's selectedObject (a blank prefab's object is given its
+		// blank input to type into).
+		if (typed >= 0)
 		{
-			if (++mSeen < pressSettleFrames)
-				return;
-			Debug.Log("[touch] press " + mPresses.Peek());
-			go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
-			go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
-			go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
-			for (Transform t = go.transform; press.Length > 1 && t != null; t = t.parent)
-				if (t.gameObject.activeInHierarchy && PlayerLoopRunner.SendTo(t.gameObject, press[1], null))
-					break;
+			go.GetComponent<UIInput>();
+			mTyped = press.Substring(typed + 1);
 		}
+		if (mSelected != go)
+		{
+			if (mSelected != null)
+				mSelected.SendMessage("OnSelect", false, SendMessageOptions.DontRequireReceiver);
+			mSelected = go;
+			go.SendMessage("OnSelect", true, SendMessageOptions.DontRequireReceiver);
+		}
+		float seconds = 0f;
+		if (held.Length > 1 && float.TryParse(held[1], NumberStyles.Float, CultureInfo.InvariantCulture, out seconds))
+		{
+			mHeld = go;
+			mReleaseAt = Time.unscaledTime + seconds;
+			return;
+		}
+		Release(go, call);
+	}
+
+	// Lets the press go (OnPress(false), OnClick and its method); the next one comes after the gap.
+	static void Release(GameObject go, string[] call)
+	{
+		go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
+		go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+		for (Transform t = go.transform; call.Length > 1 && t != null; t = t.parent)
+			if (t.gameObject.activeInHierarchy && (call.Length > 2 ? PlayerLoopRunner.SendText(t.gameObject, call[1], call[2]) : PlayerLoopRunner.SendTo(t.gameObject, call[1], null)))
+				break;
+		Next();
+	}
+
+	static void Next()
+	{
 		mPresses.Dequeue();
 		mSeen = 0;
 		mWaitStart = -1f;
+		mReleaseAt = -1f;
+		mHeld = null;
 		mGap = pressGapFrames;
 	}
 }

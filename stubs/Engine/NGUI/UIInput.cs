@@ -1,4 +1,4 @@
-// Stands in for NGUI's UIInput: holds the typed value and selection, inserts and validates text, shows it on its label and fires onChange.
+// Stands in for NGUI's UIInput: selected by a tap, takes what is typed (Input.inputString), holds the value and selection, inserts and validates text, shows it on its label and fires onChange.
 using System.Collections.Generic;
 using System.Text;
 using UnityEngine;
@@ -56,6 +56,24 @@ public class UIInput : MonoBehaviour
 	public void RemoveFocus()
 	{
 		isSelected = false;
+	}
+
+	// A tap selects the input with all its text (so what is typed replaces it); a tap elsewhere deselects it.
+	protected void OnSelect(bool selected)
+	{
+		isSelected = selected;
+		mSelectionStart = 0;
+		mSelectionEnd = mValue.Length;
+	}
+
+	// While selected, takes the keyboard's characters of this frame (Input.inputString), each as typed.
+	protected void Update()
+	{
+		if (!isSelected)
+			return;
+		foreach (char c in Input.inputString)
+			if (c >= ' ')
+				Insert(c.ToString());
 	}
 
 	protected string GetLeftText()

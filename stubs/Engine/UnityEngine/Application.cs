@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's API: Application, Screen, SystemInfo, Debug, Input (nothing pressed), PlayerPrefs and small statics.
+// Stand-in for the Unity engine's API: Application, Screen, SystemInfo, Debug, Input (nothing pressed; the touch screen's typing), PlayerPrefs and small statics.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -149,7 +149,8 @@ namespace UnityEngine
 		public int tapCount { get; set; }
 	}
 
-	// Nothing is ever pressed: the touch screen's presses go through NGUI's UICamera stand-in.
+	// Nothing is ever pressed: the touch screen's presses go through NGUI's UICamera stand-in, which also types
+	// (inputString: the text typed this frame).
 	public static class Input
 	{
 		public static Vector3 mousePosition { get { return Vector3.zero; } }
@@ -160,7 +161,7 @@ namespace UnityEngine
 		public static Touch[] touches { get { return new Touch[0]; } }
 		public static bool multiTouchEnabled { get; set; } = true;
 		public static bool mousePresent { get { return true; } }
-		public static string inputString { get { return ""; } }
+		public static string inputString { get; internal set; } = "";
 		public static Touch GetTouch(int index) { return new Touch { fingerId = index, phase = TouchPhase.Ended }; }
 		public static bool GetMouseButton(int button) { return false; }
 		public static bool GetMouseButtonDown(int button) { return false; }

@@ -105,7 +105,8 @@ namespace UnityEngine
 	/// - A blank component's null serialized fields (public or [SerializeField], not [HideInInspector]) of types
 	///   deriving from UnityEngine.Object are filled: a GameObject field gets a child named after the field (the
 	///   child of that name if there is one), a component field the component of that type already on an object above,
-	///   else such a child with that component, another type (texture, material...) a blank instance.
+	///   else such a child with that component (an input's label: the label on its own object, if any), another type
+	///   (texture, material...) a blank instance.
 	///   Fields of components made this way are filled in turn, to depth 4 (a screen, its panel, a list, its items); deeper ones when GetComponent reaches them.
 	///   Field types listed in NotInPrefabs (or deriving from them) stay null: the host names the screens, which
 	///   prefabs never hold (their code sets those fields).
@@ -280,6 +281,8 @@ namespace UnityEngine
 		{
 			if (ft == typeof(GameObject)) return Child(c.gameObject, name);
 			if (ft == typeof(Transform)) return Child(c.gameObject, name).transform;
+			// An input that sits on a label (as the client's do: lbYear.GetComponent<UIInput>()) shows its text there.
+			if (c is UIInput && c.gameObject.FindComponent(ft) != null) return c.gameObject.FindComponent(ft);
 			if (typeof(Component).IsAssignableFrom(ft)) return Blankable(ft) ? Above(c, ft) ?? AddBlank(Child(c.gameObject, name), ft, depth + 1) : null;
 			return NewObject(ft, name);
 		}

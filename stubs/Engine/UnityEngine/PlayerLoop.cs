@@ -281,7 +281,7 @@ namespace UnityEngine
 			foreach (GameObject go in sceneObjects)
 			{
 				if (go.name != parts[0] || (fromRoot && go.transform.m_parent != null)) continue;
-				Transform t = parts.Length > 1 ? go.transform.Find(parts[1]) : go.transform;
+				Transform t = parts.Length > 1 ? go.transform.Find(parts[1], false) : go.transform;
 				if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
 			}
 			return null;
@@ -330,10 +330,12 @@ namespace UnityEngine
 
 		internal static object Call(MonoBehaviour b, string name, object arg) { return Call(b, name, arg, arg != null); }
 
+		// Parameters after the first are optional ones (a press's argument): they take their defaults.
 		static object Invoke(MonoBehaviour b, MethodInfo m, object arg)
 		{
 			ParameterInfo[] ps = m.GetParameters();
-			object[] args = ps.Length == 0 ? null : new object[] { arg != null || !ps[0].ParameterType.IsValueType ? arg : Activator.CreateInstance(ps[0].ParameterType) };
+			object[] args = ps.Length == 0 ? null : Array.ConvertAll(ps, p => Type.Missing);
+			if (args != null) args[0] = arg != null || !ps[0].ParameterType.IsValueType ? arg : Activator.CreateInstance(ps[0].ParameterType);
 			try
 			{
 				return m.Invoke(b, args);
@@ -360,6 +362,29 @@ namespace UnityEngine
 				if (m == null) continue;
 				any = true;
 				Invoke(b, m, arg);
+			}
+			return any;
+		}
+
+		// A press's argument as the inspector's wiring saves it (a number, an enum value's name): to each behaviour of go
+		// whose method of that name takes it as its first parameter (any others being optional).
+		internal static bool SendText(GameObject go, string name, string text)
+		{
+			bool any = false;
+			foreach (Component c in go.m_components.ToArray())
+			{
+				MonoBehaviour b = c as MonoBehaviour;
+				if (b == null || b.m_destroyed) continue;
+				foreach (MethodInfo m in b.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+				{
+					ParameterInfo[] ps = m.GetParameters();
+					if (m.Name != name || m.IsGenericMethodDefinition || ps.Length == 0 || ps.Length > 1 && !ps[1].IsOptional) continue;
+					System.ComponentModel.TypeConverter converter = System.ComponentModel.TypeDescriptor.GetConverter(ps[0].ParameterType);
+					if (!converter.IsValid(text)) continue;
+					any = true;
+					Invoke(b, m, converter.ConvertFromInvariantString(text));
+					break;
+				}
 			}
 			return any;
 		}
