@@ -17,6 +17,8 @@ public partial class GameServer
 	uint last_guild;
 	// The sessions of the players a test plays without a connection, by account name.
 	readonly Dictionary<string, Session> offline = new Dictionary<string, Session>();
+	// The lines the world's accounts said in the chat (the public channel, 3).
+	readonly List<SCChat_0x20> said = new List<SCChat_0x20>();
 
 	partial class Player
 	{
@@ -337,7 +339,23 @@ public partial class GameServer
 
 	partial void AddSocialAnswers()
 	{
-		// The player's friends and friend requests come with the player.
+		// The world's calls: mail ACCOUNT TITLE CONTENT TYPE PARAM0 PARAM1, a system mail with an attachment (a
+		// treasure) waiting for the player (J33); guild ACCOUNT NAME, a guild the player founded that takes whoever
+		// asks (J32); chat NAME TEXT, a line the account's player said in the chat, which each player hears when
+		// it gets its data (J31).
+		player_calls["mail"] = (accname, args) => GiveMail(players[accname].record.id, args[0], args[1], new Treasure { type = uint.Parse(args[2]), param0 = int.Parse(args[3]), param1 = int.Parse(args[4]) });
+		player_calls["guild"] = (accname, args) =>
+		{
+			lock (guilds)
+				GuildCommand(players[accname], (uint)COMMAND.CREATE, new center.GuildCommand { guild = new center.Guild { name = args[0], badge = 1, badge_frame = 1, tag = 1, auto_approve = true } });
+		};
+		server_calls["chat"] = args =>
+		{
+			Player p = players[args[0]];
+			said.Add(new SCChat_0x20 { channel = 3, content = args[1], sender = p.record.name, sender_id = p.record.id, sender_cardid = FindCard(p, p.record.idcard_show).idcard_template });
+		};
+
+		// The player's friends and friend requests come with the player; the lines said reach it with them (0x20).
 		Answerer info;
 		answers.TryGetValue(0x100, out info);
 		answers[0x100] = (request, reply, session) =>
@@ -346,6 +364,8 @@ public partial class GameServer
 			if (session.player != null)
 				lock (guilds)
 					((SCPlayerInfo_0x100)reply).buddys.AddRange(Buddies(session.player).buddys);
+			foreach (SCChat_0x20 line in said)
+				Tell(session.player, 0x20, line);
 			return reply;
 		};
 

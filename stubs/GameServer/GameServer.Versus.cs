@@ -47,6 +47,14 @@ public partial class GameServer
 	{
 		// The world's call: suspectedbattle ACCOUNT, a battle of the player's kept as suspected (J42).
 		player_calls["suspectedbattle"] = (accname, args) => GiveSuspectedBattle(players[accname].record.id);
+		// system ACCOUNT NAME: the system of the tables named NAME is open to the player (as a quest's unlock opens
+		// one), e.g. the arena the versus screens' gates read (J18-J21).
+		player_calls["system"] = (accname, args) =>
+		{
+			foreach (Database._system row in ShippedRows("system").Values)
+				if (row.name == args[0] && !players[accname].systems.Exists(x => x.id == row.id))
+					players[accname].systems.Add(new db_character_system { id = row.id });
+		};
 
 		// The teams of the versus modes the screens read (arena, tournament attack and defence, contest, duel): a
 		// player that has not set one has its team 0 there (or its first card).
