@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using game.net.data.StoC;
 using Xunit;
 
@@ -7,7 +8,8 @@ namespace Tests
     /// <summary>
     /// The shop jobs (J34 shops, J35 charge and purchase, J36 daily rewards, J37 stamina) on the booted client
     /// against the game server stand-in, with the rows of DataGenerator.Shop.cs (charge 1: 60 gold; the gold mystery
-    /// shop's items 1 and 2: a stamina potion for 10 gold each; potion 1: 50 ap; each sign-in day: 1000 money).
+    /// shop's items 1 and 2: a stamina potion for 10 gold each; potion 1: 50 ap; each sign-in day: 1000 money) and
+    /// the card shard shop's of DataGenerator.Card.cs (cards 2 and 1).
     /// </summary>
     [Collection("client")]
     public class ShopJobsTests
@@ -72,6 +74,21 @@ namespace Tests
             BuyPotion(1);
             Assert.Equal(gold + 60 - 10, Global.character_.GOLD);
             Assert.True(Global.gold_mystery_shop_items[1].got);
+        }
+
+        // J34: the main screen's card shard shop lists what its refresh (0x220) gives, the shop's cards of the table (the
+        // first featured), and asks again only at the refresh time the reply gives (the next day).
+        [Fact]
+        public void ShardShopListsItsCardsUntilItsNextRefresh()
+        {
+            ShardShopUI shop = UIManager.getUI<ShardShopUI>();
+            UIManager.getTopCtrl().openShardShop();
+            fixture.RunUntil(() => shop.IsVisible() && Global.shop_sign_treasure != null && ClientFixture.Idle());
+            Assert.Equal(2, Global.shop_sign_treasure.treasure.param0);
+            Assert.Equal(new[] { 1 }, Global.shard_shop_items.Values.Select(i => i.treasure.param0));
+            Assert.True(Global.shardshop_next_refresh_time > TimeUtil.Now + 60);
+            shop.m_shardShopCtrl.Return();
+            fixture.RunUntilMain();
         }
 
         // J35: the charge screen's first charge button orders charge 1 (0x14A); the store stand-in answers it unpaid:
