@@ -92,23 +92,30 @@ namespace Tests
             Back(shop);
         }
 
-        // J23: on the intensify screen opened for a card a card fed another card (0x202, sent as the confirmation
-        // sends it) loses the fodder, which the server's push had given.
+        // J23: on the intensify screen opened for a card, intensify with no fodder chosen is refused (the client's
+        // message box, nothing sent); the card fed two cards (0x202, sent as the confirmation sends it) loses them,
+        // which the server's pushes had given, and takes their exp as the tables give it (75 each: half card_exp 1's
+        // 10 and 70% of exp row 1's 100): a level (exp row 1: 100) and 50 over.
         [Fact]
         public void IntensifyingACardUsesUpTheFodder()
         {
             Card card = Given(2);
-            Card fodder = Given(1);
+            Card[] fodder = { Given(1), Given(1) };
             IntensifyUI ui = UIManager.getUI<IntensifyUI>();
             ui.MyLoading(card);
-            fixture.RunUntil(() => ui.IsVisible());
+            fixture.RunUntil(() => ui.IsVisible() && ClientFixture.Idle());
+            ui.StartIntensify();
+            Assert.True(BaseUI.GetMessageBox().m_isOpen);
+            BaseUI.GetMessageBox().Sure();
             ui.m_intensifyCtrl.m_selectFodderCtrl.m_isSelectDog = false;
-            ui.m_intensifyCtrl.m_selectFodderCtrl.m_dogFoodList.Add(fodder);
+            ui.m_intensifyCtrl.m_selectFodderCtrl.m_dogFoodList.AddRange(fodder);
             ui.m_intensifyCtrl.SelectSure();
             ui.RealStartIntensify(true, null);
-            fixture.RunUntil(() => Global.character_.GetCard(fodder.id) == null);
+            fixture.RunUntil(() => fodder.All(f => Global.character_.GetCard(f.id) == null));
 
             Assert.Same(card, Global.character_.GetCard(card.id));
+            Assert.Equal(2, card.level);
+            Assert.Equal(50, card.exp);
             Assert.Equal("0", ui.m_intensifyCtrl.m_lbneedCost.text);
             Back(ui);
         }
@@ -131,8 +138,9 @@ namespace Tests
             Assert.False(shown.locked);
         }
 
-        // J24: on the weapon screen opened for a card (as the card screen opens it) the card's weapon fed a weapon
-        // feeder (0x208) uses up the feeder; the success confirmed, the screen's return leaves it.
+        // J24: on the weapon screen the card picked (as the player taps it) has its weapon fed a weapon feeder (0x208),
+        // which uses up the feeder; the success confirmed, the screen's return goes back to the pick, whose return
+        // leaves it.
         [Fact]
         public void IntensifyingAWeaponUsesUpTheFeeder()
         {
@@ -142,8 +150,10 @@ namespace Tests
             card = Global.character_.GetCard(card.id);
             Card feeder = Given(3);
             IntensifyWeaponUI ui = UIManager.getUI<IntensifyWeaponUI>();
-            ui.MyLoading(card);
-            fixture.RunUntil(() => ui.IsVisible());
+            ui.MyLoading(null);
+            fixture.RunUntil(() => ui.IsVisible() && ui.m_intensifyWeaponCtrl.m_selectFodderCtrl.m_dictRoleSelect.ContainsKey(card.id));
+            ui.m_intensifyWeaponCtrl.m_selectFodderCtrl.m_dictRoleSelect[card.id].OnClick();
+            fixture.RunUntil(() => ui.IsVisible() && ui.m_intensifyCard == card && ClientFixture.Idle());
             ui.m_intensifyWeaponCtrl.m_selectFodderCtrl.m_isSelectDog = false;
             ui.m_intensifyWeaponCtrl.m_selectFodderCtrl.m_dogFoodList.Add(feeder);
             ui.m_intensifyWeaponCtrl.SelectSure();
@@ -154,6 +164,8 @@ namespace Tests
             ui.m_intensifyWeaponCtrl.SuccessAnimSure();
             fixture.RunUntil(ClientFixture.Idle);
             ui.m_intensifyWeaponCtrl.MainViewReturn();
+            fixture.RunUntil(ClientFixture.Idle);
+            ui.m_intensifyWeaponCtrl.Return();
             fixture.RunUntil(() => BaseAsset.lds.cur_ui != ui && !BaseAsset.lds.loadscreen_ctrl.IsFading());
         }
 
@@ -181,9 +193,9 @@ namespace Tests
         // J26: the Buy of an outfit on its card's life view opens the outfit shop's page, whose item bought (0x16C,
         // confirmed on the message box) is the player's; back on the card screen, the life view opened again lists it
         // as the player's, the Japanese voice chosen on the introduction (0x16D) is the card template's, and the outfit
-        // chosen and worn (0x16B) the card wears once the view is left. The card is a weapon feeder with its weapon: a
-        // character's card screen stops at the weapon slots the blank prefab lacks (and only a character's card screen
-        // refreshes its outfits on the shop's return, hence the life view opened again).
+        // chosen and worn (0x16B) the card wears once the view is left. The card is a weapon feeder with its weapon
+        // (only a character's card screen refreshes its outfits on the shop's return, hence the life view opened
+        // again).
         [Fact]
         public void OutfitBoughtIsWornAndTheVoiceChosen()
         {
@@ -226,14 +238,20 @@ namespace Tests
             Back(ui);
         }
 
-        // J27: a comment written on a card's rating screen (0x226) is listed there, and the stars given (0x229) are
-        // the player's.
+        // J27: a card tapped on the card list opens its card screen, whose comment button opens its rating screen
+        // (0x228); a comment written there (0x226) is listed, and the stars given (0x229) are the player's.
         [Fact]
         public void CommentAndStarsOnTheRatingScreenAreListed()
         {
             Card card = Given(2);
+            AllcardViewUI list = UIManager.getUI<AllcardViewUI>();
+            list.MyLoading();
+            fixture.RunUntil(() => list.IsVisible() && list.m_allCardViewCtrl.m_dictRoleSelect.ContainsKey(card.id) && ClientFixture.Idle());
+            list.m_allCardViewCtrl.m_dictRoleSelect[card.id].OnClick();
+            CardUI cardUI = UIManager.getUI<CardUI>();
+            fixture.RunUntil(() => cardUI.IsVisible() && cardUI.card == card && ClientFixture.Idle());
+            cardUI.GotoComment();
             CardOddsUI ui = UIManager.getUI<CardOddsUI>();
-            ui.MyLoading(card);
             fixture.RunUntil(() => ui.IsVisible());
             int listed = ui.m_cardOddsCtrl.m_timeChildDict.Count;
             ui.m_cardOddsCtrl.m_lbCardOdds.text = "a comment of some length";
@@ -248,6 +266,8 @@ namespace Tests
 
             Assert.Equal(Global.character_.id, ui.m_cardOddsCtrl.m_timeChildDict.Values.Last().iduser);
             Back(ui);
+            Back(cardUI);
+            Back(list);
         }
 
         // J28: the collection screen (0x119) counts the player's card templates, and its rank list (0x151) holds the

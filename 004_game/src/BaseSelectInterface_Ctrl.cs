@@ -62,6 +62,9 @@ public class BaseSelectInterface_Ctrl : Base_ctrl
     public virtual void Init(BaseUI parentUI, SelectBoxState selectBoxState)
     {
         baseui = parentUI;
+        RoleSelectPlane_ctrl.DetailUI = UIManager.getUI<CardUI>().MyLoading;
+        RoleSelectPlane_ctrl.DetailBuddyUI = UIManager.getUI<CardUI>().MyLoading;
+        RoleSelectPlane_ctrl.DetailTooltipUI = UIManager.getUI<TooltipUI>().MyLoading;
 
         m_selectBoxState = selectBoxState;
 

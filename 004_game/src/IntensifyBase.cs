@@ -51,7 +51,6 @@ public class IntensifyBase : Base_ctrl {
 	{
 		base.Start();
 		SetPortraitTexture(portrait_effect_texture.mainTexture);
-		m_btnState = BtnState.kCan;
 	}
 
 

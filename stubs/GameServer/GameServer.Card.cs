@@ -87,6 +87,27 @@ public partial class GameServer
 		return m;
 	}
 
+	// The exp a card fed to a card of the template gives (Card.getProvideEXP, as Intensify_ctrl counts it): a character
+	// card half its star's card_exp and 70% of the exp it has got, an exp card its star's row (100 + star), halved
+	// unless of the fed card's function or function 1; other cards none.
+	static int FedExp(Database._card_template to, db_character_card fodder)
+	{
+		Database._card_template t = (Database._card_template)ShippedRows("card_template")[fodder.idcard_template];
+		object row;
+		if (t.type == 1)
+		{
+			int got = fodder.exp;
+			for (uint level = fodder.level; level > 0; level--)
+				if (ShippedRows("exp").TryGetValue(t.exp_template * 1000u + level, out row))
+					got += ((Database._exp)row).exp;
+			return (int)Math.Floor(((Database._card_exp)ShippedRows("card_exp")[t.star]).exp * 0.5f + got * 0.7f);
+		}
+		if (t.type != 2)
+			return 0;
+		int exp = ((Database._card_exp)ShippedRows("card_exp")[100u + t.star]).exp;
+		return t.function == to.function || t.function == 1 ? exp : exp / 2;
+	}
+
 	static db_character_weapon WeaponOf(Player player, uint idcard)
 	{
 		db_character_card card = FindCard(player, idcard);
@@ -279,8 +300,23 @@ public partial class GameServer
 			CSCardIntensify_0x202 feed = (CSCardIntensify_0x202)request;
 			SCCardIntensify_0x202 answer = (SCCardIntensify_0x202)reply;
 			db_character_card card = FindCard(session.player, feed.intensifyRole);
-			if (card == null)
+			if (card == null || feed.dogFoodID.Count == 0)
 				return Refused(reply);
+			// The fed cards' exp, then the levels it reaches (exp rows: exp_template * 1000 + level) up to the card's
+			// level cap, as Intensify_ctrl shows them.
+			Database._card_template template = (Database._card_template)ShippedRows("card_template")[card.idcard_template];
+			int exp = card.exp;
+			foreach (db_character_card fodder in session.player.cards.FindAll(c => feed.dogFoodID.Contains(c.id)))
+				exp += FedExp(template, fodder);
+			object cap, row;
+			ShippedRows("card_rank_up").TryGetValue((uint)(template.rankup_type << 24 | ((Database._card_star)ShippedRows("card_star")[template.star]).star << 8) | card.rank, out cap);
+			uint limit = cap != null ? ((Database._card_rank_up)cap).level : 0u;
+			while (card.level < limit && ShippedRows("exp").TryGetValue(template.exp_template * 1000u + card.level, out row) && exp >= ((Database._exp)row).exp)
+			{
+				exp -= ((Database._exp)row).exp;
+				card.level++;
+			}
+			card.exp = card.level < limit ? exp : 0;
 			RemoveCards(session.player, feed.dogFoodID);
 			session.player.record.money -= (int)feed.money;
 			answer.idcard = card.id;

@@ -120,7 +120,8 @@ namespace UnityEngine
 		// The components a blank prefab carries at its root, by prefab name (the host reads them from
 		// 004_game/data/prefabs.txt): the prefab's own asset data, which isn't here; types are found by name.
 		public static readonly Dictionary<string, string[]> PrefabComponents = new Dictionary<string, string[]>();
-		// Serialized fields ("Type.field") whose object the prefab saves inactive: a view its screen opens later.
+		// Serialized fields ("Type.field") whose object (an array's: each element's) the prefab saves inactive: a view
+		// its screen opens later.
 		public static readonly HashSet<string> Inactive = new HashSet<string>();
 		// Serialized fields ("Type.field") the prefab leaves empty: an object its screen's code makes when it needs it.
 		public static readonly HashSet<string> Empty = new HashSet<string>();
@@ -312,6 +313,7 @@ namespace UnityEngine
 				if (a.GetValue(i) != null) continue;
 				if (et == typeof(string)) a.SetValue("", i);
 				else if (typeof(Object).IsAssignableFrom(et)) a.SetValue(Blank(c, et, f.Name + i, depth), i);
+				if (a.GetValue(i) is Component && Inactive.Contains(c.GetType().Name + "." + f.Name)) ((Component)a.GetValue(i)).gameObject.SetActive(false);
 			}
 		}
 
