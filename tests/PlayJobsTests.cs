@@ -78,8 +78,8 @@ namespace Tests
             LeaveBattle();
         }
 
-        // J10: the report of a won quest battle is listed by the quest's reports, and watching it (0x21) replays the
-        // battle to the same end.
+        // J10: the report of a won quest battle is listed by the quest's reports, and its replay (the report service's
+        // download) replays the battle to the same end.
         [Fact]
         public void WonBattleIsListedInTheQuestReportsAndReplays()
         {
@@ -96,7 +96,7 @@ namespace Tests
             Assert.Single(items[0].data.role_cards);
 
             BattleManager fought = battle.Mgr;
-            BattleUI.cs_battle_view_0x21(items[0].data.idreport);
+            items[0].Replay();
             fixture.RunUntil(() => battle.Mgr != fought && battle.Mgr.TickCount > 0 && battle.Mgr.TickCount >= fought.TickCount, 6000);
             Assert.Equal(fought.PackStatistics(), battle.Mgr.PackStatistics());
             battle.Result2();

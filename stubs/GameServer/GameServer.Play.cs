@@ -309,7 +309,8 @@ public partial class GameServer
 		};
 
 		// J7: the end of the battle the client computed: its result and stars are the quest's, its drops the player's;
-		// a win moves the quest on by one battle. The report is kept for the quest's reports.
+		// a win moves the quest on by one battle. The report is kept for the quest's reports and written for the report
+		// service (the quest report's replay downloads it).
 		answers[0x103] = (request, reply, session) =>
 		{
 			CSBattleEnd_0x103 end = (CSBattleEnd_0x103)request;
@@ -335,10 +336,11 @@ public partial class GameServer
 					answer.debris_bonus = PlayTreasures(end.debris_bonus);
 					lock (play_reports)
 					{
-						play_reports.Add(new PlayReport { idreport = (ulong)play_reports.Count + 1, idquest_sub = QuestSub(end.idquest, end.progress).id, iduser = p.record.id, name = p.record.name, level = (uint)p.record.level,
+						play_reports.Add(new PlayReport { idreport = ++versus_report_id, idquest_sub = QuestSub(end.idquest, end.progress).id, iduser = p.record.id, name = p.record.name, level = (uint)p.record.level,
 							star = end.star, time = end.battle_time, roles = p.battle_roles, setup = p.battle, report = end.report });
-						answer.idreport = (ulong)play_reports.Count;
+						answer.idreport = versus_report_id;
 					}
+					VersusReport(answer.idreport, p.battle, end.report);
 				}
 				answer.quest = new db_character_quest { idquest = quest.idquest, unlocked = quest.unlocked, finished = quest.finished, progress = quest.progress, star = quest.star, passed = quest.passed };
 				answer.idbattle = end.idquest;

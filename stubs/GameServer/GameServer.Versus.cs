@@ -40,7 +40,8 @@ public partial class GameServer
 	const uint versus_rank = 1;
 	uint versus_report_id;
 	// The report service's folder (REPORTS_DIR, else run/reports), which the sign-in stand-in serves: each battle
-	// the server decides (contest, duel) is written there as the report the client's battle view downloads.
+	// the server decides (contest, duel) and each quest battle won is written there as the report the client's battle
+	// view downloads.
 	public string reports = Environment.GetEnvironmentVariable("REPORTS_DIR") ?? "run/reports";
 
 	partial void AddVersusAnswers()
@@ -558,12 +559,12 @@ public partial class GameServer
 		return c == null ? null : new game.net.data.StoC.Consume { type = c.type, count = c.count, have_count = c.have_count, param0 = c.param0 };
 	}
 
-	// A battle the server decides, as the report service gives it: its setup, and a report of no orders (the
-	// stand-in runs no battle), which the client's view replays with both sides driven by its AI.
-	void VersusReport(ulong idreport, byte[] setup)
+	// A battle as the report service gives it: its setup and its report; one the server decides has a report of no
+	// orders (the stand-in runs no battle), which the client's view replays with both sides driven by its AI.
+	void VersusReport(ulong idreport, byte[] setup, byte[] report = null)
 	{
 		Directory.CreateDirectory(reports);
-		File.WriteAllBytes(Path.Combine(reports, idreport.ToString()), Bytes(new Battle.BattleReport { setup_data = setup, report = new byte[0] }));
+		File.WriteAllBytes(Path.Combine(reports, idreport.ToString()), Bytes(new Battle.BattleReport { setup_data = setup, report = report ?? new byte[0] }));
 	}
 
 	static uint VersusNow()
