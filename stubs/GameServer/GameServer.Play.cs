@@ -148,7 +148,8 @@ public partial class GameServer
 	}
 
 	// The battle of a quest: the player's army is the cards the request sends, one to a row; the quest's wave is one
-	// enemy; the skill and tactics are the ones every unit uses here.
+	// enemy, in the first card's row (a unit attacks forward along its row); the skill and tactics are the ones every
+	// unit uses here.
 	static Battle.SetupData QuestSetup(uint idquest, IList<uint> roles, Player player, Player helper = null)
 	{
 		Battle.SetupData d = new Battle.SetupData { idbattle = idquest, rand_seed = (uint)roles.Count * 7919 + idquest, field_time = 90, msec_tick_interval = 100,
@@ -183,7 +184,7 @@ public partial class GameServer
 				attributes = new Battle.Attributes { hp = 300, max_hp = 300, attack = 40, defense = 5, level = card.level } });
 		}
 		Battle.WaveData wave = new Battle.WaveData();
-		wave.enemy.Add(new Battle.NpcArmy { x = 1, y = 1, idunit = 2, attributes = new Battle.Attributes { hp = 200, max_hp = 200, attack = 30, defense = 5, level = 1 }, drop_debris = -1 });
+		wave.enemy.Add(new Battle.NpcArmy { x = 1, y = 0, idunit = 2, attributes = new Battle.Attributes { hp = 200, max_hp = 200, attack = 30, defense = 5, level = 1 }, drop_debris = -1 });
 		d.wave.Add(wave);
 		return d;
 	}
@@ -216,6 +217,10 @@ public partial class GameServer
 	{
 		// The world's call: friends ACCOUNT OTHER, the player and the other account's player are friends.
 		player_calls["friends"] = (accname, args) => MakeFriends(players[accname].record.id, players[args[0]].record.id);
+		// quest ACCOUNT ID: the quest open to the player (as its predecessor won opens it).
+		player_calls["quest"] = (accname, args) => PlayQuest(players[accname], uint.Parse(args[0]));
+		// trainingseat ACCOUNT SEAT TRAINING: a training course dealt to the player's seat.
+		player_calls["trainingseat"] = (accname, args) => GiveTrainingSeat(players[accname].record.id, uint.Parse(args[0]), uint.Parse(args[1]));
 
 		// The player's campaigns, cities, quests, teams, training, dispatch seats and tutorials.
 		AddAnswer(0x100, (request, reply, session) =>

@@ -18,23 +18,36 @@ static partial class DataGenerator
 			// Its city: id, idcampaign, name, editor_name, desc, idpackage, status (OPEN), sprite_name, visual_data,
 			// type (CITY).
 			.Row("city", 1u, 2u, "", "", "", 0u, (byte)4, "", "", (byte)1)
-			// Its quests, 2 after 1: id, name, editor_name, desc, condition, idowner (the city), prev_quest, type (main),
-			// play_type (battle), sort_id, difficulty, drop, level, battle_score, card_level, ap, ap_protection,
-			// chapter_show, require_level, version, can_sweep, can_revive, auto_battle.
+			// Its quests, 2 after 1: id, name, editor_name, desc, condition, idowner (the city), prev_quest, type, play_type,
+			// sort_id, difficulty, drop, level, battle_score, card_level, ap, ap_protection, chapter_show, require_level,
+			// version, can_sweep, can_revive, auto_battle. Both are of the main line (type 1); quest 1 a battle (play type 1),
+			// quest 2 one to fight again (play type 2), which the city's list keeps once won.
 			.Row("quest", 1u, "", "", "", "", 1u, 0u, (byte)1, (byte)1, (byte)1, (byte)1, 0u, 1u, 0u, 0u, 0, 0, "", 0u, (byte)0, true, false, false)
-			.Row("quest", 2u, "", "", "", "", 1u, 1u, (byte)1, (byte)1, (byte)2, (byte)1, 0u, 1u, 0u, 0u, 0, 0, "", 0u, (byte)0, true, false, false)
+			.Row("quest", 2u, "", "", "", "", 1u, 1u, (byte)1, (byte)2, (byte)2, (byte)1, 0u, 1u, 0u, 0u, 0, 0, "", 0u, (byte)0, true, false, false)
 			// Each quest's one battle, no helper of its own (the player picks a friend's): id, idquest, progress,
 			// drop1 to drop4, money, exp, card_exp, scenario_start, scenario_end, idbattle, iddebris, npc_unit, npc_name,
-			// npc_level, npc_card, desc, condition, battle_random, type (NORMAL), guide, is_teaching, idpreset_team.
+			// npc_level, npc_card, desc, condition, battle_random, type, guide, is_teaching, idpreset_team. Quest 2's is a
+			// boss's (type 2), whose quest info shows its reports.
 			.Row("quest_sub", 1u, 1u, (byte)0, 0u, 0u, 0u, 0u, 0, 0, 0, 0u, 0u, 1u, 0u, 0u, "", (ushort)1, 1u, "", "", false, (byte)1, "", false, 0u)
-			.Row("quest_sub", 2u, 2u, (byte)0, 0u, 0u, 0u, 0u, 0, 0, 0, 0u, 0u, 2u, 0u, 0u, "", (ushort)1, 1u, "", "", false, (byte)1, "", false, 0u)
-			// A side quest a dispatch lists (type 3, play type 2, in a campaign of the dispatch category, type 5): the
-			// category, its campaign (6), its city (2), the quest (3) and its battle, as the ones above.
+			.Row("quest_sub", 2u, 2u, (byte)0, 0u, 0u, 0u, 0u, 0, 0, 0, 0u, 0u, 2u, 0u, 0u, "", (ushort)1, 1u, "", "", false, (byte)2, "", false, 0u)
+			// A side quest a dispatch lists (type 3, play type 2, after quest 1, in a campaign of the dispatch category,
+			// type 5): the category, its campaign (6), its city (2), the quest (3) and its battle, as the ones above.
 			.Row("campaign_category", (byte)5, "", "", "", (byte)5, 5u, "")
 			.Row("campaign", 6u, "", "", 0u, (byte)1, 2u, 2u, (byte)5, 1u, (byte)0, 0u, 0u, "", "", true)
 			.Row("city", 2u, 6u, "", "", "", 0u, (byte)4, "", "", (byte)1)
-			.Row("quest", 3u, "", "", "", "", 2u, 0u, (byte)3, (byte)2, (byte)1, (byte)1, 0u, 1u, 0u, 0u, 0, 0, "", 0u, (byte)0, true, false, false)
+			.Row("quest", 3u, "", "", "", "", 2u, 1u, (byte)3, (byte)2, (byte)1, (byte)1, 0u, 1u, 0u, 0u, 0, 0, "", 0u, (byte)0, true, false, false)
 			.Row("quest_sub", 3u, 3u, (byte)0, 0u, 0u, 0u, 0u, 0, 0, 0, 0u, 0u, 1u, 0u, 0u, "", (ushort)1, 1u, "", "", false, (byte)1, "", false, 0u)
+			// An achievement of the main line whose go opens the city of quest 1, its condition (type 2: the quest passed),
+			// and the condition type's text: achievement id, name, desc, type (MAIN), unlock_system, prev_achievement,
+			// point, sort_id, is_activate, stage_id; condition id, idachievement, type, param0 (the quest), param1, param2,
+			// data; type id, name, desc, text, param0_type, param0_name, param1_type, param1_name, param2_type, param2_name.
+			.Row("achievement", (ushort)7, "", "", (byte)1, (byte)0, (ushort)0, 0, 1u, true, 0u)
+			.Row("achievement_condition", 1u, (ushort)7, (byte)2, 1, 0, 0, "")
+			.Row("achievement_type", (byte)2, "", "", "{0}", "", "", "", "", "", "")
+			// A daily achievement whose go opens the training (condition type 15, once), as the ones above.
+			.Row("achievement", (ushort)11, "", "", (byte)4, (byte)0, (ushort)0, 0, 2u, true, 0u)
+			.Row("achievement_condition", 2u, (ushort)11, (byte)15, 0, 1, 0, "")
+			.Row("achievement_type", (byte)15, "", "", "{0}", "", "", "", "", "", "")
 			// Passing quest 1 opens the training (an unlock of type 4, a system): id, idquest, type, idobject.
 			.Row("quest_unlock", 1u, 1u, (byte)4, 3u)
 			.Row("system", (byte)3, "training", "", (byte)0, false)
