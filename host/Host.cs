@@ -10,7 +10,8 @@ public static class Host
 	/// <summary>
 	/// The scene the player loads: `UI Root` with its camera, the object holding RootUI (beside the scene's
 	/// singletons that only their own Awake or Start makes known: the asset manager, the load screen, the music
-	/// and the sound effects), and the login object holding LoginUI, AssetUI, DBLoaderUI and CheckMD5UI.
+	/// and the sound effects), and the login object holding LoginUI, AssetUI, DBLoaderUI, CheckMD5UI and the GM's
+	/// DebugUI.
 	/// </summary>
 	public static void MakeScene()
 	{
@@ -37,6 +38,23 @@ public static class Host
 		login.AddComponent<AssetUI>();
 		login.AddComponent<DBLoaderUI>();
 		login.AddComponent<CheckMD5UI>();
+
+		// The GM's debug button, its panel and the frame rate label, saved hidden on the login object with the
+		// debug screen that a GM's login shows them for.
+		DebugUI debug = login.AddComponent<DebugUI>();
+		debug.panelDebug = Child<UIPanel>(login, "panelDebug");
+		debug.widgetDebug = Child<UIWidget>(debug.panelDebug.gameObject, "widgetDebug");
+		debug.btnDebug = Child<UIButton>(debug.widgetDebug.gameObject, "btnDebug");
+		debug.lblFps = Child<UILabel>(debug.widgetDebug.gameObject, "lblFps");
+		debug.panelDebug.gameObject.SetActive(false);
+	}
+
+	// An object of the scene under the parent, holding the component.
+	static T Child<T>(GameObject parent, string name) where T : Component
+	{
+		GameObject go = new GameObject(name);
+		go.transform.parent = parent.transform;
+		return go.AddComponent<T>();
 	}
 
 	/// <summary>

@@ -27,7 +27,7 @@ namespace Tests
         Database.Quest WinNextQuest()
         {
             CheckPointImproveUI book = UIManager.getUI<CheckPointImproveUI>();
-            book.MyLoading();
+            book.MyLoading(CheckPointImproveUI.BookType.kMap);
             fixture.RunUntil(() => BaseAsset.lds.cur_ui == book && book.m_chapterCtrls.Count > 0);
             book.m_chapterCtrls[0].OnClick();
             MapUI map = UIManager.getUI<MapUI>();
@@ -185,6 +185,8 @@ namespace Tests
             UIManager.getUI<TeachingUI>().MyloadingFromUI(20);
             fixture.RunUntil(() => fixture.Game.TeachingDone(Global.character_.id, 20));
             Assert.True(Global.character_.teachings[20].finished);
+            // The tutorial is over: the main screen's popups show again.
+            Assert.False(Global.isTeachingRunning);
         }
 
         // A battle view of a report the server doesn't have shows the client's message box and starts no battle.

@@ -115,31 +115,22 @@ namespace Tests
         [Fact]
         public void ABossRushLevelFoughtIsTheRunsAsTheClientComputedIt()
         {
-            Database._boss_rush rush = Global.getTemplate("boss_rush", 1) as Database._boss_rush;
-            // The rush is on (the client's clock opens it).
-            rush.end_time = rush.bonus_end_time = int.MaxValue;
-            try
-            {
-                CheckPointImproveUI checkpoint = UIManager.getUI<CheckPointImproveUI>();
-                checkpoint.MyLoading();
-                fixture.RunUntil(() => Global.boss_rush != null && BaseAsset.lds.cur_ui == checkpoint);
-                BossRushUI bossrush = UIManager.getUI<BossRushUI>();
-                bossrush.MyLoading();
-                fixture.RunUntil(() => BaseAsset.lds.cur_ui == bossrush);
-                bossrush.WantAttack(Global.character_.boss_rush.levels[1]);
-                fixture.Press("lblGoldConsume:Sure");
-                fixture.RunUntil(() => Global.character_.boss_rush_ap == 1);
-                bossrush.WantAttack(Global.character_.boss_rush.levels[1]);
-                fixture.RunUntil(() => GameObject.Find("questinfo") != null);
-                fixture.Press("questinfo:Battle");
-                BattleUI battle = Fight(() => Global.character_.boss_rush.levels[1].killed || Global.character_.boss_rush.levels[1].attacked);
-                Assert.Equal(battle.Mgr.report.result == 1, Global.character_.boss_rush.levels[1].killed);
-                battle.Result2();
-            }
-            finally
-            {
-                rush.end_time = rush.bonus_end_time = 0;
-            }
+            // The rush is on (its window is open on any date the client's clock reads).
+            CheckPointImproveUI checkpoint = UIManager.getUI<CheckPointImproveUI>();
+            checkpoint.MyLoading();
+            fixture.RunUntil(() => Global.boss_rush != null && BaseAsset.lds.cur_ui == checkpoint);
+            BossRushUI bossrush = UIManager.getUI<BossRushUI>();
+            bossrush.MyLoading();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui == bossrush);
+            bossrush.WantAttack(Global.character_.boss_rush.levels[1]);
+            fixture.Press("lblGoldConsume:Sure");
+            fixture.RunUntil(() => Global.character_.boss_rush_ap == 1);
+            bossrush.WantAttack(Global.character_.boss_rush.levels[1]);
+            fixture.RunUntil(() => GameObject.Find("questinfo") != null);
+            fixture.Press("questinfo:Battle");
+            BattleUI battle = Fight(() => Global.character_.boss_rush.levels[1].killed || Global.character_.boss_rush.levels[1].attacked);
+            Assert.Equal(battle.Mgr.report.result == 1, Global.character_.boss_rush.levels[1].killed);
+            battle.Result2();
             fixture.ToMain();
         }
 

@@ -109,6 +109,7 @@ public class TeachingUI : BaseUI {
             if (BaseUI.teachingCtrl.EnterUITeaching(m_idteaching, teaching) == false) {
                 this.Hide();
                 BaseUI.teachingCtrl.FinishTeaching();
+                Global.isTeachingRunning = false;
             } else {
                 this.Visible();
             }

@@ -219,6 +219,8 @@ public partial class GameServer
 		player_calls["friends"] = (accname, args) => MakeFriends(players[accname].record.id, players[args[0]].record.id);
 		// quest ACCOUNT ID: the quest open to the player (as its predecessor won opens it).
 		player_calls["quest"] = (accname, args) => PlayQuest(players[accname], uint.Parse(args[0]));
+		// system ACCOUNT ID: a system open to the player (as an unlock opens it).
+		player_calls["system"] = (accname, args) => players[accname].systems.Add(new db_character_system { id = uint.Parse(args[0]) });
 		// trainingseat ACCOUNT SEAT TRAINING: a training course dealt to the player's seat.
 		player_calls["trainingseat"] = (accname, args) => GiveTrainingSeat(players[accname].record.id, uint.Parse(args[0]), uint.Parse(args[1]));
 

@@ -29,14 +29,26 @@ public partial class GameServer
 		public List<db_character_boss_rush_level> boss_rush_levels = new List<db_character_boss_rush_level>();
 	}
 
-	// The events running on the server (a test starts them): the event boss and the points event with another game.
+	// The events running on the server (a test or the world starts them): the event boss and the points event with
+	// another game; and the notices' change each login hears of.
 	SCEventBoss_0x08 event_boss;
 	SCPTEvent_0x22 ptevent;
+	SCDataChange_0x03 notice_change;
 	// The activities running (a test starts them), as push 0x04 tells them.
 	readonly List<db_activity> activities = new List<db_activity>();
 
 	partial void AddStoryAnswers()
 	{
+		// The world's calls (README, "The world"): activity ACCOUNT ID ACHIEVEMENT, eventboss ACCOUNT ID ICON,
+		// strategycampaign ACCOUNT CAMPAIGN CHALLENGES, strategybook ACCOUNT BOOK TIER; ptevent NAME MY_PT OTHER_PT and
+		// noticechange VERSION, on the server: each running from the start to the end of time.
+		player_calls["activity"] = (accname, args) => StartActivity(accname, uint.Parse(args[0]), uint.Parse(args[1]));
+		player_calls["eventboss"] = (accname, args) => StartEventBoss(accname, new SCEventBoss_0x08 { id = uint.Parse(args[0]), icon = args[1], start_time = 1, end_time = int.MaxValue, bonus_end_time = int.MaxValue });
+		player_calls["strategycampaign"] = (accname, args) => OpenStrategyCampaign(accname, uint.Parse(args[0]), uint.Parse(args[1]));
+		player_calls["strategybook"] = (accname, args) => OpenStrategyBook(accname, uint.Parse(args[0]), uint.Parse(args[1]));
+		server_calls["ptevent"] = args => ptevent = new SCPTEvent_0x22 { result = 1, start_time = 1, end_time = int.MaxValue, name = args[0], my_pt = uint.Parse(args[1]), other_pt = uint.Parse(args[2]) };
+		server_calls["noticechange"] = args => notice_change = new SCDataChange_0x03 { notice_version = uint.Parse(args[0]) };
+
 		AddAnswer(0x100, (request, reply, session) =>
 		{
 			if (session.player == null)
@@ -53,10 +65,13 @@ public partial class GameServer
 			answer.stratgy_settings.AddRange(p.strategy_settings);
 			if (p.event_boss != null)
 				answer.event_bosss.Add(p.event_boss);
-			// After the player's data (its handler makes the player anew): the tower, the running events.
+			// After the player's data (its handler makes the player anew): the tower, the running events, the notices'
+			// change.
 			AfterReply(session, () =>
 			{
 				Push(session, 0x175, TowerOf(p));
+				if (notice_change != null)
+					Push(session, 0x03, notice_change);
 				if (event_boss != null)
 					Push(session, 0x08, event_boss);
 				if (ptevent != null)
@@ -654,6 +669,8 @@ public partial class GameServer
 				activities.Add(new db_activity { id = idactivity, start_time = 1, end_time = int.MaxValue, limit_count = 1, isopen = true });
 		db_character_activity record = ActivityOf(p, idactivity);
 		record.is_refresh = true;
+		// Its plays left, as many as the activity gives.
+		record.count = 1;
 		Push(p.session, 0x04, Activities());
 		SCActivityRefreshAll_0x138 records = new SCActivityRefreshAll_0x138();
 		records.character_activitys.Add(record);

@@ -59,9 +59,11 @@ static partial class DataGenerator
 			// Its one phase (the result screen places its chests by the phases' scores): id, idtraining, phase,
 			// function_bits, training_spec_bits, score, star1 to star3.
 			.Row("training_phase", 1u, 1u, (byte)1, (byte)0, 0u, 100u, (byte)50, (byte)75, (byte)100)
-			// A tutorial without steps (it is done once opened): id, name, desc, prev_teaching, object_id, isdefault,
-			// teaching_type, quest_sub_id, prefab_name.
-			.Row("teaching", 20u, "", "", 0, 0u, false, (byte)1, 0u, "")
+			// A tutorial without steps (it is done once opened), of the screens (type 2), which passing quest 1 opens (an
+			// unlock of type 6): id, name, desc, prev_teaching, object_id, isdefault, teaching_type, quest_sub_id,
+			// prefab_name; the unlock as the one above.
+			.Row("teaching", 20u, "", "", 0, 0u, false, (byte)2, 0u, "")
+			.Row("quest_unlock", 2u, 1u, (byte)6, 20u)
 			// Three more cards as the starting card but for their ids (a dispatch team is five cards of five templates).
 			.CardTemplate(5u, "1", 1, 0u, 100u, 1u)
 			.CardTemplate(6u, "1", 1, 0u, 100u, 1u)
@@ -70,10 +72,11 @@ static partial class DataGenerator
 			// idle_animation, hello_animation, voice, voice_jp, rc_drop1, rc_drop2, rc_team.
 			.Row("unit_model", 1u, "knight", "", 0u, (byte)0, (byte)0, "", "", "", "", "")
 			.Row("unit_model", 2u, "bandit", "", 0u, (byte)0, (byte)0, "", "", "", "", "")
-			// The experience a level takes, the player's (id = level) and a card's (id = 1000 + level): id, type,
-			// level, exp.
+			// The experience a level takes, the player's (id = level: the first two, and 35, where the world's players
+			// start) and a card's (id = 1000 + level): id, type, level, exp.
 			.Row("exp", 1u, (ushort)1, (ushort)1, 100)
 			.Row("exp", 2u, (ushort)1, (ushort)2, 200)
+			.Row("exp", 35u, (ushort)1, (ushort)35, 3500)
 			.Row("exp", 1001u, (ushort)2, (ushort)1, 100)
 			// What a quest costs, stamina, and the sweep's own (five at most): id, name, desc, tooltip, type, unit_price,
 			// limit_count, is_show_count.

@@ -1,6 +1,6 @@
 // The rows the story and event jobs need to go on (J9, J12-J16): a scenario and the chapter replay that plays it,
 // a tower bonus, the event stamina, a boss rush, a strategy book and a floor of the strategy campaign, an activity of
-// one quest.
+// one quest, the campaign book's books that list them.
 using Tests;
 
 static partial class DataGenerator
@@ -29,9 +29,9 @@ static partial class DataGenerator
 			// desc, tooltip, type, unit_price, limit_count, is_show_count.
 			.Row("treasure_type", (byte)6, "boss_ap", "", "", (byte)0, 0, 0, true)
 			.Row("treasure_type", (byte)66, "boss_rush_ap", "", "", (byte)0, 0, 0, true)
-			// A boss rush of one level; its window (start_time, end_time, bonus_end_time) is shut, as the client's clock
-			// is the one that opens it: id, name, match, start_time, end_time, bonus_end_time, player_count.
-			.Row("boss_rush", 1u, "", 1u, 0u, 0u, 0u, 0u)
+			// A boss rush of one level, its window (start_time, end_time, bonus_end_time) open on any date the client's
+			// clock reads: id, name, match, start_time, end_time, bonus_end_time, player_count.
+			.Row("boss_rush", 1u, "", 1u, 1u, (uint)int.MaxValue, (uint)int.MaxValue, 0u)
 			// Its level: id, idboss_rush, level, idquest.
 			.Row("boss_rush_level", 1u, 1u, (byte)1, 9001u)
 			// The level's quest, of one battle (as DataGenerator.Play.cs's, in no city): id, name, editor_name, desc,
@@ -48,12 +48,20 @@ static partial class DataGenerator
 			.Row("strategy_book_tier_unlock", 101u, (ushort)1, (ushort)1, (ushort)0, 0u)
 			// The tier's strategy: id, book, tier, name, desc, icon, sortid.
 			.Row("strategy_template", 1u, (ushort)1, (ushort)1, "", "", "1", (ushort)1)
+			// The starting card's slot of it, which the card's strategies page leads to the book from: id, card
+			// (template), strategy, require_card_level, require_card_star, require_card_advance, slotid (book 1, slot 1).
+			.Row("card_strategy", 1u, 1u, 1u, 0u, 0u, 0u, (ushort)101)
 			// What unlocking it costs (the client asks for a row), no money here: id, idstrategy, treasure_type, param0,
 			// param1.
 			.Row("strategy_unlock_resource", 1u, 1u, 2, 0, 0)
 			// The strategy campaign's category (ActivityUI lists its floors from category 7): id, name, desc,
 			// content_tex, type, sort_id, small_icon.
 			.Row("campaign_category", (byte)7, "", "", "", (byte)7, 7u, "")
+			// The campaign book's other books, each its category's own id and type: the activities (2), the event boss
+			// (4, type 6) and the boss rush (8), the last two shown while theirs runs.
+			.Row("campaign_category", (byte)2, "", "", "", (byte)2, 2u, "")
+			.Row("campaign_category", (byte)4, "", "", "", (byte)6, 4u, "")
+			.Row("campaign_category", (byte)8, "", "", "", (byte)8, 8u, "")
 			// Its campaign, a floor of the strategy campaign (type 4) without cities: id, name, desc, next_campaign,
 			// type, city_start, city_end, category, chapter, version, scenario_start, scenario_end, model, content,
 			// unlocked.
