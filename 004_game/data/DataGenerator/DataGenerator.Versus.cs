@@ -1,4 +1,4 @@
-// The rows the versus jobs need to go on (J18-J21): the arena system and the starting level their gates read, the
+// The rows the versus jobs need to go on (J18-J21): the arena system their gates read, the
 // arena rank and tournament rank the game server stand-in puts every player in.
 using Tests;
 
@@ -10,9 +10,6 @@ static partial class DataGenerator
 			// The arena's system (the world file opens it to each new player; the arena, tournament, contest and duel
 			// screens' ways in ask for it): id, name, desc, version, isdefault.
 			.Row("system", (byte)4, "arena", "", (byte)0, false)
-			// The experience the starting level (10, the world file's) takes, which a battle's and a dispatch's result
-			// screens read: id, type, level, exp.
-			.Row("exp", 10u, (ushort)1, (ushort)10, 1000)
 			// The arena rank of every player (an opponent's panel shows its win coin): id, name, score, daily_coin,
 			// week_gold, daily_chest, week_chest, win_coin, position50000 to position0.
 			.Row("arena_rank", (byte)1, "", 0u, 0, 0, 0u, 0u, 0, 0, 0, 0, 0, 0, 0)
