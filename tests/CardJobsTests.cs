@@ -40,12 +40,14 @@ namespace Tests
             return Global.character_.GetCard(id);
         }
 
-        // J22: the main screen's draw button opens the shop; a single draw (0x200) gives one of the package's cards,
-        // which the draw screen shows and then the shop's results list, whose one-key star-up feeds it.
+        // J22: the main screen's draw button opens the shop; a single draw (0x200) spends its 10 friend points (the
+        // player's, as the world gives them) and gives one of the package's cards, which the draw screen shows and then
+        // the shop's results list, whose one-key star-up feeds it. With the points spent the next draw is refused.
         [Fact]
         public void SingleDrawFromTheShopGivesOneOfThePackagesCards()
         {
             CardpackageShopImproveUI shop = UIManager.getUI<CardpackageShopImproveUI>();
+            Global.character_.friend_point = (ConfusionMemoryInt32)10;
             UIManager.getUI<MainBottomUI>().GOTODrawCard();
             fixture.RunUntil(() => shop.IsVisible());
             uint[] had = Global.character_.cards.Keys.ToArray();
@@ -67,6 +69,14 @@ namespace Tests
             results.oneKeyStarUpAndRecycleInDetial();
             fixture.RunUntil(() => Global.character_.GetCard(drawn.id) == null);
             results.HideMyself();
+            Assert.Equal(0, (int)Global.character_.friend_point);
+            int count = Global.character_.cards.Count;
+            BaseUI.GetMessageBox().m_lbMainContent.text = "-";
+            shop.singleButton();
+            Assert.NotEqual("-", BaseUI.GetMessageBox().m_lbMainContent.text);
+            BaseUI.GetMessageBox().Sure();
+            fixture.RunUntil(ClientFixture.Idle);
+            Assert.Equal(count, Global.character_.cards.Count);
             Back(shop);
         }
 

@@ -172,8 +172,11 @@ public partial class GameServer
 
 	partial void AddCardAnswers()
 	{
-		// The world's call: card ACCOUNT TEMPLATE, a card of the template the player holds.
+		// The world's calls: card ACCOUNT TEMPLATE, a card of the template the player holds; weapon ACCOUNT IDCARD
+		// TEMPLATE, a weapon of the template on the player's card of that id; gem ACCOUNT TEMPLATE, a gem of the template.
 		player_calls["card"] = (accname, args) => GiveCard(accname, uint.Parse(args[0]));
+		player_calls["weapon"] = (accname, args) => GiveWeapon(accname, uint.Parse(args[0]), uint.Parse(args[1]));
+		player_calls["gem"] = (accname, args) => GiveGem(accname, int.Parse(args[0]));
 
 		// The player's session (at its data or its reconnection) is kept for the pushes.
 		Answerer reconnected;
@@ -244,6 +247,9 @@ public partial class GameServer
 			}
 			if (draw.ticket_card_template_id != 0)
 				answer.ticket_card = NewCard(player, draw.ticket_card_template_id);
+			// A friend point draw (type 1) spends the cost it names, as HandlerCardDraw does.
+			if (draw.type == 1)
+				player.record.friend_point -= (int)draw.cost;
 			answer.card_shard = (uint)player.record.card_shard;
 			answer.first_draw = player.record.first_draw;
 			answer.first_draw_ten = player.record.first_draw_ten;
