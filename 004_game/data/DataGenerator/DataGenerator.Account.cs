@@ -1,4 +1,4 @@
-// The rows the account jobs need to go on (J38 achievements and talents).
+// The rows the account jobs need to go on (J38 achievements and talents, J39's rename).
 using Tests;
 
 static partial class DataGenerator
@@ -6,6 +6,9 @@ static partial class DataGenerator
 	static partial void AddAccountRows(BundleWriter writer)
 	{
 		writer
+			// Gold as a kind of treasure, which the rename's check names (SysOptionImprove_Ctrl.ChangeNameOK): id, name,
+			// desc, tooltip, type, unit_price, limit_count, is_show_count.
+			.Row("treasure_type", (byte)1, "gold", "", "", (byte)0, 0, 0, true)
 			// An achievement of the main line, open from the start: id, name, desc, type (MAIN), unlock_system,
 			// prev_achievement, point, sort_id, is_activate, stage_id.
 			.Row("achievement", (ushort)1, "", "", (byte)1, (byte)0, (ushort)0, 0, 1u, true, 0u)

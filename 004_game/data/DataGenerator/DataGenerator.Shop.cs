@@ -13,9 +13,9 @@ static partial class DataGenerator
 			// cardpackage_id, cost_treasure_type, cost_param0, cost_param1.
 			.Row("gold_mystery_shop_item", 1u, (byte)58, 1, 1, 0, 0u, (byte)1, 0, 10)
 			.Row("gold_mystery_shop_item", 2u, (byte)58, 1, 1, 0, 0u, (byte)1, 0, 10)
-			// The stamina potion as a kind of treasure (the model adds it up to limit_count, 0: no limit): id, name,
-			// desc, tooltip, type, unit_price, limit_count, is_show_count.
-			.Row("treasure_type", (byte)58, "ap_potion", "", "", (byte)0, 0, 0, true)
+			// The stamina potion as a kind of treasure, sold back for 10 money (the model adds it up to limit_count, 0:
+			// no limit): id, name, desc, tooltip, type, unit_price, limit_count, is_show_count.
+			.Row("treasure_type", (byte)58, "ap_potion", "", "", (byte)0, 10, 0, true)
 			// The potion: id, name, desc, ap.
 			.Row("ap_potion", (byte)1, "", "", 50)
 			// The gold shop's item (ShardShopUI's first page, idshop 8), a stamina potion for 10 gold, no limit (-1): id,
