@@ -159,7 +159,8 @@ namespace Tests
             Assert.Equal(new uint[] { 1, 2 }, results);
         }
 
-        // J37: a potion used on the stamina screen (0x136) gives its row's ap.
+        // J37: a potion used on the stamina screen (0x136) gives its row's ap; the free stamina of the ap_eat event,
+        // taken on the events screen (0x135), gives its 40.
         [Fact]
         public void PotionUsedGivesItsStamina()
         {
@@ -177,6 +178,23 @@ namespace Tests
             fixture.RunUntil(ClientFixture.Idle);
             ui.EscapeReturn();
             Assert.Equal(potions - 1, Global.character_.GetCharacterTreasure(58, 1).count);
+
+            fixture.Game.StartGlobalEvent("ap_eat", "7200");
+            Global.SendGlobalEvents();
+            fixture.RunUntil(() => Global.global_events.ContainsKey("ap_eat"));
+            ap = (int)Global.character_.ap;
+            GameEventUI events = UIManager.getUI<GameEventUI>();
+            events.MyLoading();
+            fixture.RunUntil(() => events.basectrl != null && events.basectrl.IsVisible());
+            GameEvent_ctrl ctrl = (GameEvent_ctrl)events.basectrl;
+            ctrl.ApEat(0);
+            fixture.RunUntil(() => ctrl.cur_ctrl != null && ctrl.cur_ctrl == ctrl.apeat_ctrl && ctrl.apeat_ctrl.objGet.activeSelf);
+            ctrl.apeat_ctrl.Eat();
+            fixture.RunUntil(() => (int)Global.character_.ap == ap + 40);
+            BaseUI.GetMessageBox().Sure();
+            fixture.RunUntil(ClientFixture.Idle);
+            events.Return();
+            fixture.RunUntilMain();
         }
     }
 }
