@@ -64,6 +64,15 @@ namespace Tests
             ((GetBonus_ctrl)bonus.basectrl).OnClick();
         }
 
+        // The events screen, opened as the main screen's button opens it.
+        GameEvent_ctrl OpenEvents()
+        {
+            GameEventUI ui = UIManager.getUI<GameEventUI>();
+            ui.MyLoading();
+            fixture.RunUntil(() => ui.basectrl != null && ui.basectrl.IsVisible());
+            return (GameEvent_ctrl)ui.basectrl;
+        }
+
         // J34: a shop's item is bought for its row's price; the shop marks it sold.
         [Fact]
         public void ShopItemBoughtForItsPrice()
@@ -100,17 +109,14 @@ namespace Tests
         {
             int money = (int)Global.character_.money;
             uint day = Global.character_.signin.iddays;
-            GameEventUI ui = UIManager.getUI<GameEventUI>();
-            ui.MyLoading();
-            fixture.RunUntil(() => ui.basectrl != null && ui.basectrl.IsVisible());
-            GameEvent_ctrl ctrl = (GameEvent_ctrl)ui.basectrl;
+            GameEvent_ctrl ctrl = OpenEvents();
             ctrl.Signin(0);
             fixture.RunUntil(() => ctrl.cur_ctrl == ctrl.signin_ctrl);
             ctrl.signin_ctrl.Signin();
             fixture.RunUntil(() => Global.character_.signin.iddays == day + 1);
             CloseBonus();
             fixture.RunUntil(ClientFixture.Idle);
-            ui.Return();
+            ctrl.ui.Return();
             fixture.RunUntilMain();
             Assert.Equal(money + 1000, (int)Global.character_.money);
         }
@@ -123,17 +129,14 @@ namespace Tests
         {
             int money = (int)Global.character_.money;
             fixture.Game.SetSevenDayBonus(0, 2, 0, 500);
-            GameEventUI ui = UIManager.getUI<GameEventUI>();
-            ui.MyLoading();
-            fixture.RunUntil(() => ui.basectrl != null && ui.basectrl.IsVisible());
-            GameEvent_ctrl ctrl = (GameEvent_ctrl)ui.basectrl;
+            GameEvent_ctrl ctrl = OpenEvents();
             ctrl.SevenDay(0);
             fixture.RunUntil(() => ctrl.cur_ctrl != null && ctrl.cur_ctrl == ctrl.sevenday_ctrl && ctrl.sevenday_ctrl.objGet.activeSelf);
             ctrl.sevenday_ctrl.Bonus(0);
             fixture.RunUntil(() => (Global.character_.sevenday_bonus & 0x10000) != 0 && ctrl.sevenday_ctrl.objGot.activeSelf);
             CloseBonus();
             fixture.RunUntil(ClientFixture.Idle);
-            ui.Return();
+            ctrl.ui.Return();
             fixture.RunUntilMain();
 
             List<uint> results = new List<uint>();
@@ -183,17 +186,14 @@ namespace Tests
             Global.SendGlobalEvents();
             fixture.RunUntil(() => Global.global_events.ContainsKey("ap_eat"));
             ap = (int)Global.character_.ap;
-            GameEventUI events = UIManager.getUI<GameEventUI>();
-            events.MyLoading();
-            fixture.RunUntil(() => events.basectrl != null && events.basectrl.IsVisible());
-            GameEvent_ctrl ctrl = (GameEvent_ctrl)events.basectrl;
+            GameEvent_ctrl ctrl = OpenEvents();
             ctrl.ApEat(0);
             fixture.RunUntil(() => ctrl.cur_ctrl != null && ctrl.cur_ctrl == ctrl.apeat_ctrl && ctrl.apeat_ctrl.objGet.activeSelf);
             ctrl.apeat_ctrl.Eat();
             fixture.RunUntil(() => (int)Global.character_.ap == ap + 40);
             BaseUI.GetMessageBox().Sure();
             fixture.RunUntil(ClientFixture.Idle);
-            events.Return();
+            ctrl.ui.Return();
             fixture.RunUntilMain();
         }
     }
