@@ -172,10 +172,7 @@ namespace Tests
             ApBuyUI ui = UIManager.getUI<ApBuyUI>();
             ui.MyLoading();
             fixture.RunUntil(() => ui.basectrl != null && ui.basectrl.IsVisible());
-            // The potion item's data, which the blank prefab doesn't hold.
-            ApBuyItem item = ((ApBuy_ctrl)ui.basectrl).items[1];
-            item.potion_id = 1;
-            item.buy();
+            ((ApBuy_ctrl)ui.basectrl).items[1].buy();
             BaseUI.GetMessageBox().Sure();
             fixture.RunUntil(() => (int)Global.character_.ap == ap + 50);
             fixture.RunUntil(ClientFixture.Idle);
