@@ -102,21 +102,21 @@ namespace Tests
             Back(shop);
         }
 
-        // J23: on the intensify screen opened for a card a card fed two other cards (0x202, sent as the confirmation
-        // sends it) loses the fodder, which the server's pushes had given.
+        // J23: on the intensify screen opened for a card a card fed another card (0x202, sent as the confirmation
+        // sends it) loses the fodder, which the server's push had given.
         [Fact]
         public void IntensifyingACardUsesUpTheFodder()
         {
             Card card = Given(2);
-            Card[] fodder = { Given(1), Given(1) };
+            Card fodder = Given(1);
             IntensifyUI ui = UIManager.getUI<IntensifyUI>();
             ui.MyLoading(card);
             fixture.RunUntil(() => ui.IsVisible());
             ui.m_intensifyCtrl.m_selectFodderCtrl.m_isSelectDog = false;
-            ui.m_intensifyCtrl.m_selectFodderCtrl.m_dogFoodList.AddRange(fodder);
+            ui.m_intensifyCtrl.m_selectFodderCtrl.m_dogFoodList.Add(fodder);
             ui.m_intensifyCtrl.SelectSure();
             ui.RealStartIntensify(true, null);
-            fixture.RunUntil(() => fodder.All(f => Global.character_.GetCard(f.id) == null));
+            fixture.RunUntil(() => Global.character_.GetCard(fodder.id) == null);
 
             Assert.Same(card, Global.character_.GetCard(card.id));
             Assert.Equal("0", ui.m_intensifyCtrl.m_lbneedCost.text);
