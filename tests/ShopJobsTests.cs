@@ -66,6 +66,15 @@ namespace Tests
             ((GetBonus_ctrl)bonus.basectrl).OnClick();
         }
 
+        // The events screen, opened as the main screen's button opens it.
+        GameEvent_ctrl OpenEvents()
+        {
+            GameEventUI ui = UIManager.getUI<GameEventUI>();
+            ui.MyLoading();
+            fixture.RunUntil(() => ui.basectrl != null && ui.basectrl.IsVisible());
+            return (GameEvent_ctrl)ui.basectrl;
+        }
+
         // J34: a shop's item is bought for its row's price; the shop marks it sold.
         [Fact]
         public void ShopItemBoughtForItsPrice()
@@ -117,17 +126,14 @@ namespace Tests
         {
             int money = (int)Global.character_.money;
             uint day = Global.character_.signin.iddays;
-            GameEventUI ui = UIManager.getUI<GameEventUI>();
-            ui.MyLoading();
-            fixture.RunUntil(() => ui.basectrl != null && ui.basectrl.IsVisible());
-            GameEvent_ctrl ctrl = (GameEvent_ctrl)ui.basectrl;
+            GameEvent_ctrl ctrl = OpenEvents();
             ctrl.Signin(0);
             fixture.RunUntil(() => ctrl.cur_ctrl == ctrl.signin_ctrl);
             ctrl.signin_ctrl.Signin();
             fixture.RunUntil(() => Global.character_.signin.iddays == day + 1);
             CloseBonus();
             fixture.RunUntil(ClientFixture.Idle);
-            ui.Return();
+            ctrl.ui.Return();
             fixture.RunUntilMain();
             Assert.Equal(money + 1000, (int)Global.character_.money);
         }
@@ -140,17 +146,14 @@ namespace Tests
         {
             int money = (int)Global.character_.money;
             fixture.Game.SetSevenDayBonus(0, 2, 0, 500);
-            GameEventUI ui = UIManager.getUI<GameEventUI>();
-            ui.MyLoading();
-            fixture.RunUntil(() => ui.basectrl != null && ui.basectrl.IsVisible());
-            GameEvent_ctrl ctrl = (GameEvent_ctrl)ui.basectrl;
+            GameEvent_ctrl ctrl = OpenEvents();
             ctrl.SevenDay(0);
             fixture.RunUntil(() => ctrl.cur_ctrl != null && ctrl.cur_ctrl == ctrl.sevenday_ctrl && ctrl.sevenday_ctrl.objGet.activeSelf);
             ctrl.sevenday_ctrl.Bonus(0);
             fixture.RunUntil(() => (Global.character_.sevenday_bonus & 0x10000) != 0 && ctrl.sevenday_ctrl.objGot.activeSelf);
             CloseBonus();
             fixture.RunUntil(ClientFixture.Idle);
-            ui.Return();
+            ctrl.ui.Return();
             fixture.RunUntilMain();
 
             List<uint> results = new List<uint>();
@@ -176,7 +179,8 @@ namespace Tests
             Assert.Equal(new uint[] { 1, 2 }, results);
         }
 
-        // J37: a potion used on the stamina screen (0x136) gives its row's ap.
+        // J37: a potion used on the stamina screen (0x136) gives its row's ap; the free stamina of the ap_eat event,
+        // taken on the events screen (0x135), gives its 40.
         [Fact]
         public void PotionUsedGivesItsStamina()
         {
@@ -185,15 +189,26 @@ namespace Tests
             ApBuyUI ui = UIManager.getUI<ApBuyUI>();
             ui.MyLoading();
             fixture.RunUntil(() => ui.basectrl != null && ui.basectrl.IsVisible());
-            // The potion item's data, which the blank prefab doesn't hold.
-            ApBuyItem item = ((ApBuy_ctrl)ui.basectrl).items[1];
-            item.potion_id = 1;
-            item.buy();
+            ((ApBuy_ctrl)ui.basectrl).items[1].buy();
             BaseUI.GetMessageBox().Sure();
             fixture.RunUntil(() => (int)Global.character_.ap == ap + 50);
             fixture.RunUntil(ClientFixture.Idle);
             ui.EscapeReturn();
             Assert.Equal(potions - 1, Global.character_.GetCharacterTreasure(58, 1).count);
+
+            fixture.Game.StartGlobalEvent("ap_eat", "7200");
+            Global.SendGlobalEvents();
+            fixture.RunUntil(() => Global.global_events.ContainsKey("ap_eat"));
+            ap = (int)Global.character_.ap;
+            GameEvent_ctrl ctrl = OpenEvents();
+            ctrl.ApEat(0);
+            fixture.RunUntil(() => ctrl.cur_ctrl != null && ctrl.cur_ctrl == ctrl.apeat_ctrl && ctrl.apeat_ctrl.objGet.activeSelf);
+            ctrl.apeat_ctrl.Eat();
+            fixture.RunUntil(() => (int)Global.character_.ap == ap + 40);
+            BaseUI.GetMessageBox().Sure();
+            fixture.RunUntil(ClientFixture.Idle);
+            ctrl.ui.Return();
+            fixture.RunUntilMain();
         }
     }
 }
