@@ -19,7 +19,7 @@ dotnet stubs/GameServer/bin/Debug/net10.0/GameServer.dll "$GAME_PORT" stubs/Game
 game=$!
 trap 'status=$?; kill $signin $game 2>/dev/null; wait $signin $game 2>/dev/null || :; exit $status' EXIT
 for port in "$SIGNIN_PORT" "$GAME_PORT"; do
-	until (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; do kill -0 $signin $game; sleep 0.2; done
+	until (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; do [ "$(jobs -rp | wc -l)" = 2 ] || exit 1; sleep 0.2; done
 done
 
 # The presses: the login form's button, the server screen's start button, then (a new character) the

@@ -203,9 +203,8 @@ namespace Tests
         // J26: the Buy of an outfit on its card's life view opens the outfit shop's page, whose item bought (0x16C,
         // confirmed on the message box) is the player's; back on the card screen, the life view opened again lists it
         // as the player's, the Japanese voice chosen on the introduction (0x16D) is the card template's, and the outfit
-        // chosen and worn (0x16B) the card wears once the view is left. The card is a weapon feeder with its weapon
-        // (only a character's card screen refreshes its outfits on the shop's return, hence the life view opened
-        // again).
+        // chosen and worn (0x16B) the card wears once the view is left. The card has its weapon, which its card screen
+        // reads.
         [Fact]
         public void OutfitBoughtIsWornAndTheVoiceChosen()
         {

@@ -88,15 +88,19 @@ namespace Tests
             fixture.ToMain();
         }
 
-        // J13: the event boss fought with the team: the battle the server set up runs in the client, and its end, as the
-        // client's battle computed it, is the boss's at the server.
+        // J13: the event boss, from the campaign book's boss item, fought with the team: the battle the server set up
+        // runs in the client, and its end, as the client's battle computed it, is the boss's at the server.
         [Fact]
         public void AnEventBossBattleEndsAsTheClientComputedIt()
         {
             fixture.Game.StartEventBoss(account, new SCEventBoss_0x08 { id = 1, icon = "1", start_time = 1, end_time = int.MaxValue, bonus_end_time = int.MaxValue });
             fixture.RunUntil(() => Global.event_boss != null && Global.event_boss.char_data != null);
+            // The campaign book's event boss page, its boss item.
+            CheckPointImproveUI checkpoint = UIManager.getUI<CheckPointImproveUI>();
+            checkpoint.MyLoading();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui == checkpoint);
+            fixture.Press("selectCheckpoint3:OnClickMyself", "bossItem");
             BossUI boss = UIManager.getUI<BossUI>();
-            boss.MyLoading();
             fixture.RunUntil(() => BaseAsset.lds.cur_ui == boss);
             // The boss's row, then the attack panel's button.
             Boss_ctrl ctrl = (Boss_ctrl)boss.basectrl;
@@ -119,8 +123,8 @@ namespace Tests
             CheckPointImproveUI checkpoint = UIManager.getUI<CheckPointImproveUI>();
             checkpoint.MyLoading();
             fixture.RunUntil(() => Global.boss_rush != null && BaseAsset.lds.cur_ui == checkpoint);
+            fixture.Press("bossrushItem");
             BossRushUI bossrush = UIManager.getUI<BossRushUI>();
-            bossrush.MyLoading();
             fixture.RunUntil(() => BaseAsset.lds.cur_ui == bossrush);
             bossrush.WantAttack(Global.character_.boss_rush.levels[1]);
             fixture.Press("lblGoldConsume:Sure");

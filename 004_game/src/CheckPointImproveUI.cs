@@ -721,6 +721,7 @@ public class CheckPointImproveUI : BaseUI
                 BossItem_ctrl bic = goBossItem.GetComponent<BossItem_ctrl>();
                 bic.texIcon.mainTexture = LoadTexture("icon/event/boss" + Global.event_boss.icon + "_icon");
                 bic.Lock(Global.event_boss.isUnlocked);
+                EventDelegate.Add(goBossItem.GetComponent<UIButton>().onClick, UIManager.getUI<BossUI>().MyLoading);
                 m_bossGameObjects.Add(goBossItem);
                 
                 wdFullDrag_h = setQuestTweenPos(goBossItem, delayCount, qCount, delayTime, cate.type);
@@ -780,6 +781,7 @@ public class CheckPointImproveUI : BaseUI
                 GameObject goBossItem = NGUIAddChild(m_checkPointCtrl.m_wdQuest.gameObject, BaseAsset.LoadAsset(assboss, "bossrushItem") as GameObject);
                 BossRushItem_ctrl bic = goBossItem.GetComponent<BossRushItem_ctrl>();
                 bic.texIcon.mainTexture = LoadTexture("icon/event/bossrush" + Global.boss_rush.id + "_icon");
+                EventDelegate.Add(goBossItem.GetComponent<UIButton>().onClick, UIManager.getUI<BossRushUI>().MyLoading);
                 m_bossGameObjects.Add(goBossItem);
 
                 wdFullDrag_h = setQuestTweenPos(goBossItem, delayCount, qCount, delayTime, cate.type);

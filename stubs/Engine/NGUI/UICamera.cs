@@ -94,13 +94,15 @@ public class UICamera : MonoBehaviour
 			--mGap;
 			return;
 		}
-		// "name" taps the object; "name~seconds" holds it down that long; "name=text" taps it and types text into its
-		// input; "name:Method" (or "name:Method:argument", a number or an enum value's name) also sends Method, as the
-		// prefab's inspector wiring does, to the first object from the pressed one upward that has it.
+		// "name" taps the object ("name#n": the nth object of that name); "name~seconds" holds it down that long;
+		// "name=text" taps it and types text into its input; "name:Method" (or "name:Method:argument", a number or an
+		// enum value's name) also sends Method, as the prefab's inspector wiring does, to the first object from the
+		// pressed one upward that has it.
 		string press = mPresses.Peek();
 		int typed = press.IndexOf('=');
 		string[] call = (typed < 0 ? press : press.Substring(0, typed)).Split(new char[] { ':' }, 3);
 		string[] held = call[0].Split('~');
+		string[] nth = held[0].Split('#');
 		if (mReleaseAt >= 0f)
 		{
 			if (Time.unscaledTime >= mReleaseAt)
@@ -109,7 +111,7 @@ public class UICamera : MonoBehaviour
 		}
 		if (mWaitStart < 0f)
 			mWaitStart = Time.realtimeSinceStartup;
-		GameObject go = GameObject.Find(held[0]);
+		GameObject go = PlayerLoopRunner.FindInScene(nth[0], nth.Length > 1 ? int.Parse(nth[1]) : 1);
 		if (go == null || !go.activeInHierarchy)
 		{
 			mSeen = 0;

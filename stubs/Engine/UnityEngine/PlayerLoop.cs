@@ -268,21 +268,18 @@ namespace UnityEngine
 
 		// ---- Find ----
 
-		internal static GameObject FindInScene(string name)
+		// The nth (from 1) active object of that name or path ("a/b", "/a/b" from a root): a list's items share one name.
+		internal static GameObject FindInScene(string name, int nth = 1)
 		{
-			if (name.IndexOf('/') < 0)
-			{
-				foreach (GameObject go in sceneObjects)
-					if (go.name == name && go.activeInHierarchy) return go;
-				return null;
-			}
 			bool fromRoot = name.StartsWith("/");
-			string[] parts = name.TrimStart('/').Split(new char[] { '/' }, 2);
+			string[] parts = name.TrimStart('/').Split('/');
 			foreach (GameObject go in sceneObjects)
 			{
-				if (go.name != parts[0] || (fromRoot && go.transform.m_parent != null)) continue;
-				Transform t = parts.Length > 1 ? go.transform.Find(parts[1], false) : go.transform;
-				if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
+				if (go.name != parts[parts.Length - 1] || !go.activeInHierarchy) continue;
+				Transform t = go.transform;
+				int i = parts.Length - 1;
+				for (; i >= 0 && t != null && t.m_gameObject.name == parts[i]; i--) t = t.m_parent;
+				if (i < 0 && (!fromRoot || t == null) && --nth == 0) return go;
 			}
 			return null;
 		}
