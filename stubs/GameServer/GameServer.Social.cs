@@ -355,17 +355,22 @@ public partial class GameServer
 			said.Add(new SCChat_0x20 { channel = 3, content = args[1], sender = p.record.name, sender_id = p.record.id, sender_cardid = FindCard(p, p.record.idcard_show).idcard_template });
 		};
 
-		// The player's friends and friend requests come with the player; the lines said reach it with them (0x20).
+		// The player's friends and friend requests come with the player; the lines said reach it after them (0x20).
 		Answerer info;
 		answers.TryGetValue(0x100, out info);
 		answers[0x100] = (request, reply, session) =>
 		{
 			reply = info != null ? info(request, reply, session) : reply;
-			if (session.player != null)
-				lock (guilds)
-					((SCPlayerInfo_0x100)reply).buddys.AddRange(Buddies(session.player).buddys);
-			foreach (SCChat_0x20 line in said)
-				Tell(session.player, 0x20, line);
+			if (session.player == null)
+				return reply;
+			lock (guilds)
+				((SCPlayerInfo_0x100)reply).buddys.AddRange(Buddies(session.player).buddys);
+			// After the player's data, as the other pushes: one before it would let those go out first too.
+			AfterReply(session, () =>
+			{
+				foreach (SCChat_0x20 line in said)
+					Tell(session.player, 0x20, line);
+			});
 			return reply;
 		};
 
