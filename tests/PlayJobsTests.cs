@@ -119,7 +119,8 @@ namespace Tests
         }
 
         // J11: the training screen deals the server's seats (0x10D); the quest's start, a card picked on the team select
-        // and its start take the card to the seat (0x10E), the team's finish brings it back (0x10F). The dispatch
+        // and its start take the card to the seat (0x10E), the team's finish brings it back (0x10F) with its chests,
+        // whose talent 1 in full the result screen shows finished (TalentFinishUI, the talent screen's way in). The dispatch
         // seat, its category and quest lead to the team select, whose start sends the team out (0x23B); the seat's stop
         // brings it back (0x23C).
         [Fact]
@@ -142,7 +143,9 @@ namespace Tests
             screen.ctrl.teamDetail.FinishTraining();
             fixture.RunUntil(() => Global.character_.GetCard(1).training_seat == 0 && ClientFixture.Idle());
             Assert.Null(fixture.Game.TrainingCards(Global.character_.id, 1));
-            fixture.RunUntil(ClientFixture.Idle);
+            fixture.RunUntil(() => UIManager.getUI<TalentFinishUI>().IsVisible() && ClientFixture.Idle());
+            Assert.Equal(10, Global.character_.GetTalent(1).count);
+            UIManager.getUI<TalentFinishUI>().Return();
             screen.Return();
 
             // A dispatch team is five cards of five templates.

@@ -463,19 +463,32 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J11: the training ends; its cards come back; what finishing it early costs is what the request says.
+		// J11: the training ends; its cards come back; what finishing it early costs is what the request says. A
+		// training finished (not stopped) scores each phase in full, shared by its cards, so its three stars' chests
+		// (training_bonus rows, the special chest 4 aside) are given.
 		answers[0x10F] = (request, reply, session) =>
 		{
 			CSTrainingResult_0x10F result = (CSTrainingResult_0x10F)request;
 			SCTrainingResult_0x10F answer = (SCTrainingResult_0x10F)reply;
 			Player p = session.player;
+			db_character_training training;
 			List<uint> cards;
-			if (!p.trainings.Remove(result.id) || !p.training_cards.Remove(result.id, out cards))
+			if (!p.trainings.Remove(result.id, out training) || !p.training_cards.Remove(result.id, out cards))
 			{
 				answer.result = 0;
 				return reply;
 			}
 			answer.idcards.AddRange(cards);
+			foreach (Database._training_phase row in ShippedRows("training_phase").Values)
+				if (!result.isstop && row.idtraining == training.idtraining)
+				{
+					SCTrainingResult_0x10F.Phase phase = new SCTrainingResult_0x10F.Phase { phase = row.phase, score = row.score };
+					foreach (uint id in cards)
+						phase.cards.Add(new SCTrainingResult_0x10F.PhaseCard { id = id, base_score = row.score / (uint)cards.Count, is_success = true });
+					answer.phases.Add(phase);
+				}
+			if (!result.isstop)
+				answer.bonuses.AddRange(Rewards("training_bonus", row => row.idtraining == training.idtraining && row.idchest < 4, p).bonuses);
 			if (result.consume != null && result.consume.count > 0)
 				answer.consume = new game.net.data.StoC.Consume { type = result.consume.type, count = result.consume.count };
 			return reply;

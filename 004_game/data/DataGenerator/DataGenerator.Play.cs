@@ -59,6 +59,9 @@ static partial class DataGenerator
 			// Its one phase (the result screen places its chests by the phases' scores): id, idtraining, phase,
 			// function_bits, training_spec_bits, score, star1 to star3.
 			.Row("training_phase", 1u, 1u, (byte)1, (byte)0, 0u, 100u, (byte)50, (byte)75, (byte)100)
+			// Its first star's chest, the talent 1 in full (10, its max_count, which finishes it: J38's talent screen):
+			// id, idtraining, idchest, treasure_type, param0, param1, ratio.
+			.Row("training_bonus", 1u, 1u, (byte)1, (byte)27, 1, 10, 100)
 			// A tutorial without steps (it is done once opened), of the screens (type 2), which passing quest 1 opens (an
 			// unlock of type 6): id, name, desc, prev_teaching, object_id, isdefault, teaching_type, quest_sub_id,
 			// prefab_name; the unlock as the one above.
