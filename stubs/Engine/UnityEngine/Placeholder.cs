@@ -160,14 +160,18 @@ namespace UnityEngine
 			string[] components;
 			if (PrefabComponents.TryGetValue(name, out components))
 				foreach (string c in components)
-					foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
-					{
-						Type t = a.GetType(c, false);
-						if (t == null) continue;
-						OnGet(go, t, go.FindComponent(t));
-						break;
-					}
+				{
+					Type t = Named(c);
+					if (t != null) OnGet(go, t, go.FindComponent(t));
+				}
 			return go;
+		}
+
+		static Type Named(string name)
+		{
+			foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+				if (a.GetType(name, false) != null) return a.GetType(name, false);
+			return null;
 		}
 
 		static Object NewObject(Type type, string name)
@@ -291,7 +295,15 @@ namespace UnityEngine
 		static void SetValue(Component c, FieldInfo f, string value, int depth)
 		{
 			Type ft = f.FieldType;
-			if (ft.IsArray) f.SetValue(c, Array.CreateInstance(ft.GetElementType(), int.Parse(value)));
+			if (ft.IsArray && !char.IsDigit(value[0]))
+			{
+				// Elements of the types named (a subclass each of the element type), as a prefab's array of views.
+				string[] types = value.Split(',');
+				Array a = Array.CreateInstance(ft.GetElementType(), types.Length);
+				for (int i = 0; i < types.Length; i++) a.SetValue(AddBlank(Child(c.gameObject, f.Name + i), Named(types[i]), depth + 1), i);
+				f.SetValue(c, a);
+			}
+			else if (ft.IsArray) f.SetValue(c, Array.CreateInstance(ft.GetElementType(), int.Parse(value)));
 			else if (ft.IsGenericType)
 			{
 				System.Collections.IList list = (System.Collections.IList)Activator.CreateInstance(ft);
