@@ -479,16 +479,18 @@ public partial class GameServer
 				return reply;
 			}
 			answer.idcards.AddRange(cards);
-			foreach (Database._training_phase row in ShippedRows("training_phase").Values)
-				if (!result.isstop && row.idtraining == training.idtraining)
-				{
-					SCTrainingResult_0x10F.Phase phase = new SCTrainingResult_0x10F.Phase { phase = row.phase, score = row.score };
-					foreach (uint id in cards)
-						phase.cards.Add(new SCTrainingResult_0x10F.PhaseCard { id = id, base_score = row.score / (uint)cards.Count, is_success = true });
-					answer.phases.Add(phase);
-				}
 			if (!result.isstop)
+			{
+				foreach (Database._training_phase row in ShippedRows("training_phase").Values)
+					if (row.idtraining == training.idtraining)
+					{
+						SCTrainingResult_0x10F.Phase phase = new SCTrainingResult_0x10F.Phase { phase = row.phase, score = row.score };
+						foreach (uint id in cards)
+							phase.cards.Add(new SCTrainingResult_0x10F.PhaseCard { id = id, base_score = row.score / (uint)cards.Count, is_success = true });
+						answer.phases.Add(phase);
+					}
 				answer.bonuses.AddRange(Rewards("training_bonus", row => row.idtraining == training.idtraining && row.idchest < 4, p).bonuses);
+			}
 			if (result.consume != null && result.consume.count > 0)
 				answer.consume = new game.net.data.StoC.Consume { type = result.consume.type, count = result.consume.count };
 			return reply;

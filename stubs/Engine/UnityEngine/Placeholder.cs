@@ -170,7 +170,10 @@ namespace UnityEngine
 		static Type Named(string name)
 		{
 			foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
-				if (a.GetType(name, false) != null) return a.GetType(name, false);
+			{
+				Type t = a.GetType(name, false);
+				if (t != null) return t;
+			}
 			return null;
 		}
 

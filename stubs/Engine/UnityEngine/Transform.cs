@@ -72,10 +72,7 @@ namespace UnityEngine
 		}
 
 		// Find by path "a/b/c" among the children (active or not). On a placeholder the missing path is made blank.
-		public Transform Find(string name) { return Find(name, true); }
-
-		// make false: nothing is made (GameObject.Find searching the scene).
-		internal Transform Find(string name, bool make)
+		public Transform Find(string name)
 		{
 			Transform t = this;
 			foreach (string part in name.Split('/'))
@@ -83,7 +80,7 @@ namespace UnityEngine
 				Transform next = null;
 				foreach (Transform c in t.m_children)
 					if (!c.m_destroyed && c.m_gameObject.name == part) { next = c; break; }
-				if (next == null && make && t.m_gameObject.m_placeholder) next = Placeholders.NewChild(t.m_gameObject, part).transform;
+				if (next == null && t.m_gameObject.m_placeholder) next = Placeholders.NewChild(t.m_gameObject, part).transform;
 				if (next == null) return null;
 				t = next;
 			}
