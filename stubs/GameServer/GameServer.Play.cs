@@ -63,45 +63,34 @@ public partial class GameServer
 		public List<uint> battle_roles = new List<uint>();
 	}
 
-	Player PlayPlayer(ulong id)
-	{
-		lock (players)
-		{
-			foreach (Player p in players.Values)
-				if (p.record.id == id)
-					return p;
-		}
-		return null;
-	}
-
 	// Makes the two players friends (as a friend request accepted does) and tells the first its friends (push 0x34).
 	public void MakeFriends(ulong id, ulong other)
 	{
 		lock (guilds)
 		{
-			PlayPlayer(id).buddys[other] = PlayPlayer(other).buddys[id] = 6;
-			Tell(PlayPlayer(id), 0x34, Buddies(PlayPlayer(id)));
+			FindPlayer(id).buddys[other] = FindPlayer(other).buddys[id] = 6;
+			Tell(FindPlayer(id), 0x34, Buddies(FindPlayer(id)));
 		}
 	}
 
 	// Gives the player a training course to pick (a seat, as a refresh deals them out).
 	public void GiveTrainingSeat(ulong id, uint idseat, uint idtraining)
 	{
-		PlayPlayer(id).training_seats.Add(new db_character_training_seat { id = idseat, idtraining = idtraining });
+		FindPlayer(id).training_seats.Add(new db_character_training_seat { id = idseat, idtraining = idtraining });
 	}
 
 	// The player's team as the server keeps it, and whether it has the tutorial done.
 	public db_character_team Team(ulong id, uint idteam)
 	{
 		db_character_team team;
-		PlayPlayer(id).teams.TryGetValue(idteam, out team);
+		FindPlayer(id).teams.TryGetValue(idteam, out team);
 		return team;
 	}
 
 	// Gives the player cards of the templates (push 0x31, as a card got); returns their ids.
 	public List<uint> GiveCards(ulong id, params uint[] templates)
 	{
-		Player p = PlayPlayer(id);
+		Player p = FindPlayer(id);
 		SCPlayerCard_0x31 push = new SCPlayerCard_0x31();
 		lock (guilds)
 		{
@@ -123,18 +112,18 @@ public partial class GameServer
 	public List<uint> TrainingCards(ulong id, uint idseat)
 	{
 		List<uint> cards;
-		PlayPlayer(id).training_cards.TryGetValue(idseat, out cards);
+		FindPlayer(id).training_cards.TryGetValue(idseat, out cards);
 		return cards;
 	}
 
 	public db_character_dispatch Dispatch(ulong id, uint idseat)
 	{
-		return PlayPlayer(id).dispatchs[idseat];
+		return FindPlayer(id).dispatchs[idseat];
 	}
 
 	public bool TeachingDone(ulong id, uint idteaching)
 	{
-		return PlayPlayer(id).teachings.Exists(t => t.idteaching == idteaching && t.finished);
+		return FindPlayer(id).teachings.Exists(t => t.idteaching == idteaching && t.finished);
 	}
 
 	// Another answer after the one an op has (an op several groups fill).
