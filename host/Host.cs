@@ -25,6 +25,12 @@ public static class Host
 		camera.transform.parent = root.transform;
 		Camera uicamera = camera.AddComponent<Camera>();
 		camera.AddComponent<UICamera>();
+		// The load screen lies over everything while it fades, and takes a touch: a press waits for it.
+		UICamera.covered = delegate
+		{
+			LoadScreen lds = BaseAsset.lds;
+			return lds != null && lds.loadscreen_ctrl != null && lds.loadscreen_ctrl.IsFading();
+		};
 
 		GameObject rootui = new GameObject("Root");
 		rootui.AddComponent<WebAssetsManager>();

@@ -16,6 +16,8 @@ public class UICamera : MonoBehaviour
 	public static int pressGapFrames = 10;
 	public static int pressSettleFrames = 3;
 	public static float pressWaitSeconds = 60f;
+	// What covers the screen and takes a touch while it is up (the host names the client's load screen): a press waits.
+	public static System.Func<bool> covered;
 	static int mGap = 0;
 	static int mSeen = 0;
 	static float mWaitStart = -1f;
@@ -60,6 +62,7 @@ public class UICamera : MonoBehaviour
 	{
 		list.Clear();
 		mPresses.Clear();
+		covered = null;
 		mGap = 0;
 		mSeen = 0;
 		mWaitStart = -1f;
@@ -112,12 +115,13 @@ public class UICamera : MonoBehaviour
 		if (mWaitStart < 0f)
 			mWaitStart = Time.realtimeSinceStartup;
 		GameObject go = PlayerLoopRunner.FindInScene(nth[0], nth.Length > 1 ? int.Parse(nth[1]) : 1);
-		if (go == null || !go.activeInHierarchy)
+		bool hidden = covered != null && covered();
+		if (go == null || !go.activeInHierarchy || hidden)
 		{
 			mSeen = 0;
 			if (Time.realtimeSinceStartup - mWaitStart < pressWaitSeconds)
 				return;
-			Debug.Log("[touch] press " + press + ": no such active object, skipped");
+			Debug.Log("[touch] press " + press + (hidden ? ": the screen stays covered, skipped" : ": no such active object, skipped"));
 			Next();
 			return;
 		}
