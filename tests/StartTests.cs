@@ -81,8 +81,6 @@ namespace Tests
             fixture.Game.Drop("player");
             fixture.RunUntil(() => Reconnect_ctrl.phase == 1);
             Assert.False(Global.m_bConnected);
-            // The overlay's retry, as its Update makes it on a failed connection.
-            Reconnect_ctrl.reconnect_func(BaseUI.GetReconnectCtrl().gameObject);
             fixture.RunUntil(() => Reconnect_ctrl.phase == 0 && Global.m_bConnected && Global.m_client.IsConnected());
             Assert.Equal(game.net.tcp_client.CONNECTION_STATE.OK, Global.m_client.connection_state);
             // The clock back to the server's.
