@@ -28,6 +28,8 @@ public partial class GameServer
 	const uint starting_card_max = 100;
 	// A new player's systems: the tables' default one, the main screen (system 1, "main").
 	const uint main_system = 1;
+	// A rename's price in gold (SysOptionImprove_Ctrl.ChangeNameOK checks for it).
+	const int rename_gold = 300;
 
 	// A player: what SCPlayerInfo sends (the record, the cards, the systems), and the index of the last message sent to it.
 	partial class Player
@@ -358,11 +360,30 @@ public partial class GameServer
 				((SCPlayerInfo_0x100)reply).playerInfo = session.player.record;
 				((SCPlayerInfo_0x100)reply).cards.AddRange(session.player.cards);
 				((SCPlayerInfo_0x100)reply).systems.AddRange(session.player.systems);
+				((SCPlayerInfo_0x100)reply).mail_count = Unread(session.player);
 			}
 		}
 		else if (op == 0x215 && session.player != null)
 		{
-			session.player.record.name = ((CSRename_0x215)request).real_name;
+			// The name screen's naming is the first (free); a rename after it costs the gold the options screen asks.
+			db_character r = session.player.record;
+			if (r.name_changed && r.gold + r.gold_bind < rename_gold)
+				((SCRename_0x215)reply).result = 0;
+			else
+			{
+				if (r.name_changed)
+					Gain(session.player, 1, 0, -rename_gold);
+				r.name_changed = true;
+				r.name = ((CSRename_0x215)request).real_name;
+			}
+		}
+		else if (op == 0x3A && session.player != null)
+		{
+			// What the client asks for again (the activities' records), and the count of unread mails.
+			SCPlayerReconnectInfo_0x3A answer = (SCPlayerReconnectInfo_0x3A)reply;
+			if (((CSPlayerReconnectInfo_0x3A)request).need_infos.Contains("activity"))
+				answer.activitys.AddRange(session.player.activitys);
+			answer.mail_new_count = Unread(session.player);
 		}
 		else if (op == 0x3B && session.player != null)
 		{
