@@ -1,3 +1,4 @@
+using game.net.data.CtoS;
 using game.net.data.StoC;
 using Xunit;
 
@@ -49,11 +50,14 @@ namespace Tests
             Assert.True(ui.m_achievementCtrl.m_achCompletedWidget.ContainsKey(1));
         }
 
-        // J38: a talent package used on the talent screen (0x110) gives the package's item and spends the talent;
-        // the share sheet's result (Share_Ctrl.FinishAchievement, where the device SDK's callback lands) is answered.
+        // J38: a talent package used on the talent screen (0x110) gives the package's item and spends the talent
+        // (filled as a training's chest fills it), so a second use is refused; the share sheet's result
+        // (Share_Ctrl.FinishAchievement, where the device SDK's callback lands) is answered.
         [Fact]
         public void TalentPackageUsedGivesItsItemAndShareIsAnswered()
         {
+            Global.m_client.Send(0x84, new CSDebugTreasureAdd_0x84 { treasure_type = 27, param0 = 1, param1 = 10 });
+            fixture.RunUntil(() => Global.character_.GetTalent(1) != null && Global.character_.GetTalent(1).count == 10);
             int money = (int)Global.character_.money;
             TalentUI ui = UIManager.getUI<TalentUI>();
             ui.MyLoading(3u);
@@ -62,6 +66,10 @@ namespace Tests
             ui.cs_talent_use_0x110(3u, arg => used = (SCTalentUse_0x110)arg);
             fixture.RunUntil(() => used != null);
             fixture.RunUntil(ClientFixture.Idle);
+            BaseUI.GetMessageBox().m_lbMainContent.text = "";
+            ui.cs_talent_use_0x110(3u, null);
+            fixture.RunUntil(() => BaseUI.GetMessageBox().m_lbMainContent.text == "Error 0");
+            BaseUI.GetMessageBox().Sure();
             ui.Return();
             fixture.ToMain();
             SCShareToFinishAchievement_0x236 shared = null;
@@ -77,29 +85,34 @@ namespace Tests
         }
 
         // J39: on the options screen opened from the main screen's top bar, a new name (0x215) and an introduction
-        // (0x11C) become the player's; the name is then set back.
+        // (0x11C) become the player's; the name is then set back. Each rename takes its 300 gold.
         [Fact]
         public void RenameAndIntroductionOnTheOptionsScreenBecomeThePlayers()
         {
             string name = Global.character_.name;
+            int gold = (int)Global.character_.gold_bind;
+            Global.m_client.Send(0x84, new CSDebugTreasureAdd_0x84 { treasure_type = 1, param1 = 600 });
+            fixture.RunUntil(() => (int)Global.character_.gold_bind == gold + 600);
             UIManager.getUI<MainTopUI>().openOption();
             SysOptionUI ui = UIManager.getUI<SysOptionUI>();
             fixture.RunUntil(() => ui.m_sysOptionCtrl != null && ui.m_sysOptionCtrl.IsVisible());
-            ui.m_sysOptionCtrl.m_lbChangeName.text = "renamed";
-            ui.GotoRename();
+            ui.m_sysOptionCtrl.m_uiinputName.value = "renamed";
+            ui.m_sysOptionCtrl.ChangeNameOK();
             BaseUI.GetMessageBox().Sure();
             fixture.RunUntil(() => Global.character_.name == "renamed" && ui.m_sysOptionCtrl.m_lbName.text == "renamed");
             ui.m_sysOptionCtrl.m_lbIntro.text = "intro of " + name;
             ui.m_sysOptionCtrl.Intro();
             fixture.RunUntil(() => Global.character_.intro == "intro of " + name);
-            ui.m_sysOptionCtrl.m_lbChangeName.text = name;
-            ui.GotoRename();
+            ui.m_sysOptionCtrl.m_uiinputName.value = name;
+            ui.m_sysOptionCtrl.ChangeNameOK();
             BaseUI.GetMessageBox().Sure();
             fixture.RunUntil(() => Global.character_.name == name);
             BaseUI.GetMessageBox().Sure();
             fixture.RunUntil(ClientFixture.Idle);
             ui.m_sysOptionCtrl.Return();
             fixture.ToMain();
+
+            Assert.Equal(gold, (int)Global.character_.gold_bind);
         }
 
         // J39: the server's ask for a review (push 0x45) opens the review prompt when the main screen shows; the

@@ -265,11 +265,12 @@ public class SysOptionUI : BaseUI
 
         SCRename_0x215 pkt = pktObj as SCRename_0x215;
 
-        // Result 1 is success; the gold labels are refreshed because the reply may come after a
-        // charge. Result 37 still takes the returned name.
+        // Result 1 is success: the rename takes the 300 gold ChangeNameOK checked for, and the gold
+        // labels are refreshed. Result 37 still takes the returned name.
         if (1 == pkt.result)
         {
             GetMessageBox().set(MessageBox_ctrl.InfoType.kInform, Global.getText(78), null);
+            Global.character_.remBonus("gold", 0, 300);
         
             m_sysOptionCtrl.m_strOldName = m_sysOptionCtrl.m_lbName.text = pkt.real_name;
             m_sysOptionCtrl.m_lbChargeGold.text = Global.character_.ChargeGold.ToString();

@@ -99,17 +99,18 @@ public partial class GameServer
 			return reply;
 		};
 		// J38: a talent package used gives its items in the table's order, one a use (the next after the player's
-		// last use of it), and spends the package's talent.
+		// last use of it), and spends the package's talent, which must be full (its max_count).
 		answers[0x110] = (request, reply, session) =>
 		{
 			SCTalentUse_0x110 answer = (SCTalentUse_0x110)reply;
-			object package;
-			ShippedRows("talent_package").TryGetValue(answer.id, out package);
+			object package, talent = null;
+			if (ShippedRows("talent_package").TryGetValue(answer.id, out package))
+				ShippedRows("talent").TryGetValue(((Database._talent_package)package).idtalent, out talent);
 			List<Database._talent_item> items = new List<Database._talent_item>();
 			foreach (Database._talent_item item in ShippedRows("talent_item").Values)
 				if (item.idtalent_package == answer.id)
 					items.Add(item);
-			if (package == null || items.Count == 0)
+			if (talent == null || items.Count == 0 || TalentOf(session.player, ((Database._talent)talent).id).count < ((Database._talent)talent).max_count)
 			{
 				answer.result = 0;
 				return reply;
@@ -154,8 +155,6 @@ public partial class GameServer
 			CSDebugTreasureAdd_0x84 add = (CSDebugTreasureAdd_0x84)request;
 			SCDebugTreasureAdd_0x84 answer = (SCDebugTreasureAdd_0x84)reply;
 			answer.treasure = Reward(add.treasure_type, add.param0, add.param1);
-			if (add.treasure_type == 27)
-				TalentOf(session.player, (uint)add.param0).count += add.param1;
 			db_character_card card = GiveTreasure(session.player, answer.treasure);
 			if (card != null)
 				NewCardPush(session, card);
