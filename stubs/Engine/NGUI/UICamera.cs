@@ -159,7 +159,7 @@ public class UICamera : MonoBehaviour
 		go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
 		go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
 		for (Transform t = go.transform; call.Length > 1 && t != null; t = t.parent)
-			if (t.gameObject.activeInHierarchy && (call.Length > 2 ? PlayerLoopRunner.SendText(t.gameObject, call[1], call[2]) : PlayerLoopRunner.SendTo(t.gameObject, call[1], null)))
+			if (t.gameObject.activeInHierarchy && (call.Length > 2 ? PlayerLoopRunner.SendText(t.gameObject, call[1], call[2]) : PlayerLoopRunner.SendTo(t.gameObject, call[1], null, go)))
 				break;
 		Next();
 	}

@@ -348,7 +348,9 @@ namespace UnityEngine
 			return null;
 		}
 
-		internal static bool SendTo(GameObject go, string name, object arg)
+		// A press's method (pressed: the object pressed) whose parameter is a widget gets that widget of the pressed
+		// object, as its button's wiring passes it.
+		internal static bool SendTo(GameObject go, string name, object arg, GameObject pressed = null)
 		{
 			bool any = false;
 			foreach (Component c in go.m_components.ToArray())
@@ -358,7 +360,8 @@ namespace UnityEngine
 				MethodInfo m = Pick(Methods(b.GetType(), name), arg, arg != null);
 				if (m == null) continue;
 				any = true;
-				Invoke(b, m, arg);
+				Type p = m.GetParameters().Length > 0 ? m.GetParameters()[0].ParameterType : null;
+				Invoke(b, m, pressed != null && p != null && typeof(Component).IsAssignableFrom(p) ? pressed.GetComponent(p) : arg);
 			}
 			return any;
 		}
