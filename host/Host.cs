@@ -25,6 +25,8 @@ public static class Host
 		camera.transform.parent = root.transform;
 		Camera uicamera = camera.AddComponent<Camera>();
 		camera.AddComponent<UICamera>();
+		// The camera's touch effect, which the options screen's screenshot (J38's share) turns off and on again.
+		camera.AddComponent<MouseEffect>().effect = Child<ParticleSystem>(camera, "effect");
 		// The load screen lies over everything while it fades, and takes a touch: a press waits for it.
 		UICamera.covered = delegate
 		{
