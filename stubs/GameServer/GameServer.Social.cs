@@ -176,6 +176,15 @@ public partial class GameServer
 			if (other == null)
 				return 2;
 		}
+		// What founding, a donation, a build or a material costs is paid from the player's gold (1) or money (2), as the
+		// request names it; refused (0) when the player has too little.
+		if (cmd.consume_param1 > 0 && (command == (uint)COMMAND.CREATE || command == (uint)COMMAND.DONATE || command == (uint)COMMAND.BUILD || command == (uint)COMMAND.MATERIAL))
+		{
+			db_character r = player.record;
+			if ((cmd.consume_type == 1 ? r.gold + r.gold_bind : cmd.consume_type == 2 ? r.money : 0) < cmd.consume_param1)
+				return 0;
+			Gain(player, cmd.consume_type, cmd.consume_param0, -cmd.consume_param1);
+		}
 		switch ((COMMAND)command)
 		{
 		case COMMAND.CREATE:
@@ -295,7 +304,7 @@ public partial class GameServer
 		case COMMAND.DONATE:
 		case COMMAND.BUILD:
 		case COMMAND.MATERIAL:
-			// Nothing beyond what the request carries: the time of the day's sign or donation, the cost sent back.
+			// The time of the day's sign or donation; the cost (paid above) sent back.
 			if (command == (uint)COMMAND.SIGN)
 				me.sign_time = now;
 			else if (command == (uint)COMMAND.DONATE)

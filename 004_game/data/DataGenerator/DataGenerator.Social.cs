@@ -1,5 +1,5 @@
 // The rows the social jobs need to go on (J30-J33): a guild's first level and the guild techs its screens read, and
-// the kind of item a mail's attachment is.
+// the kinds of treasure a mail's attachment and a guild's cost are.
 using Tests;
 
 static partial class DataGenerator
@@ -11,7 +11,9 @@ static partial class DataGenerator
 			.Row("guild_level", (byte)1, 1000u, 30u, "")
 			// A reel (treasure 62), the item a mail's attachment gives (the claim shows its icon): id, name, desc,
 			// tooltip, type, unit_price, limit_count, is_show_count.
-			.Row("treasure_type", (byte)62, "reel", "", "", (byte)0, 0, 0, true);
+			.Row("treasure_type", (byte)62, "reel", "", "", (byte)0, 0, 0, true)
+			// Money (treasure 2), the kind a guild's founding and donation cost names (BaseUI.ConsumeTip("money", ...)).
+			.Row("treasure_type", (byte)2, "money", "", "", (byte)0, 0, 0, true);
 		// The guild techs 1 to 6 that Database.Guild reads by id (exp, research points, seats, rewards, time, shop),
 		// none learnt yet: id, name, desc, type, max_level.
 		for (uint id = 1; id <= 6; id++)
