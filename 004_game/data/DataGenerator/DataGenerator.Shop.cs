@@ -1,5 +1,5 @@
 // The rows the shop jobs need to go on (J34-J37): a charge, the gold mystery shop's items, a stamina potion, a gold
-// shop item, the daily rewards' packages and the sign-in days.
+// shop item, the achievement whose go opens the mystery shop, the daily rewards' packages and the sign-in days.
 using Tests;
 
 static partial class DataGenerator
@@ -21,7 +21,12 @@ static partial class DataGenerator
 			// The gold shop's item (ShardShopUI's first page, idshop 8), a stamina potion for 10 gold, no limit (-1): id,
 			// idshop, type, param0, param1, cost_type, cost_param0, cost_param1, buy_limit, sort_id, weight, refresh_type
 			// (NONE).
-			.Row("shop_item", 1u, 8u, (byte)58, 1, 1, (byte)1, 0, 10, -1, 1u, 0u, (byte)1);
+			.Row("shop_item", 1u, 8u, (byte)58, 1, 1, (byte)1, 0, 10, -1, 1u, 0u, (byte)1)
+			// An achievement of the main line whose go opens the mystery shop picker (condition type 53, once), its
+			// condition and the condition type's text, as DataGenerator.Play.cs's.
+			.Row("achievement", (ushort)53, "", "", (byte)1, (byte)0, (ushort)0, 0, 3u, true, 0u)
+			.Row("achievement_condition", 53u, (ushort)53, (byte)53, 0, 1, 0, "")
+			.Row("achievement_type", (byte)53, "", "", "{0}", "", "", "", "", "", "");
 		// The weekly login's seven days (packages 2 to 8, GameEvent_ctrl.LoginBonus) and the seven targets' reward
 		// (package 62, SevenTargetUI), each money: id, name, desc, type, param0, icon; and its bonus: id, idpackage,
 		// treasure_type, param0, param1, sort_id.
