@@ -351,12 +351,22 @@ public partial class GameServer
 		// The world's calls: mail ACCOUNT TITLE CONTENT TYPE PARAM0 PARAM1, a system mail with an attachment (a
 		// treasure) waiting for the player (J33); guild ACCOUNT NAME, a guild the player founded that takes whoever
 		// asks (J32); chat NAME TEXT, a line the account's player said in the chat, which each player hears when
-		// it gets its data (J31).
+		// it gets its data (J31); friendrequest ACCOUNT OTHER, the other account's player has asked the player to be
+		// friends (J30).
 		player_calls["mail"] = (accname, args) => GiveMail(players[accname].record.id, args[0], args[1], new Treasure { type = uint.Parse(args[2]), param0 = int.Parse(args[3]), param1 = int.Parse(args[4]) });
 		player_calls["guild"] = (accname, args) =>
 		{
 			lock (guilds)
 				GuildCommand(players[accname], (uint)COMMAND.CREATE, new center.GuildCommand { guild = new center.Guild { name = args[0], badge = 1, badge_frame = 1, tag = 1, auto_approve = true } });
+		};
+		player_calls["friendrequest"] = (accname, args) =>
+		{
+			Player player = players[accname], other = players[args[0]];
+			lock (guilds)
+			{
+				player.buddys[other.record.id] = 4;
+				other.buddys[player.record.id] = 3;
+			}
 		};
 		server_calls["chat"] = args =>
 		{
