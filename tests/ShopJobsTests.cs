@@ -38,14 +38,18 @@ namespace Tests
             }
         }
 
-        // A potion (the gold mystery shop's item, 10 gold) bought on the mystery shop picked on its picker (0x711, 0x713).
+        // A potion (the gold mystery shop's item, 10 gold) bought on the mystery shop picked on its picker (0x711, 0x713),
+        // which the go of its achievement (condition 53, DataGenerator.Shop.cs) opens.
         void BuyPotion(uint item)
         {
             BuyGold();
             int potions = Global.character_.GetCharacterTreasure(58, 1).count;
             MysteryShopSelectUI select = UIManager.getUI<MysteryShopSelectUI>();
             MysteryShopUI ui = UIManager.getUI<MysteryShopUI>();
-            select.MyLoading();
+            AchievementImproveUI achievements = UIManager.getUI<AchievementImproveUI>();
+            UIManager.getUI<MainBottomUI>().Achievement();
+            fixture.RunUntil(() => achievements.m_achievementCtrl != null && achievements.m_achievementCtrl.IsVisible() && ClientFixture.Idle() && achievements.m_achievementCtrl.m_achUncompleteWidget.ContainsKey(53));
+            achievements.m_achievementCtrl.m_achUncompleteWidget[53].GotoWhere();
             fixture.RunUntil(() => select.m_mysteryShopSelectCtrl != null && select.m_mysteryShopSelectCtrl.IsVisible());
             select.m_mysteryShopSelectCtrl.openGoldMysteryShopUI();
             fixture.RunUntil(() => ui.m_goldMysteryCtrl != null && ui.m_goldMysteryCtrl.IsVisible() && ui.m_goldMysteryCtrl.m_dictItem.ContainsKey(item));
@@ -177,6 +181,29 @@ namespace Tests
 
             Assert.Equal(money + 500, (int)Global.character_.money);
             Assert.Equal(new uint[] { 1, 2 }, results);
+        }
+
+        // J36: the seven targets, opened by the main screen's button (shown from the start the server tells, push 0x47):
+        // the first day's item, met by the player's level, gives its 500 money once (0x197, 0x198); asked again, refused.
+        [Fact]
+        public void SevenTargetMetIsTakenOnce()
+        {
+            int money = (int)Global.character_.money;
+            Main_ctrl main = (Main_ctrl)UIManager.getUI<MainUI>().basectrl;
+            Assert.True(main.btnSevenTarget.gameObject.activeSelf);
+            main.SevenTarget();
+            SevenTargetUI ui = UIManager.getUI<SevenTargetUI>();
+            fixture.RunUntil(() => ui.ctrl != null && ui.ctrl.IsVisible() && ui.ctrl.objItemGet[0].activeSelf && ClientFixture.Idle());
+            ui.ctrl.GetItemBonus(0);
+            CloseBonus();
+            fixture.RunUntil(() => (int)Global.character_.money == money + 500 && ClientFixture.Idle());
+            MessageBox_ctrl box = BaseUI.GetMessageBox();
+            ui.ctrl.GetItemBonus(0);
+            fixture.RunUntil(() => box.m_isOpen && box.m_lbMainContent.text == "Error 0");
+            box.Sure();
+            ui.Return();
+            fixture.RunUntilMain();
+            Assert.Equal(money + 500, (int)Global.character_.money);
         }
 
         // J37: a potion used on the stamina screen (0x136) gives its row's ap; the free stamina of the ap_eat event,

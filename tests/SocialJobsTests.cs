@@ -39,6 +39,22 @@ namespace Tests
             fixture.RunUntilMain();
         }
 
+        // A mail's attachments taken on the mail screen (0x133), back to the main screen.
+        void TakeAttachments(uint idmail)
+        {
+            fixture.RunUntil(() => Global.character_.mail_new_count > 0);
+            MailUI ui = UIManager.getUI<MailUI>();
+            ui.MyLoading();
+            fixture.RunUntil(() => ui.IsVisible() && ClientFixture.Idle() && Global.character_.mails.ContainsKey(idmail));
+            Mail_ctrl ctrl = (Mail_ctrl)ui.basectrl;
+            ui.WantMailRead(Global.character_.mails[idmail]);
+            fixture.RunUntil(() => ctrl.mail == Global.character_.mails[idmail]);
+            ctrl.GetAttachments();
+            fixture.RunUntil(() => Global.character_.mails[idmail].taken && BaseAsset.lds.cur_sub_ui is GetBonusUI && ClientFixture.Idle());
+            UIManager.getUI<GetBonusUI>().Return();
+            Back(ui);
+        }
+
         static byte[] Pack(center.GuildCommand cmd)
         {
             MemoryStream m = new MemoryStream();
@@ -87,17 +103,26 @@ namespace Tests
             Assert.Equal("social_chat", Global.chats.Single(c => c.content == "hello from bob").sender);
         }
 
-        // J32: a guild made on the guild screen takes in another player who asks to join once its chief agrees;
-        // the chief then dissolves it and the screen closes.
+        // J32: a guild founded with money on the guild screen (a mail's million pays it) takes in another player who
+        // asks to join once its chief agrees; a donation the chief can't pay is refused and takes nothing; the chief
+        // then dissolves it and the screen closes.
         [Fact]
         public void GuildMadeOnTheGuildScreenTakesInAPlayerItsChiefAgreesTo()
         {
             ulong bob = Other("social_guild", 900032);
+            TakeAttachments(fixture.Game.GiveMail(Global.character_.id, "funds", "a guild's founding", new Treasure { type = 2, param0 = 0, param1 = 1000000 }));
+            int money = Global.character_.money;
             GuildUI ui = UIManager.getUI<GuildUI>();
             ui.MyLoading();
             fixture.RunUntil(() => ui.IsVisible() && ClientFixture.Idle() && ui.ctrl.create_ctrl != null);
-            ui.cs_guild_command_0x1B2(COMMAND.CREATE, new center.GuildCommand { guild = new center.Guild { name = "social", badge = 1, badge_frame = 1, tag = 1 } });
+            GuildCreate_ctrl create = ui.ctrl.create_ctrl;
+            create.Create();
+            create.inputName.value = create.lblName.text = "social";
+            create.CreateByMoney();
+            BaseUI.GetMessageBox().Sure();
             fixture.RunUntil(() => Global.character_.guild != null && ui.ctrl.main_ctrl != null);
+            Assert.Equal(money - 1000000, (int)Global.character_.money);
+            Assert.Equal(money - 1000000, fixture.Game.Record("player").money);
 
             fixture.Game.Ask("social_guild", 0x1B2, new CSGuildCommand_0x1B2 { command = (uint)COMMAND.REQUEST, cmd_msg = Pack(new center.GuildCommand { guild = new center.Guild { id = Global.character_.guild.id } }) });
             ui.ctrl.main_ctrl.PageRequest();
@@ -109,6 +134,13 @@ namespace Tests
             SCGuildInfo_0x1B1 info = (SCGuildInfo_0x1B1)fixture.Game.Ask("social_guild", 0x1B1, new CSGuildInfo_0x1B1());
             Assert.Equal(2, JSProtoBuf.Serializer.Deserialize<center.GuildCommand>(new MemoryStream(info.cmd_msg)).members.Count);
 
+            MessageBox_ctrl box = BaseUI.GetMessageBox();
+            ui.ctrl.main_ctrl.Donate();
+            box.Sure();
+            fixture.RunUntil(() => box.m_isOpen && box.m_lbMainContent.text == "Error 0");
+            box.Sure();
+            Assert.Equal(money - 1000000, fixture.Game.Record("player").money);
+
             ui.cs_guild_command_0x1B2(COMMAND.DISSOLVE, new center.GuildCommand());
             fixture.RunUntil(() => Global.character_.guild == null && BaseAsset.lds.cur_ui is MainUI && ClientFixture.Idle());
         }
@@ -119,18 +151,7 @@ namespace Tests
         public void MailsAttachmentIsTakenAndItsItemsCounted()
         {
             int before = Global.character_.GetCharacterTreasure(62, 1).count;
-            uint idmail = fixture.Game.GiveMail(Global.character_.id, "gift", "three reels", new Treasure { type = 62, param0 = 1, param1 = 3 });
-            fixture.RunUntil(() => Global.character_.mail_new_count > 0);
-            MailUI ui = UIManager.getUI<MailUI>();
-            ui.MyLoading();
-            fixture.RunUntil(() => ui.IsVisible() && ClientFixture.Idle() && Global.character_.mails.ContainsKey(idmail));
-            Mail_ctrl ctrl = (Mail_ctrl)ui.basectrl;
-            ui.WantMailRead(Global.character_.mails[idmail]);
-            fixture.RunUntil(() => ctrl.mail == Global.character_.mails[idmail]);
-            ctrl.GetAttachments();
-            fixture.RunUntil(() => Global.character_.mails[idmail].taken && BaseAsset.lds.cur_sub_ui is GetBonusUI && ClientFixture.Idle());
-            UIManager.getUI<GetBonusUI>().Return();
-            Back(ui);
+            TakeAttachments(fixture.Game.GiveMail(Global.character_.id, "gift", "three reels", new Treasure { type = 62, param0 = 1, param1 = 3 }));
 
             Assert.Equal(before + 3, Global.character_.GetCharacterTreasure(62, 1).count);
             Assert.Equal(0u, Global.character_.mail_new_count);

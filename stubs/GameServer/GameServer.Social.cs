@@ -534,8 +534,8 @@ public partial class GameServer
 		};
 
 		// J33 mail: the mails since the client's last look (all the first time) with their attachments; reading,
-		// deleting, and taking the attachments (the reply carries them, the client adds them), each with the count
-		// of unread mails.
+		// deleting, and taking the attachments (the player's records gain them, the reply carries them, the client adds
+		// them), each with the count of unread mails.
 		answers[0x130] = (request, reply, session) =>
 		{
 			SCMailEnter_0x130 answer = (SCMailEnter_0x130)reply;
@@ -582,7 +582,10 @@ public partial class GameServer
 						continue;
 					m.taken = m.read = true;
 					foreach (db_character_mail_attachment a in session.player.attachments.FindAll(a => a.idmail == m.idmail))
+					{
 						bonuses.bonuses.Add(new Treasure { type = a.idtreasure_type, param0 = a.param0, param1 = a.param1 });
+						Gain(session.player, a.idtreasure_type, a.param0, a.param1);
+					}
 				}
 				answer.count = Unread(session.player);
 			}

@@ -33,11 +33,11 @@ static partial class DataGenerator
 		// treasure_type, param0, param1, sort_id.
 		foreach (uint package in new uint[] { 2, 3, 4, 5, 6, 7, 8, 62 })
 			writer.Row("package", package, "", "", "", 0, "").Row("package_bonus", package, package, (byte)2, 0, 1000, 1u);
-		// The seven targets' first day, 2000 money, and its one item, the level 30 (condition type 6, as the achievements'),
+		// The seven targets' first day, 2000 money, and its one item, the level 1 (condition type 6, as the achievements'),
 		// 500 money: id, bonus_type, bonus_param0, bonus_param1; id, idseven_target, type, param0, param1, param2,
 		// bonus_type, bonus_param0, bonus_param1, sort_id, desc.
 		writer.Row("seven_target", (byte)1, (byte)2, 0, 2000)
-			.Row("seven_target_item", (byte)1, (byte)1, (byte)6, 0, 30, 0, (byte)2, 0, 500, 1, "");
+			.Row("seven_target_item", (byte)1, (byte)1, (byte)6, 0, 1, 0, (byte)2, 0, 500, 1, "");
 		// A phase of the sign-in calendar (Signin_ctrl shows 30 days), each day's money: id, treasure_type, param0, param1.
 		for (uint day = 1; day <= 30; day++)
 			writer.Row("signin", day, (byte)2, 0, 1000);
