@@ -183,15 +183,15 @@ namespace Tests
             Assert.Equal(new uint[] { 1, 2 }, results);
         }
 
-        // J36: the seven targets, opened by the main screen's button (shown from the start the server tells, push 0x47):
-        // the first day's item, met by the player's level, gives its 500 money once (0x197, 0x198); asked again, refused.
+        // J36: the seven targets, which start at the player's registration (the server tells it, push 0x47; the main
+        // screen's button shows from then), opened by that button: the first day's item, met by the player's level,
+        // gives its 500 money once (0x197, 0x198); asked again, refused.
         [Fact]
         public void SevenTargetMetIsTakenOnce()
         {
             int money = (int)Global.character_.money;
-            Main_ctrl main = (Main_ctrl)UIManager.getUI<MainUI>().basectrl;
-            Assert.True(main.btnSevenTarget.gameObject.activeSelf);
-            main.SevenTarget();
+            Assert.Equal(Global.character_.register_time, Global.character_.seven_target_start_time);
+            ((Main_ctrl)UIManager.getUI<MainUI>().basectrl).SevenTarget();
             SevenTargetUI ui = UIManager.getUI<SevenTargetUI>();
             fixture.RunUntil(() => ui.ctrl != null && ui.ctrl.IsVisible() && ui.ctrl.objItemGet[0].activeSelf && ClientFixture.Idle());
             ui.ctrl.GetItemBonus(0);
