@@ -176,6 +176,15 @@ public partial class GameServer
 			if (other == null)
 				return 2;
 		}
+		// What founding, a donation, a build or a material costs is paid from the player's gold (1) or money (2), as the
+		// request names it; refused (0) when the player has too little.
+		if (cmd.consume_param1 > 0 && (command == (uint)COMMAND.CREATE || command == (uint)COMMAND.DONATE || command == (uint)COMMAND.BUILD || command == (uint)COMMAND.MATERIAL))
+		{
+			db_character r = player.record;
+			if ((cmd.consume_type == 1 ? r.gold + r.gold_bind : cmd.consume_type == 2 ? r.money : 0) < cmd.consume_param1)
+				return 0;
+			Gain(player, cmd.consume_type, cmd.consume_param0, -cmd.consume_param1);
+		}
 		switch ((COMMAND)command)
 		{
 		case COMMAND.CREATE:
@@ -295,7 +304,7 @@ public partial class GameServer
 		case COMMAND.DONATE:
 		case COMMAND.BUILD:
 		case COMMAND.MATERIAL:
-			// Nothing beyond what the request carries: the time of the day's sign or donation, the cost sent back.
+			// The time of the day's sign or donation; the cost (paid above) sent back.
 			if (command == (uint)COMMAND.SIGN)
 				me.sign_time = now;
 			else if (command == (uint)COMMAND.DONATE)
@@ -342,12 +351,22 @@ public partial class GameServer
 		// The world's calls: mail ACCOUNT TITLE CONTENT TYPE PARAM0 PARAM1, a system mail with an attachment (a
 		// treasure) waiting for the player (J33); guild ACCOUNT NAME, a guild the player founded that takes whoever
 		// asks (J32); chat NAME TEXT, a line the account's player said in the chat, which each player hears when
-		// it gets its data (J31).
+		// it gets its data (J31); friendrequest ACCOUNT OTHER, the other account's player has asked the player to be
+		// friends (J30).
 		player_calls["mail"] = (accname, args) => GiveMail(players[accname].record.id, args[0], args[1], new Treasure { type = uint.Parse(args[2]), param0 = int.Parse(args[3]), param1 = int.Parse(args[4]) });
 		player_calls["guild"] = (accname, args) =>
 		{
 			lock (guilds)
 				GuildCommand(players[accname], (uint)COMMAND.CREATE, new center.GuildCommand { guild = new center.Guild { name = args[0], badge = 1, badge_frame = 1, tag = 1, auto_approve = true } });
+		};
+		player_calls["friendrequest"] = (accname, args) =>
+		{
+			Player player = players[accname], other = players[args[0]];
+			lock (guilds)
+			{
+				player.buddys[other.record.id] = 4;
+				other.buddys[player.record.id] = 3;
+			}
 		};
 		server_calls["chat"] = args =>
 		{
@@ -515,8 +534,8 @@ public partial class GameServer
 		};
 
 		// J33 mail: the mails since the client's last look (all the first time) with their attachments; reading,
-		// deleting, and taking the attachments (the reply carries them, the client adds them), each with the count
-		// of unread mails.
+		// deleting, and taking the attachments (the player's records gain them, the reply carries them, the client adds
+		// them), each with the count of unread mails.
 		answers[0x130] = (request, reply, session) =>
 		{
 			SCMailEnter_0x130 answer = (SCMailEnter_0x130)reply;
@@ -563,7 +582,10 @@ public partial class GameServer
 						continue;
 					m.taken = m.read = true;
 					foreach (db_character_mail_attachment a in session.player.attachments.FindAll(a => a.idmail == m.idmail))
+					{
 						bonuses.bonuses.Add(new Treasure { type = a.idtreasure_type, param0 = a.param0, param1 = a.param1 });
+						Gain(session.player, a.idtreasure_type, a.param0, a.param1);
+					}
 				}
 				answer.count = Unread(session.player);
 			}
