@@ -79,7 +79,8 @@ public static class Host
 	/// What the blank prefabs a run needs hold (004_game/data/prefabs.txt), handed to the placeholder loader:
 	/// `name=Component[,Component]` the components at a prefab's root, `inactive=Type.field[,...]` the objects a
 	/// prefab saves inactive, `empty=Type.field[,...]` the fields it leaves empty, `Type.field=N` a value it saves (a
-	/// number, or the count of an array's or list's elements, or `Type.field=T1,T2,...` the types of an array's elements).
+	/// number, or the count of an array's or list's elements, or `Type.field=T1,T2,...` the types of an array's elements,
+	/// or `Type.field=row/name` the path of a component field's object).
 	/// </summary>
 	public static void Prefabs(string file)
 	{

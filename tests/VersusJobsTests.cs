@@ -47,13 +47,14 @@ namespace Tests
         }
 
         // J18: an arena opponent challenged from the team screen is fought in the client's battle, whose end (0x103)
-        // is the arena's: the report listed on the way back says who was fought and the result the client sent.
+        // is the arena's: its result screen shows, and the report listed on the way back says who was fought and the
+        // result the client sent; the challenge was one of the day's.
         [Fact]
         public void ArenaChallengeEndsWithTheClientsResultInTheReports()
         {
             ArenaUI arena = Open<ArenaUI>(() => Select().Arena());
             Database.ArenaOpponent opponent = Global.character_.arena.opponents.Values.First();
-            int reports = Global.character_.arena.reports.Count;
+            int reports = Global.character_.arena.reports.Count, count = Global.character_.arena.challenge_count;
             arena.Challenge(opponent, 0);
             TeamImproveUI team = UIManager.getUI<TeamImproveUI>();
             fixture.RunUntil(() => BaseAsset.lds.cur_ui == team, 4000);
@@ -61,12 +62,17 @@ namespace Tests
             BattleUI battle = UIManager.getUI<BattleUI>();
             fixture.RunUntil(() => fixture.Game.BattlesOf(Global.character_.id, out _).Count > 0 && battle.Mgr.report.result != 0, 6000);
             uint result = battle.Mgr.report.result;
+            // Set hides the streak coin row when no streak coin comes, not the screen.
+            BattleResultArena_ctrl shown = (BattleResultArena_ctrl)battle.result_ctrl;
+            fixture.RunUntil(() => shown.lbCoinGet.text.Length > 0);
+            Assert.True(shown.gameObject.activeInHierarchy);
             battle.Result2();
             fixture.RunUntil(() => BaseAsset.lds.cur_ui == arena && Global.character_.arena.reports.Count > reports, 4000);
             Database.ArenaReport report = Global.character_.arena.reports.Values.Last();
             Assert.Equal(opponent.name, report.name);
             Assert.Equal(result == 1, report.iswin);
             Assert.True(report.isattack);
+            Assert.Equal(count - 1, Global.character_.arena.challenge_count);
             BackToMain();
         }
 
@@ -90,11 +96,13 @@ namespace Tests
         }
 
         // J20: a duel names no opponent; the stand-in's is the player's own team, whose cards the duel screen shows,
-        // and the end it sends with the battle (the stand-in runs none, so it gives no win) is the one applied.
+        // and the end it sends with the battle (the stand-in runs none, so it gives no win) is the one applied; the
+        // challenge was one of the day's, and its report, seen on the reports page, is no longer new.
         [Fact]
         public void DuelMeetsThePlayersOwnTeamAndEndsWithTheEndSent()
         {
             DuelUI screen = Open<DuelUI>(() => Select().Duel());
+            int count = Global.character_.duel.challenge_count;
             screen.Challenge();
             DuelBattleUI duel = UIManager.getUI<DuelBattleUI>();
             fixture.RunUntil(() => duel.pkt != null && duel.opponent_cards.Count > 0);
@@ -106,16 +114,23 @@ namespace Tests
             // The duel's screen is a sub-screen of the battle's: the way back is the arena select screen.
             battle.Result2();
             fixture.RunUntil(() => BaseAsset.lds.cur_ui is ArenaSelectUI, 4000);
+            ((Duel_ctrl)Open<DuelUI>(() => UIManager.getUI<DuelUI>().MyLoading()).basectrl).Reports();
+            Assert.Equal(count - 1, Global.character_.duel.challenge_count);
+            Open<DuelUI>(() => Select().Duel());
+            Assert.False(Global.character_.duel.reports.Values.Last().isnew);
             BackToMain();
         }
 
-        // J21: a contest opponent challenged from the team screen (0x182) takes one of the day's challenges; the
-        // battle and its end come from the server, and the contest's reports list it (J10: and its report is watched).
+        // J21: the day's change passing on the contest screen asks for the new day's field (0x185); a contest
+        // opponent challenged from the team screen (0x182) takes one of the day's challenges; the battle and its end
+        // come from the server, and the contest's reports list it (J10: and its report is watched).
         [Fact]
         public void ContestChallengeTakesADaysChallengeAndIsReported()
         {
             ContestUI screen = Open<ContestUI>(() => Select().Contest());
             Database.Contest contest = Global.character_.contest;
+            contest.next_daily_time = 0;
+            fixture.RunUntil(() => contest.next_daily_time > TimeUtil.Now);
             Database.ContestOpponent opponent = contest.opponents[0];
             int count = contest.challenge_count, reports = contest.reports.Count;
             screen.WantChallenge(opponent);

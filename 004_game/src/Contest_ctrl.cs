@@ -130,4 +130,16 @@ public class Contest_ctrl : Base_ctrl
 	{
 		UIManager.getUI<RootUI>().BattleView(report.idcross, report.idreport, false, null);
 	}
+
+	/// <summary>
+	/// As the arena's and the duel's screens: once the daily change time has passed, the contest's
+	/// field is asked for again.
+	/// </summary>
+	protected override void Update()
+	{
+		if (!CheckRefresh() || contest == null)
+			return;
+		if (contest.next_daily_time < TimeUtil.Now)
+			ui.cs_contest_refresh_0x185();
+	}
 }

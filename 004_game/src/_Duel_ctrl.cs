@@ -518,7 +518,7 @@ public class Duel_ctrl : Base_ctrl
         }
         if (req.idreports.Count > 0)
         {
-            Global.m_client.Send(0x126, req);
+            Global.m_client.Send(0x1A4, req);
         }
     }
 

@@ -39,6 +39,11 @@ public partial class GameServer
 	// The arena ranks the shipped tables hold (004_game/data, DataGenerator.Versus.cs): every player is in rank 1.
 	const uint versus_rank = 1;
 	uint versus_report_id;
+	// The arena open (the world's arenaopen): each player's data says so (arena_open), which the versus entries read.
+	uint arena_open;
+	// When the versus modes' day turns (the world's arenaday: an instant it turns at, then each day), else each
+	// day's start (UTC).
+	long arena_day;
 	// The report service's folder (REPORTS_DIR, else run/reports), which the sign-in stand-in serves: each battle
 	// the server decides (contest, duel) and each quest battle won is written there as the report the client's battle
 	// view downloads.
@@ -57,8 +62,14 @@ public partial class GameServer
 					players[accname].systems.Add(new db_character_system { id = row.id });
 		};
 
-		// The teams of the versus modes the screens read (arena, tournament attack and defence, contest, duel): a
-		// player that has not set one has its team 0 there (or its first card).
+		// arenaopen: the arena is open, as each player's data tells its client.
+		server_calls["arenaopen"] = args => arena_open = 1;
+		// arenaday SECONDS: the versus modes' day (their field, the client's daily refresh) turns that long after the
+		// server's start, then each day.
+		server_calls["arenaday"] = args => arena_day = VersusNow() + long.Parse(args[0]);
+
+		// The arena open, and the teams of the versus modes the screens read (arena, tournament attack and defence,
+		// contest, duel): a player that has not set one has its team 0 there (or its first card).
 		Answerer info;
 		answers.TryGetValue(0x100, out info);
 		answers[0x100] = (request, reply, session) =>
@@ -68,6 +79,7 @@ public partial class GameServer
 			if (session.player == null || reply == null)
 				return reply;
 			SCPlayerInfo_0x100 answer = (SCPlayerInfo_0x100)reply;
+			answer.arena_open = arena_open;
 			db_character_team team = answer.teams.Find(t => t.id == 0) ?? new db_character_team { role1 = session.player.cards[0].id };
 			foreach (uint id in new uint[] { 255, 254, 253, 234, 233 })
 				if (!answer.teams.Exists(t => t.id == id))
@@ -83,7 +95,7 @@ public partial class GameServer
 			Player p = session.player;
 			SCArenaEnter_0x120 answer = (SCArenaEnter_0x120)reply;
 			if (p.arena == null)
-				p.arena = new db_character_arena();
+				p.arena = new db_character_arena { challenge_count = 10 };
 			answer.arena = p.arena;
 			answer.opponents_data = Bytes(VersusArenaPlayers(p));
 			answer.reports = new ArenaReports();
@@ -109,6 +121,15 @@ public partial class GameServer
 			CSArenaChallenge_0x122 challenge = (CSArenaChallenge_0x122)request;
 			SCArenaChallenge_0x122 answer = (SCArenaChallenge_0x122)reply;
 			answer.consume = VersusConsume(challenge.consume);
+			db_character_arena arena = session.player.arena;
+			if (challenge.consume != null && challenge.consume.type == 0)
+			{
+				// A free challenge is one of the day's ten, which come back an hour each from the first taken
+				// (Database.Arena.recover).
+				if (arena.challenge_count == 10)
+					arena.last_challenge_time = VersusNow();
+				arena.challenge_count--;
+			}
 			answer.data = session.player.versus_setup = VersusSetup(session.player, VersusPlayer(challenge.idopponent, session.player));
 			return reply;
 		};
@@ -133,6 +154,14 @@ public partial class GameServer
 			((SCArenaWantRevenge_0x125)reply).opponents_data = Bytes(players);
 			return reply;
 		};
+		// The reports the player has seen are no longer new (no reply).
+		answers[0x126] = (request, reply, session) =>
+		{
+			foreach (db_character_arena_report report in session.player.arena_reports)
+				if (((CSArenaReportsNew_0x126)request).idreports.Contains(report.idreport))
+					report.isnew = false;
+			return null;
+		};
 		answers[0x127] = (request, reply, session) =>
 		{
 			((SCArenaRefresh_0x127)reply).next_daily_time = VersusNextDay();
@@ -140,7 +169,9 @@ public partial class GameServer
 		};
 		answers[0x128] = (request, reply, session) =>
 		{
-			((SCArenaChallengeBuy_0x128)reply).consume = VersusConsume(((CSArenaChallengeBuy_0x128)request).consume);
+			game.net.data.CtoS.Consume consume = ((CSArenaChallengeBuy_0x128)request).consume;
+			((SCArenaChallengeBuy_0x128)reply).consume = VersusConsume(consume);
+			Gain(session.player, consume.type, consume.param0, -consume.count);
 			session.player.arena.challenge_count++;
 			return reply;
 		};
@@ -167,7 +198,16 @@ public partial class GameServer
 			answer.arena_rank = versus_rank;
 			answer.arena_index = VersusIndex(p);
 			uint now = VersusNow();
-			p.arena_reports.Add(new db_character_arena_report { idreport = ++versus_report_id, idopponent = opponent.record.id, name = opponent.record.name, level = (int)opponent.record.level, time = now, isattack = true, iswin = battle.result == 1 });
+			// A revenge won is the revenged report's (its revenge button goes).
+			db_character_arena_report revenged = p.arena_reports.Find(r => r.idreport == battle.idreport);
+			if (revenged != null && battle.result == 1)
+				revenged.isrevenge = true;
+			// Each side's report is new to it until its reports page shows it (0x126); the player's goes to its client
+			// (0x123), the opponent's comes with its next entry.
+			ArenaReports mine = new ArenaReports();
+			mine.reports.Add(new db_character_arena_report { idreport = ++versus_report_id, idopponent = opponent.record.id, name = opponent.record.name, level = (int)opponent.record.level, time = now, isattack = true, iswin = battle.result == 1, isnew = true, revenge_battle = battle.idreport != 0 });
+			p.arena_reports.AddRange(mine.reports);
+			Push(session, 0x123, new SCArenaReports_0x123 { reports = mine });
 			if (opponent != p && opponent.arena != null)
 				opponent.arena_reports.Add(new db_character_arena_report { idreport = ++versus_report_id, idopponent = p.record.id, name = p.record.name, level = (int)p.record.level, time = now, iswin = battle.result != 1, isnew = true });
 			return reply;
@@ -253,7 +293,7 @@ public partial class GameServer
 			Player p = session.player;
 			SCDuelEnter_0x1A0 answer = (SCDuelEnter_0x1A0)reply;
 			if (p.duel == null)
-				p.duel = new db_character_duel();
+				p.duel = new db_character_duel { challenge_count = 10 };
 			answer.duel = p.duel;
 			answer.duel_crowns.AddRange(p.duel_crowns);
 			answer.reports = new DuelReports();
@@ -269,7 +309,15 @@ public partial class GameServer
 		{
 			Player p = session.player;
 			SCDuelChallenge_0x1A1 answer = (SCDuelChallenge_0x1A1)reply;
-			answer.consume = VersusConsume(((CSDuelChallenge_0x1A1)request).consume);
+			game.net.data.CtoS.Consume consume = ((CSDuelChallenge_0x1A1)request).consume;
+			answer.consume = VersusConsume(consume);
+			// A free challenge is one of the day's ten, as the arena's (Database.Duel.recover).
+			if (consume != null && consume.type == 0)
+			{
+				if (p.duel.challenge_count == 10)
+					p.duel.last_challenge_time = VersusNow();
+				p.duel.challenge_count--;
+			}
 			answer.data = VersusSetup(p, p);
 			answer.battle_end = Bytes(new SCBattleEnd_0x103 { result = 1, type = 13, arena_rank = versus_rank, arena_index = VersusIndex(p), opponent_name = p.record.name });
 			cross.DuelCards cards = new cross.DuelCards { idcard_show = p.record.idcard_show, level = (uint)p.record.level };
@@ -279,7 +327,11 @@ public partial class GameServer
 			answer.opponent_index = (uint)VersusIndex(p);
 			answer.opponent_name = p.record.name;
 			VersusReport(++versus_report_id, answer.data);
-			p.duel_reports.Add(new db_character_duel_report { idreport = versus_report_id, idopponent = p.record.id, name = p.record.name, level = (int)p.record.level, time = VersusNow(), isattack = true });
+			// New to the player until its reports page shows it (0x1A4); it goes to its client (0x1A2).
+			DuelReports mine = new DuelReports();
+			mine.reports.Add(new db_character_duel_report { idreport = versus_report_id, idopponent = p.record.id, name = p.record.name, level = (int)p.record.level, time = VersusNow(), isattack = true, isnew = true });
+			p.duel_reports.AddRange(mine.reports);
+			Push(session, 0x1A2, new SCDuelReports_0x1A2 { reports = mine });
 			return reply;
 		};
 		answers[0x1A3] = (request, reply, session) =>
@@ -293,6 +345,13 @@ public partial class GameServer
 			answer.next_daily_time = VersusNextDay();
 			return reply;
 		};
+		answers[0x1A4] = (request, reply, session) =>
+		{
+			foreach (db_character_duel_report report in session.player.duel_reports)
+				if (((CSDuelReportsNew_0x1A4)request).idreports.Contains(report.idreport))
+					report.isnew = false;
+			return null;
+		};
 		answers[0x1A5] = (request, reply, session) =>
 		{
 			((SCDuelRefresh_0x1A5)reply).next_daily_time = VersusNextDay();
@@ -300,7 +359,9 @@ public partial class GameServer
 		};
 		answers[0x1A6] = (request, reply, session) =>
 		{
-			((SCDuelChallengeBuy_0x1A6)reply).consume = VersusConsume(((CSDuelChallengeBuy_0x1A6)request).consume);
+			game.net.data.CtoS.Consume consume = ((CSDuelChallengeBuy_0x1A6)request).consume;
+			((SCDuelChallengeBuy_0x1A6)reply).consume = VersusConsume(consume);
+			Gain(session.player, consume.type, consume.param0, -consume.count);
 			session.player.duel.challenge_count++;
 			return reply;
 		};
@@ -366,7 +427,11 @@ public partial class GameServer
 			answer.setup_data = VersusSetup(p, opponent);
 			answer.battle_end = Bytes(new SCBattleEnd_0x103 { result = 1, type = 9, idopponent = opponent.record.id, opponent_name = opponent.record.name });
 			VersusReport(answer.idreport, answer.setup_data);
-			p.contest_reports.Add(new db_character_contest_report { idreport = answer.idreport, idopponent = opponent.record.id, name = opponent.record.name, level = (int)opponent.record.level, time = VersusNow(), isattack = true });
+			// The report goes to the player's client too (0x183).
+			ContestReports mine = new ContestReports();
+			mine.reports.Add(new db_character_contest_report { idreport = answer.idreport, idopponent = opponent.record.id, name = opponent.record.name, level = (int)opponent.record.level, time = VersusNow(), isattack = true });
+			p.contest_reports.AddRange(mine.reports);
+			Push(session, 0x183, new SCContestReports_0x183 { reports = mine });
 			return reply;
 		};
 		answers[0x184] = (request, reply, session) =>
@@ -530,7 +595,7 @@ public partial class GameServer
 	db_character_contest VersusContest(Player p)
 	{
 		if (p.contest == null)
-			p.contest = new db_character_contest { challenge_count = 10, last_challenge_time = VersusNextDay() - 86400 };
+			p.contest = new db_character_contest { challenge_count = 10, last_challenge_time = VersusNow() };
 		return p.contest;
 	}
 
@@ -583,10 +648,10 @@ public partial class GameServer
 		return (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
 	}
 
-	// The next day's start (UTC), when the daily records turn.
-	static uint VersusNextDay()
+	// When the versus modes' day next turns (arena_day, each day), when the daily records turn.
+	uint VersusNextDay()
 	{
-		uint now = VersusNow();
-		return now - now % 86400 + 86400;
+		long now = VersusNow(), since = ((now - arena_day) % 86400 + 86400) % 86400;
+		return (uint)(now - since + 86400);
 	}
 }

@@ -1,5 +1,5 @@
 // The rows the versus jobs need to go on (J18-J21): the arena system their gates read, the
-// arena rank and tournament rank the game server stand-in puts every player in.
+// arena rank and tournament rank the game server stand-in puts every player in, the price of a challenge bought.
 using Tests;
 
 static partial class DataGenerator
@@ -16,6 +16,10 @@ static partial class DataGenerator
 			// The tournament rank of every place from 1 on (the screen shows the player's and each opponent's):
 			// id, name, count, advance_count, position_start, position_end (-1: no end).
 			.Row("tournament_rank", 1u, "", 0, 0, 1, -1)
+			// What a challenge bought costs, once the day's ten are taken (ArenaUI.Challenge, DuelUI.Challenge): id,
+			// type, count_min, count_max (the count bought today), gold.
+			.Row("buy_template", 18u, "arena_challenge", 0, 99, 20)
+			.Row("buy_template", 20u, "duel_challenge", 0, 99, 20)
 			// Card 0, the no-card an attack team screen's helper is made of (ArenaUI and ContestUI open the team
 			// screen with npc card 0), of the starting card's model (100, its row in DataGenerator.cs).
 			.CardTemplate(0u, "", 1, 0u, 100u, 0u);

@@ -127,7 +127,7 @@ namespace UnityEngine
 		// Serialized fields ("Type.field") the prefab leaves empty: an object its screen's code makes when it needs it.
 		public static readonly HashSet<string> Empty = new HashSet<string>();
 		// Serialized values ("Type.field" to a number) the prefab saves: a number field's value, or the count of an
-		// array's or a list's blank elements.
+		// array's or a list's blank elements; a component field's object by its path ("row/label").
 		public static readonly Dictionary<string, string> Values = new Dictionary<string, string>();
 
 		const int MaxDepth = 4;
@@ -313,6 +313,8 @@ namespace UnityEngine
 				for (int i = 0; i < int.Parse(value); i++) list.Add(Blank(c, ft.GetGenericArguments()[0], f.Name + i, depth));
 				f.SetValue(c, list);
 			}
+			// A component on the object at the path given, under the component's own (a row the prefab holds it in).
+			else if (typeof(Component).IsAssignableFrom(ft)) f.SetValue(c, AddBlank(c.transform.Find(value).gameObject, ft, depth + 1));
 			else f.SetValue(c, Convert.ChangeType(value, ft, System.Globalization.CultureInfo.InvariantCulture));
 		}
 
