@@ -114,6 +114,32 @@ public partial class GameServer
 		return card == null ? null : player.weapons.Find(w => w.id == card.idweapon);
 	}
 
+	// A weapon fed cards (as IntensifyWeapon_Ctrl counts them): a weapon feeder (type 4) gives its star's row
+	// (card_exp 200 + star), halved unless of the weapon's type or function 0, other cards none; the weapon goes up the
+	// levels that reaches (exp rows: exp_type * 1000 + level) up to its star's level cap (weapon_exp_limit).
+	static void FeedWeapon(Player player, db_character_weapon weapon, List<uint> fed)
+	{
+		Database._weapon_template template = (Database._weapon_template)ShippedRows("weapon_template")[weapon.idweapon_template];
+		int exp = (int)weapon.exp;
+		foreach (db_character_card fodder in player.cards.FindAll(c => fed.Contains(c.id)))
+		{
+			Database._card_template t = (Database._card_template)ShippedRows("card_template")[fodder.idcard_template];
+			if (t.type != 4)
+				continue;
+			int given = ((Database._card_exp)ShippedRows("card_exp")[200u + t.star]).exp;
+			exp += t.function == template.type || t.function == 0 ? given : given / 2;
+		}
+		object cap, row;
+		ShippedRows("weapon_exp_limit").TryGetValue(template.star, out cap);
+		uint limit = cap != null ? (uint)((Database._weapon_exp_limit)cap).level_limit : 0u;
+		while (weapon.level < limit && ShippedRows("exp").TryGetValue(template.exp_type * 1000u + weapon.level, out row) && exp >= ((Database._exp)row).exp)
+		{
+			exp -= ((Database._exp)row).exp;
+			weapon.level++;
+		}
+		weapon.exp = weapon.level < limit ? (uint)exp : 0u;
+	}
+
 	/// <summary>
 	/// Gives the player of the account a card of the template and tells its client (push SCPlayerCard_0x31), as a
 	/// reward does; returns the card's id.
@@ -473,7 +499,7 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J24: a weapon is fed, advanced or starred up on its card (its level as the record has it); the fed cards go.
+		// J24: a weapon is fed, advanced or starred up on its card; the fed cards go.
 		answers[0x208] = (request, reply, session) =>
 		{
 			CSWeaponIntensify_0x208 feed = (CSWeaponIntensify_0x208)request;
@@ -481,11 +507,16 @@ public partial class GameServer
 			if (FindCard(session.player, feed.idcard_owner) == null)
 				return Refused(reply);
 			db_character_weapon weapon = WeaponOf(session.player, feed.idcard_owner);
+			if (weapon != null)
+				FeedWeapon(session.player, weapon, feed.dog_food_id);
 			RemoveCards(session.player, feed.dog_food_id);
 			session.player.record.money -= (int)feed.money;
+			answer.idcard = feed.idcard_owner;
 			answer.sub_money = feed.money;
 			answer.level = weapon != null ? weapon.level : 1u;
 			answer.excessExp = weapon != null ? weapon.exp : 0u;
+			if (weapon != null)
+				Console.WriteLine("[game]    weapon " + weapon.id + ": level " + weapon.level + ", exp " + weapon.exp);
 			return reply;
 		};
 		answers[0x213] = (request, reply, session) =>
