@@ -166,13 +166,9 @@ public partial class GameServer
 		Player player;
 		lock (players)
 			player = players[accname];
-		uint id = 1;
-		foreach (db_character_weapon w in player.weapons)
-			id = Math.Max(id, w.id + 1);
-		db_character_weapon weapon = new db_character_weapon { id = id, idweapon_template = template, level = 1 };
-		player.weapons.Add(weapon);
+		db_character_weapon weapon = NewWeapon(player, template);
 		db_character_card card = FindCard(player, idcard);
-		card.idweapon = id;
+		card.idweapon = weapon.id;
 		SCPlayerWeapon_0x32 weapons = new SCPlayerWeapon_0x32();
 		weapons.weapons.Add(weapon);
 		Push(player.session, 0x32, weapons);
@@ -180,7 +176,18 @@ public partial class GameServer
 		cards.cards.Add(card);
 		cards.isnews.Add(false);
 		Push(player.session, 0x31, cards);
-		return id;
+		return weapon.id;
+	}
+
+	// A new weapon of the template, at level 1, in the player's records.
+	static db_character_weapon NewWeapon(Player player, uint template)
+	{
+		uint id = 1;
+		foreach (db_character_weapon w in player.weapons)
+			id = Math.Max(id, w.id + 1);
+		db_character_weapon weapon = new db_character_weapon { id = id, idweapon_template = template, level = 1 };
+		player.weapons.Add(weapon);
+		return weapon;
 	}
 
 	/// <summary>
@@ -526,6 +533,13 @@ public partial class GameServer
 			db_character_weapon weapon = WeaponOf(session.player, advance.card_id);
 			if (FindCard(session.player, advance.card_id) == null)
 				return Refused(reply);
+			// The weapon becomes the fed weapon card's weapon (its own, else its template's), at the level it had.
+			db_character_card fed = FindCard(session.player, advance.advanced_card_id);
+			if (weapon != null && fed != null && !advance.isbaptize)
+			{
+				db_character_weapon given = WeaponOf(session.player, fed.id);
+				weapon.idweapon_template = given != null ? given.idweapon_template : ((Database._card_template)ShippedRows("card_template")[fed.idcard_template]).weapon;
+			}
 			RemoveCards(session.player, new uint[] { advance.advanced_card_id });
 			session.player.record.money -= (int)advance.money;
 			answer.idcard = advance.card_id;
@@ -555,13 +569,18 @@ public partial class GameServer
 			answer.weapon = WeaponOf(session.player, starup.card_id);
 			return reply;
 		};
-		// A card's next weapon slot opens (slot ids in order from 1); equipping a slot makes its weapon the card's.
+		// A card's next weapon slot opens (slot ids in order from 1), with a new weapon of the card's template's weapon
+		// (pushed, SCPlayerWeapon_0x32); equipping a slot makes its weapon the card's.
 		answers[0x717] = (request, reply, session) =>
 		{
 			uint idcard = ((CSCardWeaponSlotUnlock_0x717)request).cardid;
-			if (FindCard(session.player, idcard) == null)
+			db_character_card card = FindCard(session.player, idcard);
+			if (card == null)
 				return Refused(reply);
-			db_character_card_weapon_slot slot = new db_character_card_weapon_slot { idcard = idcard, idweapon_slot_template = (uint)session.player.card_weapon_slots.FindAll(w => w.idcard == idcard).Count + 1 };
+			SCPlayerWeapon_0x32 weapons = new SCPlayerWeapon_0x32();
+			weapons.weapons.Add(NewWeapon(session.player, ((Database._card_template)ShippedRows("card_template")[card.idcard_template]).weapon));
+			Push(session, 0x32, weapons);
+			db_character_card_weapon_slot slot = new db_character_card_weapon_slot { idcard = idcard, idweapon_slot_template = (uint)session.player.card_weapon_slots.FindAll(w => w.idcard == idcard).Count + 1, idweapon = weapons.weapons[0].id };
 			session.player.card_weapon_slots.Add(slot);
 			((SCCardWeaponSlotUnlock_0x717)reply).card_weapon_slot = slot;
 			return reply;
