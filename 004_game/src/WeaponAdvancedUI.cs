@@ -364,6 +364,7 @@ public class WeaponAdvancedUI : BaseSynthesisUI
 
         set_full_frame_count = LoadScreen.frame_count;
 
+        RoleSelectPool.Instance.Reset();
         m_weaponAdvancedCtrl.m_selectWeaponAdvancedCtrl.ClearOperCard();
         m_weaponAdvancedCtrl.m_rspWeaponCard.card = null;
 
@@ -479,6 +480,7 @@ public class WeaponAdvancedUI : BaseSynthesisUI
 
     public void addSelectAdvancedWeapon()
     {
+        RoleSelectPool.Instance.Reset();
         foreach (Database.Card card in Global.character_.cards.Values)
         {
             if (card.template.type != 7 && card.template.type != 9)
@@ -504,6 +506,7 @@ public class WeaponAdvancedUI : BaseSynthesisUI
         if (eatDogFoodCtrl != null)
         {
             eatDogFoodCtrl.GetComponent<BoxCollider>().enabled = true;
+            RoleSelectPool.Instance.UpdateObj(card, m_weaponAdvancedCtrl.m_selectWeaponAdvancedCtrl.m_filtrateID + 1, teamGrild.transform);
             if (!isAddRole)
             {
                 bool isSetExclusive = false;
