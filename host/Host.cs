@@ -78,8 +78,10 @@ public static class Host
 	/// <summary>
 	/// What the blank prefabs a run needs hold (004_game/data/prefabs.txt), handed to the placeholder loader:
 	/// `name=Component[,Component]` the components at a prefab's root, `inactive=Type.field[,...]` the objects a
-	/// prefab saves inactive, `empty=Type.field[,...]` the fields it leaves empty, `Type.field=N` a value it saves (a
-	/// number, or the count of an array's or list's elements, or `Type.field=T1,T2,...` the types of an array's elements).
+	/// prefab saves inactive, `empty=Type.field[,...]` the fields it leaves empty, `framed=Type.field[,...]` the fields
+	/// whose objects it keeps in an object of their own, `Type.field=N` a value it saves (a number, or the count of an
+	/// array's or list's elements, or `Type.field=T1,T2,...` the types of an array's elements, or `Type.field=T` the
+	/// type of a component field's own object).
 	/// </summary>
 	public static void Prefabs(string file)
 	{
@@ -93,6 +95,8 @@ public static class Host
 				Placeholders.Inactive.UnionWith(values);
 			else if (kv[0] == "empty")
 				Placeholders.Empty.UnionWith(values);
+			else if (kv[0] == "framed")
+				Placeholders.Framed.UnionWith(values);
 			else if (kv[0].Contains('.'))
 				Placeholders.Values[kv[0].Trim()] = kv[1].Trim();
 			else

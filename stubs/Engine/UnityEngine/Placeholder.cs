@@ -126,8 +126,12 @@ namespace UnityEngine
 		public static readonly HashSet<string> Inactive = new HashSet<string>();
 		// Serialized fields ("Type.field") the prefab leaves empty: an object its screen's code makes when it needs it.
 		public static readonly HashSet<string> Empty = new HashSet<string>();
+		// Serialized fields ("Type.field") whose object the prefab keeps in an object of its own (a row, a frame), which
+		// the screen's code shows or hides as the object's parent.
+		public static readonly HashSet<string> Framed = new HashSet<string>();
 		// Serialized values ("Type.field" to a number) the prefab saves: a number field's value, or the count of an
-		// array's or a list's blank elements.
+		// array's or a list's blank elements; (to types' names) an array's elements, or a component field's own object
+		// of that type, filled as a prefab of its own (a nested prefab; a component of its own, not one above it).
 		public static readonly Dictionary<string, string> Values = new Dictionary<string, string>();
 
 		const int MaxDepth = 4;
@@ -287,11 +291,12 @@ namespace UnityEngine
 
 		static object Blank(Component c, Type ft, string name, int depth)
 		{
-			if (ft == typeof(GameObject)) return Child(c.gameObject, name);
-			if (ft == typeof(Transform)) return Child(c.gameObject, name).transform;
+			GameObject at = Framed.Contains(c.GetType().Name + "." + name) ? Child(c.gameObject, name + "Frame") : c.gameObject;
+			if (ft == typeof(GameObject)) return Child(at, name);
+			if (ft == typeof(Transform)) return Child(at, name).transform;
 			// An input that sits on a label (as the client's do: lbYear.GetComponent<UIInput>()) shows its text there.
 			if (c is UIInput && c.gameObject.FindComponent(ft) != null) return c.gameObject.FindComponent(ft);
-			if (typeof(Component).IsAssignableFrom(ft)) return Blankable(ft) ? Above(c, ft) ?? AddBlank(Child(c.gameObject, name), ft, depth + 1) : null;
+			if (typeof(Component).IsAssignableFrom(ft)) return Blankable(ft) ? Above(c, ft) ?? AddBlank(Child(at, name), ft, depth + 1) : null;
 			return NewObject(ft, name);
 		}
 
@@ -307,6 +312,7 @@ namespace UnityEngine
 				f.SetValue(c, a);
 			}
 			else if (ft.IsArray) f.SetValue(c, Array.CreateInstance(ft.GetElementType(), int.Parse(value)));
+			else if (typeof(Component).IsAssignableFrom(ft)) f.SetValue(c, AddBlank(Child(c.gameObject, f.Name), Named(value), 0));
 			else if (ft.IsGenericType)
 			{
 				System.Collections.IList list = (System.Collections.IList)Activator.CreateInstance(ft);
