@@ -231,6 +231,8 @@ public partial class GameServer
 		player_calls["card"] = (accname, args) => GiveCard(accname, uint.Parse(args[0]));
 		player_calls["weapon"] = (accname, args) => GiveWeapon(accname, uint.Parse(args[0]), uint.Parse(args[1]));
 		player_calls["gem"] = (accname, args) => GiveGem(accname, int.Parse(args[0]));
+		// crown ACCOUNT TEMPLATE: an honor crown of the template.
+		player_calls["crown"] = (accname, args) => GiveHonorCrown(accname, uint.Parse(args[0]));
 
 		// The player's session (at its data or its reconnection) is kept for the pushes.
 		Answerer reconnected;
