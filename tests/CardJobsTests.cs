@@ -40,6 +40,16 @@ namespace Tests
             return Global.character_.GetCard(id);
         }
 
+        // A card of the template with a weapon of weapon_template 1 the server gives (pushes 0x32, 0x31), once the client
+        // has it.
+        Card Armed(uint template)
+        {
+            Card card = Given(template);
+            fixture.Game.GiveWeapon(Account, card.id, 1);
+            fixture.RunUntil(() => Global.character_.GetCard(card.id).weapon.id != 0);
+            return Global.character_.GetCard(card.id);
+        }
+
         // J22: the main screen's draw button opens the shop; a single draw (0x200) spends its 10 friend points (the
         // player's, as the world gives them) and gives one of the package's cards, which the draw screen shows and then
         // the shop's results list, whose one-key star-up feeds it. With the points spent the next draw is refused.
@@ -149,15 +159,12 @@ namespace Tests
         }
 
         // J24: on the weapon screen the card picked (as the player taps it) has its weapon fed a weapon feeder (0x208),
-        // which uses up the feeder; the success confirmed, the screen's return goes back to the pick, whose return
-        // leaves it.
+        // which uses up the feeder and gives the weapon its exp (card_exp 201's 10, under exp row 1's 100: no level);
+        // the success confirmed, the screen's return goes back to the pick, whose return leaves it.
         [Fact]
         public void IntensifyingAWeaponUsesUpTheFeeder()
         {
-            Card card = Given(2);
-            fixture.Game.GiveWeapon(Account, card.id, 1);
-            fixture.RunUntil(() => Global.character_.GetCard(card.id).weapon.id != 0);
-            card = Global.character_.GetCard(card.id);
+            Card card = Armed(2);
             Card feeder = Given(3);
             IntensifyWeaponUI ui = UIManager.getUI<IntensifyWeaponUI>();
             ui.MyLoading(null);
@@ -171,12 +178,57 @@ namespace Tests
             fixture.RunUntil(() => Global.character_.GetCard(feeder.id) == null);
 
             Assert.Equal("0", ui.m_intensifyWeaponCtrl.m_lbneedCost.text);
+            Assert.Equal(1u, card.weapon.level);
+            Assert.Equal(10u, card.weapon.exp);
             ui.m_intensifyWeaponCtrl.SuccessAnimSure();
             fixture.RunUntil(ClientFixture.Idle);
             ui.m_intensifyWeaponCtrl.MainViewReturn();
             fixture.RunUntil(ClientFixture.Idle);
             ui.m_intensifyWeaponCtrl.Return();
             fixture.RunUntil(() => BaseAsset.lds.cur_ui != ui && !BaseAsset.lds.loadscreen_ctrl.IsFading());
+        }
+
+        // J24: the weapon advance screen's role pick lists the card (not the weapon card), its weapon card pick the
+        // weapon card (not the roles); the advance (0x213) uses up the weapon card and gives the card's weapon the weapon
+        // card's (weapon_template 2). On the card screen the weapon slot unlocked (0x717) holds a weapon of its own,
+        // which equipped (0x718) is the card's.
+        [Fact]
+        public void AdvancedWeaponIsTheWeaponCardsAndAnUnlockedSlotsWeaponIsEquipped()
+        {
+            Card card = Armed(2);
+            Card weaponCard = Given(5);
+            System.Collections.Generic.Dictionary<uint, RoleSelectPlane_ctrl> planes = RoleSelectPool.Instance.dictObjPool;
+            WeaponAdvancedUI ui = UIManager.getUI<WeaponAdvancedUI>();
+            ui.MyLoading(null);
+            fixture.RunUntil(() => ui.IsVisible() && planes.ContainsKey(card.id) && planes[card.id].gameObject.activeInHierarchy && ClientFixture.Idle());
+            Assert.False(planes.ContainsKey(weaponCard.id) && planes[weaponCard.id].gameObject.activeInHierarchy);
+            planes[card.id].OnClick();
+            fixture.RunUntil(() => ui.IsVisible() && ui.m_advancedCard == card && ClientFixture.Idle());
+            ui.m_weaponAdvancedCtrl.GotoSelectAdvancedWeapon();
+            Assert.True(planes[weaponCard.id].gameObject.activeInHierarchy);
+            Assert.False(planes[card.id].gameObject.activeInHierarchy);
+            planes[weaponCard.id].OnClick();
+            ui.m_weaponAdvancedCtrl.SelectSure();
+            ui.StartWeaponAdvanced();
+            fixture.RunUntil(() => Global.character_.GetCard(weaponCard.id) == null && ClientFixture.Idle());
+            Assert.Equal(2u, card.weapon.idweapon_template);
+            ui.m_weaponAdvancedCtrl.SuccessAnimSure();
+            ui.m_weaponAdvancedCtrl.m_weaponFinalSelectCtrl.Sure();
+            Back(ui);
+
+            CardUI cardUI = UIManager.getUI<CardUI>();
+            cardUI.MyLoading(card);
+            fixture.RunUntil(() => cardUI.IsVisible() && ClientFixture.Idle());
+            cardUI.switchWeaponSlot(1);
+            cardUI.unlockCardWeaponSlot();
+            BaseUI.GetMessageBox().Sure();
+            fixture.RunUntil(() => card.m_weaponSlots.ContainsKey(1));
+            Database.Weapon slotWeapon = card.m_weaponSlots[1].m_weapon;
+            Assert.NotNull(slotWeapon);
+            cardUI.m_cardCtrl.m_weaponDetailCtrl.weaponSlotEquip();
+            fixture.RunUntil(() => card.active_weapon_slot == 1);
+            Assert.Same(slotWeapon, card.weapon);
+            Back(cardUI);
         }
 
         // J25: a gem the server gives (push 0x49) is listed on the gem screen; its one-star gems broken down (0x242)
@@ -197,6 +249,56 @@ namespace Tests
 
             Assert.True(price >= 10);
             Assert.Equal(gold + price, (int)Global.character_.GOLD);
+            Back(ui);
+        }
+
+        // J25: on a card's gem pane the gem tapped in the hp slot's pick list is equipped (0x23E, confirmed), and the pane
+        // stays up; the gem tapped in its slot is locked (0x243) and advanced (0x23F) on four one-star gems of its type
+        // (to gem_template 2), and UI Root stays up. On the crown pane the crown the server gives (push 0x4A) is listed,
+        // equipped (0x240) and advanced (0x241) to level 2.
+        [Fact]
+        public void GemAndCrownEquippedOnTheCardScreenAreAdvanced()
+        {
+            Card card = Given(2);
+            uint[] gems = Enumerable.Range(0, 5).Select(i => fixture.Game.GiveGem(Account, 1)).ToArray();
+            uint crown = fixture.Game.GiveHonorCrown(Account, 1);
+            fixture.RunUntil(() => gems.All(g => Global.character_.gems.ContainsKey(g)) && Global.character_.honor_crowns.ContainsKey(crown));
+            CardUI ui = UIManager.getUI<CardUI>();
+            ui.MyLoading(card);
+            fixture.RunUntil(() => ui.IsVisible() && ClientFixture.Idle());
+            CardEquipDetail_Ctrl pane = ui.m_cardCtrl.m_cardEquipDetailCtrl;
+            ui.m_cardCtrl.GotoEquipDetailShow();
+            pane.openSelectHpGem();
+            pane.m_dictSelectGemBaseCtrl[gems[0]].OnClickMyself();
+            pane.sureGemPlane();
+            BaseUI.GetMessageBox().Sure();
+            fixture.RunUntil(() => card.gem_hp == gems[0]);
+            Assert.True(pane.gameObject.activeInHierarchy);
+            Database.Gem gem = Global.character_.gems[gems[0]];
+            pane.m_gemBaseCtrls[0].OnClickMyself();
+            pane.LockGem();
+            fixture.RunUntil(() => gem.locked);
+            int count = Global.character_.gems.Count;
+            pane.GemAdvanced();
+            pane.m_selectGemAdvancedCtrl.AutoSelectGemFood();
+            pane.m_selectGemAdvancedCtrl.GemAdvanced();
+            BaseUI.GetMessageBox().Sure();
+            fixture.RunUntil(() => gem.gem_id == 2);
+            Assert.Equal(count - 4, Global.character_.gems.Count);
+            Assert.True(UnityEngine.GameObject.Find("UI Root").activeSelf);
+
+            pane.ChanegeHonor();
+            fixture.RunUntil(() => pane.m_dictHonorBase.ContainsKey(crown) && ClientFixture.Idle());
+            Assert.True(pane.m_dictHonorBase[crown].gameObject.activeInHierarchy);
+            pane.m_dictHonorBase[crown].OnClick();
+            pane.EquipHonor();
+            BaseUI.GetMessageBox().Sure();
+            fixture.RunUntil(() => card.honor_crown_id == crown && ClientFixture.Idle());
+            pane.m_honorBaseCtrl.OnClick();
+            pane.IntensifyHonor();
+            pane.m_honorIntensifyCtrl.StartIntensif();
+            BaseUI.GetMessageBox().Sure();
+            fixture.RunUntil(() => Global.character_.honor_crowns[crown].level == 2);
             Back(ui);
         }
 
