@@ -196,7 +196,7 @@ namespace Tests
         public void AdvancedWeaponIsTheWeaponCardsAndAnUnlockedSlotsWeaponIsEquipped()
         {
             Card card = Armed(2);
-            Card weaponCard = Given(5);
+            Card weaponCard = Given(24);
             System.Collections.Generic.Dictionary<uint, RoleSelectPlane_ctrl> planes = RoleSelectPool.Instance.dictObjPool;
             WeaponAdvancedUI ui = UIManager.getUI<WeaponAdvancedUI>();
             ui.MyLoading(null);
