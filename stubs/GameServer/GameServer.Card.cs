@@ -114,6 +114,32 @@ public partial class GameServer
 		return card == null ? null : player.weapons.Find(w => w.id == card.idweapon);
 	}
 
+	// A weapon fed cards (as IntensifyWeapon_Ctrl counts them): a weapon feeder (type 4) gives its star's row
+	// (card_exp 200 + star), halved unless of the weapon's type or function 0, other cards none; the weapon goes up the
+	// levels that reaches (exp rows: exp_type * 1000 + level) up to its star's level cap (weapon_exp_limit).
+	static void FeedWeapon(Player player, db_character_weapon weapon, List<uint> fed)
+	{
+		Database._weapon_template template = (Database._weapon_template)ShippedRows("weapon_template")[weapon.idweapon_template];
+		int exp = (int)weapon.exp;
+		foreach (db_character_card fodder in player.cards.FindAll(c => fed.Contains(c.id)))
+		{
+			Database._card_template t = (Database._card_template)ShippedRows("card_template")[fodder.idcard_template];
+			if (t.type != 4)
+				continue;
+			int given = ((Database._card_exp)ShippedRows("card_exp")[200u + t.star]).exp;
+			exp += t.function == template.type || t.function == 0 ? given : given / 2;
+		}
+		object cap, row;
+		ShippedRows("weapon_exp_limit").TryGetValue(template.star, out cap);
+		uint limit = cap != null ? (uint)((Database._weapon_exp_limit)cap).level_limit : 0u;
+		while (weapon.level < limit && ShippedRows("exp").TryGetValue(template.exp_type * 1000u + weapon.level, out row) && exp >= ((Database._exp)row).exp)
+		{
+			exp -= ((Database._exp)row).exp;
+			weapon.level++;
+		}
+		weapon.exp = weapon.level < limit ? (uint)exp : 0u;
+	}
+
 	/// <summary>
 	/// Gives the player of the account a card of the template and tells its client (push SCPlayerCard_0x31), as a
 	/// reward does; returns the card's id.
@@ -140,13 +166,9 @@ public partial class GameServer
 		Player player;
 		lock (players)
 			player = players[accname];
-		uint id = 1;
-		foreach (db_character_weapon w in player.weapons)
-			id = Math.Max(id, w.id + 1);
-		db_character_weapon weapon = new db_character_weapon { id = id, idweapon_template = template, level = 1 };
-		player.weapons.Add(weapon);
+		db_character_weapon weapon = NewWeapon(player, template);
 		db_character_card card = FindCard(player, idcard);
-		card.idweapon = id;
+		card.idweapon = weapon.id;
 		SCPlayerWeapon_0x32 weapons = new SCPlayerWeapon_0x32();
 		weapons.weapons.Add(weapon);
 		Push(player.session, 0x32, weapons);
@@ -154,7 +176,18 @@ public partial class GameServer
 		cards.cards.Add(card);
 		cards.isnews.Add(false);
 		Push(player.session, 0x31, cards);
-		return id;
+		return weapon.id;
+	}
+
+	// A new weapon of the template, at level 1, in the player's records.
+	static db_character_weapon NewWeapon(Player player, uint template)
+	{
+		uint id = 1;
+		foreach (db_character_weapon w in player.weapons)
+			id = Math.Max(id, w.id + 1);
+		db_character_weapon weapon = new db_character_weapon { id = id, idweapon_template = template, level = 1 };
+		player.weapons.Add(weapon);
+		return weapon;
 	}
 
 	/// <summary>
@@ -198,6 +231,8 @@ public partial class GameServer
 		player_calls["card"] = (accname, args) => GiveCard(accname, uint.Parse(args[0]));
 		player_calls["weapon"] = (accname, args) => GiveWeapon(accname, uint.Parse(args[0]), uint.Parse(args[1]));
 		player_calls["gem"] = (accname, args) => GiveGem(accname, int.Parse(args[0]));
+		// crown ACCOUNT TEMPLATE: an honor crown of the template.
+		player_calls["crown"] = (accname, args) => GiveHonorCrown(accname, uint.Parse(args[0]));
 
 		// The player's session (at its data or its reconnection) is kept for the pushes.
 		Answerer reconnected;
@@ -473,7 +508,7 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J24: a weapon is fed, advanced or starred up on its card (its level as the record has it); the fed cards go.
+		// J24: a weapon is fed, advanced or starred up on its card; the fed cards go.
 		answers[0x208] = (request, reply, session) =>
 		{
 			CSWeaponIntensify_0x208 feed = (CSWeaponIntensify_0x208)request;
@@ -481,11 +516,16 @@ public partial class GameServer
 			if (FindCard(session.player, feed.idcard_owner) == null)
 				return Refused(reply);
 			db_character_weapon weapon = WeaponOf(session.player, feed.idcard_owner);
+			if (weapon != null)
+				FeedWeapon(session.player, weapon, feed.dog_food_id);
 			RemoveCards(session.player, feed.dog_food_id);
 			session.player.record.money -= (int)feed.money;
+			answer.idcard = feed.idcard_owner;
 			answer.sub_money = feed.money;
 			answer.level = weapon != null ? weapon.level : 1u;
 			answer.excessExp = weapon != null ? weapon.exp : 0u;
+			if (weapon != null)
+				Console.WriteLine("[game]    weapon " + weapon.id + ": level " + weapon.level + ", exp " + weapon.exp);
 			return reply;
 		};
 		answers[0x213] = (request, reply, session) =>
@@ -495,6 +535,13 @@ public partial class GameServer
 			db_character_weapon weapon = WeaponOf(session.player, advance.card_id);
 			if (FindCard(session.player, advance.card_id) == null)
 				return Refused(reply);
+			// The weapon becomes the fed weapon card's weapon (its own, else its template's), at the level it had.
+			db_character_card fed = FindCard(session.player, advance.advanced_card_id);
+			if (weapon != null && fed != null && !advance.isbaptize)
+			{
+				db_character_weapon given = WeaponOf(session.player, fed.id);
+				weapon.idweapon_template = given != null ? given.idweapon_template : ((Database._card_template)ShippedRows("card_template")[fed.idcard_template]).weapon;
+			}
 			RemoveCards(session.player, new uint[] { advance.advanced_card_id });
 			session.player.record.money -= (int)advance.money;
 			answer.idcard = advance.card_id;
@@ -524,13 +571,18 @@ public partial class GameServer
 			answer.weapon = WeaponOf(session.player, starup.card_id);
 			return reply;
 		};
-		// A card's next weapon slot opens (slot ids in order from 1); equipping a slot makes its weapon the card's.
+		// A card's next weapon slot opens (slot ids in order from 1), with a new weapon of the card's template's weapon
+		// (pushed, SCPlayerWeapon_0x32); equipping a slot makes its weapon the card's.
 		answers[0x717] = (request, reply, session) =>
 		{
 			uint idcard = ((CSCardWeaponSlotUnlock_0x717)request).cardid;
-			if (FindCard(session.player, idcard) == null)
+			db_character_card card = FindCard(session.player, idcard);
+			if (card == null)
 				return Refused(reply);
-			db_character_card_weapon_slot slot = new db_character_card_weapon_slot { idcard = idcard, idweapon_slot_template = (uint)session.player.card_weapon_slots.FindAll(w => w.idcard == idcard).Count + 1 };
+			SCPlayerWeapon_0x32 weapons = new SCPlayerWeapon_0x32();
+			weapons.weapons.Add(NewWeapon(session.player, ((Database._card_template)ShippedRows("card_template")[card.idcard_template]).weapon));
+			Push(session, 0x32, weapons);
+			db_character_card_weapon_slot slot = new db_character_card_weapon_slot { idcard = idcard, idweapon_slot_template = (uint)session.player.card_weapon_slots.FindAll(w => w.idcard == idcard).Count + 1, idweapon = weapons.weapons[0].id };
 			session.player.card_weapon_slots.Add(slot);
 			((SCCardWeaponSlotUnlock_0x717)reply).card_weapon_slot = slot;
 			return reply;
