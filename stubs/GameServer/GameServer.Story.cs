@@ -25,6 +25,7 @@ public partial class GameServer
 		public List<db_character_campaign> strategy_campaigns = new List<db_character_campaign>();
 		public List<db_character_strategy_setting> strategy_settings = new List<db_character_strategy_setting>();
 		public CharacterEventBoss event_boss;
+		public int boss_ap_want;
 		public CSBossRushWantChallenge_0x170 boss_rush_want;
 		public List<db_character_boss_rush_level> boss_rush_levels = new List<db_character_boss_rush_level>();
 	}
@@ -39,11 +40,18 @@ public partial class GameServer
 
 	partial void AddStoryAnswers()
 	{
-		// The world's calls (README, "The world"): activity ACCOUNT ID ACHIEVEMENT, eventboss ACCOUNT ID ICON,
-		// strategycampaign ACCOUNT CAMPAIGN CHALLENGES, strategybook ACCOUNT BOOK TIER; ptevent NAME MY_PT OTHER_PT and
-		// noticechange VERSION, on the server: each running from the start to the end of time.
+		// The world's calls (README, "The world"): activity ACCOUNT ID ACHIEVEMENT, eventboss ACCOUNT ID ICON [SCORE TYPE
+		// PARAM0 PARAM1]..., strategycampaign ACCOUNT CAMPAIGN CHALLENGES, strategybook ACCOUNT BOOK TIER; ptevent NAME
+		// MY_PT OTHER_PT and noticechange VERSION, on the server: each running from the start to the end of time.
 		player_calls["activity"] = (accname, args) => StartActivity(accname, uint.Parse(args[0]), uint.Parse(args[1]));
-		player_calls["eventboss"] = (accname, args) => StartEventBoss(accname, new SCEventBoss_0x08 { id = uint.Parse(args[0]), icon = args[1], start_time = 1, end_time = int.MaxValue, bonus_end_time = int.MaxValue });
+		player_calls["eventboss"] = (accname, args) =>
+		{
+			SCEventBoss_0x08 boss = new SCEventBoss_0x08 { id = uint.Parse(args[0]), icon = args[1], start_time = 1, end_time = int.MaxValue, bonus_end_time = int.MaxValue };
+			// Its score bonuses, SCORE TYPE PARAM0 PARAM1 each.
+			for (int i = 2; i + 3 < args.Length; i += 4)
+				boss.bonuses.Add(new EventBossBonus { score = uint.Parse(args[i]), type = uint.Parse(args[i + 1]), param0 = int.Parse(args[i + 2]), param1 = int.Parse(args[i + 3]) });
+			StartEventBoss(accname, boss);
+		};
 		player_calls["strategycampaign"] = (accname, args) => OpenStrategyCampaign(accname, uint.Parse(args[0]), uint.Parse(args[1]));
 		player_calls["strategybook"] = (accname, args) => OpenStrategyBook(accname, uint.Parse(args[0]), uint.Parse(args[1]));
 		server_calls["ptevent"] = args => ptevent = new SCPTEvent_0x22 { result = 1, start_time = 1, end_time = int.MaxValue, name = args[0], my_pt = uint.Parse(args[1]), other_pt = uint.Parse(args[2]) };
@@ -168,6 +176,8 @@ public partial class GameServer
 		{
 			SCEventBossRefresh_0x140 answer = (SCEventBossRefresh_0x140)reply;
 			answer.event_boss = session.player.event_boss;
+			// A refresh takes one stamina (BossUI asks for one).
+			SpendBossAp(session.player.record, 1);
 			answer.boss_ap = session.player.record.boss_ap;
 			answer.boss_ap_time = session.player.record.boss_ap_time;
 			return reply;
@@ -188,13 +198,18 @@ public partial class GameServer
 			CharacterEventBoss boss = session.player.event_boss;
 			if (((CSEventBossWantChallenge_0x145)request).idopponent == 0 && (boss == null || boss.boss.killed))
 				SetResult(reply, 27);
+			// The stamina the challenge asks, taken at the battle's end.
+			session.player.boss_ap_want = (int)((CSEventBossWantChallenge_0x145)request).boss_ap;
 			return reply;
 		};
 		// The boss battle: the player's team (team 0) against the boss; its end is what the client's battle computed.
 		answers[0x141] = (request, reply, session) =>
 		{
 			SCEventBossChallenge_0x141 answer = (SCEventBossChallenge_0x141)reply;
-			answer.data = Bytes(QuestSetup(0, TeamRoles(session.player), session.player));
+			Battle.SetupData setup = QuestSetup(0, TeamRoles(session.player), session.player);
+			// The enemy is the boss (unit type 1), whose damage the client's battle counts.
+			setup.wave[0].enemy[0].unit_type = 1;
+			answer.data = Bytes(setup);
 			return reply;
 		};
 		AddAnswer(0x103, (request, reply, session) =>
@@ -204,6 +219,9 @@ public partial class GameServer
 			CharacterEventBoss boss = session.player.event_boss;
 			if (end.type == 8 && session.player.boss_rush_want != null)
 				return BossRushEnd(session.player, end, answer);
+			// A won play of an activity's quest is one of its plays (the client counts it down too).
+			if (end.result == 1 && end.idactivity != 0 && ActivityOf(session.player, end.idactivity).count > 0)
+				ActivityOf(session.player, end.idactivity).count--;
 			if (end.type != 5 || boss == null)
 				return reply;
 			// The score is the damage the client's battle dealt; a win kills the player's own boss.
@@ -212,6 +230,10 @@ public partial class GameServer
 			answer.boss_hp_max = end.boss_hp_max;
 			answer.boss_hp_damage = end.boss_hp_damage;
 			answer.boss_level = boss.boss.level;
+			SpendBossAp(session.player.record, session.player.boss_ap_want);
+			answer.consumes.Add(new game.net.data.StoC.Consume { type = 6, count = session.player.boss_ap_want });
+			answer.ap = session.player.record.boss_ap;
+			answer.ap_time = session.player.record.boss_ap_time;
 			if (end.idopponent == 0)
 			{
 				boss.boss.attacked = true;
@@ -236,8 +258,21 @@ public partial class GameServer
 				answer.result = 0;
 				return reply;
 			}
-			answer.score = boss.boss.score;
-			boss.bonuses.Add(new db_character_event_boss_bonus { idboss = boss.boss.idboss, score = boss.boss.score });
+			// The next of the event's score bonuses the boss's score has reached and the player has not taken: its
+			// treasures are the player's, its score taken.
+			answer.bonuses = new Treasures();
+			if (event_boss != null)
+				foreach (EventBossBonus b in event_boss.bonuses)
+					if (b.score <= boss.boss.score && !boss.bonuses.Exists(x => x.score == b.score) && (answer.bonuses.bonuses.Count == 0 || b.score == answer.score))
+					{
+						answer.score = b.score;
+						answer.bonuses.bonuses.Add(Reward(b.type, b.param0, b.param1));
+						GiveTreasure(session.player, answer.bonuses.bonuses[answer.bonuses.bonuses.Count - 1]);
+					}
+			if (answer.bonuses.bonuses.Count == 0)
+				answer.result = 0;
+			else
+				boss.bonuses.Add(new db_character_event_boss_bonus { idboss = boss.boss.idboss, score = answer.score });
 			return reply;
 		};
 		// The score bonuses asked for, each the event's treasure for that score.
@@ -318,6 +353,29 @@ public partial class GameServer
 			SCBossRushApBuy_0x173 answer = (SCBossRushApBuy_0x173)reply;
 			answer.consume = Paid(session.player, buy.consume);
 			answer.boss_rush_ap = ++session.player.record.boss_rush_ap;
+			return reply;
+		};
+		// The rush's rank list: the player's place among the players here, by the levels they finished (more first) and
+		// the time those took (less first).
+		answers[0x172] = (request, reply, session) =>
+		{
+			SCBossRushRankList_0x172 answer = (SCBossRushRankList_0x172)reply;
+			List<Player> all;
+			lock (players)
+				all = new List<Player>(players.Values);
+			Func<Player, int> finished = p => p.boss_rush_levels.FindAll(l => l.killed).Count;
+			Func<Player, uint> time = p =>
+			{
+				uint sum = 0;
+				foreach (db_character_boss_rush_level l in p.boss_rush_levels)
+					if (l.killed)
+						sum += l.finish_time;
+				return sum;
+			};
+			all.Sort((a, b) => finished(a) != finished(b) ? finished(b).CompareTo(finished(a)) : time(a).CompareTo(time(b)));
+			answer.index = all.IndexOf(session.player) + 1;
+			answer.battle_time = time(session.player);
+			answer.player_count = (uint)all.Count;
 			return reply;
 		};
 
@@ -504,6 +562,19 @@ public partial class GameServer
 		return Consume(c);
 	}
 
+	// The event boss's stamina spent, first recovered as the client counts it (one each 1800 seconds, up to 10).
+	static void SpendBossAp(db_character r, int ap)
+	{
+		uint now = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+		if (r.boss_ap < 10 && r.boss_ap_time + 1800 <= now)
+		{
+			int recovered = (int)((now - r.boss_ap_time) / 1800);
+			r.boss_ap_time = r.boss_ap + recovered >= 10 ? now : r.boss_ap_time + (uint)recovered * 1800;
+			r.boss_ap = Math.Min(10, r.boss_ap + recovered);
+		}
+		r.boss_ap -= ap;
+	}
+
 	static db_character_scenario ScenarioOf(Player p, uint id)
 	{
 		db_character_scenario s = p.scenarios.Find(x => x.id == id);
@@ -553,6 +624,9 @@ public partial class GameServer
 	static object BossRushEnd(Player p, CSBattleEnd_0x103 end, SCBattleEnd_0x103 answer)
 	{
 		db_character_boss_rush_level level = BossRushLevel(p, p.boss_rush_want.idboss, p.boss_rush_want.level);
+		// An attack takes one of the rush's stamina (BossRushUI asks for one).
+		p.record.boss_rush_ap--;
+		answer.consumes.Add(new game.net.data.StoC.Consume { type = 66, count = 1 });
 		level.attacked = true;
 		level.attack_count++;
 		level.killed = level.killed || end.result == 1;
