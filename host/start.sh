@@ -23,6 +23,6 @@ for port in "$SIGNIN_PORT" "$GAME_PORT"; do
 done
 
 # The presses: the login form's button, the server screen's start button, then (a new character) the
-# name screen's random-name and create buttons.
+# intro's next button and the name screen's random-name and create buttons.
 dotnet host/bin/Debug/net10.0/Host.dll --run run --signin "127.0.0.1:$SIGNIN_PORT" \
-	"objLogin:Login" "objStart:StartGame" "Create:RandomName" "Create:Create" "$@"
+	"objLogin:Login" "objStart:StartGame" "btnNext:NextSection" "Create:RandomName" "Create:Create" "$@"

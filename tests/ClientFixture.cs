@@ -16,14 +16,14 @@ namespace Tests
     /// <summary>
     /// The client booted from the start to the main screen as host/start.sh does it: both stand-ins
     /// in-process on free loopback ports, the host's scene and settings in a fresh working folder, the
-    /// shipped db_template1.bytes and prefabs.txt, and the start's presses (login, start, the name screen's
-    /// random name and create). Tests run frames with RunUntil and press widgets with Press.
+    /// shipped db_template1.bytes and prefabs.txt, and the start's presses (login, start, the intro's next, the name
+    /// screen's random name and create). Tests run frames with RunUntil and press widgets with Press.
     /// </summary>
     public class ClientFixture : IDisposable
     {
         // The presses that carry the start through, as host/start.sh names them (the last, create, once the name
         // screen shows the random name asked for: a player reads it before pressing).
-        static readonly string[] StartPresses = { "objLogin:Login", "objStart:StartGame", "Create:RandomName" };
+        static readonly string[] StartPresses = { "objLogin:Login", "objStart:StartGame", "btnNext:NextSection", "Create:RandomName" };
 
         public GameServer Game;
         public SignInServer SignIn;

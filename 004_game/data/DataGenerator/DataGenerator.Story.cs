@@ -1,6 +1,6 @@
-// The rows the story and event jobs need to go on (J9, J12-J16): a scenario and the chapter replay that plays it,
-// a tower bonus, the event stamina, a boss rush, a strategy book and a floor of the strategy campaign, an activity of
-// one quest, the campaign book's books that list them.
+// The rows the story and event jobs need to go on (J2, J9, J12-J16): the intro, a scenario and the chapter replay that
+// plays it, a tower bonus, the event stamina, a boss rush, a strategy book and a floor of the strategy campaign, an
+// activity of one quest, the campaign book's books that list them.
 using Tests;
 
 static partial class DataGenerator
@@ -13,6 +13,9 @@ static partial class DataGenerator
 			// Its section: id, idscenario, sort_id, content, name, after_action, delay_time, flag_bits, flag2_bits,
 			// next_section, duration.
 			.Row("scenario_section", 9001u, 9001u, (byte)0, "", "", false, 0, 0u, 0u, 0u, 0)
+			// The intro a new character sees before the name screen (LoginUI), of one section, fields as 9001's.
+			.Row("scenario", 772u, "", "", 0, 0, 0, 0, false, (byte)1, 0u, (byte)0, false)
+			.Row("scenario_section", 772u, 772u, (byte)0, "", "", false, 0, 0u, 0u, 0u, 0)
 			// The replay (main story): id, name, sort_id, type, title, tex.
 			.Row("playback", 1u, "", 1u, (byte)1, "", "playback1")
 			// Its chapter; id 0, the id the replay screen's chapter entries hold while their prefab, which sets it,
@@ -78,10 +81,20 @@ static partial class DataGenerator
 			// isbackend, sort_id, refresh_type, force_refresh_version, unlocked, idactivity_large, big_icon,
 			// small_icon, event_shop_id.
 			.Row("activity_template", 1u, "", "", 0u, (byte)1, (byte)1, "1", 1, "", false, (byte)1, (byte)1, 0u, true, 0u, "", "", 0u)
-			// Its quest: id, idactivity_template, idquest.
+			// Its quests, the second one free (played again and again): id, idactivity_template, idquest.
 			.Row("activity_quest", 1u, 1u, 9101u)
+			.Row("activity_quest", 2u, 1u, 9102u)
+			// Its points' award, 100 money from 0 points: id, idactivity_template, progress, need_progress_point,
+			// treasure_type, param0, param1.
+			.Row("activity_point_award", 1u, 1u, 1u, 0u, 2u, 0, 100)
+			// Its weapon page, a card of template 2 for 100 money, once: id, weapon_template_id, activity_template_id,
+			// material_type1 to 4 with their params, sort_id, limit_count.
+			.Row("activity_page", 1u, 2u, 1u, 2u, 100u, 0u, 0u, 0u, 0u, 0u, 0u, 0u, 1)
 			// The quest (an activity quest, type 8, of one battle, in no city), fields as quest 9001's above.
 			.Row("quest", 9101u, "", "", "", "", 0u, 0u, (byte)8, (byte)1, (byte)1, (byte)1, 0u, 1u, 0u, 0u, 0, 0, "", 0u, (byte)0, false, false, false)
-			.Row("quest_sub", 9101u, 9101u, (byte)0, 0u, 0u, 0u, 0u, 0, 0, 0, 0u, 0u, 9001u, 0u, 0u, "", (ushort)1, 0u, "", "", false, (byte)1, "", false, 0u);
+			.Row("quest_sub", 9101u, 9101u, (byte)0, 0u, 0u, 0u, 0u, 0, 0, 0, 0u, 0u, 9001u, 0u, 0u, "", (ushort)1, 0u, "", "", false, (byte)1, "", false, 0u)
+			// The free one (play type 3), fields as 9101's.
+			.Row("quest", 9102u, "", "", "", "", 0u, 0u, (byte)8, (byte)3, (byte)2, (byte)1, 0u, 1u, 0u, 0u, 0, 0, "", 0u, (byte)0, false, false, false)
+			.Row("quest_sub", 9102u, 9102u, (byte)0, 0u, 0u, 0u, 0u, 0, 0, 0, 0u, 0u, 9001u, 0u, 0u, "", (ushort)1, 0u, "", "", false, (byte)1, "", false, 0u);
 	}
 }
