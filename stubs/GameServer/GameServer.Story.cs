@@ -22,6 +22,8 @@ public partial class GameServer
 		public List<db_character_strategy_book> strategy_books = new List<db_character_strategy_book>();
 		public List<db_character_card_strategy> card_strategys = new List<db_character_card_strategy>();
 		public List<db_character_campaign_category> campaign_categorys = new List<db_character_campaign_category>();
+		// The prologue (campaign 1), which the name given finishes (as the name screen does).
+		public db_character_campaign prologue = new db_character_campaign { idcampaign = 1, unlocked = true };
 		public List<db_character_campaign> strategy_campaigns = new List<db_character_campaign>();
 		public List<db_character_strategy_setting> strategy_settings = new List<db_character_strategy_setting>();
 		public CharacterEventBoss event_boss;
@@ -70,6 +72,7 @@ public partial class GameServer
 			answer.card_strategys.AddRange(p.card_strategys);
 			answer.campaign_categorys.AddRange(p.campaign_categorys);
 			answer.campaigns.AddRange(p.strategy_campaigns);
+			answer.campaigns.Add(p.prologue);
 			answer.stratgy_settings.AddRange(p.strategy_settings);
 			if (p.event_boss != null)
 				answer.event_bosss.Add(p.event_boss);
@@ -87,6 +90,14 @@ public partial class GameServer
 				if (activities.Count > 0)
 					Push(session, 0x04, Activities());
 			});
+			return reply;
+		});
+
+		// J2: a name given finishes the prologue.
+		AddAnswer(0x215, (request, reply, session) =>
+		{
+			if (session.player != null && ((SCRename_0x215)reply).result == 1)
+				session.player.prologue.finished = true;
 			return reply;
 		});
 

@@ -16,6 +16,9 @@ static partial class DataGenerator
 			// The intro a new character sees before the name screen (LoginUI), of one section, fields as 9001's.
 			.Row("scenario", 772u, "", "", 0, 0, 0, 0, false, (byte)1, 0u, (byte)0, false)
 			.Row("scenario_section", 772u, 772u, (byte)0, "", "", false, 0, 0u, 0u, 0u, 0)
+			// The prologue, campaign 1, which the name screen finishes (CreateUI), of no city or category: fields as
+			// campaign 3's below.
+			.Row("campaign", 1u, "", "", 0u, (byte)1, 0u, 0u, (byte)0, 0u, (byte)0, 0u, 0u, "", "", true)
 			// The replay (main story): id, name, sort_id, type, title, tex.
 			.Row("playback", 1u, "", 1u, (byte)1, "", "playback1")
 			// Its chapter; id 0, the id the replay screen's chapter entries hold while their prefab, which sets it,
@@ -45,10 +48,18 @@ static partial class DataGenerator
 			// idbattle, iddebris, npc_unit, npc_name, npc_level, npc_card, desc, condition, battle_random, type,
 			// guide, is_teaching, idpreset_team.
 			.Row("quest_sub", 9001u, 9001u, (byte)0, 0u, 0u, 0u, 0u, 0, 0, 0, 0u, 0u, 9001u, 0u, 0u, "", (ushort)1, 0u, "", "", false, (byte)1, "", false, 0u)
-			// A strategy book of one tier: id, tier_count, name, desc, icon, posX, posY.
-			.Row("strategy_book_template", (ushort)1, (ushort)1, "", "", "1", 0, 0)
-			// The tier (id book*100 + tier): id, book, tier, require_previous_tier_rank, require_campaign.
+			// A strategy book of two tiers: id, tier_count, name, desc, icon, posX, posY.
+			.Row("strategy_book_template", (ushort)1, (ushort)2, "", "", "1", 0, 0)
+			// The tiers (id book*100 + tier): id, book, tier, require_previous_tier_rank, require_campaign; the second
+			// opens once the first is at rank 1 and the prologue is read, for 100 money: id, book, tier, treasure_type,
+			// param0, param1.
 			.Row("strategy_book_tier_unlock", 101u, (ushort)1, (ushort)1, (ushort)0, 0u)
+			.Row("strategy_book_tier_unlock", 102u, (ushort)1, (ushort)2, (ushort)1, 1u)
+			.Row("strategy_book_tier_unlock_resource", 1u, (ushort)1, (ushort)2, 2, 0, 100)
+			// The first tier's rank 1 (id book*10000 + tier*100 + rank), with one strategy of it unlocked, for 100 money:
+			// id, book, tier, rank, require_active_strategy; id, book, tier, rank, treasure_type, param0, param1.
+			.Row("strategy_book_tier_rank_unlock", 10101u, (ushort)1, (ushort)1, (ushort)1, 1u)
+			.Row("strategy_book_tier_rank_unlock_resource", 1u, (ushort)1, (ushort)1, (ushort)1, 2, 0, 100)
 			// The tier's strategy: id, book, tier, name, desc, icon, sortid.
 			.Row("strategy_template", 1u, (ushort)1, (ushort)1, "", "", "1", (ushort)1)
 			// The starting card's slot of it, which the card's strategies page leads to the book from: id, card
@@ -57,6 +68,9 @@ static partial class DataGenerator
 			// What unlocking it costs (the client asks for a row), no money here: id, idstrategy, treasure_type, param0,
 			// param1.
 			.Row("strategy_unlock_resource", 1u, 1u, 2, 0, 0)
+			// What the card's slot of it costs once the strategy is the player's, 100 money: id, idstrategy,
+			// treasure_type, param0, param1.
+			.Row("card_strategy_unlock_resource", 1u, 1u, 2, 0, 100)
 			// The strategy campaign's category (ActivityUI lists its floors from category 7): id, name, desc,
 			// content_tex, type, sort_id, small_icon.
 			.Row("campaign_category", (byte)7, "", "", "", (byte)7, 7u, "")
@@ -72,6 +86,10 @@ static partial class DataGenerator
 			// The floor: idcampaign, floor, team_limit, unlocked, require_level, ap, prefab_name, field_effect_name,
 			// suggest_level.
 			.Row("strategy_campaign", 3u, 1u, 1u, true, 0u, 0u, "strategymap1", "strategyfield1", 1u)
+			// A challenge to enter it, bought for 1 gold (StrategyCampaign_Ctrl asks for both by name): treasure_type
+			// fields as above; buy_template: id, type, count_min, count_max, gold.
+			.Row("treasure_type", (byte)61, "strategy_challenge", "", "", (byte)0, 0, 0, true)
+			.Row("buy_template", 1u, "strategy_challenge", 1, 1, 1)
 			// The activities' system (ActivityUI opens only with it): id, name, desc, version, isdefault.
 			.Row("system", (byte)7, "activity_quest", "", (byte)0, false)
 			// The achievement that opens it (off the achievement screens): id, name, desc, type, unlock_system,
