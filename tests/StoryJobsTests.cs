@@ -22,11 +22,15 @@ namespace Tests
             fixture.ToMain();
         }
 
-        // The battle the server set up, run by the client from the team screen's start to its reported end and the
-        // result screen that shows it.
+        // The battle the server set up, run by the client from the team screen's start (the first friend picked where
+        // the helpers are offered) to its reported end and the result screen that shows it.
         BattleUI Fight(System.Func<bool> ended)
         {
             TeamImproveUI team = UIManager.getUI<TeamImproveUI>();
+            SelectFriendUI friends = UIManager.getUI<SelectFriendUI>();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui == team || BaseAsset.lds.cur_ui == friends && ClientFixture.Idle(), 4000);
+            if (BaseAsset.lds.cur_ui == friends)
+                friends.m_firstBuddy.OnClick();
             fixture.RunUntil(() => BaseAsset.lds.cur_ui == team, 4000);
             team.StartBattle();
             BattleUI battle = UIManager.getUI<BattleUI>();
@@ -39,6 +43,8 @@ namespace Tests
         [Fact]
         public void AChapterReplayPlaysItsScenarioToTheEnd()
         {
+            // J2: the intro the start played before the name screen is seen.
+            Assert.True(fixture.Game.Seen(account, 772));
             fixture.Game.UnlockScenario(account, 9001);
             fixture.RunUntil(() => Global.character_.scenarioUnlocked(9001));
             PlaybackUI playback = UIManager.getUI<PlaybackUI>();
@@ -85,6 +91,16 @@ namespace Tests
             fixture.RunUntil(() => BaseAsset.lds.cur_ui == activity && activity.m_cityCtrl.m_mainQuestDict.ContainsKey(9101), 4000);
             Assert.False(Global.character_.getActivity(1).is_refresh);
             Assert.True(Global.character_.GetQuest(9101).unlocked);
+            // Its free quest won takes its one play, at the server too: a play bought is the one left.
+            Quest_ctrl.QuestBattle(Global.character_.GetQuest(9102), Global.getActivity(1), null, false);
+            BattleUI battle = Fight(() => Global.character_.getActivity(1).count == 0);
+            battle.Result2();
+            battle.Result3();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui == activity, 4000);
+            activity.WantBuyCount();
+            fixture.Press("lblGoldConsume:Sure");
+            fixture.RunUntil(() => Global.character_.getActivity(1).buy_count == 1);
+            Assert.Equal(1, (int)Global.character_.getActivity(1).count);
             fixture.ToMain();
         }
 
@@ -93,7 +109,9 @@ namespace Tests
         [Fact]
         public void AnEventBossBattleEndsAsTheClientComputedIt()
         {
-            fixture.Game.StartEventBoss(account, new SCEventBoss_0x08 { id = 1, icon = "1", start_time = 1, end_time = int.MaxValue, bonus_end_time = int.MaxValue });
+            SCEventBoss_0x08 event_boss = new SCEventBoss_0x08 { id = 1, icon = "1", start_time = 1, end_time = int.MaxValue, bonus_end_time = int.MaxValue };
+            event_boss.bonuses.Add(new EventBossBonus { score = 1, type = 2, param1 = 100 });
+            fixture.Game.StartEventBoss(account, event_boss);
             fixture.RunUntil(() => Global.event_boss != null && Global.event_boss.char_data != null);
             // The campaign book's event boss page, its boss item.
             CheckPointImproveUI checkpoint = UIManager.getUI<CheckPointImproveUI>();
@@ -108,7 +126,15 @@ namespace Tests
             ctrl.Attack();
             BattleUI battle = Fight(() => fixture.Game.EventBossOf(account).attacked);
             Assert.Equal(battle.Mgr.report.result == 1, fixture.Game.EventBossOf(account).killed);
+            // The battle took one of the ten stamina; the damage dealt reached the event's bonus, which the boss
+            // screen's button takes.
+            Assert.Equal(9, (int)(short)Global.character_.boss_ap);
             battle.Result2();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui == boss, 4000);
+            int money = Global.character_.money;
+            ctrl.Bonus();
+            fixture.RunUntil(() => Global.event_boss.char_data.score_bonuses.Contains(1u));
+            Assert.Equal(money + 100, (int)Global.character_.money);
             fixture.ToMain();
             fixture.Game.EndEventBoss(account);
             fixture.RunUntil(() => !Global.event_boss.isOpen);
@@ -134,6 +160,8 @@ namespace Tests
             fixture.Press("questinfo:Battle");
             BattleUI battle = Fight(() => Global.character_.boss_rush.levels[1].killed || Global.character_.boss_rush.levels[1].attacked);
             Assert.Equal(battle.Mgr.report.result == 1, Global.character_.boss_rush.levels[1].killed);
+            // The attack took the stamina bought.
+            Assert.Equal(0, (int)Global.character_.boss_rush_ap);
             battle.Result2();
             fixture.ToMain();
         }
@@ -170,6 +198,12 @@ namespace Tests
             fixture.RunUntil(() => BaseAsset.lds.cur_ui == book && book.m_strategyBookCtrl.m_strategyImproveCtrlDic.ContainsKey(1));
             fixture.Press("StrategyImprove:openDetail", "m_strategyDetailCtrl:unlock");
             fixture.RunUntil(() => Global.character_.strategys.ContainsKey(1));
+            // The tier's rank up, then the second tier, which needs the first at rank 1 and the prologue the name
+            // screen finished.
+            fixture.Press("m_btnRankup:openStrategyBookTierRankupDetail", "m_objTierRankupDetails:strategyBookTierRankup");
+            fixture.RunUntil(() => Global.character_.getStrategyBookTierRank(1, 1) == 1);
+            fixture.Press("StrategyBookCatalogue#2:openBookTier", "m_btnUnlock:openStrategyBookTierUnlockDetail", "m_objTierUnlockDetails:strategyBookTierUnlock");
+            fixture.RunUntil(() => Global.character_.strategyBooks.ContainsKey(102));
             fixture.ToMain();
         }
 

@@ -51,15 +51,15 @@ static partial class DataGenerator
 			// A strategy book of two tiers: id, tier_count, name, desc, icon, posX, posY.
 			.Row("strategy_book_template", (ushort)1, (ushort)2, "", "", "1", 0, 0)
 			// The tiers (id book*100 + tier): id, book, tier, require_previous_tier_rank, require_campaign; the second
-			// opens once the first is at rank 1 and the prologue is read, for 100 money: id, book, tier, treasure_type,
+			// opens once the first is at rank 1 and the prologue is read, for 10 money: id, book, tier, treasure_type,
 			// param0, param1.
 			.Row("strategy_book_tier_unlock", 101u, (ushort)1, (ushort)1, (ushort)0, 0u)
 			.Row("strategy_book_tier_unlock", 102u, (ushort)1, (ushort)2, (ushort)1, 1u)
-			.Row("strategy_book_tier_unlock_resource", 1u, (ushort)1, (ushort)2, 2, 0, 100)
-			// The first tier's rank 1 (id book*10000 + tier*100 + rank), with one strategy of it unlocked, for 100 money:
+			.Row("strategy_book_tier_unlock_resource", 1u, (ushort)1, (ushort)2, 2, 0, 10)
+			// The first tier's rank 1 (id book*10000 + tier*100 + rank), with one strategy of it unlocked, for 10 money:
 			// id, book, tier, rank, require_active_strategy; id, book, tier, rank, treasure_type, param0, param1.
 			.Row("strategy_book_tier_rank_unlock", 10101u, (ushort)1, (ushort)1, (ushort)1, 1u)
-			.Row("strategy_book_tier_rank_unlock_resource", 1u, (ushort)1, (ushort)1, (ushort)1, 2, 0, 100)
+			.Row("strategy_book_tier_rank_unlock_resource", 1u, (ushort)1, (ushort)1, (ushort)1, 2, 0, 10)
 			// The tier's strategy: id, book, tier, name, desc, icon, sortid.
 			.Row("strategy_template", 1u, (ushort)1, (ushort)1, "", "", "1", (ushort)1)
 			// The starting card's slot of it, which the card's strategies page leads to the book from: id, card
@@ -68,9 +68,9 @@ static partial class DataGenerator
 			// What unlocking it costs (the client asks for a row), no money here: id, idstrategy, treasure_type, param0,
 			// param1.
 			.Row("strategy_unlock_resource", 1u, 1u, 2, 0, 0)
-			// What the card's slot of it costs once the strategy is the player's, 100 money: id, idstrategy,
+			// What the card's slot of it costs once the strategy is the player's, 10 money: id, idstrategy,
 			// treasure_type, param0, param1.
-			.Row("card_strategy_unlock_resource", 1u, 1u, 2, 0, 100)
+			.Row("card_strategy_unlock_resource", 1u, 1u, 2, 0, 10)
 			// The strategy campaign's category (ActivityUI lists its floors from category 7): id, name, desc,
 			// content_tex, type, sort_id, small_icon.
 			.Row("campaign_category", (byte)7, "", "", "", (byte)7, 7u, "")
