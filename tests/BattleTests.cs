@@ -81,7 +81,9 @@ namespace Tests
             Frames(500, () => loaded);
             screens.AddComponent<AssetCacheUI>();
             Global.character_.teams[0] = new Team();
-            return ui = screens.AddComponent<BattleUI>();
+            ui = screens.AddComponent<BattleUI>();
+            Frames(1, () => false);     // the screen has started before a battle opens, as the scene's screens have
+            return ui;
         }
 
         static Battle.Unit Unit(uint id, uint tactic)

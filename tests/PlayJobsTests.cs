@@ -85,6 +85,8 @@ namespace Tests
         {
             Database.Quest quest = WinNextQuest();
             BattleUI battle = UIManager.getUI<BattleUI>();
+            BattleManager fought = battle.Mgr;
+            byte[] statistics = fought.PackStatistics();    // the battle's, as its result shows them (leaving it resets them)
             battle.Result2();
             battle.Result3();
             fixture.RunUntil(() => BaseAsset.lds.cur_ui is MapUI, 4000);
@@ -95,10 +97,9 @@ namespace Tests
             Assert.Equal(Global.character_.name, items[0].data.char_name);
             Assert.Single(items[0].data.role_cards);
 
-            BattleManager fought = battle.Mgr;
             items[0].Replay();
             fixture.RunUntil(() => battle.Mgr != fought && battle.Mgr.TickCount > 0 && battle.Mgr.TickCount >= fought.TickCount, 6000);
-            Assert.Equal(fought.PackStatistics(), battle.Mgr.PackStatistics());
+            Assert.Equal(statistics, battle.Mgr.PackStatistics());
             battle.Result2();
             fixture.ToMain();
         }

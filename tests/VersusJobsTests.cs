@@ -59,7 +59,9 @@ namespace Tests
             fixture.RunUntil(() => BaseAsset.lds.cur_ui == team, 4000);
             team.StartBattle();
             BattleUI battle = UIManager.getUI<BattleUI>();
-            fixture.RunUntil(() => fixture.Game.BattlesOf(Global.character_.id, out _).Count > 0 && battle.Mgr.report.result != 0, 6000);
+            // The result screen shows the end's answer (its coin) before the player goes on.
+            fixture.RunUntil(() => fixture.Game.BattlesOf(Global.character_.id, out _).Count > 0 && battle.Mgr.report.result != 0
+                && battle.result_ctrl is BattleResultArena_ctrl && ((BattleResultArena_ctrl)battle.result_ctrl).lbCoinGet.text != "", 6000);
             uint result = battle.Mgr.report.result;
             battle.Result2();
             fixture.RunUntil(() => BaseAsset.lds.cur_ui == arena && Global.character_.arena.reports.Count > reports, 4000);
@@ -103,9 +105,9 @@ namespace Tests
             // The end sent (not a win) is the one the result screen shows.
             BattleUI battle = UIManager.getUI<BattleUI>();
             fixture.RunUntil(() => battle.result_ctrl is BattleResultDuel_ctrl && ((BattleResultDuel_ctrl)battle.result_ctrl).lbOpponentNameLose.text == Global.character_.name, 6000);
-            // The duel's screen is a sub-screen of the battle's: the way back is the arena select screen.
+            // The duel's battle screen is a sub-screen of the battle's: the way back is the duel screen.
             battle.Result2();
-            fixture.RunUntil(() => BaseAsset.lds.cur_ui is ArenaSelectUI, 4000);
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui == screen, 4000);
             BackToMain();
         }
 
@@ -134,6 +136,7 @@ namespace Tests
             screen.ShowReportView(Global.character_.contest.reports.Values.Last());
             fixture.RunUntil(() => battle.Mgr != fought && battle.Mgr.TickCount > 0, 6000);
             battle.Result2();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui == screen, 4000);
             BackToMain();
         }
 
@@ -151,6 +154,13 @@ namespace Tests
             Assert.Equal(3u, checks.Last().type);
             BattleUI battle = UIManager.getUI<BattleUI>();
             Assert.Equal(3u, battle.battle_test_setting.type);
+            // A second check in the same session, from the first one's battle screen (the current screen, which the
+            // check hides before its battle loads), once the first run's last request is answered (the screen uncovered),
+            // runs and is reported too.
+            fixture.RunUntil(() => !BaseUI.tcpCoverCtrl.objCover.activeSelf);
+            Assert.Same(battle, BaseAsset.lds.cur_ui);
+            BattleUI.recheck_suspected_report();
+            fixture.RunUntil(() => checks.Count > before + 1, 6000);
             battle.battle_test_setting = null;
             battle.ExitUI();
             BackToMain();

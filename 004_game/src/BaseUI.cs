@@ -71,6 +71,16 @@ public class BaseUI : BaseAsset
 		UIManager.AddUI(this);
 	}
 
+	/// <summary>
+	/// A screen is enabled while it is shown (Visible enables it, Hide disables it), so it starts
+	/// disabled; a screen that must run while hidden enables itself again after this.
+	/// </summary>
+	protected override void Start()
+	{
+		base.Start();
+		base.enabled = false;
+	}
+
 	public virtual void Reloading()
 	{
 	}
@@ -78,6 +88,7 @@ public class BaseUI : BaseAsset
 	public virtual void Visible()
 	{
 		m_bShow = true;
+		base.enabled = true;
 		if (basectrl != null)
 		{
 			basectrl.Visible();
@@ -106,6 +117,7 @@ public class BaseUI : BaseAsset
 	public virtual void Hide()
 	{
 		m_bShow = false;
+		base.enabled = false;
 		if (basectrl != null)
 		{
 			basectrl.Hide();
