@@ -57,6 +57,8 @@ namespace Tests
 
             Card drawn = Global.character_.cards.Values.Single(c => !had.Contains(c.id));
             Assert.Contains(drawn.idcard_template, new uint[] { 1, 2 });
+            // Its model, which the team and training screens show it by.
+            Assert.NotNull(drawn.unit_model);
             Assert.Same(drawn, perform.recordCardList.Single());
             perform.GotoGetCardGlance();
             fixture.RunUntil(() => shop.IsVisible());
