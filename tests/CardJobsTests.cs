@@ -64,9 +64,10 @@ namespace Tests
             fixture.RunUntil(() => shop.IsVisible());
             CardPackageGetBonus_Ctrl results = shop.m_cardpackageCtrl.m_getBonusCtrl;
             Assert.Equal(drawn.id, results.m_cardList.Single().id);
-            // The list's one-key star-up and recycling (0x23D), confirmed on its detail, feeds the drawn cards (all
-            // of them: the client's planner mode is on).
+            // The list's one-key star-up and recycling (0x23D), confirmed on its detail (shown once the one-key opens
+            // it), feeds the drawn cards (all of them: the client's planner mode is on).
             fixture.RunUntil(() => results.m_objOneKeyAdvancedBtn.activeSelf);
+            Assert.False(results.m_objOneKeyDetail.activeSelf);
             results.oneKeyStarUpAndRecycle();
             results.oneKeyStarUpAndRecycleInDetial();
             fixture.RunUntil(() => Global.character_.GetCard(drawn.id) == null);

@@ -281,7 +281,7 @@ namespace UnityEngine
 				if ((object)f.GetValue(c) != null || Empty.Contains(c.GetType().Name + "." + f.Name)) continue;
 				object v = Blank(c, ft, f.Name, depth);
 				if (v != null) f.SetValue(c, v);
-				if (v is Component && Inactive.Contains(c.GetType().Name + "." + f.Name)) ((Component)v).gameObject.SetActive(false);
+				if (Inactive.Contains(c.GetType().Name + "." + f.Name)) (v as GameObject ?? (v as Component)?.gameObject)?.SetActive(false);
 			}
 		}
 
