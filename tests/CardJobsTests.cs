@@ -282,16 +282,27 @@ namespace Tests
             Back(list);
         }
 
-        // J28: the collection screen (0x119) counts the player's card templates, and its rank list (0x151) holds the
-        // player.
+        // J28: the collection screen (0x119) counts the player's card templates; its group of card 2 (the world's
+        // starting card, here the server's push), whose chest shows it complete, finished from the group's view (0x118)
+        // is the player's with its drop (10 gold); its rank list (0x151) holds the player.
         [Fact]
         public void CollectionCountsTheCardsAndRanksThePlayer()
         {
+            Given(2);
             int templates = Global.character_.cards.Values.Select(c => c.idcard_template).Distinct().Count();
             CollectionUI ui = UIManager.getUI<CollectionUI>();
             ui.MyLoading();
             fixture.RunUntil(() => ui.IsVisible() && ui.ctrl.lblCardCount.text.StartsWith(templates + "/"));
             Assert.Equal(templates, Global.character_.collection_card_count);
+            int gold = (int)Global.character_.GOLD;
+            Assert.True(ui.ctrl.group_items[1].isFinished);
+            ui.ctrl.group_items[1].OpenGroup();
+            ui.ctrl.group_ctrl.Bonus();
+            GetBonusUI bonus = UIManager.getUI<GetBonusUI>();
+            fixture.RunUntil(() => bonus.basectrl != null && bonus.basectrl.IsVisible());
+            ((GetBonus_ctrl)bonus.basectrl).OnClick();
+            Assert.True(Global.character_.collections[1].finished);
+            Assert.Equal(gold + 10, (int)Global.character_.GOLD);
             ui.ctrl.OpenRanklist();
             fixture.RunUntil(() => Global.collection_rankusers != null && Global.collection_rankusers.rank_users.Any(u => u.iduser == Global.character_.id));
             ui.ctrl.CloseRanklist();

@@ -730,7 +730,7 @@ public partial class GameServer
 		};
 
 		// J28: the collection is the player's cards (each template's best level and star); a finished collection
-		// gives its drop (collection_drop of the collection's drop_id).
+		// gives its drop (collection_drop of the collection's drop_id) to the player.
 		answers[0x119] = (request, reply, session) =>
 		{
 			SCCollectionEnter_0x119 answer = (SCCollectionEnter_0x119)reply;
@@ -758,6 +758,7 @@ public partial class GameServer
 			{
 				Database._collection_drop d = (Database._collection_drop)drop;
 				((SCCollectionFinish_0x118)reply).bonus = new game.net.data.StoC.Treasure { type = d.type, param0 = d.param0, param1 = d.param1 };
+				GiveTreasure(session.player, ((SCCollectionFinish_0x118)reply).bonus);
 			}
 			return reply;
 		};
