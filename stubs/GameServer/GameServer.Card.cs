@@ -193,9 +193,18 @@ public partial class GameServer
 
 	partial void AddCardAnswers()
 	{
-		// The world's calls: card ACCOUNT TEMPLATE, a card of the template the player holds; weapon ACCOUNT IDCARD
-		// TEMPLATE, a weapon of the template on the player's card of that id; gem ACCOUNT TEMPLATE, a gem of the template.
-		player_calls["card"] = (accname, args) => GiveCard(accname, uint.Parse(args[0]));
+		// The world's calls: card ACCOUNT TEMPLATE [STAR ADVANCED], a card of the template the player holds (grown to
+		// that star and advance); weapon ACCOUNT IDCARD TEMPLATE, a weapon of the template on the player's card of that
+		// id; gem ACCOUNT TEMPLATE, a gem of the template.
+		player_calls["card"] = (accname, args) =>
+		{
+			db_character_card card = FindCard(players[accname], GiveCard(accname, uint.Parse(args[0])));
+			if (args.Length > 2)
+			{
+				card.star = uint.Parse(args[1]);
+				card.advanced = uint.Parse(args[2]);
+			}
+		};
 		player_calls["weapon"] = (accname, args) => GiveWeapon(accname, uint.Parse(args[0]), uint.Parse(args[1]));
 		player_calls["gem"] = (accname, args) => GiveGem(accname, int.Parse(args[0]));
 
