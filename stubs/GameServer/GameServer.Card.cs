@@ -33,6 +33,9 @@ public partial class GameServer
 		public Dictionary<uint, uint> stars = new Dictionary<uint, uint>();
 	}
 
+	// The most room for cards a player may buy to (the player's data tells the client; its own default is the same).
+	const uint card_max_limit = 500;
+
 	// The players' ratings of card templates (J27), all players' in the order written.
 	readonly List<center.CardEvaluate> evaluates = new List<center.CardEvaluate>();
 
@@ -228,6 +231,7 @@ public partial class GameServer
 				return reply;
 			p.session = session;
 			SCPlayerInfo_0x100 answer = (SCPlayerInfo_0x100)reply;
+			answer.card_max = card_max_limit;
 			answer.weapons.AddRange(p.weapons);
 			answer.gems.AddRange(p.gems);
 			answer.honor_crowns.AddRange(p.honor_crowns);
@@ -440,10 +444,18 @@ public partial class GameServer
 			session.player.record.recycle_coin += (int)recycle.recycle_coin_count;
 			return reply;
 		};
-		// Room for cards is bought with gold: the room stays as the record has it (the tables say no more).
+		// Room for cards is bought with the gold the request names: five places more, up to the most a player has.
 		answers[0x137] = (request, reply, session) =>
 		{
-			((SCCardMaxBuy_0x137)reply).card_max = session.player.record.card_max;
+			game.net.data.CtoS.Consume consume = ((CSCardMaxBuy_0x137)request).consume;
+			db_character record = session.player.record;
+			if (record.card_max >= card_max_limit)
+				return Refused(reply);
+			record.card_max = Math.Min(record.card_max + 5, card_max_limit);
+			if (consume != null)
+				Gain(session.player, consume.type, consume.param0, -consume.count);
+			((SCCardMaxBuy_0x137)reply).consume = Spent(consume);
+			((SCCardMaxBuy_0x137)reply).card_max = record.card_max;
 			return reply;
 		};
 		answers[0x70A] = (request, reply, session) =>
