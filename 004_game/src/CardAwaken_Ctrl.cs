@@ -62,6 +62,7 @@ public class CardAwaken_Ctrl : Base_ctrl
     public void Init(AwakenUI ui)
     {
         m_awakenUI = ui;
+        AwakenSpec_Ctrl.delegateSelect = ShowAwakenSpecDetail;
     }
 
     public void SetPortraitTexture(Texture tex)

@@ -19,8 +19,8 @@ public partial class GameServer
 		public Session session;
 		public Dictionary<uint, int> next_item = new Dictionary<uint, int>();
 		public List<uint> loop_cards = new List<uint>();
-		// The weapons, gems, honor crowns, fashions, voices, awakenings, weapon slots and collections the player has,
-		// and the star it gave each card template (by template).
+		// The weapons, gems, honor crowns, fashions, voices, awakenings, weapon slots, collections and awaken materials
+		// the player has, and the star it gave each card template (by template).
 		public List<db_character_weapon> weapons = new List<db_character_weapon>();
 		public List<db_character_gem> gems = new List<db_character_gem>();
 		public List<db_character_honor_crown> honor_crowns = new List<db_character_honor_crown>();
@@ -30,6 +30,7 @@ public partial class GameServer
 		public List<db_character_card_awaken_spec> card_awaken_specs = new List<db_character_card_awaken_spec>();
 		public List<db_character_card_weapon_slot> card_weapon_slots = new List<db_character_card_weapon_slot>();
 		public List<db_character_collection> collections = new List<db_character_collection>();
+		public List<db_character_awaken_material> awaken_materials = new List<db_character_awaken_material>();
 		public Dictionary<uint, uint> stars = new Dictionary<uint, uint>();
 	}
 
@@ -109,6 +110,18 @@ public partial class GameServer
 			return 0;
 		int exp = ((Database._card_exp)ShippedRows("card_exp")[100u + t.star]).exp;
 		return t.function == to.function || t.function == 1 ? exp : exp / 2;
+	}
+
+	// The awaken materials a request names leave the player (those it has), and the gold it names pays for the rest.
+	static void SpendAwakenMaterials(Player player, List<game.net.data.CtoS.Material> materials, uint gold)
+	{
+		foreach (game.net.data.CtoS.Material m in materials)
+		{
+			db_character_awaken_material have = player.awaken_materials.Find(a => a.id == m.id);
+			if (have != null)
+				have.count -= Math.Min(have.count, m.count);
+		}
+		Gain(player, 1, 0, -(int)gold);
 	}
 
 	static db_character_weapon WeaponOf(Player player, uint idcard)
@@ -210,6 +223,8 @@ public partial class GameServer
 		};
 		player_calls["weapon"] = (accname, args) => GiveWeapon(accname, uint.Parse(args[0]), uint.Parse(args[1]));
 		player_calls["gem"] = (accname, args) => GiveGem(accname, int.Parse(args[0]));
+		// awakenmaterial ACCOUNT ID COUNT: awaken materials of that id the player holds.
+		player_calls["awakenmaterial"] = (accname, args) => players[accname].awaken_materials.Add(new db_character_awaken_material { id = uint.Parse(args[0]), count = int.Parse(args[1]) });
 
 		// The player's session (at its data or its reconnection) is kept for the pushes.
 		Answerer reconnected;
@@ -241,6 +256,7 @@ public partial class GameServer
 			answer.card_awaken_specs.AddRange(p.card_awaken_specs);
 			answer.card_weapon_slots.AddRange(p.card_weapon_slots);
 			answer.collections.AddRange(p.collections);
+			answer.awaken_materials.AddRange(p.awaken_materials);
 			return reply;
 		};
 
@@ -468,6 +484,7 @@ public partial class GameServer
 			db_character_card_awaken rank = session.player.card_awakens.Find(a => a.idcard_template == card.idcard_template);
 			if (rank == null)
 				session.player.card_awakens.Add(rank = new db_character_card_awaken { idcard_template = card.idcard_template });
+			SpendAwakenMaterials(session.player, awaken.materials, awaken.gold);
 			answer.idcard_template = card.idcard_template;
 			answer.rank = ++rank.rank;
 			answer.materials = CardMaterials(awaken.materials);
@@ -488,6 +505,7 @@ public partial class GameServer
 			db_character_card_awaken_spec level = session.player.card_awaken_specs.Find(a => a.awaken_spec_id == spec);
 			if (level == null)
 				session.player.card_awaken_specs.Add(level = new db_character_card_awaken_spec { awaken_spec_id = spec, idcard_template = card.idcard_template });
+			SpendAwakenMaterials(session.player, rankup.materials, rankup.gold);
 			answer.card_awaken_spec_id = spec;
 			answer.spec_level = ++level.level;
 			answer.materials = CardMaterials(rankup.materials);

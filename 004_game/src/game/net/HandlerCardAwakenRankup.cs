@@ -31,6 +31,7 @@ namespace game.net
             d.idcard_template = card.idcard_template;
             d.level = packet.spec_level;
             Global.character_.card_awaken_specs[d.awaken_spec_id] = new Database.CardAwakenSpec(d);
+            card.cardAwakenData.makeDictAwakenSpecData(card.idcard_template);
         }
     }
 }

@@ -27,6 +27,10 @@ namespace game.net
             d.idcard_template = packet.idcard_template;
             d.rank = packet.rank;
             Global.character_.card_awakens[d.idcard_template] = new Database.CardAwaken(d);
+            // The template's cards see the specialities the new rank unlocks.
+            foreach (Database.Card card in Global.character_.cards.Values)
+                if (card.idcard_template == d.idcard_template)
+                    card.cardAwakenData.makeDictAwakenSpecData(d.idcard_template);
         }
     }
 }
