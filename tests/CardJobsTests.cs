@@ -83,7 +83,8 @@ namespace Tests
             Back(shop);
         }
 
-        // J22: with the card storage full the shop asks to buy room and draws nothing.
+        // J22: with the card storage full the shop asks to buy room for gold (below the most room a player may have,
+        // as the player's data tells it) and, the offer declined, draws nothing.
         [Fact]
         public void DrawWithFullStorageAsksForRoomAndDrawsNothing()
         {
@@ -93,14 +94,14 @@ namespace Tests
             ConfusionMemoryUInt16 room = Global.character_.card_max;
             int count = Global.character_.cards.Count;
             Global.character_.card_max = (ConfusionMemoryUInt16)(ushort)count;
-            BaseUI.GetMessageBox().m_lbMainContent.text = "-";
+            BaseUI.consumeTip.lblContent.text = "-";
             shop.singleButton();
             int frames = 0;
             fixture.RunUntil(() => ++frames > 20);
             Global.character_.card_max = room;
 
-            Assert.NotEqual("-", BaseUI.GetMessageBox().m_lbMainContent.text);
-            BaseUI.GetMessageBox().Sure();
+            Assert.NotEqual("-", BaseUI.consumeTip.lblContent.text);
+            BaseUI.consumeTip.Cancel();
             Assert.Equal(count, Global.character_.cards.Count);
             Back(shop);
         }
@@ -130,6 +131,32 @@ namespace Tests
             Assert.Equal(2, card.level);
             Assert.Equal(50, card.exp);
             Assert.Equal("0", ui.m_intensifyCtrl.m_lbneedCost.text);
+            Back(ui);
+        }
+
+        // J23: a card grown to star 5, advance 2, with an awaken material (as the player's data gives them), awakened on
+        // its awakening screen (0x70A) unlocks its speciality, whose tap opens its detail; the speciality learned there
+        // (0x70B) is the player's, and the card shows it learned.
+        [Fact]
+        public void AwakenedCardLearnsTheSpecialityItsRankUnlocks()
+        {
+            Card card = Given(2);
+            card.star = 5;
+            card.advanced = 2;
+            Global.character_.awaken_materials[1] = new AwakenMaterial(new game.net.data.StoC.db_character_awaken_material { id = 1, count = 2 });
+            AwakenUI ui = UIManager.getUI<AwakenUI>();
+            ui.MyLoading(card);
+            fixture.RunUntil(() => ui.IsVisible() && ClientFixture.Idle());
+            ui.m_awakenCtrl.CardAwakenFirstClick();
+            ui.m_awakenCtrl.m_awakenRankUpDetailCtrl.Sure();
+            fixture.RunUntil(() => Global.character_.card_awakens.ContainsKey(2) && ui.m_awakenCtrl.m_isCanReturn);
+            ui.m_awakenCtrl.m_awakenSpecList[0].OnClick();
+            Assert.True(ui.m_awakenCtrl.m_awakenSpecDetailCtrl.gameObject.activeSelf);
+            ui.m_awakenCtrl.StartAwakenSpecRankup();
+            fixture.RunUntil(() => Global.character_.card_awaken_specs.ContainsKey(1));
+
+            Assert.Equal(3, card.cardAwakenData.m_dictAwakenSpecData[1][0].status);
+            ui.m_awakenCtrl.CloseAwakenSpecDetail();
             Back(ui);
         }
 
