@@ -221,10 +221,10 @@ public partial class GameServer
 				card.advanced = uint.Parse(args[2]);
 			}
 		};
-		player_calls["weapon"] = (accname, args) => GiveWeapon(accname, uint.Parse(args[0]), uint.Parse(args[1]));
-		player_calls["gem"] = (accname, args) => GiveGem(accname, int.Parse(args[0]));
 		// awakenmaterial ACCOUNT ID COUNT: awaken materials of that id the player holds.
 		player_calls["awakenmaterial"] = (accname, args) => players[accname].awaken_materials.Add(new db_character_awaken_material { id = uint.Parse(args[0]), count = int.Parse(args[1]) });
+		player_calls["weapon"] = (accname, args) => GiveWeapon(accname, uint.Parse(args[0]), uint.Parse(args[1]));
+		player_calls["gem"] = (accname, args) => GiveGem(accname, int.Parse(args[0]));
 
 		// The player's session (at its data or its reconnection) is kept for the pushes.
 		Answerer reconnected;
