@@ -67,14 +67,17 @@ namespace Tests
 
             Card drawn = Global.character_.cards.Values.Single(c => !had.Contains(c.id));
             Assert.Contains(drawn.idcard_template, new uint[] { 1, 2 });
+            // Its model, which the team and training screens show it by.
+            Assert.NotNull(drawn.unit_model);
             Assert.Same(drawn, perform.recordCardList.Single());
             perform.GotoGetCardGlance();
             fixture.RunUntil(() => shop.IsVisible());
             CardPackageGetBonus_Ctrl results = shop.m_cardpackageCtrl.m_getBonusCtrl;
             Assert.Equal(drawn.id, results.m_cardList.Single().id);
-            // The list's one-key star-up and recycling (0x23D), confirmed on its detail, feeds the drawn cards (all
-            // of them: the client's planner mode is on).
+            // The list's one-key star-up and recycling (0x23D), confirmed on its detail (shown once the one-key opens
+            // it), feeds the drawn cards (all of them: the client's planner mode is on).
             fixture.RunUntil(() => results.m_objOneKeyAdvancedBtn.activeSelf);
+            Assert.False(results.m_objOneKeyDetail.activeSelf);
             results.oneKeyStarUpAndRecycle();
             results.oneKeyStarUpAndRecycleInDetial();
             fixture.RunUntil(() => Global.character_.GetCard(drawn.id) == null);
@@ -90,7 +93,8 @@ namespace Tests
             Back(shop);
         }
 
-        // J22: with the card storage full the shop asks to buy room and draws nothing.
+        // J22: with the card storage full the shop asks to buy room for gold (below the most room a player may have,
+        // as the player's data tells it) and, the offer declined, draws nothing.
         [Fact]
         public void DrawWithFullStorageAsksForRoomAndDrawsNothing()
         {
@@ -100,14 +104,14 @@ namespace Tests
             ConfusionMemoryUInt16 room = Global.character_.card_max;
             int count = Global.character_.cards.Count;
             Global.character_.card_max = (ConfusionMemoryUInt16)(ushort)count;
-            BaseUI.GetMessageBox().m_lbMainContent.text = "-";
+            BaseUI.consumeTip.lblContent.text = "-";
             shop.singleButton();
             int frames = 0;
             fixture.RunUntil(() => ++frames > 20);
             Global.character_.card_max = room;
 
-            Assert.NotEqual("-", BaseUI.GetMessageBox().m_lbMainContent.text);
-            BaseUI.GetMessageBox().Sure();
+            Assert.NotEqual("-", BaseUI.consumeTip.lblContent.text);
+            BaseUI.consumeTip.Cancel();
             Assert.Equal(count, Global.character_.cards.Count);
             Back(shop);
         }
@@ -137,6 +141,32 @@ namespace Tests
             Assert.Equal(2, card.level);
             Assert.Equal(50, card.exp);
             Assert.Equal("0", ui.m_intensifyCtrl.m_lbneedCost.text);
+            Back(ui);
+        }
+
+        // J23: a card grown to star 5, advance 2, with an awaken material (as the player's data gives them), awakened on
+        // its awakening screen (0x70A) unlocks its speciality, whose tap opens its detail; the speciality learned there
+        // (0x70B) is the player's, and the card shows it learned.
+        [Fact]
+        public void AwakenedCardLearnsTheSpecialityItsRankUnlocks()
+        {
+            Card card = Given(2);
+            card.star = 5;
+            card.advanced = 2;
+            Global.character_.awaken_materials[1] = new AwakenMaterial(new game.net.data.StoC.db_character_awaken_material { id = 1, count = 2 });
+            AwakenUI ui = UIManager.getUI<AwakenUI>();
+            ui.MyLoading(card);
+            fixture.RunUntil(() => ui.IsVisible() && ClientFixture.Idle());
+            ui.m_awakenCtrl.CardAwakenFirstClick();
+            ui.m_awakenCtrl.m_awakenRankUpDetailCtrl.Sure();
+            fixture.RunUntil(() => Global.character_.card_awakens.ContainsKey(2) && ui.m_awakenCtrl.m_isCanReturn);
+            ui.m_awakenCtrl.m_awakenSpecList[0].OnClick();
+            Assert.True(ui.m_awakenCtrl.m_awakenSpecDetailCtrl.gameObject.activeSelf);
+            ui.m_awakenCtrl.StartAwakenSpecRankup();
+            fixture.RunUntil(() => Global.character_.card_awaken_specs.ContainsKey(1));
+
+            Assert.Equal(3, card.cardAwakenData.m_dictAwakenSpecData[1][0].status);
+            ui.m_awakenCtrl.CloseAwakenSpecDetail();
             Back(ui);
         }
 
@@ -381,16 +411,27 @@ namespace Tests
             Back(list);
         }
 
-        // J28: the collection screen (0x119) counts the player's card templates, and its rank list (0x151) holds the
-        // player.
+        // J28: the collection screen (0x119) counts the player's card templates; its group of card 2 (the world's
+        // starting card, here the server's push), whose chest shows it complete, finished from the group's view (0x118)
+        // is the player's with its drop (10 gold); its rank list (0x151) holds the player.
         [Fact]
         public void CollectionCountsTheCardsAndRanksThePlayer()
         {
+            Given(2);
             int templates = Global.character_.cards.Values.Select(c => c.idcard_template).Distinct().Count();
             CollectionUI ui = UIManager.getUI<CollectionUI>();
             ui.MyLoading();
             fixture.RunUntil(() => ui.IsVisible() && ui.ctrl.lblCardCount.text.StartsWith(templates + "/"));
             Assert.Equal(templates, Global.character_.collection_card_count);
+            int gold = (int)Global.character_.GOLD;
+            Assert.True(ui.ctrl.group_items[1].isFinished);
+            ui.ctrl.group_items[1].OpenGroup();
+            ui.ctrl.group_ctrl.Bonus();
+            GetBonusUI bonus = UIManager.getUI<GetBonusUI>();
+            fixture.RunUntil(() => bonus.basectrl != null && bonus.basectrl.IsVisible());
+            ((GetBonus_ctrl)bonus.basectrl).OnClick();
+            Assert.True(Global.character_.collections[1].finished);
+            Assert.Equal(gold + 10, (int)Global.character_.GOLD);
             ui.ctrl.OpenRanklist();
             fixture.RunUntil(() => Global.collection_rankusers != null && Global.collection_rankusers.rank_users.Any(u => u.iduser == Global.character_.id));
             ui.ctrl.CloseRanklist();

@@ -19,8 +19,8 @@ public partial class GameServer
 		public Session session;
 		public Dictionary<uint, int> next_item = new Dictionary<uint, int>();
 		public List<uint> loop_cards = new List<uint>();
-		// The weapons, gems, honor crowns, fashions, voices, awakenings, weapon slots and collections the player has,
-		// and the star it gave each card template (by template).
+		// The weapons, gems, honor crowns, fashions, voices, awakenings, weapon slots, collections and awaken materials
+		// the player has, and the star it gave each card template (by template).
 		public List<db_character_weapon> weapons = new List<db_character_weapon>();
 		public List<db_character_gem> gems = new List<db_character_gem>();
 		public List<db_character_honor_crown> honor_crowns = new List<db_character_honor_crown>();
@@ -30,8 +30,12 @@ public partial class GameServer
 		public List<db_character_card_awaken_spec> card_awaken_specs = new List<db_character_card_awaken_spec>();
 		public List<db_character_card_weapon_slot> card_weapon_slots = new List<db_character_card_weapon_slot>();
 		public List<db_character_collection> collections = new List<db_character_collection>();
+		public List<db_character_awaken_material> awaken_materials = new List<db_character_awaken_material>();
 		public Dictionary<uint, uint> stars = new Dictionary<uint, uint>();
 	}
+
+	// The most room for cards a player may buy to (the player's data tells the client; its own default is the same).
+	const uint card_max_limit = 500;
 
 	// The players' ratings of card templates (J27), all players' in the order written.
 	readonly List<center.CardEvaluate> evaluates = new List<center.CardEvaluate>();
@@ -106,6 +110,18 @@ public partial class GameServer
 			return 0;
 		int exp = ((Database._card_exp)ShippedRows("card_exp")[100u + t.star]).exp;
 		return t.function == to.function || t.function == 1 ? exp : exp / 2;
+	}
+
+	// The awaken materials a request names leave the player (those it has), and the gold it names pays for the rest.
+	static void SpendAwakenMaterials(Player player, List<game.net.data.CtoS.Material> materials, uint gold)
+	{
+		foreach (game.net.data.CtoS.Material m in materials)
+		{
+			db_character_awaken_material have = player.awaken_materials.Find(a => a.id == m.id);
+			if (have != null)
+				have.count -= Math.Min(have.count, m.count);
+		}
+		Gain(player, 1, 0, -(int)gold);
 	}
 
 	static db_character_weapon WeaponOf(Player player, uint idcard)
@@ -226,9 +242,20 @@ public partial class GameServer
 
 	partial void AddCardAnswers()
 	{
-		// The world's calls: card ACCOUNT TEMPLATE, a card of the template the player holds; weapon ACCOUNT IDCARD
-		// TEMPLATE, a weapon of the template on the player's card of that id; gem ACCOUNT TEMPLATE, a gem of the template.
-		player_calls["card"] = (accname, args) => GiveCard(accname, uint.Parse(args[0]));
+		// The world's calls: card ACCOUNT TEMPLATE [STAR ADVANCED], a card of the template the player holds (grown to
+		// that star and advance); weapon ACCOUNT IDCARD TEMPLATE, a weapon of the template on the player's card of that
+		// id; gem ACCOUNT TEMPLATE, a gem of the template.
+		player_calls["card"] = (accname, args) =>
+		{
+			db_character_card card = FindCard(players[accname], GiveCard(accname, uint.Parse(args[0])));
+			if (args.Length > 2)
+			{
+				card.star = uint.Parse(args[1]);
+				card.advanced = uint.Parse(args[2]);
+			}
+		};
+		// awakenmaterial ACCOUNT ID COUNT: awaken materials of that id the player holds.
+		player_calls["awakenmaterial"] = (accname, args) => players[accname].awaken_materials.Add(new db_character_awaken_material { id = uint.Parse(args[0]), count = int.Parse(args[1]) });
 		player_calls["weapon"] = (accname, args) => GiveWeapon(accname, uint.Parse(args[0]), uint.Parse(args[1]));
 		player_calls["gem"] = (accname, args) => GiveGem(accname, int.Parse(args[0]));
 		// crown ACCOUNT TEMPLATE: an honor crown of the template.
@@ -254,6 +281,7 @@ public partial class GameServer
 				return reply;
 			p.session = session;
 			SCPlayerInfo_0x100 answer = (SCPlayerInfo_0x100)reply;
+			answer.card_max = card_max_limit;
 			answer.weapons.AddRange(p.weapons);
 			answer.gems.AddRange(p.gems);
 			answer.honor_crowns.AddRange(p.honor_crowns);
@@ -263,6 +291,7 @@ public partial class GameServer
 			answer.card_awaken_specs.AddRange(p.card_awaken_specs);
 			answer.card_weapon_slots.AddRange(p.card_weapon_slots);
 			answer.collections.AddRange(p.collections);
+			answer.awaken_materials.AddRange(p.awaken_materials);
 			return reply;
 		};
 
@@ -466,10 +495,18 @@ public partial class GameServer
 			session.player.record.recycle_coin += (int)recycle.recycle_coin_count;
 			return reply;
 		};
-		// Room for cards is bought with gold: the room stays as the record has it (the tables say no more).
+		// Room for cards is bought with the gold the request names: five places more, up to the most a player has.
 		answers[0x137] = (request, reply, session) =>
 		{
-			((SCCardMaxBuy_0x137)reply).card_max = session.player.record.card_max;
+			game.net.data.CtoS.Consume consume = ((CSCardMaxBuy_0x137)request).consume;
+			db_character record = session.player.record;
+			if (record.card_max >= card_max_limit)
+				return Refused(reply);
+			record.card_max = Math.Min(record.card_max + 5, card_max_limit);
+			if (consume != null)
+				Gain(session.player, consume.type, consume.param0, -consume.count);
+			((SCCardMaxBuy_0x137)reply).consume = Spent(consume);
+			((SCCardMaxBuy_0x137)reply).card_max = record.card_max;
 			return reply;
 		};
 		answers[0x70A] = (request, reply, session) =>
@@ -482,6 +519,7 @@ public partial class GameServer
 			db_character_card_awaken rank = session.player.card_awakens.Find(a => a.idcard_template == card.idcard_template);
 			if (rank == null)
 				session.player.card_awakens.Add(rank = new db_character_card_awaken { idcard_template = card.idcard_template });
+			SpendAwakenMaterials(session.player, awaken.materials, awaken.gold);
 			answer.idcard_template = card.idcard_template;
 			answer.rank = ++rank.rank;
 			answer.materials = CardMaterials(awaken.materials);
@@ -502,6 +540,7 @@ public partial class GameServer
 			db_character_card_awaken_spec level = session.player.card_awaken_specs.Find(a => a.awaken_spec_id == spec);
 			if (level == null)
 				session.player.card_awaken_specs.Add(level = new db_character_card_awaken_spec { awaken_spec_id = spec, idcard_template = card.idcard_template });
+			SpendAwakenMaterials(session.player, rankup.materials, rankup.gold);
 			answer.card_awaken_spec_id = spec;
 			answer.spec_level = ++level.level;
 			answer.materials = CardMaterials(rankup.materials);
@@ -782,7 +821,7 @@ public partial class GameServer
 		};
 
 		// J28: the collection is the player's cards (each template's best level and star); a finished collection
-		// gives its drop (collection_drop of the collection's drop_id).
+		// gives its drop (collection_drop of the collection's drop_id) to the player.
 		answers[0x119] = (request, reply, session) =>
 		{
 			SCCollectionEnter_0x119 answer = (SCCollectionEnter_0x119)reply;
@@ -810,6 +849,7 @@ public partial class GameServer
 			{
 				Database._collection_drop d = (Database._collection_drop)drop;
 				((SCCollectionFinish_0x118)reply).bonus = new game.net.data.StoC.Treasure { type = d.type, param0 = d.param0, param1 = d.param1 };
+				GiveTreasure(session.player, ((SCCollectionFinish_0x118)reply).bonus);
 			}
 			return reply;
 		};
