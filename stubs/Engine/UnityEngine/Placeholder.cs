@@ -127,7 +127,7 @@ namespace UnityEngine
 		// Serialized fields ("Type.field") the prefab leaves empty: an object its screen's code makes when it needs it.
 		public static readonly HashSet<string> Empty = new HashSet<string>();
 		// Serialized values ("Type.field" to a number) the prefab saves: a number field's value, or the count of an
-		// array's or a list's blank elements.
+		// array's or a list's blank elements; a component field's, the name of the object it sits on.
 		public static readonly Dictionary<string, string> Values = new Dictionary<string, string>();
 
 		const int MaxDepth = 4;
@@ -271,7 +271,9 @@ namespace UnityEngine
 				Type ft = f.FieldType;
 				if (f.IsDefined(typeof(HideInInspector), true)) continue;
 				string value;
-				if (Values.TryGetValue(c.GetType().Name + "." + f.Name, out value)) SetValue(c, f, value, depth);
+				// A component field's value names the object it sits on (another field's, as a view's own controller).
+				bool on = Values.TryGetValue(c.GetType().Name + "." + f.Name, out value) && typeof(Component).IsAssignableFrom(ft);
+				if (value != null && !on) SetValue(c, f, value, depth);
 				if (ft.IsArray)
 				{
 					FillArray(c, f, depth);
@@ -279,7 +281,7 @@ namespace UnityEngine
 				}
 				if (!typeof(Object).IsAssignableFrom(ft)) continue;
 				if ((object)f.GetValue(c) != null || Empty.Contains(c.GetType().Name + "." + f.Name)) continue;
-				object v = Blank(c, ft, f.Name, depth);
+				object v = Blank(c, ft, on ? value : f.Name, depth);
 				if (v != null) f.SetValue(c, v);
 				if (v is Component && Inactive.Contains(c.GetType().Name + "." + f.Name)) ((Component)v).gameObject.SetActive(false);
 			}
