@@ -243,6 +243,15 @@ public class Training_ctrl : Base_ctrl
 
 	#endregion
 
+	// The screen's tabs: the training or the dispatch view, its icons loaded (AssetAllLoaded fills the training lists).
+	public void SwitchState(TrainingUI.TrainingState state)
+	{
+		ui.SetTrainingState(state);
+		Init(ui, state);
+		ToStep1();
+		ui.AddAllIcons(true);
+	}
+
 	public void Return()
 	{
 		ui.Return();
