@@ -1,8 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Tutorial 16. Slots 6 to 10 are not set here, and click_training is never registered in the shown
-/// constructor, so ui stays null unless another caller sets it.
+/// Tutorial 16. Slots 6 to 10 are not set here.
 /// </summary>
 public class TeachingTraining : TeachingBase
 {
@@ -10,6 +9,7 @@ public class TeachingTraining : TeachingBase
 	public TeachingTraining()
 	{
 		id = 16;
+		logic_funcs[1] = click_training;
 		logic_funcs[2] = show_text;
 		logic_funcs[3] = click_first_training;
 		logic_funcs[4] = click_start_training;

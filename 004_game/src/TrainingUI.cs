@@ -196,6 +196,8 @@ public class TrainingUI : BaseUI
 		this.ctrl.ToStep1();
 		this.ctrl.updateDispatchBar();
 		this.teamselect_ctrl.Init(this, BaseSelectInterface_Ctrl.SelectBoxState.kOther);
+		// The icons Reloading queued load now; AssetAllLoaded then fills the lists.
+		this.StartLoadingSub();
 		this.Visible2();
 	}
 

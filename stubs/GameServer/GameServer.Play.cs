@@ -137,8 +137,8 @@ public partial class GameServer
 	}
 
 	// The battle of a quest: the player's army is the cards the request sends, one to a row; the quest's wave is one
-	// enemy, in the first card's row (a unit attacks forward along its row); the skill and tactics are the ones every
-	// unit uses here.
+	// enemy of the quest's level (its strength that many times a level-1 one's), in the first card's row (a unit
+	// attacks forward along its row); the skill and tactics are the ones every unit uses here.
 	static Battle.SetupData QuestSetup(uint idquest, IList<uint> roles, Player player, Player helper = null)
 	{
 		Battle.SetupData d = new Battle.SetupData { idbattle = idquest, rand_seed = (uint)roles.Count * 7919 + idquest, field_time = 90, msec_tick_interval = 100,
@@ -173,7 +173,9 @@ public partial class GameServer
 				attributes = new Battle.Attributes { hp = 300, max_hp = 300, attack = 40, defense = 5, level = card.level } });
 		}
 		Battle.WaveData wave = new Battle.WaveData();
-		wave.enemy.Add(new Battle.NpcArmy { x = 1, y = 0, idunit = 2, attributes = new Battle.Attributes { hp = 200, max_hp = 200, attack = 30, defense = 5, level = 1 }, drop_debris = -1 });
+		object quest;
+		int level = ShippedRows("quest").TryGetValue(idquest, out quest) ? (int)Math.Max(1, ((Database._quest)quest).level) : 1;
+		wave.enemy.Add(new Battle.NpcArmy { x = 1, y = 0, idunit = 2, attributes = new Battle.Attributes { hp = 200 * level, max_hp = 200 * level, attack = 30 * level, defense = 5, level = (uint)level }, drop_debris = -1 });
 		d.wave.Add(wave);
 		return d;
 	}
@@ -300,7 +302,10 @@ public partial class GameServer
 					chest_bonus = new Treasures(), debris_bonus = new Treasures() });
 				return reply;
 			}
-			p.battle = answer.data = Bytes(QuestSetup(answer.idquest, start.roles, p, start.idhelper != 0 ? FindPlayer(start.idhelper) : null));
+			// A quest's battle is against the computer (mode 0; the setup's default, 1, is a battle against a player).
+			Battle.SetupData setup = QuestSetup(answer.idquest, start.roles, p, start.idhelper != 0 ? FindPlayer(start.idhelper) : null);
+			setup.mode = 0;
+			p.battle = answer.data = Bytes(setup);
 			p.battle_roles = new List<uint>(start.roles);
 			return reply;
 		};

@@ -37,6 +37,15 @@ static partial class DataGenerator
 			.Row("city", 2u, 6u, "", "", "", 0u, (byte)4, "", "", (byte)1)
 			.Row("quest", 3u, "", "", "", "", 2u, 1u, (byte)3, (byte)2, (byte)1, (byte)1, 0u, 1u, 0u, 0u, 0, 0, "", 0u, (byte)0, true, false, false)
 			.Row("quest_sub", 3u, 3u, (byte)0, 0u, 0u, 0u, 0u, 0, 0, 0, 0u, 0u, 1u, 0u, 0u, "", (ushort)1, 1u, "", "", false, (byte)1, "", false, 0u)
+			// Two side quests of city 1 (type 3, which the city's list keeps once finished), open after the dispatch's side
+			// quest (a new player's, passed), as the ones above: quest 4 of two battles, its next one to sweep once the first
+			// is won with three stars (a battle, can_sweep); quest 5 of one, of level 20, whose enemy beats the player's
+			// level-1 cards, to revive in (can_revive).
+			.Row("quest", 4u, "", "", "", "", 1u, 3u, (byte)3, (byte)1, (byte)4, (byte)1, 0u, 1u, 0u, 0u, 0, 0, "", 0u, (byte)0, true, false, false)
+			.Row("quest", 5u, "", "", "", "", 1u, 3u, (byte)3, (byte)1, (byte)5, (byte)1, 0u, 20u, 0u, 0u, 0, 0, "", 0u, (byte)0, false, true, false)
+			.Row("quest_sub", 4u, 4u, (byte)0, 0u, 0u, 0u, 0u, 0, 0, 0, 0u, 0u, 1u, 0u, 0u, "", (ushort)1, 1u, "", "", false, (byte)1, "", false, 0u)
+			.Row("quest_sub", 6u, 4u, (byte)1, 0u, 0u, 0u, 0u, 0, 0, 0, 0u, 0u, 1u, 0u, 0u, "", (ushort)1, 1u, "", "", false, (byte)1, "", false, 0u)
+			.Row("quest_sub", 5u, 5u, (byte)0, 0u, 0u, 0u, 0u, 0, 0, 0, 0u, 0u, 1u, 0u, 0u, "", (ushort)1, 1u, "", "", false, (byte)1, "", false, 0u)
 			// An achievement of the main line whose go opens the city of quest 1, its condition (type 2: the quest passed),
 			// and the condition type's text: achievement id, name, desc, type (MAIN), unlock_system, prev_achievement,
 			// point, sort_id, is_activate, stage_id; condition id, idachievement, type, param0 (the quest), param1, param2,
@@ -62,11 +71,24 @@ static partial class DataGenerator
 			// Its first star's chest, the talent 1 in full (10, its max_count, which finishes it: J38's talent screen):
 			// id, idtraining, idchest, treasure_type, param0, param1, ratio.
 			.Row("training_bonus", 1u, 1u, (byte)1, (byte)27, 1, 10, 100)
-			// A tutorial without steps (it is done once opened), of the screens (type 2), which passing quest 1 opens (an
+			// The training's tutorial (16, TeachingTraining), of the screens (type 2), which passing quest 4 opens (an
 			// unlock of type 6): id, name, desc, prev_teaching, object_id, isdefault, teaching_type, quest_sub_id,
 			// prefab_name; the unlock as the one above.
-			.Row("teaching", 20u, "", "", 0, 0u, false, (byte)2, 0u, "")
-			.Row("quest_unlock", 2u, 1u, (byte)6, 20u)
+			.Row("teaching", 16u, "", "", 0, 0u, false, (byte)2, 0u, "")
+			.Row("quest_unlock", 2u, 4u, (byte)6, 16u)
+			// Its steps, a tap each on the finger's area (operation 1) or on a text (4), which the sort ids hand to the
+			// tutorial's logic: the training, a text, its first course (a second on, once the screen lists it), the
+			// course's start, a text, the first card, the start.
+			// id, teaching_id, name, desc, sort_id, width, height, posX, posY, operation_type, hand_drag_range,
+			// arrows_range, call_back_func, ui_name, is_breakdown_and_hide, id_template, delay_time, text_type,
+			// text_posX, text_posY.
+			.Row("teaching_sub", 1u, 16, "", "", (byte)1, 100, 100, 0, 0, (byte)1, 0, 0, "", "MapUI", false, 0, 0, (byte)1, 0, 0)
+			.Row("teaching_sub", 2u, 16, "", "", (byte)2, 100, 100, 0, 0, (byte)4, 0, 0, "", "TrainingUI", false, 0, 0, (byte)1, 0, 0)
+			.Row("teaching_sub", 3u, 16, "", "", (byte)3, 100, 100, 0, 0, (byte)1, 0, 0, "", "TrainingUI", false, 0, 1000, (byte)1, 0, 0)
+			.Row("teaching_sub", 4u, 16, "", "", (byte)4, 100, 100, 0, 0, (byte)1, 0, 0, "", "TrainingUI", false, 0, 0, (byte)1, 0, 0)
+			.Row("teaching_sub", 5u, 16, "", "", (byte)5, 100, 100, 0, 0, (byte)4, 0, 0, "", "TrainingUI", false, 0, 0, (byte)1, 0, 0)
+			.Row("teaching_sub", 6u, 16, "", "", (byte)6, 100, 100, 0, 0, (byte)1, 0, 0, "", "TrainingUI", false, 0, 0, (byte)1, 0, 0)
+			.Row("teaching_sub", 7u, 16, "", "", (byte)11, 100, 100, 0, 0, (byte)1, 0, 0, "", "TrainingUI", false, 0, 0, (byte)1, 0, 0)
 			// Three more cards as the starting card but for their ids (a dispatch team is five cards of five templates).
 			.CardTemplate(5u, "1", 1, 0u, 100u, 1u)
 			.CardTemplate(6u, "1", 1, 0u, 100u, 1u)
