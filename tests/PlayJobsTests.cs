@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using Database;
 using game.net.data.CtoS;
@@ -21,21 +22,43 @@ namespace Tests
             fixture.ToMain();
         }
 
-        // Wins the campaign's next quest as the player does: the campaign book, the campaign's map, the city's quest
-        // list, the quest's battle button, the helper (with friends, the first the friend list shows), the team
-        // screen's start; the client's battle runs to its end and reports it.
-        Database.Quest WinNextQuest()
+        // Wins the next battle of the campaign's next quest (or of the side quest given) as the player does: the
+        // campaign book and the campaign's map (for a side quest, the map the city achievement's go opens), the city's
+        // quest list (which makes the quests' records), the quest's battle button, the helper (with friends, the first
+        // the friend list shows), the team screen's start; the client's battle runs to its end and reports it.
+        Database.Quest WinNextQuest(uint? idquest = null)
         {
-            CheckPointImproveUI book = UIManager.getUI<CheckPointImproveUI>();
-            book.MyLoading(CheckPointImproveUI.BookType.kMap);
-            fixture.RunUntil(() => BaseAsset.lds.cur_ui == book && book.m_chapterCtrls.Count > 0);
-            book.m_chapterCtrls[0].OnClick();
+            Database.Quest quest = OpenQuest(idquest);
+            uint progress = quest.progress;
+            MapUI.ctrl.m_questInfoCtrl.Battle();
+            StartBattle();
+            fixture.RunUntil(() => quest.progress > progress, 6000);
+            return quest;
+        }
+
+        // The quest's info on the city's quest list, up to its battle button.
+        Database.Quest OpenQuest(uint? idquest)
+        {
+            if (idquest.HasValue)
+                AchievementImproveUI.GotoMapUI(1);
+            else
+            {
+                CheckPointImproveUI book = UIManager.getUI<CheckPointImproveUI>();
+                book.MyLoading(CheckPointImproveUI.BookType.kMap);
+                fixture.RunUntil(() => BaseAsset.lds.cur_ui == book && book.m_chapterCtrls.Count > 0);
+                book.m_chapterCtrls[0].OnClick();
+            }
             MapUI map = UIManager.getUI<MapUI>();
             fixture.RunUntil(() => BaseAsset.lds.cur_ui == map && MapUI.ctrl != null);
             map.LoadCityQuest(Global.character_.GetCity(1), false);
-            Database.Quest quest = Global.character_.GetCity(1).template.m_quests.Select(q => Global.character_.GetQuest(q.id)).First(q => q.unlocked && !q.passed);
+            Database.Quest quest = idquest.HasValue ? Global.character_.GetQuest(idquest.Value) : Global.character_.GetCity(1).template.m_quests.Select(q => Global.character_.GetQuest(q.id)).First(q => q.unlocked && !q.passed);
             map.OpenQuest(quest, quest.cur_sub);
-            MapUI.ctrl.m_questInfoCtrl.Battle();
+            return quest;
+        }
+
+        // The team screen's start, after the helper's pick when the quest's battle offers one.
+        void StartBattle()
+        {
             TeamImproveUI team = UIManager.getUI<TeamImproveUI>();
             SelectFriendUI friends = UIManager.getUI<SelectFriendUI>();
             fixture.RunUntil(() => BaseAsset.lds.cur_ui == team || BaseAsset.lds.cur_ui == friends && ClientFixture.Idle(), 4000);
@@ -45,8 +68,6 @@ namespace Tests
                 fixture.RunUntil(() => BaseAsset.lds.cur_ui == team, 4000);
             }
             team.StartBattle();
-            fixture.RunUntil(() => quest.passed, 6000);
-            return quest;
         }
 
         // The battle's result screens passed (experience, then the way back to the map), then the main screen.
@@ -104,6 +125,7 @@ namespace Tests
         }
 
         // J29: a team changed on the team screen and saved (0x101) is the server's, and the one the player fights with.
+        // The formation view, opened and saved, closes, and the screen's return then leaves the screen.
         [Fact]
         public void TeamSavedOnTheTeamScreenIsTheServers()
         {
@@ -115,14 +137,19 @@ namespace Tests
             screen.SaveTeam(true);
             fixture.RunUntil(() => fixture.Game.Team(Global.character_.id, 1) != null);
             Assert.Equal(1u, fixture.Game.Team(Global.character_.id, 1).role1);
+            screen.m_teamImproveCtrl.Formation();
+            Assert.True(screen.m_teamImproveCtrl.formation_ctrl.IsVisible());
+            screen.m_teamImproveCtrl.formation_ctrl.SaveFormation();
+            screen.Return();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui != screen && ClientFixture.Idle(), 4000);
             fixture.ToMain();
         }
 
         // J11: the training screen deals the server's seats (0x10D); the quest's start, a card picked on the team select
         // and its start take the card to the seat (0x10E), the team's finish brings it back (0x10F) with its chests,
         // whose talent 1 in full the result screen shows finished (TalentFinishUI, the talent screen's way in). The dispatch
-        // seat, its category and quest lead to the team select, whose start sends the team out (0x23B); the seat's stop
-        // brings it back (0x23C).
+        // tab, its seat, its category and quest lead to the team select, whose start sends the team out (0x23B); the
+        // seat's stop brings it back (0x23C).
         [Fact]
         public void TrainingAndDispatchTakeTheCardsTheyAreSent()
         {
@@ -132,7 +159,7 @@ namespace Tests
             screen.MyLoading(TrainingUI.TrainingState.kTraining);
             fixture.RunUntil(() => BaseAsset.lds.cur_ui == screen && ClientFixture.Idle(), 4000);
             screen.cs_training_refresh_0x10D(0, 0, false);
-            fixture.RunUntil(() => screen.ctrl.m_firstQuest.data != null && ClientFixture.Idle());
+            fixture.RunUntil(() => screen.ctrl.m_firstQuest != null && screen.ctrl.m_firstQuest.data != null && ClientFixture.Idle());
             screen.ctrl.m_firstQuest.EnterQuest();
             screen.ctrl.questDetail.StartQuest();
             PickAndStart(screen, 1);
@@ -151,8 +178,8 @@ namespace Tests
             // A dispatch team is five cards of five templates.
             uint[] team = new uint[] { 1 }.Concat(fixture.Game.GiveCards(Global.character_.id, 2, 5, 6, 7)).ToArray();
             fixture.RunUntil(() => team.All(Global.character_.cards.ContainsKey));
-            screen.MyLoading(TrainingUI.TrainingState.kDispatch);
-            fixture.RunUntil(() => ClientFixture.Idle() && screen.ctrl.m_dispatchTeamCtrlList.Count == 1, 4000);
+            screen.ctrl.SwitchState(TrainingUI.TrainingState.kDispatch);
+            fixture.RunUntil(() => ClientFixture.Idle() && screen.ctrl.objDispatch.activeSelf, 4000);
             screen.ctrl.m_dispatchTeamCtrlList[0].OnClick();
             fixture.RunUntil(() => screen.m_dispatchStepState == TrainingUI.DispatchStepState.kShowAllCampaignAndActivity && ClientFixture.Idle());
             screen.m_dispatchSelectCampainCtrls[0].OnClick();
@@ -180,16 +207,77 @@ namespace Tests
             screen.teamselect_ctrl.TrainingStart();
         }
 
-        // J17: a tutorial without steps is done once opened; the client tells the server (0x222), which keeps it done.
+        // J17: the training's tutorial shows its steps one at a time, each over the screen the one before led to: the first
+        // opens the training (TeachingTraining), the next ones the seat's course and its team select, the last its start;
+        // then it is done, which the client tells the server (0x222), which keeps it done.
         [Fact]
-        public void TutorialOpenedAndDoneIsDoneOnTheServer()
+        public void TutorialStepsLeadThroughTheTrainingAndAreDoneOnTheServer()
         {
-            Global.character_.newTeaching(20);
-            UIManager.getUI<TeachingUI>().MyloadingFromUI(20);
-            fixture.RunUntil(() => fixture.Game.TeachingDone(Global.character_.id, 20));
-            Assert.True(Global.character_.teachings[20].finished);
-            // The tutorial is over: the main screen's popups show again.
-            Assert.False(Global.isTeachingRunning);
+            fixture.Game.GiveTrainingSeat(Global.character_.id, 1, 1);
+            Global.character_.training_seats[1] = new TrainingSeat(new game.net.data.StoC.db_character_training_seat { id = 1, idtraining = 1 });
+            Global.character_.newTeaching(16);
+            UIManager.getUI<TeachingUI>().MyloadingFromUI(16);
+            List<byte> steps = new List<byte>();
+            while (!Global.character_.teachings[16].finished)
+            {
+                fixture.RunUntil(() => ClientFixture.Idle() && BaseUI.teachingCtrl != null && BaseUI.teachingCtrl.m_objTeaching.activeSelf
+                    && (steps.Count == 0 || BaseUI.teachingCtrl.currentTeachingSub.sort_id != steps[steps.Count - 1]), 4000);
+                steps.Add(BaseUI.teachingCtrl.currentTeachingSub.sort_id);
+                BaseUI.teachingCtrl.OnClick();
+            }
+            Assert.Equal(new byte[] { 1, 2, 3, 4, 5, 6, 11 }, steps);
+            TrainingUI training = UIManager.getUI<TrainingUI>();
+            Assert.True(training.teamselect_ctrl.IsVisible());
+            fixture.RunUntil(() => fixture.Game.TeachingDone(Global.character_.id, 16));
+            // No card was picked: the start is refused, the tutorial done all the same.
+            BaseUI.GetMessageBox().Sure();
+            training.Return();
+            training.Return();
+            fixture.ToMain();
+        }
+
+        // J7: a quest's battle won with three stars offers the sweep of its next one on the quest's info; the sweep,
+        // started on the team screen (0x102, 0x105 with issweep), is answered with the battle's end, which the battle
+        // screen shows without a battle.
+        [Fact]
+        public void QuestBattleWonWithThreeStarsIsSwept()
+        {
+            Database.Quest quest = WinNextQuest(4);
+            Assert.Equal(3, quest.sweep_star);
+            LeaveBattle();
+            OpenQuest(4);
+            Assert.True(MapUI.ctrl.m_questInfoCtrl.detail_ctrl.sweep_ctrl.objSweep.activeSelf);
+            BattleUI battle = UIManager.getUI<BattleUI>();
+            BattleManager fought = battle.Mgr;
+            MapUI.ctrl.m_questInfoCtrl.Sweep();
+            StartBattle();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui == battle && ClientFixture.Idle(), 4000);
+            Assert.Same(fought, battle.Mgr);
+            LeaveBattle();
+        }
+
+        // J7: a quest battle shows its help (the battle tutorials' catalogue); lost, with a quest that can revive, it offers
+        // the revive, which taken (0x149) starts the battle again from where it stood; lost again and the revive
+        // refused, it ends lost.
+        [Fact]
+        public void LostQuestBattleIsRevived()
+        {
+            OpenQuest(5);
+            MapUI.ctrl.m_questInfoCtrl.Battle();
+            StartBattle();
+            BattleUI battle = UIManager.getUI<BattleUI>();
+            fixture.RunUntil(() => BaseUI.consumeTip.IsVisible(), 6000);
+            Assert.True(battle.ctrl.play_ctrls[0].activeSelf);
+            BattleManager lost = battle.Mgr;
+            BaseUI.consumeTip.Sure();
+            fixture.RunUntil(() => !BaseUI.consumeTip.IsVisible());
+            fixture.RunUntil(() => battle.Mgr != lost && BaseUI.consumeTip.IsVisible(), 6000);
+            BaseUI.consumeTip.Cancel();
+            fixture.RunUntil(() => battle.result_ctrl != null && battle.result_ctrl.IsVisible(), 4000);
+            // The result's button: a lost battle goes back to the map at once.
+            battle.Result2();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui is MapUI, 4000);
+            fixture.ToMain();
         }
 
         // A battle view of a report the server doesn't have shows the client's message box and starts no battle.

@@ -163,19 +163,19 @@ public partial class GameServer
 			d.legion.player_army.Add(new Battle.PlayerArmy { status = Battle.PlayerArmy.STATUS.ACTIVE, x = 6, y = i % 4, unit = unit, idcard_template = card.idcard_template,
 				attributes = new Battle.Attributes { hp = 300, max_hp = 300, attack = 40, defense = 5, level = card.level } });
 		}
-		// The helper picked fights beside them with the card its owner lends.
+		// The helper picked fights behind the first card, in its row, with the card its owner lends.
 		if (helper != null)
 		{
 			db_character_card card = FindCard(helper, helper.record.idcard_help);
 			Battle.Unit unit = new Battle.Unit { id = 3, name = "u3", model = 1, id_normal_skill = 10, id_tactic = 12, move_speed = 2000 };
 			d.legion.legion_data.used_unit.Add(unit);
-			d.legion.player_army.Add(new Battle.PlayerArmy { status = Battle.PlayerArmy.STATUS.ACTIVE, x = 7, y = roles.Count % 4, unit = unit, idcard_template = card.idcard_template, is_helper = true,
+			d.legion.player_army.Add(new Battle.PlayerArmy { status = Battle.PlayerArmy.STATUS.ACTIVE, x = 7, y = 0, unit = unit, idcard_template = card.idcard_template, is_helper = true,
 				attributes = new Battle.Attributes { hp = 300, max_hp = 300, attack = 40, defense = 5, level = card.level } });
 		}
 		Battle.WaveData wave = new Battle.WaveData();
 		object quest;
 		int level = ShippedRows("quest").TryGetValue(idquest, out quest) ? (int)Math.Max(1, ((Database._quest)quest).level) : 1;
-		wave.enemy.Add(new Battle.NpcArmy { x = 1, y = 0, idunit = 2, attributes = new Battle.Attributes { hp = 200 * level, max_hp = 200 * level, attack = 30 * level, defense = 5, level = (uint)level }, drop_debris = -1 });
+		wave.enemy.Add(new Battle.NpcArmy { x = 1, y = 0, idunit = 2, attributes = new Battle.Attributes { hp = 200 * level, max_hp = 200 * level, attack = 30 * level, defense = 5 * level, level = (uint)level }, drop_debris = -1 });
 		d.wave.Add(wave);
 		return d;
 	}
