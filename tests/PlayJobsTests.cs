@@ -23,7 +23,7 @@ namespace Tests
         }
 
         // Wins the next battle of the campaign's next quest (or of the side quest given) as the player does: the
-        // campaign book and the campaign's map (for a side quest, the map the city achievement's go opens), the city's
+        // campaign book and the campaign's map (for a side quest, the map a quest achievement's go opens), the city's
         // quest list (which makes the quests' records), the quest's battle button, the helper (with friends, the first
         // the friend list shows), the team screen's start; the client's battle runs to its end and reports it.
         Database.Quest WinNextQuest(uint? idquest = null)
@@ -40,7 +40,7 @@ namespace Tests
         Database.Quest OpenQuest(uint? idquest)
         {
             if (idquest.HasValue)
-                AchievementImproveUI.GotoMapUI(1);
+                UIManager.getUI<MapUI>().MyLoading(Global.character_.GetCampaign(2));
             else
             {
                 CheckPointImproveUI book = UIManager.getUI<CheckPointImproveUI>();
