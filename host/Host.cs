@@ -83,7 +83,7 @@ public static class Host
 	/// prefab saves inactive, `empty=Type.field[,...]` the fields it leaves empty, `framed=Type.field[,...]` the fields
 	/// whose objects it keeps in an object of their own, `Type.field=N` a value it saves (a number, or the count of an
 	/// array's or list's elements, or `Type.field=T1,T2,...` the types of an array's elements, or `Type.field=T` the
-	/// type of a component field's own object).
+	/// type of a component field's own object, or `Type.field=NAME` the object a component field's component sits on).
 	/// </summary>
 	public static void Prefabs(string file)
 	{

@@ -131,7 +131,8 @@ namespace UnityEngine
 		public static readonly HashSet<string> Framed = new HashSet<string>();
 		// Serialized values ("Type.field" to a number) the prefab saves: a number field's value, or the count of an
 		// array's or a list's blank elements; (to types' names) an array's elements, or a component field's own object
-		// of that type, filled as a prefab of its own (a nested prefab; a component of its own, not one above it).
+		// of that type, filled as a prefab of its own (a nested prefab; a component of its own, not one above it); (to
+		// another name) the object a component field's component sits on.
 		public static readonly Dictionary<string, string> Values = new Dictionary<string, string>();
 
 		const int MaxDepth = 4;
@@ -275,7 +276,10 @@ namespace UnityEngine
 				Type ft = f.FieldType;
 				if (f.IsDefined(typeof(HideInInspector), true)) continue;
 				string value;
-				if (Values.TryGetValue(c.GetType().Name + "." + f.Name, out value)) SetValue(c, f, value, depth);
+				// A component field's value that names no type names the object it sits on (another field's, as a view's
+				// own controller).
+				bool on = Values.TryGetValue(c.GetType().Name + "." + f.Name, out value) && typeof(Component).IsAssignableFrom(ft) && Named(value) == null;
+				if (value != null && !on) SetValue(c, f, value, depth);
 				if (ft.IsArray)
 				{
 					FillArray(c, f, depth);
@@ -283,7 +287,7 @@ namespace UnityEngine
 				}
 				if (!typeof(Object).IsAssignableFrom(ft)) continue;
 				if ((object)f.GetValue(c) != null || Empty.Contains(c.GetType().Name + "." + f.Name)) continue;
-				object v = Blank(c, ft, f.Name, depth);
+				object v = Blank(c, ft, on ? value : f.Name, depth);
 				if (v != null) f.SetValue(c, v);
 				if (Inactive.Contains(c.GetType().Name + "." + f.Name)) (v as GameObject ?? (v as Component)?.gameObject)?.SetActive(false);
 			}
