@@ -27,11 +27,17 @@ public static class Host
 		camera.AddComponent<UICamera>();
 		// The camera's touch effect, which the options screen's screenshot (J38's share) turns off and on again.
 		camera.AddComponent<MouseEffect>().effect = Child<ParticleSystem>(camera, "effect");
-		// The load screen lies over everything while it fades, and takes a touch: a press waits for it.
-		UICamera.covered = delegate
+		// The load screen lies over everything while it fades, and over the screen switched to while it is kept up a
+		// moment after the switch (the login's and the message box's objects are drawn above it); it takes a touch:
+		// a press waits for it.
+		UICamera.covered = delegate (GameObject go)
 		{
 			LoadScreen lds = BaseAsset.lds;
-			return lds != null && lds.loadscreen_ctrl != null && lds.loadscreen_ctrl.IsFading();
+			if (lds == null || lds.loadscreen_ctrl == null)
+				return false;
+			BaseUI screen = lds.cur_ui;
+			return lds.loadscreen_ctrl.IsFading() || lds.loadscreen_ctrl.IsVisible() && screen != null
+				&& screen.basectrl != null && go.transform.IsChildOf(screen.basectrl.transform);
 		};
 
 		GameObject rootui = new GameObject("Root");

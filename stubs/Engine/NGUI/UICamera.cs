@@ -16,8 +16,9 @@ public class UICamera : MonoBehaviour
 	public static int pressGapFrames = 10;
 	public static int pressSettleFrames = 3;
 	public static float pressWaitSeconds = 60f;
-	// What covers the screen and takes a touch while it is up (the host names the client's load screen): a press waits.
-	public static System.Func<bool> covered;
+	// Whether what covers the screen and takes a touch while it is up lies over the object to press (the host names
+	// the client's load screen): a press waits.
+	public static System.Func<GameObject, bool> covered;
 	static int mGap = 0;
 	static int mSeen = 0;
 	static float mWaitStart = -1f;
@@ -115,7 +116,7 @@ public class UICamera : MonoBehaviour
 		if (mWaitStart < 0f)
 			mWaitStart = Time.realtimeSinceStartup;
 		GameObject go = PlayerLoopRunner.FindInScene(nth[0], nth.Length > 1 ? int.Parse(nth[1]) : 1);
-		bool hidden = covered != null && covered();
+		bool hidden = go != null && covered != null && covered(go);
 		if (go == null || !go.activeInHierarchy || hidden)
 		{
 			mSeen = 0;
