@@ -498,14 +498,11 @@ public partial class GameServer
 		// Room for cards is bought with the gold the request names: five places more, up to the most a player has.
 		answers[0x137] = (request, reply, session) =>
 		{
-			game.net.data.CtoS.Consume consume = ((CSCardMaxBuy_0x137)request).consume;
 			db_character record = session.player.record;
 			if (record.card_max >= card_max_limit)
 				return Refused(reply);
 			record.card_max = Math.Min(record.card_max + 5, card_max_limit);
-			if (consume != null)
-				Gain(session.player, consume.type, consume.param0, -consume.count);
-			((SCCardMaxBuy_0x137)reply).consume = Spent(consume);
+			((SCCardMaxBuy_0x137)reply).consume = Paid(session.player, ((CSCardMaxBuy_0x137)request).consume);
 			((SCCardMaxBuy_0x137)reply).card_max = record.card_max;
 			return reply;
 		};

@@ -169,9 +169,7 @@ public partial class GameServer
 		};
 		answers[0x128] = (request, reply, session) =>
 		{
-			game.net.data.CtoS.Consume consume = ((CSArenaChallengeBuy_0x128)request).consume;
-			((SCArenaChallengeBuy_0x128)reply).consume = VersusConsume(consume);
-			Gain(session.player, consume.type, consume.param0, -consume.count);
+			((SCArenaChallengeBuy_0x128)reply).consume = Paid(session.player, ((CSArenaChallengeBuy_0x128)request).consume);
 			session.player.arena.challenge_count++;
 			return reply;
 		};
@@ -359,9 +357,7 @@ public partial class GameServer
 		};
 		answers[0x1A6] = (request, reply, session) =>
 		{
-			game.net.data.CtoS.Consume consume = ((CSDuelChallengeBuy_0x1A6)request).consume;
-			((SCDuelChallengeBuy_0x1A6)reply).consume = VersusConsume(consume);
-			Gain(session.player, consume.type, consume.param0, -consume.count);
+			((SCDuelChallengeBuy_0x1A6)reply).consume = Paid(session.player, ((CSDuelChallengeBuy_0x1A6)request).consume);
 			session.player.duel.challenge_count++;
 			return reply;
 		};
