@@ -104,8 +104,8 @@ namespace Tests
         }
 
         // J32: a guild founded with money on the guild screen (a mail's million pays it) takes in another player who
-        // asks to join once its chief agrees; a donation the chief can't pay is refused and takes nothing; the chief
-        // then dissolves it and the screen closes.
+        // asks to join once its chief agrees; the chief signs once a day; a donation the chief can't pay is refused and
+        // takes nothing; the chief then dissolves it and the screen closes.
         [Fact]
         public void GuildMadeOnTheGuildScreenTakesInAPlayerItsChiefAgreesTo()
         {
@@ -134,7 +134,19 @@ namespace Tests
             SCGuildInfo_0x1B1 info = (SCGuildInfo_0x1B1)fixture.Game.Ask("social_guild", 0x1B1, new CSGuildInfo_0x1B1());
             Assert.Equal(2, JSProtoBuf.Serializer.Deserialize<center.GuildCommand>(new MemoryStream(info.cmd_msg)).members.Count);
 
+            // A sign gives what the screen shows (the guild 100 research points and 500 exp) and the chief contribution;
+            // a second the same day is refused.
             MessageBox_ctrl box = BaseUI.GetMessageBox();
+            int contribution = Global.character_.GetCharacterTreasure(64, 6).count;
+            ui.ctrl.main_ctrl.Sign();
+            fixture.RunUntil(() => Global.character_.guild.me.sign_time > 0);
+            ui.ctrl.main_ctrl.Sign();
+            fixture.RunUntil(() => box.m_isOpen && box.m_lbMainContent.text == "Error 0");
+            box.Sure();
+            Assert.Equal(100, Global.character_.guild.research_point);
+            Assert.Equal(500u, Global.character_.guild.exp);
+            Assert.Equal(contribution + 100, Global.character_.GetCharacterTreasure(64, 6).count);
+
             ui.ctrl.main_ctrl.Donate();
             box.Sure();
             fixture.RunUntil(() => box.m_isOpen && box.m_lbMainContent.text == "Error 0");

@@ -123,7 +123,8 @@ namespace Tests
 
         // J21: the day's change passing on the contest screen asks for the new day's field (0x185); a contest
         // opponent challenged from the team screen (0x182) takes one of the day's challenges; the battle and its end
-        // come from the server, and the contest's reports list it (J10: and its report is watched).
+        // come from the server, the contest's reports list it and the opponent is no longer offered (J10: and its
+        // report is watched).
         [Fact]
         public void ContestChallengeTakesADaysChallengeAndIsReported()
         {
@@ -140,9 +141,13 @@ namespace Tests
             BattleUI battle = UIManager.getUI<BattleUI>();
             fixture.RunUntil(() => battle.result_ctrl is BattleResultContest_ctrl && ((BattleResultContest_ctrl)battle.result_ctrl).lbOpponentNameLose.text == opponent.name, 6000);
             battle.Result2();
-            fixture.RunUntil(() => BaseAsset.lds.cur_ui == screen && contest.reports.Count > reports, 4000);
+            // Back on the screen the opponent fought shows its result, lost (the server's end names no winner), in place
+            // of its challenge.
+            ContestOpponent_ctrl shown = ((Contest_ctrl)screen.basectrl).opponents_ctrl[0];
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui == screen && contest.reports.Count > reports && shown.data.attacked, 4000);
             Assert.Equal(count - 1, Global.character_.contest.challenge_count);
             Assert.Equal(opponent.name, Global.character_.contest.reports.Values.Last().name);
+            Assert.True(shown.sprResult.gameObject.activeSelf && !shown.objChallenge.activeSelf && !shown.data.killed);
 
             // J10: the report watched from the screen's list is downloaded from the report service and replayed.
             BattleManager fought = battle.Mgr;

@@ -176,6 +176,9 @@ public partial class GameServer
 			if (other == null)
 				return 2;
 		}
+		// One sign and one donation a day: another the same day is refused (0).
+		if ((command == (uint)COMMAND.SIGN ? me.sign_time : command == (uint)COMMAND.DONATE ? me.donate_time : 0) >= NextDay(now) - 86400)
+			return 0;
 		// What founding, a donation, a build or a material costs is paid from the player's gold (1) or money (2), as the
 		// request names it; refused (0) when the player has too little.
 		if (cmd.consume_param1 > 0 && (command == (uint)COMMAND.CREATE || command == (uint)COMMAND.DONATE || command == (uint)COMMAND.BUILD || command == (uint)COMMAND.MATERIAL))
@@ -304,11 +307,20 @@ public partial class GameServer
 		case COMMAND.DONATE:
 		case COMMAND.BUILD:
 		case COMMAND.MATERIAL:
-			// The time of the day's sign or donation; the cost (paid above) sent back.
+			// The time of the day's sign or donation, each giving what the screen shows (GuildMain_ctrl.InitDonate, no
+			// tech learnt): the guild 100 research points and 500 exp, the member as much contribution as the points; the
+			// cost (paid above) sent back.
 			if (command == (uint)COMMAND.SIGN)
 				me.sign_time = now;
 			else if (command == (uint)COMMAND.DONATE)
 				me.donate_time = now;
+			if (command == (uint)COMMAND.SIGN || command == (uint)COMMAND.DONATE)
+			{
+				guild.guild.research_point += cmd.bonus_tech_point = cmd.bonus_contribution = 100;
+				guild.guild.exp += 500;
+				me.total_contribution += 100;
+				Gain(player, 64, 6, 100);
+			}
 			cmd.guild = guild.guild;
 			cmd.members.Add(me);
 			Broadcast(guild, player, command, cmd, 0);

@@ -21,6 +21,8 @@ public partial class GameServer
 		public List<db_character_duel_report> duel_reports = new List<db_character_duel_report>();
 		public db_character_contest contest;
 		public List<db_character_contest_report> contest_reports = new List<db_character_contest_report>();
+		// The contest opponents the player fought, by id: whether it won (killed).
+		public Dictionary<ulong, bool> contest_fought = new Dictionary<ulong, bool>();
 		public byte[] versus_setup;
 		public List<VersusBattle> versus_battles = new List<VersusBattle>();
 		public int versus_checked;
@@ -421,7 +423,10 @@ public partial class GameServer
 			contest.challenge_count--;
 			answer.idreport = ++versus_report_id;
 			answer.setup_data = VersusSetup(p, opponent);
-			answer.battle_end = Bytes(new SCBattleEnd_0x103 { result = 1, type = 9, idopponent = opponent.record.id, opponent_name = opponent.record.name });
+			SCBattleEnd_0x103 end = new SCBattleEnd_0x103 { result = 1, type = 9, idopponent = opponent.record.id, opponent_name = opponent.record.name };
+			answer.battle_end = Bytes(end);
+			// The opponent fought is attacked, and killed where the end says it was won.
+			p.contest_fought[opponent.record.id] = end.status == 1;
 			VersusReport(answer.idreport, answer.setup_data);
 			// The report goes to the player's client too (0x183).
 			ContestReports mine = new ContestReports();
@@ -558,7 +563,8 @@ public partial class GameServer
 	{
 		cross.ContestPlayers players = new cross.ContestPlayers();
 		foreach (Player q in VersusOpponents(self))
-			players.players.Add(new cross.ContestPlayer { iduser = q.record.id, name = q.record.name, level = (uint)q.record.level, id = q.record.idcard_show, idcard_template = VersusShowCard(q).idcard_template, card_count = (uint)q.cards.Count });
+			players.players.Add(new cross.ContestPlayer { iduser = q.record.id, name = q.record.name, level = (uint)q.record.level, id = q.record.idcard_show, idcard_template = VersusShowCard(q).idcard_template, card_count = (uint)q.cards.Count,
+				attacked = self.contest_fought.ContainsKey(q.record.id), killed = self.contest_fought.GetValueOrDefault(q.record.id) });
 		return players;
 	}
 

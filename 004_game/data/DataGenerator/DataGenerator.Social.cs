@@ -1,5 +1,5 @@
-// The rows the social jobs need to go on (J30-J33): a guild's first level and the guild techs its screens read, and
-// the kinds of treasure a mail's attachment and a guild's cost are.
+// The rows the social jobs need to go on (J30-J33): a guild's first level and the guild techs its screens read, the
+// kinds of treasure a mail's attachment and a guild's cost are, and the price of a guild founded with gold.
 using Tests;
 
 static partial class DataGenerator
@@ -13,7 +13,10 @@ static partial class DataGenerator
 			// tooltip, type, unit_price, limit_count, is_show_count.
 			.Row("treasure_type", (byte)62, "reel", "", "", (byte)0, 0, 0, true)
 			// Money (treasure 2), the kind a guild's founding and donation cost names (BaseUI.ConsumeTip("money", ...)).
-			.Row("treasure_type", (byte)2, "money", "", "", (byte)0, 0, 0, true);
+			.Row("treasure_type", (byte)2, "money", "", "", (byte)0, 0, 0, true)
+			// What founding a guild with gold costs (GuildCreate_ctrl.CreateByGold), 200 of a new player's 300 gold:
+			// id, type, count_min, count_max, gold.
+			.Row("buy_template", 40u, "guild_create", 1, 1, 200);
 		// The guild techs 1 to 6 that Database.Guild reads by id (exp, research points, seats, rewards, time, shop),
 		// none learnt yet: id, name, desc, type, max_level.
 		for (uint id = 1; id <= 6; id++)
