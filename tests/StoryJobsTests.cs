@@ -38,6 +38,26 @@ namespace Tests
             return battle;
         }
 
+        // Gold for a price: the charge screen's first charge (60 gold), answered paid by the test's own call.
+        void Gold()
+        {
+            int gold = Global.character_.GOLD;
+            fixture.Game.unpaid.Remove(0x14A);
+            UIManager.getUI<ChargeUI>().cs_charge_prepare_0x14A(1, 1);
+            fixture.RunUntil(() => Global.character_.GOLD > gold);
+            fixture.Game.unpaid.Add(0x14A);
+        }
+
+        // A new login (the options' relogin), on to the main screen: the player's data (0x100) anew.
+        void Relogin()
+        {
+            UIManager.getUI<LoginUI>().Relogin();
+            fixture.RunUntil(() => UIManager.getUI<LoginUI>().ctrl != null && UIManager.getUI<LoginUI>().ctrl.objLogin.activeInHierarchy);
+            fixture.Press("objLogin:Login", "objStart:StartGame");
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui is MainUI && Global.m_bInit, 4000);
+            fixture.RunUntilMain();
+        }
+
         // J9: the server opens the scenario (push 0x115); the replay screen's chapter, its node, the scenario it plays
         // to its end; the server keeps it seen.
         [Fact]
@@ -84,7 +104,7 @@ namespace Tests
         public void AnActivityRefreshedListsItsQuest()
         {
             fixture.Game.StartActivity(account, 1, 9001);
-            fixture.RunUntil(() => Global.activitys.ContainsKey(1) && Global.character_.checkSystem("activity_quest"));
+            fixture.RunUntil(() => Global.activitys.ContainsKey(1) && Global.character_.checkSystem("activity_quest") && Global.character_.getActivity(1) != null && Global.character_.getActivity(1).is_refresh);
             // The activity's row in the campaign book (chapter_Ctrl.EnterActivity).
             ActivityUI activity = UIManager.getUI<ActivityUI>();
             activity.MyLoading(Global.getActivity(1), false);
@@ -97,6 +117,7 @@ namespace Tests
             battle.Result2();
             battle.Result3();
             fixture.RunUntil(() => BaseAsset.lds.cur_ui == activity, 4000);
+            Gold();
             activity.WantBuyCount();
             fixture.Press("lblGoldConsume:Sure");
             fixture.RunUntil(() => Global.character_.getActivity(1).buy_count == 1);
@@ -152,9 +173,12 @@ namespace Tests
             fixture.Press("bossrushItem");
             BossRushUI bossrush = UIManager.getUI<BossRushUI>();
             fixture.RunUntil(() => BaseAsset.lds.cur_ui == bossrush);
+            Gold();
+            int gold = Global.character_.GOLD;
             bossrush.WantAttack(Global.character_.boss_rush.levels[1]);
             fixture.Press("lblGoldConsume:Sure");
             fixture.RunUntil(() => Global.character_.boss_rush_ap == 1);
+            Assert.Equal(gold - 10, Global.character_.GOLD);
             bossrush.WantAttack(Global.character_.boss_rush.levels[1]);
             fixture.RunUntil(() => GameObject.Find("questinfo") != null);
             fixture.Press("questinfo:Battle");
@@ -208,21 +232,22 @@ namespace Tests
         }
 
         // J16: a floor of the strategy campaign (its records the player's from the next login), entered from the floors'
-        // list for a challenge: the map asks the server (0x230); the floor's setting and the challenges left are the
-        // server's.
+        // list for a challenge bought at its gold (0x235): the map asks the server (0x230); the floor's setting, the
+        // challenges left and the gold are the server's.
         [Fact]
         public void AStrategyFloorEnteredIsThePlayersAtTheServer()
         {
-            fixture.Game.OpenStrategyCampaign(account, 3, 1);
-            UIManager.getUI<LoginUI>().Relogin();
-            fixture.RunUntil(() => UIManager.getUI<LoginUI>().ctrl != null && UIManager.getUI<LoginUI>().ctrl.objLogin.activeInHierarchy);
-            fixture.Press("objLogin:Login", "objStart:StartGame");
-            fixture.RunUntil(() => BaseAsset.lds.cur_ui is MainUI && Global.m_bInit, 4000);
-            fixture.RunUntilMain();
+            fixture.Game.OpenStrategyCampaign(account, 3, 0);
+            Relogin();
             // The campaign book's strategy button (CheckPointImproveUI.EnterStrategy, from level 35), then the floor.
             ActivityUI floors = UIManager.getUI<ActivityUI>();
             floors.MyLoadingForStrategy();
             fixture.RunUntil(() => BaseAsset.lds.cur_ui == floors && GameObject.Find("strategycampaignquest") != null, 4000);
+            Gold();
+            int gold = fixture.Game.Record(account).gold + fixture.Game.Record(account).gold_bind;
+            fixture.Press("strategycampaignquest:OnClick", "lblGoldConsume:Sure");
+            fixture.RunUntil(() => Global.character_.strategy_challenge == 1);
+            Assert.Equal(gold - 1, fixture.Game.Record(account).gold + fixture.Game.Record(account).gold_bind);
             fixture.Press("strategycampaignquest:OnClick");
             fixture.RunUntil(() => BaseUI.GetMessageBox().m_isOpen);
             BaseUI.GetMessageBox().Sure();
@@ -234,6 +259,50 @@ namespace Tests
             map.ctrl.Return();
             fixture.RunUntil(() => BaseAsset.lds.cur_ui == floors, 4000);
             fixture.ToMain();
+        }
+
+        // J12: the activity's award taken and its page's weapon exchanged once, the page's limit (a second exchange is
+        // refused), are the player's still at a new login (0x100's records).
+        [Fact]
+        public void AnActivityAwardAndWeaponExchangedAreKeptAtANewLogin()
+        {
+            fixture.Game.StartActivity(account, 1, 9001);
+            fixture.RunUntil(() => Global.activitys.ContainsKey(1) && Global.character_.checkSystem("activity_quest") && Global.character_.getActivity(1) != null && Global.character_.getActivity(1).is_refresh);
+            ActivityUI activity = UIManager.getUI<ActivityUI>();
+            activity.MyLoading(Global.getActivity(1), false);
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui == activity && ClientFixture.Idle(), 4000);
+            fixture.Press("m_objPTBar:OpenPTGetAwardP", "scoreptbonusitem");
+            fixture.RunUntil(() => Global.character_.getActivity(1).activity_awards.Count == 1);
+            fixture.Press("getbonus", "scoreptbonus:Close", "m_btnduanzao:GotoActivityWeaponPage", "ActivityWeaponItem:Exchange");
+            fixture.RunUntil(() => Global.character_.activity_weapons.ContainsKey(1));
+            int cards = Global.character_.cards.Count;
+            fixture.Press("getbonus", "ActivityWeaponItem:Exchange");
+            Relogin();
+            Assert.Equal(1, Global.character_.activity_weapons[1].count);
+            Assert.Equal(cards, Global.character_.cards.Count);
+            Assert.Single(Global.character_.getActivity(1).activity_awards);
+        }
+
+        // J13: a score bonus taken (0x147) is refused a second time: the client shows the message box and keeps its money.
+        [Fact]
+        public void AScoreBonusTakenIsRefusedASecondTime()
+        {
+            SCEventBoss_0x08 event_boss = new SCEventBoss_0x08 { id = 3, icon = "3", start_time = 1, end_time = int.MaxValue, bonus_end_time = int.MaxValue };
+            event_boss.bonuses.Add(new EventBossBonus { score = 0, type = 2, param1 = 100 });
+            fixture.Game.StartEventBoss(account, event_boss);
+            fixture.RunUntil(() => Global.event_boss != null && Global.event_boss.id == 3 && Global.event_boss.char_data != null);
+            UIManager.getUI<BossBonusUI>().MyLoading();
+            int money = Global.character_.money;
+            fixture.Press("bonus000:Bonus");
+            fixture.RunUntil(() => Global.event_boss.char_data.score_bonuses.Contains(0u));
+            BaseUI.GetMessageBox().m_lbMainContent.text = "-";
+            fixture.Press("getbonus", "bonus000:Bonus");
+            fixture.RunUntil(() => BaseUI.GetMessageBox().m_lbMainContent.text != "-");
+            Assert.Equal(money + 100, (int)Global.character_.money);
+            BaseUI.GetMessageBox().Sure();
+            fixture.ToMain();
+            fixture.Game.EndEventBoss(account);
+            fixture.RunUntil(() => !Global.event_boss.isOpen);
         }
 
         // An item the event's shop doesn't sell is refused: the client shows the message box and keeps its coins.

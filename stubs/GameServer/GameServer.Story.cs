@@ -15,6 +15,8 @@ public partial class GameServer
 	{
 		public List<db_character_scenario> scenarios = new List<db_character_scenario>();
 		public List<db_character_activity> activitys = new List<db_character_activity>();
+		public List<db_character_activity_award> activity_awards = new List<db_character_activity_award>();
+		public List<db_character_activity_weapon> activity_weapons = new List<db_character_activity_weapon>();
 		public db_character_tower_battle tower = new db_character_tower_battle();
 		public List<db_character_tower_quest> tower_quests = new List<db_character_tower_quest>();
 		public List<db_character_tower_bonus> tower_bonuses = new List<db_character_tower_bonus>();
@@ -67,6 +69,8 @@ public partial class GameServer
 			SCPlayerInfo_0x100 answer = (SCPlayerInfo_0x100)reply;
 			answer.scenarios.AddRange(p.scenarios);
 			answer.activitys.AddRange(p.activitys);
+			answer.activity_award.AddRange(p.activity_awards);
+			answer.activity_weapon.AddRange(p.activity_weapons);
 			answer.strategys.AddRange(p.strategys);
 			answer.strategy_books.AddRange(p.strategy_books);
 			answer.card_strategys.AddRange(p.card_strategys);
@@ -140,7 +144,8 @@ public partial class GameServer
 			answer.buy_count = activity.buy_count;
 			return reply;
 		};
-		// The awards of an activity's progress steps asked for, as its table gives them (a card comes as a new card).
+		// The awards of an activity's progress steps asked for, as its table gives them (a card comes as a new card), each
+		// the player's taken.
 		answers[0x22D] = (request, reply, session) =>
 		{
 			CSGetActivityAward_0x22D get = (CSGetActivityAward_0x22D)request;
@@ -150,6 +155,7 @@ public partial class GameServer
 			{
 				if (award.idactivity_template != get.id_activity_template || !get.progress.Contains(award.progress))
 					continue;
+				session.player.activity_awards.Add(new db_character_activity_award { id = award.id, idactivity_template = award.idactivity_template, progress = award.progress });
 				Treasure t = Reward(award.treasure_type, award.param0, award.param1);
 				db_character_card card = GiveTreasure(session.player, t);
 				if (card != null)
@@ -166,11 +172,19 @@ public partial class GameServer
 				return new SCPTEvent_0x22 { result = 11 };
 			return ptevent;
 		};
-		// The weapon of an activity page: a card holding it, made for the materials the page asks.
+		// The weapon of an activity page: a card holding it, made for the materials the page asks, as many times as the
+		// page's limit (activity_page.limit_count, -1 none); the player's count of them.
 		answers[0x22E] = (request, reply, session) =>
 		{
 			CSWeaponActivityExchange_0x22E exchange = (CSWeaponActivityExchange_0x22E)request;
 			SCWeaponActivityExchange_0x22E answer = (SCWeaponActivityExchange_0x22E)reply;
+			db_character_activity_weapon done = session.player.activity_weapons.Find(w => w.activity_page_id == exchange.activity_page_id);
+			if (done == null)
+				session.player.activity_weapons.Add(done = new db_character_activity_weapon { activity_page_id = exchange.activity_page_id });
+			object page;
+			if (ShippedRows("activity_page").TryGetValue(exchange.activity_page_id, out page) && ((Database._activity_page)page).limit_count >= 0 && done.count >= ((Database._activity_page)page).limit_count)
+				return Refused(reply);
+			done.count++;
 			// The page's weapon is a card template (ActivityWeaponItem_Ctrl reads it so).
 			answer.card = NewCard(session.player, exchange.weapon_id);
 			answer.materials = new Materials();
@@ -286,10 +300,13 @@ public partial class GameServer
 				boss.bonuses.Add(new db_character_event_boss_bonus { idboss = boss.boss.idboss, score = answer.score });
 			return reply;
 		};
-		// The score bonuses asked for, each the event's treasure for that score.
+		// The score bonuses asked for, each the event's treasure for that score; a score taken or not reached is refused.
 		answers[0x147] = (request, reply, session) =>
 		{
 			SCEventBossScoreBonus_0x147 answer = (SCEventBossScoreBonus_0x147)reply;
+			CharacterEventBoss boss = session.player.event_boss;
+			if (boss != null && answer.scores.Exists(s => s > boss.boss.score || boss.bonuses.Exists(b => b.score == s)))
+				return Refused(reply);
 			answer.bonuses = new Treasures();
 			foreach (uint score in answer.scores)
 			{
@@ -485,6 +502,8 @@ public partial class GameServer
 		answers[0x235] = (request, reply, session) =>
 		{
 			CSBuyStrategyChallenge_0x235 buy = (CSBuyStrategyChallenge_0x235)request;
+			// The gold the client agreed to, which it sends as the count (StrategyCampaign_Ctrl.BuyStrategyChallenge).
+			Gain(session.player, 1, 0, -buy.param1);
 			session.player.record.strategy_challenge += (uint)buy.param1;
 			((SCBuyStrategyChallenge_0x235)reply).treasure = new Treasure { type = buy.treasure_type, param0 = buy.param0, param1 = buy.param1 };
 			return reply;

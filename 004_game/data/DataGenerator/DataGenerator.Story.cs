@@ -35,6 +35,10 @@ static partial class DataGenerator
 			// desc, tooltip, type, unit_price, limit_count, is_show_count.
 			.Row("treasure_type", (byte)6, "boss_ap", "", "", (byte)0, 0, 0, true)
 			.Row("treasure_type", (byte)66, "boss_rush_ap", "", "", (byte)0, 0, 0, true)
+			// Their prices, 10 gold a play's stamina however many were bought (BossUI and BossRushUI ask for them by name):
+			// buy_template id, type, count_min, count_max, gold.
+			.Row("buy_template", 51u, "boss_ap", 0, 99, 10)
+			.Row("buy_template", 52u, "boss_rush_ap", 0, 99, 10)
 			// A boss rush of one level, its window (start_time, end_time, bonus_end_time) open on any date the client's
 			// clock reads: id, name, match, start_time, end_time, bonus_end_time, player_count.
 			.Row("boss_rush", 1u, "", 1u, 1u, (uint)int.MaxValue, (uint)int.MaxValue, 0u)
@@ -95,10 +99,12 @@ static partial class DataGenerator
 			// The achievement that opens it (off the achievement screens): id, name, desc, type, unlock_system,
 			// prev_achievement, point, sort_id, is_activate, stage_id.
 			.Row("achievement", (ushort)9001, "", "", (byte)1, (byte)7, (ushort)0, 0, 1u, false, 0u)
-			// An activity of one quest: id, name, desc, idquest, type, loop_method, icon, limit_count, buy_name,
-			// isbackend, sort_id, refresh_type, force_refresh_version, unlocked, idactivity_large, big_icon,
-			// small_icon, event_shop_id.
-			.Row("activity_template", 1u, "", "", 0u, (byte)1, (byte)1, "1", 1, "", false, (byte)1, (byte)1, 0u, true, 0u, "", "", 0u)
+			// An activity of one quest, a play more bought by its buy_name's price: id, name, desc, idquest, type,
+			// loop_method, icon, limit_count, buy_name, isbackend, sort_id, refresh_type, force_refresh_version, unlocked,
+			// idactivity_large, big_icon, small_icon, event_shop_id.
+			.Row("activity_template", 1u, "", "", 0u, (byte)1, (byte)1, "1", 1, "activity_count", false, (byte)1, (byte)1, 0u, true, 0u, "", "", 0u)
+			// That price, 10 gold however many were bought (ActivityUI.WantBuyCount), fields as buy_template's above.
+			.Row("buy_template", 50u, "activity_count", 0, 99, 10)
 			// Its quests, the second one free (played again and again): id, idactivity_template, idquest.
 			.Row("activity_quest", 1u, 1u, 9101u)
 			.Row("activity_quest", 2u, 1u, 9102u)
