@@ -29,9 +29,12 @@ public static class Host
 		camera.AddComponent<MouseEffect>().effect = Child<ParticleSystem>(camera, "effect");
 		// The load screen lies over everything while it fades, and over the screen switched to while it is kept up a
 		// moment after the switch (the login's and the message box's objects are drawn above it); it takes a touch:
-		// a press waits for it.
+		// a press waits for it. So it does while the client's own cover is up (BaseUI.EnableCover), which takes every
+		// touch (it is made with the TCP client's cover, so asking for it makes none).
 		UICamera.covered = delegate (GameObject go)
 		{
+			if (BaseUI.tcpCoverCtrl != null && BaseUI.GetCoverCtrl().objCover.activeSelf)
+				return true;
 			LoadScreen lds = BaseAsset.lds;
 			if (lds == null || lds.loadscreen_ctrl == null)
 				return false;

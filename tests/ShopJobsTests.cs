@@ -90,7 +90,7 @@ namespace Tests
         }
 
         // J34: the main screen's card shard shop lists what its refresh (0x220) gives, the shop's cards of the table (the
-        // first featured), and asks again only at the refresh time the reply gives (the next day).
+        // first featured), and asks again only at the refresh time the reply gives (the next day); its pages go with it.
         [Fact]
         public void ShardShopListsItsCardsUntilItsNextRefresh()
         {
@@ -102,6 +102,7 @@ namespace Tests
             Assert.True(Global.shardshop_next_refresh_time > TimeUtil.Now + 60);
             shop.m_shardShopCtrl.Return();
             fixture.RunUntilMain();
+            Assert.False(shop.m_shardShopCtrl.m_shopSignViewCtrl.gameObject.activeInHierarchy);
         }
 
         // J35: the charge screen's first charge button orders charge 1 (0x14A); the store stand-in answers it unpaid:

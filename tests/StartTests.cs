@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Text;
 using game.net.data.StoC;
@@ -86,6 +88,25 @@ namespace Tests
             // The clock back to the server's.
             fixture.Game.PushTo("player", 0x01, new SCServerTime_0x01 { server_time = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds() });
             fixture.RunUntil(() => Math.Abs((long)TimeUtil.Now - DateTimeOffset.UtcNow.ToUnixTimeSeconds()) < 5);
+        }
+
+        // J3: a drop while the server is away (its one host, as a device lists it, refuses: a port nothing listens on):
+        // the overlay's first retry fails, its second follows the back-off and, the host back, resumes the session (0xF006).
+        [Fact]
+        public void ARetryThatFailsIsRetriedAfterItsBackOff()
+        {
+            TcpListener away = new TcpListener(IPAddress.Loopback, 0);
+            away.Start();
+            away.Stop();
+            Global.m_client.host_clear();
+            Global.m_client.host_add_ipport("127.0.0.1", (ushort)((IPEndPoint)away.LocalEndpoint).Port);
+            fixture.Game.Drop("player");
+            fixture.RunUntil(() => Reconnect_ctrl.phase == 1 && Reconnect_ctrl.retry_count == 1);
+            fixture.RunUntil(() => Global.m_client.connection_state == game.net.tcp_client.CONNECTION_STATE.PREPARE);
+            Global.m_client.host_clear();
+            Global.m_client.host_add_ipport("127.0.0.1", (ushort)fixture.Game.Port);
+            fixture.RunUntil(() => Reconnect_ctrl.phase == 0 && Global.m_bConnected && Global.m_client.IsConnected());
+            Assert.Equal(0, Reconnect_ctrl.retry_count);
         }
 
         // J4: assets the client downloads compressed (LZMA and LZ4, as the cdn keeps them) are unpacked by its own

@@ -13,7 +13,7 @@ public class Reconnect_ctrl :  Base_ctrl {
 
     /// <summary>
     /// Each showing grants a 30 s overall deadline and 2 retries, and waits 3 s before the first
-    /// failure check: the connection is marked failed, so that check retries it.
+    /// failure check.
     /// </summary>
     public override void Visible()
     {
@@ -21,7 +21,7 @@ public class Reconnect_ctrl :  Base_ctrl {
         timer = 30;
         retry_count = 2;
 		tryconnect_timer = 3;
-		Global.m_client.connection_state = game.net.tcp_client.CONNECTION_STATE.CONNECTION_FAILED;
+		Global.m_client.connection_state = game.net.tcp_client.CONNECTION_STATE.PREPARE;
         loadminor_ctrl.Visible();
         BaseUI.EnableCover();
         base.Visible();
@@ -55,7 +55,7 @@ public class Reconnect_ctrl :  Base_ctrl {
 		{
 			tryconnect_timer -= Global.unscaledDeltaTime;
 		}
-		else if (Global.m_client.connection_state == game.net.tcp_client.CONNECTION_STATE.CONNECTION_FAILED || Global.m_client.IsReconnectLost())
+		else if (Global.m_client.connection_state == game.net.tcp_client.CONNECTION_STATE.PREPARE || Global.m_client.IsReconnectLost())
 		{
 	        if (retry_count > 0 && Reconnect_ctrl.phase == 1)
 	        {

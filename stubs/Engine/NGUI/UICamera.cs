@@ -17,7 +17,7 @@ public class UICamera : MonoBehaviour
 	public static int pressSettleFrames = 3;
 	public static float pressWaitSeconds = 60f;
 	// Whether what covers the screen and takes a touch while it is up lies over the object to press (the host names
-	// the client's load screen): a press waits.
+	// the client's load screen and its cover): a press waits.
 	public static System.Func<GameObject, bool> covered;
 	static int mGap = 0;
 	static int mSeen = 0;

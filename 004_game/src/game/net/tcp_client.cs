@@ -23,8 +23,7 @@ namespace game.net
             PREPARE,
             WAIT,
             RECONNECTING,
-            OK,
-            CONNECTION_FAILED
+            OK
         }
 
         private CONNECTION_STATE _connection_state = CONNECTION_STATE.OK;
