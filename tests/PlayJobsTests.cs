@@ -149,8 +149,9 @@ namespace Tests
         // J11: the training screen deals the server's seats (0x10D); the quest's start, a card picked on the team select
         // and its start take the card to the seat (0x10E), the team's finish brings it back (0x10F) with its chests,
         // whose talent 1 in full the result screen shows finished (TalentFinishUI, the talent screen's way in). The dispatch
-        // tab, its seat, its category and quest lead to the team select, whose start sends the team out (0x23B); the
-        // seat's stop brings it back (0x23C).
+        // tab shows the seat the player doesn't hold locked, and its bar's tap buys it (0x23A, 800 gold); the seat, its
+        // category and quest lead to the team select, whose start sends the team out from it (0x23B); the seat's stop
+        // brings it back (0x23C).
         [Fact]
         public void TrainingAndDispatchTakeTheCardsTheyAreSent()
         {
@@ -179,23 +180,30 @@ namespace Tests
             // A dispatch team is five cards of five templates.
             uint[] team = new uint[] { 1 }.Concat(fixture.Game.GiveCards(Global.character_.id, 2, 5, 6, 7)).ToArray();
             fixture.RunUntil(() => team.All(Global.character_.cards.ContainsKey));
+            Global.m_client.Send(0x84, new CSDebugTreasureAdd_0x84 { treasure_type = 1, param1 = 800 });
+            fixture.RunUntil(() => Global.character_.GOLD >= 800);
             screen.ctrl.SwitchState(TrainingUI.TrainingState.kDispatch);
             fixture.RunUntil(() => ClientFixture.Idle() && screen.ctrl.objDispatch.activeSelf, 4000);
-            screen.ctrl.m_dispatchTeamCtrlList[0].OnClick();
+            DispatchTeam_Ctrl bar = screen.ctrl.m_dispatchTeamCtrlList[1];
+            Assert.Equal(DispatchTeam_Ctrl.DispatchState.kLock, bar.m_dispatchState);
+            bar.OnClick();
+            BaseUI.consumeTip.Sure();
+            fixture.RunUntil(() => bar.m_dispatchState == DispatchTeam_Ctrl.DispatchState.kUnlock && ClientFixture.Idle());
+            bar.OnClick();
             fixture.RunUntil(() => screen.m_dispatchStepState == TrainingUI.DispatchStepState.kShowAllCampaignAndActivity && ClientFixture.Idle());
             screen.m_dispatchSelectCampainCtrls[0].OnClick();
             fixture.RunUntil(() => screen.m_dispatchQuestCtrls.Count == 1 && ClientFixture.Idle());
             screen.m_dispatchQuestCtrls[0].OnClick();
             PickAndStart(screen, team);
-            fixture.RunUntil(() => Global.character_.dispatchs[1].start_time != 0);
-            Assert.All(team, id => Assert.Equal(1, Global.character_.GetCard(id).dispatch_seat));
-            Assert.Equal(3u, fixture.Game.Dispatch(Global.character_.id, 1).iddispatch);
-            screen.ctrl.m_dispatchTeamCtrlList[0].OnClick();
+            fixture.RunUntil(() => Global.character_.dispatchs[2].start_time != 0);
+            Assert.All(team, id => Assert.Equal(2, Global.character_.GetCard(id).dispatch_seat));
+            Assert.Equal(3u, fixture.Game.Dispatch(Global.character_.id, 2).iddispatch);
+            bar.OnClick();
             fixture.RunUntil(() => screen.ctrl.teamDetail.IsVisible() && ClientFixture.Idle());
             screen.ctrl.teamDetail.StopTraining();
             BaseUI.GetMessageBox().Sure();
             fixture.RunUntil(() => team.All(id => Global.character_.GetCard(id).dispatch_seat == 0));
-            Assert.Equal(0u, fixture.Game.Dispatch(Global.character_.id, 1).iddispatch);
+            Assert.Equal(0u, fixture.Game.Dispatch(Global.character_.id, 2).iddispatch);
             fixture.ToMain();
         }
 
@@ -239,7 +247,7 @@ namespace Tests
 
         // J7: a quest's battle won with three stars offers the sweep of its next one on the quest's info; the sweep,
         // started on the team screen (0x102, 0x105 with issweep), is answered with the battle's end, which the battle
-        // screen shows without a battle.
+        // screen shows without a battle; it spends one of the five sweep energies, on the server and the client.
         [Fact]
         public void QuestBattleWonWithThreeStarsIsSwept()
         {
@@ -252,17 +260,22 @@ namespace Tests
             BattleManager fought = battle.Mgr;
             MapUI.ctrl.m_questInfoCtrl.Sweep();
             StartBattle();
-            fixture.RunUntil(() => BaseAsset.lds.cur_ui == battle && ClientFixture.Idle(), 4000);
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui == battle && ClientFixture.Idle() && Global.character_.sweep_ap == 4, 4000);
             Assert.Same(fought, battle.Mgr);
+            Assert.Equal(4, fixture.Game.Record("player").sweep_ap);
             LeaveBattle();
         }
 
         // J7: a quest battle shows its help (the battle tutorials' catalogue); lost, with a quest that can revive, it offers
-        // the revive, which taken (0x149) starts the battle again from where it stood; lost again and the revive
-        // refused, it ends lost.
+        // the revive, which taken (0x149, for its 20 gold) starts the battle again from where it stood; lost again and
+        // the revive refused, it ends lost.
         [Fact]
         public void LostQuestBattleIsRevived()
         {
+            int gold = Global.character_.GOLD;
+            Global.m_client.Send(0x84, new CSDebugTreasureAdd_0x84 { treasure_type = 1, param1 = 100 });
+            fixture.RunUntil(() => Global.character_.GOLD == gold + 100);
+            gold = fixture.Game.Record("player").gold_bind;
             OpenQuest(5);
             MapUI.ctrl.m_questInfoCtrl.Battle();
             StartBattle();
@@ -273,6 +286,7 @@ namespace Tests
             BaseUI.consumeTip.Sure();
             fixture.RunUntil(() => !BaseUI.consumeTip.IsVisible());
             fixture.RunUntil(() => battle.Mgr != lost && BaseUI.consumeTip.IsVisible(), 6000);
+            Assert.Equal(gold - 20, fixture.Game.Record("player").gold_bind);
             BaseUI.consumeTip.Cancel();
             fixture.RunUntil(() => battle.result_ctrl != null && battle.result_ctrl.IsVisible(), 4000);
             // The result's button: a lost battle goes back to the map at once.

@@ -50,10 +50,17 @@ public class Training_ctrl : Base_ctrl
 		teamDetail.Hide();
 		SetRefreshFree();
 
+		// Each bar is its seat's (the seat id its index and one) and the screen's; a seat the player doesn't hold shows
+		// locked, and a tap on it buys one.
 		for (int i = 0; i < m_dispatchTeamCtrlList.Count; i++)
 		{
 			byte id = (byte)(i + 1);
-			m_dispatchTeamCtrlList[i].Init(ui, Global.character_.dispatchs.ContainsKey(id) ? Global.character_.dispatchs[id] : null);
+			m_dispatchTeamCtrlList[i].m_id = id;
+			m_dispatchTeamCtrlList[i].m_ui = ui;
+			if (Global.character_.dispatchs.ContainsKey(id))
+				m_dispatchTeamCtrlList[i].Init(ui, Global.character_.dispatchs[id]);
+			else
+				m_dispatchTeamCtrlList[i].ShowLockTeamBar();
 			m_dispatchTeamCtrlList[i].SetDelegate(OnClickDispatch);
 		}
 		SetIdleLabelCount();

@@ -280,7 +280,8 @@ public partial class GameServer
 		};
 
 		// J7: the battle of the quest asked for, with the cards the request sends; a sweep has no battle, its end is a
-		// win of the stars the quest has.
+		// win of the stars the quest has (0x103's), which spends a sweep energy (recovered first as the client counts
+		// it: one each 7200 seconds, up to 5) where one is left, and what the client agreed to pay.
 		answers[0x105] = (request, reply, session) =>
 		{
 			CSQuestBattleStart_0x105 start = (CSQuestBattleStart_0x105)request;
@@ -294,12 +295,25 @@ public partial class GameServer
 			answer.idquest = p.quest_battle.idquest;
 			answer.progress = p.quest_battle.progress;
 			answer.idactivity = p.quest_battle.idactivity;
-			answer.sweep_consume = start.sweep_consume == null ? null : new game.net.data.StoC.Consume { type = start.sweep_consume.type, count = start.sweep_consume.count };
+			answer.sweep_consume = Paid(p, start.sweep_consume);
 			if (start.issweep)
 			{
-				db_character_quest quest = PlayQuest(p, answer.idquest);
-				answer.battle_end = Bytes(new SCBattleEnd_0x103 { result = 1, type = 1, idquest = answer.idquest, progress = answer.progress, status = 1, star = quest.star, quest = quest,
-					chest_bonus = new Treasures(), debris_bonus = new Treasures() });
+				db_character r = p.record;
+				uint now = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+				if (r.sweep_ap < 5 && r.sweep_ap_time + 7200 <= now)
+				{
+					int recovered = (int)((now - r.sweep_ap_time) / 7200);
+					r.sweep_ap_time = r.sweep_ap + recovered >= 5 ? now : r.sweep_ap_time + (uint)recovered * 7200;
+					r.sweep_ap = Math.Min(5, r.sweep_ap + recovered);
+				}
+				SCBattleEnd_0x103 end = (SCBattleEnd_0x103)Answer(0x103, new CSBattleEnd_0x103 { result = 1, type = 1, idquest = answer.idquest, progress = answer.progress,
+					idactivity = answer.idactivity, star = PlayQuest(p, answer.idquest).star }, session);
+				if (r.sweep_ap > 0)
+				{
+					r.sweep_ap--;
+					end.consumes.Add(new game.net.data.StoC.Consume { type = 59, count = 1 });
+				}
+				answer.battle_end = Bytes(end);
 				return reply;
 			}
 			// A quest's battle is against the computer (mode 0; the setup's default, 1, is a battle against a player).
@@ -336,13 +350,17 @@ public partial class GameServer
 					}
 					answer.chest_bonus = PlayTreasures(end.chest_bonus);
 					answer.debris_bonus = PlayTreasures(end.debris_bonus);
-					lock (play_reports)
+					// A sweep's end (0x105) has no battle to keep.
+					if (end.report != null)
 					{
-						play_reports.Add(new PlayReport { idreport = ++versus_report_id, idquest_sub = QuestSub(end.idquest, end.progress).id, iduser = p.record.id, name = p.record.name, level = (uint)p.record.level,
-							star = end.star, time = end.battle_time, roles = p.battle_roles, setup = p.battle, report = end.report });
-						answer.idreport = versus_report_id;
+						lock (play_reports)
+						{
+							play_reports.Add(new PlayReport { idreport = ++versus_report_id, idquest_sub = QuestSub(end.idquest, end.progress).id, iduser = p.record.id, name = p.record.name, level = (uint)p.record.level,
+								star = end.star, time = end.battle_time, roles = p.battle_roles, setup = p.battle, report = end.report });
+							answer.idreport = versus_report_id;
+						}
+						VersusReport(answer.idreport, p.battle, end.report);
 					}
-					VersusReport(answer.idreport, p.battle, end.report);
 				}
 				answer.quest = new db_character_quest { idquest = quest.idquest, unlocked = quest.unlocked, finished = quest.finished, progress = quest.progress, star = quest.star, passed = quest.passed };
 				answer.idbattle = end.idquest;
@@ -368,12 +386,10 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J7: a revive costs what the request says it pays.
+		// J7: a revive takes what the request says it pays.
 		answers[0x149] = (request, reply, session) =>
 		{
-			CSBattleRevive_0x149 revive = (CSBattleRevive_0x149)request;
-			if (revive.consume != null)
-				((SCBattleRevive_0x149)reply).consume = new game.net.data.StoC.Consume { type = revive.consume.type, count = revive.consume.count, param0 = revive.consume.param0 };
+			((SCBattleRevive_0x149)reply).consume = Paid(session.player, ((CSBattleRevive_0x149)request).consume);
 			return reply;
 		};
 
@@ -433,14 +449,14 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J11: a refresh deals the seats the player has again; what it costs is what the request says.
+		// J11: a refresh deals the seats the player has again; it takes what the request says it pays.
 		answers[0x10D] = (request, reply, session) =>
 		{
 			CSTrainingRefresh_0x10D refresh = (CSTrainingRefresh_0x10D)request;
 			SCTrainingRefresh_0x10D answer = (SCTrainingRefresh_0x10D)reply;
 			answer.training_seats.AddRange(session.player.training_seats);
 			if (refresh.consume != null && refresh.consume.count > 0)
-				answer.consume = new game.net.data.StoC.Consume { type = refresh.consume.type, count = refresh.consume.count };
+				answer.consume = Paid(session.player, refresh.consume);
 			return reply;
 		};
 

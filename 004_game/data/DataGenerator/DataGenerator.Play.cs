@@ -46,6 +46,19 @@ static partial class DataGenerator
 			.Row("quest_sub", 4u, 4u, (byte)0, 0u, 0u, 0u, 0u, 0, 0, 0, 0u, 0u, 1u, 0u, 0u, "", (ushort)1, 1u, "", "", false, (byte)1, "", false, 0u)
 			.Row("quest_sub", 6u, 4u, (byte)1, 0u, 0u, 0u, 0u, 0, 0, 0, 0u, 0u, 1u, 0u, 0u, "", (ushort)1, 1u, "", "", false, (byte)1, "", false, 0u)
 			.Row("quest_sub", 5u, 5u, (byte)0, 0u, 0u, 0u, 0u, 0, 0, 0, 0u, 0u, 1u, 0u, 0u, "", (ushort)1, 1u, "", "", false, (byte)1, "", false, 0u)
+			// Two more side quests as quest 4, of four battles each (a quest's map entry shows four at most): the first of
+			// each won with three stars, the sweep energy (five) sweeps five of the six others, the last swept with an
+			// energy bought.
+			.Row("quest", 6u, "", "", "", "", 1u, 3u, (byte)3, (byte)1, (byte)6, (byte)1, 0u, 1u, 0u, 0u, 0, 0, "", 0u, (byte)0, true, false, false)
+			.Row("quest", 7u, "", "", "", "", 1u, 3u, (byte)3, (byte)1, (byte)7, (byte)1, 0u, 1u, 0u, 0u, 0, 0, "", 0u, (byte)0, true, false, false)
+			.Row("quest_sub", 7u, 6u, (byte)0, 0u, 0u, 0u, 0u, 0, 0, 0, 0u, 0u, 1u, 0u, 0u, "", (ushort)1, 1u, "", "", false, (byte)1, "", false, 0u)
+			.Row("quest_sub", 8u, 6u, (byte)1, 0u, 0u, 0u, 0u, 0, 0, 0, 0u, 0u, 1u, 0u, 0u, "", (ushort)1, 1u, "", "", false, (byte)1, "", false, 0u)
+			.Row("quest_sub", 9u, 6u, (byte)2, 0u, 0u, 0u, 0u, 0, 0, 0, 0u, 0u, 1u, 0u, 0u, "", (ushort)1, 1u, "", "", false, (byte)1, "", false, 0u)
+			.Row("quest_sub", 10u, 6u, (byte)3, 0u, 0u, 0u, 0u, 0, 0, 0, 0u, 0u, 1u, 0u, 0u, "", (ushort)1, 1u, "", "", false, (byte)1, "", false, 0u)
+			.Row("quest_sub", 11u, 7u, (byte)0, 0u, 0u, 0u, 0u, 0, 0, 0, 0u, 0u, 1u, 0u, 0u, "", (ushort)1, 1u, "", "", false, (byte)1, "", false, 0u)
+			.Row("quest_sub", 12u, 7u, (byte)1, 0u, 0u, 0u, 0u, 0, 0, 0, 0u, 0u, 1u, 0u, 0u, "", (ushort)1, 1u, "", "", false, (byte)1, "", false, 0u)
+			.Row("quest_sub", 13u, 7u, (byte)2, 0u, 0u, 0u, 0u, 0, 0, 0, 0u, 0u, 1u, 0u, 0u, "", (ushort)1, 1u, "", "", false, (byte)1, "", false, 0u)
+			.Row("quest_sub", 14u, 7u, (byte)3, 0u, 0u, 0u, 0u, 0, 0, 0, 0u, 0u, 1u, 0u, 0u, "", (ushort)1, 1u, "", "", false, (byte)1, "", false, 0u)
 			// An achievement of the main line whose go opens the city of quest 1, its condition (type 2: the quest passed),
 			// and the condition type's text: achievement id, name, desc, type (MAIN), unlock_system, prev_achievement,
 			// point, sort_id, is_activate, stage_id; condition id, idachievement, type, param0 (the quest), param1, param2,
@@ -106,6 +119,10 @@ static partial class DataGenerator
 			// What a quest costs, stamina, and the sweep's own (five at most): id, name, desc, tooltip, type, unit_price,
 			// limit_count, is_show_count.
 			.Row("treasure_type", (byte)3, "ap", "", "", (byte)0, 0, 0, true)
-			.Row("treasure_type", (byte)59, "sweep_ap", "", "", (byte)0, 0, 5, true);
+			.Row("treasure_type", (byte)59, "sweep_ap", "", "", (byte)0, 0, 5, true)
+			// What a quest's revive and a sweep energy bought cost in gold (BattleUI.WantQuestRevive, QuestInfo_ctrl.Sweep
+			// price them by name, count 1): buy_template id, type, count_min, count_max, gold.
+			.Row("buy_template", 30u, "quest_revive", 0, 99, 20)
+			.Row("buy_template", 31u, "sweep_ap", 0, 99, 10);
 	}
 }
