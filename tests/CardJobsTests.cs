@@ -52,11 +52,13 @@ namespace Tests
 
         // J22: the main screen's draw button opens the shop; a single draw (0x200) spends its 10 friend points (the
         // player's, as the world gives them) and gives one of the package's cards, which the draw screen shows and then
-        // the shop's results list, whose one-key star-up feeds it. With the points spent the next draw is refused.
+        // the shop's results list, whose one-key star-up feeds it to the player's card of its template (the starting
+        // card 1, or a card 2 the server gives). With the points spent the next draw is refused.
         [Fact]
         public void SingleDrawFromTheShopGivesOneOfThePackagesCards()
         {
             CardpackageShopImproveUI shop = UIManager.getUI<CardpackageShopImproveUI>();
+            Given(2);
             Global.character_.friend_point = (ConfusionMemoryInt32)10;
             UIManager.getUI<MainBottomUI>().GOTODrawCard();
             fixture.RunUntil(() => shop.IsVisible());
@@ -78,10 +80,14 @@ namespace Tests
             // it), feeds the drawn cards (all of them: the client's planner mode is on).
             fixture.RunUntil(() => results.m_objOneKeyAdvancedBtn.activeSelf);
             Assert.False(results.m_objOneKeyDetail.activeSelf);
+            Card[] before = Global.character_.cards.Values.ToArray();
             results.oneKeyStarUpAndRecycle();
             results.oneKeyStarUpAndRecycleInDetial();
             fixture.RunUntil(() => Global.character_.GetCard(drawn.id) == null);
             results.HideMyself();
+            // The copy grew the player's card of its template (the reply's), which the card screen shows at advance 1.
+            Card grown = Global.character_.cards.Values.Single(c => !before.Contains(c));
+            Assert.Equal(drawn.idcard_template, grown.idcard_template);
             Assert.Equal(0, (int)Global.character_.friend_point);
             int count = Global.character_.cards.Count;
             BaseUI.GetMessageBox().m_lbMainContent.text = "-";
@@ -91,6 +97,11 @@ namespace Tests
             fixture.RunUntil(ClientFixture.Idle);
             Assert.Equal(count, Global.character_.cards.Count);
             Back(shop);
+            CardUI cardUI = UIManager.getUI<CardUI>();
+            cardUI.MyLoading(grown);
+            fixture.RunUntil(() => cardUI.IsVisible() && ClientFixture.Idle());
+            Assert.Equal("+1", cardUI.m_cardCtrl.m_cardRoleDetailsCtrl.m_lbRoleName.text);
+            Back(cardUI);
         }
 
         // J22: with the card storage full the shop asks to buy room for gold (below the most room a player may have,
@@ -167,6 +178,34 @@ namespace Tests
 
             Assert.Equal(3, card.cardAwakenData.m_dictAwakenSpecData[1][0].status);
             ui.m_awakenCtrl.CloseAwakenSpecDetail();
+            Back(ui);
+        }
+
+        // J23: the compound screen's formula (card 2 for 100 money) is made (0x205) while the player's money covers it;
+        // the one it doesn't cover is refused (the client's message box), and the money stays.
+        [Fact]
+        public void CompoundTheMoneyDoesNotCoverIsRefused()
+        {
+            SelectAdvancedFormulaUI ui = UIManager.getUI<SelectAdvancedFormulaUI>();
+            ui.MyLoading();
+            fixture.RunUntil(() => ui.IsVisible() && ClientFixture.Idle());
+            ui.m_selectFormulaCtrl.m_dictFormula[1].OnClick();
+            GetBonusUI bonus = UIManager.getUI<GetBonusUI>();
+            while ((int)Global.character_.money >= 100)
+            {
+                ui.m_selectFormulaCtrl.m_composeView_Ctrl.Sure();
+                fixture.RunUntil(() => bonus.basectrl != null && bonus.basectrl.IsVisible());
+                ((GetBonus_ctrl)bonus.basectrl).OnClick();
+                fixture.RunUntil(() => !bonus.basectrl.IsVisible() && ClientFixture.Idle());
+            }
+            int money = (int)Global.character_.money, count = Global.character_.cards.Count;
+            BaseUI.GetMessageBox().m_lbMainContent.text = "";
+            ui.m_selectFormulaCtrl.m_composeView_Ctrl.Sure();
+            fixture.RunUntil(() => BaseUI.GetMessageBox().m_lbMainContent.text == "Error 2");
+            BaseUI.GetMessageBox().Sure();
+
+            Assert.Equal(money, (int)Global.character_.money);
+            Assert.Equal(count, Global.character_.cards.Count);
             Back(ui);
         }
 
@@ -285,7 +324,7 @@ namespace Tests
         // J25: on a card's gem pane the gem tapped in the hp slot's pick list is equipped (0x23E, confirmed), and the pane
         // stays up; the gem tapped in its slot is locked (0x243) and advanced (0x23F) on four one-star gems of its type
         // (to gem_template 2), and UI Root stays up. On the crown pane the crown the server gives (push 0x4A) is listed,
-        // equipped (0x240) and advanced (0x241) to level 2.
+        // equipped (0x240) and advanced (0x241) to level 2. The gem is in the card's slot at the next login.
         [Fact]
         public void GemAndCrownEquippedOnTheCardScreenAreAdvanced()
         {
@@ -330,6 +369,14 @@ namespace Tests
             BaseUI.GetMessageBox().Sure();
             fixture.RunUntil(() => Global.character_.honor_crowns[crown].level == 2);
             Back(ui);
+            // After a new login the gem is still in the card's hp slot.
+            LoginUI login = UIManager.getUI<LoginUI>();
+            login.Relogin();
+            fixture.RunUntil(() => login.ctrl != null && login.ctrl.objLogin.activeInHierarchy);
+            fixture.Press("objLogin:Login", "objStart:StartGame");
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui is MainUI && Global.m_bInit, 4000);
+            fixture.RunUntilMain();
+            Assert.Equal(gems[0], Global.character_.GetCard(card.id).gem_hp);
         }
 
         // J26: the Buy of an outfit on its card's life view opens the outfit shop's page, whose item bought (0x16C,

@@ -359,10 +359,39 @@ public partial class GameServer
 			answer.card_shard = (uint)player.record.card_shard;
 			return reply;
 		};
-		// The drawn cards fed to one-key star-up and recycling go (the reply names them, as the request did).
+		// The drawn cards fed to one-key star-up and recycling go (the reply names them, as the request did) into the
+		// player's best card of their template (else the first fed copy stays): each copy grows it an advance, a star
+		// at advance 6 below star 5 (advance 0 again); one that finds it at star 5, advance 10 pays its recycle coins
+		// (recycle_template's, by the template's recycle_template * 100 + star). The grown cards come back.
 		answers[0x23D] = (request, reply, session) =>
 		{
-			RemoveCards(session.player, ((CSCardOneKeyStarUpAndRecycle_0x23D)request).dog_food_id);
+			SCCardOneKeyStarUpAndRecycle_0x23D answer = (SCCardOneKeyStarUpAndRecycle_0x23D)reply;
+			Player player = session.player;
+			foreach (db_character_card fodder in player.cards.FindAll(c => answer.dog_food_id.Contains(c.id)))
+			{
+				db_character_card kept = null;
+				foreach (db_character_card c in player.cards)
+					if (c.idcard_template == fodder.idcard_template && !answer.dog_food_id.Contains(c.id) && (kept == null || c.star > kept.star || c.star == kept.star && c.advanced > kept.advanced))
+						kept = c;
+				Database._card_template t = (Database._card_template)ShippedRows("card_template")[fodder.idcard_template];
+				object row;
+				if (kept == null)
+					answer.dog_food_id.Remove(fodder.id);
+				else if (kept.star >= 5 && kept.advanced >= 10)
+					answer.recycle_coin_count += ShippedRows("recycle_template").TryGetValue(t.recycle_template * 100u + t.star, out row) ? ((Database._recycle_template)row).cardinal_number : 0u;
+				else if (++kept.advanced >= 6 && kept.star < 5)
+				{
+					kept.star++;
+					kept.advanced = 0;
+				}
+				if (kept != null && !answer.cards.Contains(kept))
+					answer.cards.Add(kept);
+			}
+			RemoveCards(player, answer.dog_food_id);
+			player.record.recycle_coin += (int)answer.recycle_coin_count;
+			foreach (db_character_card c in answer.cards)
+				Console.WriteLine("[game]    card " + c.id + ": star " + c.star + ", advance " + c.advanced);
+			Console.WriteLine("[game]    recycle coins " + answer.recycle_coin_count);
 			return reply;
 		};
 
@@ -415,11 +444,14 @@ public partial class GameServer
 			answer.materials = CardMaterials(rankup.materials);
 			return reply;
 		};
-		// A compound gives the formula's product (advanced_formula's product) for its fed cards.
+		// A compound gives the formula's product (advanced_formula's product) for its fed cards; one the player's money
+		// doesn't cover is refused.
 		answers[0x205] = (request, reply, session) =>
 		{
 			CSStuffAdvanced_0x205 compound = (CSStuffAdvanced_0x205)request;
 			SCStuffAdvanced_0x205 answer = (SCStuffAdvanced_0x205)reply;
+			if (session.player.record.money < compound.money)
+				return Refused(reply);
 			RemoveCards(session.player, compound.dog_food_id);
 			answer.remove_idcard.AddRange(compound.dog_food_id);
 			if (compound.idcard != 0)
@@ -658,9 +690,19 @@ public partial class GameServer
 		{
 			CSCardEquipGem_0x23E equip = (CSCardEquipGem_0x23E)request;
 			db_character_gem gem = session.player.gems.Find(g => g.id == equip.gem_id);
-			if (gem == null || FindCard(session.player, equip.card_id) == null)
+			db_character_card card = FindCard(session.player, equip.card_id);
+			if (gem == null || card == null)
 				return Refused(reply);
+			// The gem goes in (or out of) the card's slot of its type (gem_template's type 1 to 5: gem_hp, gem_attack,
+			// gem_defence, gem_nirvana, gem_protection); the gem the slot held is freed.
+			string name = new string[] { "gem_hp", "gem_attack", "gem_defence", "gem_nirvana", "gem_protection" }[((Database._gem_template)ShippedRows("gem_template")[(uint)gem.gem_id]).type - 1];
+			System.Reflection.MemberInfo slot = Members(typeof(db_character_card)).Find(m => m.Name == name);
+			db_character_gem held = session.player.gems.Find(g => g.id == (uint)Get(slot, card));
+			if (held != null)
+				held.card_id = 0;
+			Set(slot, card, equip.is_equip ? gem.id : 0u);
 			gem.card_id = equip.is_equip ? equip.card_id : 0;
+			Console.WriteLine("[game]    card " + card.id + ": " + name + " " + Get(slot, card));
 			session.player.record.gold -= (int)equip.money;
 			return reply;
 		};
