@@ -247,6 +247,7 @@ public partial class GameServer
 				t.roles.CopyTo(0, roles, 0, Math.Min(5, t.roles.Count));
 				t.advisers.CopyTo(0, advisers, 0, Math.Min(5, t.advisers.Count));
 				t.roles_pos.CopyTo(0, pos, 0, Math.Min(5, t.roles_pos.Count));
+				Console.WriteLine("[game]    team " + t.idteam + ": roles_pos " + string.Join(",", t.roles_pos));
 				team.role1 = roles[0]; team.role2 = roles[1]; team.role3 = roles[2]; team.role4 = roles[3]; team.role5 = roles[4];
 				team.adviser1 = advisers[0]; team.adviser2 = advisers[1]; team.adviser3 = advisers[2]; team.adviser4 = advisers[3]; team.adviser5 = advisers[4];
 				team.role1_pos = pos[0]; team.role2_pos = pos[1]; team.role3_pos = pos[2]; team.role4_pos = pos[3]; team.role5_pos = pos[4];
