@@ -300,13 +300,7 @@ public partial class GameServer
 			if (start.issweep)
 			{
 				db_character r = p.record;
-				uint now = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-				if (r.sweep_ap < 5 && r.sweep_ap_time + 7200 <= now)
-				{
-					int recovered = (int)((now - r.sweep_ap_time) / 7200);
-					r.sweep_ap_time = r.sweep_ap + recovered >= 5 ? now : r.sweep_ap_time + (uint)recovered * 7200;
-					r.sweep_ap = Math.Min(5, r.sweep_ap + recovered);
-				}
+				(r.sweep_ap, r.sweep_ap_time) = Recovered(r.sweep_ap, r.sweep_ap_time, 5, 7200);
 				SCBattleEnd_0x103 end = (SCBattleEnd_0x103)Answer(0x103, new CSBattleEnd_0x103 { result = 1, type = 1, idquest = answer.idquest, progress = answer.progress,
 					idactivity = answer.idactivity, star = PlayQuest(p, answer.idquest).star }, session);
 				if (r.sweep_ap > 0)

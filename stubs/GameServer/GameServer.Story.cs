@@ -595,14 +595,18 @@ public partial class GameServer
 	// The event boss's stamina spent, first recovered as the client counts it (one each 1800 seconds, up to 10).
 	static void SpendBossAp(db_character r, int ap)
 	{
-		uint now = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-		if (r.boss_ap < 10 && r.boss_ap_time + 1800 <= now)
-		{
-			int recovered = (int)((now - r.boss_ap_time) / 1800);
-			r.boss_ap_time = r.boss_ap + recovered >= 10 ? now : r.boss_ap_time + (uint)recovered * 1800;
-			r.boss_ap = Math.Min(10, r.boss_ap + recovered);
-		}
+		(r.boss_ap, r.boss_ap_time) = Recovered(r.boss_ap, r.boss_ap_time, 10, 1800);
 		r.boss_ap -= ap;
+	}
+
+	// A stamina and the time it was last counted, recovered as the client counts it: one each `every` seconds, up to max.
+	static (int, uint) Recovered(int ap, uint time, int max, uint every)
+	{
+		uint now = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+		if (ap >= max || time + every > now)
+			return (ap, time);
+		int recovered = (int)((now - time) / every);
+		return (Math.Min(max, ap + recovered), ap + recovered >= max ? now : time + (uint)recovered * every);
 	}
 
 	static db_character_scenario ScenarioOf(Player p, uint id)
