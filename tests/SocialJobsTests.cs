@@ -104,8 +104,8 @@ namespace Tests
         }
 
         // J32: a guild founded with money on the guild screen (a mail's million pays it) takes in another player who
-        // asks to join once its chief agrees; the chief signs once a day; a donation the chief can't pay is refused and
-        // takes nothing; the chief then dissolves it and the screen closes.
+        // asks to join once its chief agrees; the chief signs once a day and researches a tech with the sign's points; a
+        // donation the chief can't pay is refused and takes nothing; the chief then dissolves it and the screen closes.
         [Fact]
         public void GuildMadeOnTheGuildScreenTakesInAPlayerItsChiefAgreesTo()
         {
@@ -146,6 +146,14 @@ namespace Tests
             Assert.Equal(100, Global.character_.guild.research_point);
             Assert.Equal(500u, Global.character_.guild.exp);
             Assert.Equal(contribution + 100, Global.character_.GetCharacterTreasure(64, 6).count);
+
+            ui.ctrl.Tech();
+            ui.ctrl.tech_ctrl.Browse();
+            ui.ctrl.tech_ctrl.tech_research_items[1].Research();
+            ui.ctrl.tech_ctrl.DetailResearch();
+            box.Sure();
+            fixture.RunUntil(() => Database.Guild.techs[1].level == 1);
+            Assert.Equal(0, Global.character_.guild.research_point);
 
             ui.ctrl.main_ctrl.Donate();
             box.Sure();

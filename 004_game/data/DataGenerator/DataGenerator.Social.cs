@@ -18,8 +18,12 @@ static partial class DataGenerator
 			// id, type, count_min, count_max, gold.
 			.Row("buy_template", 40u, "guild_create", 1, 1, 200);
 		// The guild techs 1 to 6 that Database.Guild reads by id (exp, research points, seats, rewards, time, shop),
-		// none learnt yet: id, name, desc, type, max_level.
+		// none learnt yet: id, name, desc, type, max_level; and each one's level 1 (Database.GuildTech reads id * 256 +
+		// level), for a guild of level 1, paid with a sign's 100 research points or a donation's 100 contribution: id,
+		// idguild_tech_template, level, prev_tech, require_level, require_point, require_contribution, action, param1
+		// (a percent, tech 3 seats, tech 6 a shop tier), param2, param3.
 		for (uint id = 1; id <= 6; id++)
-			writer.Row("guild_tech_template", id, "", "", (byte)1, 1);
+			writer.Row("guild_tech_template", id, "", "", (byte)1, 1)
+				.Row("guild_tech_level", id * 256 + 1, id, 1u, 0u, 1u, 100, 100, "", 1, 0, 0);
 	}
 }
