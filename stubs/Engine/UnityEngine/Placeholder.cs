@@ -214,6 +214,8 @@ namespace UnityEngine
 
 		static GameObject Child(GameObject parent, string name)
 		{
+			// "../NAME": the object beside the parent (a child of the parent's own parent), as a view its owner shows.
+			if (name.StartsWith("../")) return Child(parent.transform.m_parent.gameObject, name.Substring(3));
 			foreach (Transform t in parent.transform.m_children)
 				if (!t.m_destroyed && t.gameObject.name == name) return t.gameObject;
 			return NewChild(parent, name);
@@ -300,7 +302,7 @@ namespace UnityEngine
 			if (ft == typeof(Transform)) return Child(at, name).transform;
 			// An input that sits on a label (as the client's do: lbYear.GetComponent<UIInput>()) shows its text there.
 			if (c is UIInput && c.gameObject.FindComponent(ft) != null) return c.gameObject.FindComponent(ft);
-			if (typeof(Component).IsAssignableFrom(ft)) return Blankable(ft) ? Above(c, ft) ?? AddBlank(Child(at, name), ft, depth + 1) : null;
+			if (typeof(Component).IsAssignableFrom(ft)) return Blankable(ft) ? Above(c, ft) ?? Child(at, name).FindComponent(ft) ?? AddBlank(Child(at, name), ft, depth + 1) : null;
 			return NewObject(ft, name);
 		}
 
