@@ -115,6 +115,23 @@ namespace Tests
             Assert.Equal(gold, (int)Global.character_.gold_bind);
         }
 
+        // J1, J39: the options screen's change of server goes back to the login, whose server panel opens the server
+        // list; the group and its server pressed there bring the panel back with that server, whose start reaches the
+        // main screen.
+        [Fact]
+        public void ChangeOfServerChoosesAServerFromTheListAndStarts()
+        {
+            fixture.Press("mainTopPanel:openOption", "m_objLeft:ChangeServers", "objOK:Sure", "objLogin:Login");
+            Server_ctrl server = UIManager.getUI<LoginUI>().ctrl.server_ctrl;
+            fixture.RunUntil(() => server.list_ctrl.gameObject.activeInHierarchy && !server.gameObject.activeSelf);
+            server.lblName.text = "";
+            fixture.Press("btn0", "items_ctrl0");
+            fixture.RunUntil(() => server.gameObject.activeInHierarchy && !server.list_ctrl.gameObject.activeSelf);
+            Assert.Equal(server.list_ctrl.items_ctrl[0].lblName.text, server.lblName.text);
+            fixture.Press("objStart:StartGame");
+            fixture.RunUntilMain();
+        }
+
         // J39: the server's ask for a review (push 0x45) opens the review prompt when the main screen shows; the
         // review given goes to the store (a device SDK: no store here) and is reported (0x45).
         [Fact]
