@@ -115,6 +115,18 @@ namespace Tests
             Assert.Equal(gold, (int)Global.character_.gold_bind);
         }
 
+        // J39, J4: the options screen's download page runs the update check in option mode to its end: the bar hidden,
+        // the finished view shown.
+        [Fact]
+        public void DownloadDataOnTheOptionsScreenEndsWithTheFinishedView()
+        {
+            fixture.Press("mainTopPanel:openOption", "m_objLeft:GotoDownLoadData");
+            SysOptionImprove_Ctrl ctrl = UIManager.getUI<SysOptionUI>().m_sysOptionCtrl;
+            Assert.True(ctrl.m_objUpdateFinished.activeSelf && !ctrl.m_objUpdateBar.activeSelf);
+            ctrl.Return();
+            fixture.ToMain();
+        }
+
         // J1, J39: the options screen's change of server goes back to the login, whose server panel opens the server
         // list; the group and its server pressed there bring the panel back with that server, whose start reaches the
         // main screen.
