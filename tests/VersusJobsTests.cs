@@ -124,7 +124,7 @@ namespace Tests
         // J21: the day's change passing on the contest screen asks for the new day's field (0x185); a contest
         // opponent challenged from the team screen (0x182) takes one of the day's challenges; the battle and its end
         // come from the server, the contest's reports list it and the opponent is no longer offered (J10: and its
-        // report is watched).
+        // report is watched) until a refresh.
         [Fact]
         public void ContestChallengeTakesADaysChallengeAndIsReported()
         {
@@ -155,6 +155,10 @@ namespace Tests
             fixture.RunUntil(() => battle.Mgr != fought && battle.Mgr.TickCount > 0, 6000);
             battle.Result2();
             fixture.RunUntil(() => BaseAsset.lds.cur_ui == screen, 4000);
+
+            // A refresh draws the opponent again, not yet fought: its challenge is offered again.
+            screen.RefreshOpponents();
+            fixture.RunUntil(() => !shown.data.attacked && shown.objChallenge.activeSelf, 4000);
             BackToMain();
         }
 

@@ -408,9 +408,11 @@ public partial class GameServer
 			answer.next_daily_time = VersusNextDay();
 			return reply;
 		};
+		// A refresh draws new opponents, not yet fought: the players here, unmarked again.
 		answers[0x181] = (request, reply, session) =>
 		{
 			SCContestRefreshOpponents_0x181 answer = (SCContestRefreshOpponents_0x181)reply;
+			session.player.contest_fought.Clear();
 			answer.opponents_data = Bytes(VersusContestPlayers(session.player));
 			answer.last_refresh_time = VersusContest(session.player).last_refresh_time = VersusNow();
 			return reply;
