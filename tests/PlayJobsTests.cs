@@ -23,9 +23,10 @@ namespace Tests
         }
 
         // Wins the next battle of the campaign's next quest (or of the side quest given) as the player does: the
-        // campaign book and the campaign's map (for a side quest, the map a quest achievement's go opens), the city's
-        // quest list (which makes the quests' records), the quest's battle button, the helper (with friends, the first
-        // the friend list shows), the team screen's start; the client's battle runs to its end and reports it.
+        // campaign book and the campaign's map (for a side quest, the map a quest achievement's go opens), its city
+        // entered and the city's quest list (which makes the quests' records), the quest's battle button, the helper
+        // (with friends, the first the friend list shows), the team screen's start; the client's battle runs to its end
+        // and reports it.
         Database.Quest WinNextQuest(uint? idquest = null)
         {
             Database.Quest quest = OpenQuest(idquest);
@@ -50,7 +51,7 @@ namespace Tests
             }
             MapUI map = UIManager.getUI<MapUI>();
             fixture.RunUntil(() => BaseAsset.lds.cur_ui == map && MapUI.ctrl != null);
-            map.LoadCityQuest(Global.character_.GetCity(1), false);
+            MapUI.ctrl.m_citys[1].EnterCity();
             Database.Quest quest = idquest.HasValue ? Global.character_.GetQuest(idquest.Value) : Global.character_.GetCity(1).template.m_quests.Select(q => Global.character_.GetQuest(q.id)).First(q => q.unlocked && !q.passed);
             map.OpenQuest(quest, quest.cur_sub);
             return quest;
@@ -292,6 +293,26 @@ namespace Tests
             // The result's button: a lost battle goes back to the map at once.
             battle.Result2();
             fixture.RunUntil(() => BaseAsset.lds.cur_ui is MapUI, 4000);
+            fixture.ToMain();
+        }
+
+        // J7: a boss battle given up (quest 2's) shows the lost battle's hints, whose replay opens the quest's reports on
+        // the map, not an activity's (no activity has the id of the quest's city).
+        [Fact]
+        public void LostBattlesReplayHintOpensTheQuestsReportsOnTheMap()
+        {
+            fixture.Game.StartActivity("player", 11, 9001);    // the world's activity running
+            if (!Global.character_.GetQuest(1).passed)
+            {
+                WinNextQuest(1);
+                LeaveBattle();
+            }
+            OpenQuest(2);
+            MapUI.ctrl.m_questInfoCtrl.Battle();
+            StartBattle();
+            fixture.Press("btnPause:switchPausePanel", "panelPause:Surrender", "result:BattleOK", "m_btnRePlay:GotoReplay");
+            fixture.RunUntil(() => UIManager.getUI<QuestReportUI>().IsVisible(), 4000);
+            Assert.IsType<MapUI>(BaseAsset.lds.cur_ui);
             fixture.ToMain();
         }
 

@@ -103,25 +103,25 @@ namespace Tests
         [Fact]
         public void AnActivityRefreshedListsItsQuest()
         {
-            fixture.Game.StartActivity(account, 1, 9001);
-            fixture.RunUntil(() => Global.activitys.ContainsKey(1) && Global.character_.checkSystem("activity_quest") && Global.character_.getActivity(1) != null && Global.character_.getActivity(1).is_refresh);
+            fixture.Game.StartActivity(account, 11, 9001);
+            fixture.RunUntil(() => Global.activitys.ContainsKey(11) && Global.character_.checkSystem("activity_quest") && Global.character_.getActivity(11) != null && Global.character_.getActivity(11).is_refresh);
             // The activity's row in the campaign book (chapter_Ctrl.EnterActivity).
             ActivityUI activity = UIManager.getUI<ActivityUI>();
-            activity.MyLoading(Global.getActivity(1), false);
+            activity.MyLoading(Global.getActivity(11), false);
             fixture.RunUntil(() => BaseAsset.lds.cur_ui == activity && activity.m_cityCtrl.m_mainQuestDict.ContainsKey(9101), 4000);
-            Assert.False(Global.character_.getActivity(1).is_refresh);
+            Assert.False(Global.character_.getActivity(11).is_refresh);
             Assert.True(Global.character_.GetQuest(9101).unlocked);
             // Its free quest won takes its one play, at the server too: a play bought is the one left.
-            Quest_ctrl.QuestBattle(Global.character_.GetQuest(9102), Global.getActivity(1), null, false);
-            BattleUI battle = Fight(() => Global.character_.getActivity(1).count == 0);
+            Quest_ctrl.QuestBattle(Global.character_.GetQuest(9102), Global.getActivity(11), null, false);
+            BattleUI battle = Fight(() => Global.character_.getActivity(11).count == 0);
             battle.Result2();
             battle.Result3();
             fixture.RunUntil(() => BaseAsset.lds.cur_ui == activity, 4000);
             Gold();
             activity.WantBuyCount();
             fixture.Press("lblGoldConsume:Sure");
-            fixture.RunUntil(() => Global.character_.getActivity(1).buy_count == 1);
-            Assert.Equal(1, (int)Global.character_.getActivity(1).count);
+            fixture.RunUntil(() => Global.character_.getActivity(11).buy_count == 1);
+            Assert.Equal(1, (int)Global.character_.getActivity(11).count);
             fixture.ToMain();
         }
 
@@ -161,8 +161,8 @@ namespace Tests
             fixture.RunUntil(() => !Global.event_boss.isOpen);
         }
 
-        // J14: a level of the boss rush, from the check point screen that shows the rush: its stamina bought at the
-        // table's price, the level fought with the team; the level is the run's as the client's battle ended it.
+        // J14: a level of the boss rush, from the check point screen that shows the rush: its rank's bonus view opened
+        // from the rank list, its stamina bought at the table's price, the level fought with the team; the level is the run's as the client's battle ended it.
         [Fact]
         public void ABossRushLevelFoughtIsTheRunsAsTheClientComputedIt()
         {
@@ -173,6 +173,8 @@ namespace Tests
             fixture.Press("bossrushItem");
             BossRushUI bossrush = UIManager.getUI<BossRushUI>();
             fixture.RunUntil(() => BaseAsset.lds.cur_ui == bossrush);
+            // Its rank list's row opens the rank's bonus view, closed again.
+            fixture.Press("uibossrush:RankList", "bossrushRankItem", "bossrushBonus:Close");
             Gold();
             int gold = Global.character_.GOLD;
             bossrush.WantAttack(Global.character_.boss_rush.levels[1]);
@@ -266,13 +268,13 @@ namespace Tests
         [Fact]
         public void AnActivityAwardAndWeaponExchangedAreKeptAtANewLogin()
         {
-            fixture.Game.StartActivity(account, 1, 9001);
-            fixture.RunUntil(() => Global.activitys.ContainsKey(1) && Global.character_.checkSystem("activity_quest") && Global.character_.getActivity(1) != null && Global.character_.getActivity(1).is_refresh);
+            fixture.Game.StartActivity(account, 11, 9001);
+            fixture.RunUntil(() => Global.activitys.ContainsKey(11) && Global.character_.checkSystem("activity_quest") && Global.character_.getActivity(11) != null && Global.character_.getActivity(11).is_refresh);
             ActivityUI activity = UIManager.getUI<ActivityUI>();
-            activity.MyLoading(Global.getActivity(1), false);
+            activity.MyLoading(Global.getActivity(11), false);
             fixture.RunUntil(() => BaseAsset.lds.cur_ui == activity && ClientFixture.Idle(), 4000);
             fixture.Press("m_objPTBar:OpenPTGetAwardP", "scoreptbonusitem");
-            fixture.RunUntil(() => Global.character_.getActivity(1).activity_awards.Count == 1);
+            fixture.RunUntil(() => Global.character_.getActivity(11).activity_awards.Count == 1);
             fixture.Press("getbonus", "scoreptbonus:Close", "m_btnduanzao:GotoActivityWeaponPage", "ActivityWeaponItem:Exchange");
             fixture.RunUntil(() => Global.character_.activity_weapons.ContainsKey(1));
             int cards = Global.character_.cards.Count;
@@ -280,7 +282,7 @@ namespace Tests
             Relogin();
             Assert.Equal(1, Global.character_.activity_weapons[1].count);
             Assert.Equal(cards, Global.character_.cards.Count);
-            Assert.Single(Global.character_.getActivity(1).activity_awards);
+            Assert.Single(Global.character_.getActivity(11).activity_awards);
         }
 
         // J13: a score bonus taken (0x147) is refused a second time: the client shows the message box and keeps its money.

@@ -44,6 +44,9 @@ static partial class DataGenerator
 			.Row("boss_rush", 1u, "", 1u, 1u, (uint)int.MaxValue, (uint)int.MaxValue, 0u)
 			// Its level: id, idboss_rush, level, idquest.
 			.Row("boss_rush_level", 1u, 1u, (byte)1, 9001u)
+			// Its rank, the rank list's one row, whose bonus view lists its package's rewards (none: no package): id, name,
+			// idpackage, position50000 to position0.
+			.Row("boss_rush_rank", 1u, "", 0u, 0u, 0u, 0u, 0u, 0u, 0u)
 			// The level's quest, of one battle (as DataGenerator.Play.cs's, in no city): id, name, editor_name, desc,
 			// condition, idowner, prev_quest, type, play_type, sort_id, difficulty, drop, level, battle_score,
 			// card_level, ap, ap_protection, chapter_show, require_level, version, can_sweep, can_revive, auto_battle.
@@ -99,21 +102,22 @@ static partial class DataGenerator
 			// The achievement that opens it (off the achievement screens): id, name, desc, type, unlock_system,
 			// prev_achievement, point, sort_id, is_activate, stage_id.
 			.Row("achievement", (ushort)9001, "", "", (byte)1, (byte)7, (ushort)0, 0, 1u, false, 0u)
-			// An activity of one quest, a play more bought by its buy_name's price: id, name, desc, idquest, type,
+			// An activity of one quest (11: an id no city has, as a lost battle's hints take a quest's city for an
+			// activity of that id), a play more bought by its buy_name's price: id, name, desc, idquest, type,
 			// loop_method, icon, limit_count, buy_name, isbackend, sort_id, refresh_type, force_refresh_version, unlocked,
 			// idactivity_large, big_icon, small_icon, event_shop_id.
-			.Row("activity_template", 1u, "", "", 0u, (byte)1, (byte)1, "1", 1, "activity_count", false, (byte)1, (byte)1, 0u, true, 0u, "", "", 0u)
+			.Row("activity_template", 11u, "", "", 0u, (byte)1, (byte)1, "1", 1, "activity_count", false, (byte)1, (byte)1, 0u, true, 0u, "", "", 0u)
 			// That price, 10 gold however many were bought (ActivityUI.WantBuyCount), fields as buy_template's above.
 			.Row("buy_template", 50u, "activity_count", 0, 99, 10)
 			// Its quests, the second one free (played again and again): id, idactivity_template, idquest.
-			.Row("activity_quest", 1u, 1u, 9101u)
-			.Row("activity_quest", 2u, 1u, 9102u)
+			.Row("activity_quest", 1u, 11u, 9101u)
+			.Row("activity_quest", 2u, 11u, 9102u)
 			// Its points' award, 100 money from 0 points: id, idactivity_template, progress, need_progress_point,
 			// treasure_type, param0, param1.
-			.Row("activity_point_award", 1u, 1u, 1u, 0u, 2u, 0, 100)
+			.Row("activity_point_award", 1u, 11u, 1u, 0u, 2u, 0, 100)
 			// Its weapon page, a card of template 2 for 100 money, once: id, weapon_template_id, activity_template_id,
 			// material_type1 to 4 with their params, sort_id, limit_count.
-			.Row("activity_page", 1u, 2u, 1u, 2u, 100u, 0u, 0u, 0u, 0u, 0u, 0u, 0u, 1)
+			.Row("activity_page", 1u, 2u, 11u, 2u, 100u, 0u, 0u, 0u, 0u, 0u, 0u, 0u, 1)
 			// The quest (an activity quest, type 8, of one battle, in no city), fields as quest 9001's above.
 			.Row("quest", 9101u, "", "", "", "", 0u, 0u, (byte)8, (byte)1, (byte)1, (byte)1, 0u, 1u, 0u, 0u, 0, 0, "", 0u, (byte)0, false, false, false)
 			.Row("quest_sub", 9101u, 9101u, (byte)0, 0u, 0u, 0u, 0u, 0, 0, 0, 0u, 0u, 9001u, 0u, 0u, "", (ushort)1, 0u, "", "", false, (byte)1, "", false, 0u)

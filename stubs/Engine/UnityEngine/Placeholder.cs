@@ -169,6 +169,11 @@ namespace UnityEngine
 					Type t = Named(c);
 					if (t != null) OnGet(go, t, go.FindComponent(t));
 				}
+			// name/object=Component[,...]: an object of the prefab's own, under its root, carries those components.
+			foreach (KeyValuePair<string, string[]> p in PrefabComponents)
+				if (p.Key.StartsWith(name + "/"))
+					foreach (string c in p.Value)
+						OnGet(Child(go, p.Key.Substring(name.Length + 1)), Named(c), null);
 			return go;
 		}
 
@@ -276,9 +281,9 @@ namespace UnityEngine
 				Type ft = f.FieldType;
 				if (f.IsDefined(typeof(HideInInspector), true)) continue;
 				string value;
-				// A component field's value that names no type names the object it sits on (another field's, as a view's
-				// own controller).
-				bool on = Values.TryGetValue(c.GetType().Name + "." + f.Name, out value) && typeof(Component).IsAssignableFrom(ft) && Named(value) == null;
+				// A value given for the object of that name (object/Type.field) is that object's own; a component field's
+				// value that names no type names the object it sits on (another field's, as a view's own controller).
+				bool on = (Values.TryGetValue(c.gameObject.name + "/" + c.GetType().Name + "." + f.Name, out value) || Values.TryGetValue(c.GetType().Name + "." + f.Name, out value)) && typeof(Component).IsAssignableFrom(ft) && Named(value) == null;
 				if (value != null && !on) SetValue(c, f, value, depth);
 				if (ft.IsArray)
 				{
