@@ -214,6 +214,10 @@ namespace UnityEngine
 
 		static GameObject Child(GameObject parent, string name)
 		{
+			// A path (`../a/b`: the parent's child a, its child b) leads there from the parent given.
+			int slash = name.IndexOf('/');
+			if (slash >= 0)
+				return Child(name.StartsWith("../") ? parent.transform.m_parent.gameObject : Child(parent, name.Substring(0, slash)), name.Substring(slash + 1));
 			foreach (Transform t in parent.transform.m_children)
 				if (!t.m_destroyed && t.gameObject.name == name) return t.gameObject;
 			return NewChild(parent, name);
@@ -277,8 +281,8 @@ namespace UnityEngine
 				if (f.IsDefined(typeof(HideInInspector), true)) continue;
 				string value;
 				// A component field's value that names no type names the object it sits on (another field's, as a view's
-				// own controller).
-				bool on = Values.TryGetValue(c.GetType().Name + "." + f.Name, out value) && typeof(Component).IsAssignableFrom(ft) && Named(value) == null;
+				// own controller); a GameObject field's, the object it is (a path from the component's object: beside it).
+				bool on = Values.TryGetValue(c.GetType().Name + "." + f.Name, out value) && (typeof(Component).IsAssignableFrom(ft) || ft == typeof(GameObject)) && Named(value) == null;
 				if (value != null && !on) SetValue(c, f, value, depth);
 				if (ft.IsArray)
 				{
