@@ -227,9 +227,10 @@ namespace Tests
             Assert.False(shown.locked);
         }
 
-        // J24: on the weapon screen the card picked (as the player taps it) has its weapon fed a weapon feeder (0x208),
-        // which uses up the feeder and gives the weapon its exp (card_exp 201's 10, under exp row 1's 100: no level);
-        // the success confirmed, the screen's return goes back to the pick, whose return leaves it.
+        // J24: on the weapon screen the card picked (as the player taps it) shows its weapon's info (opened and closed)
+        // and has its weapon fed a weapon feeder (0x208), which uses up the feeder and gives the weapon its exp (card_exp
+        // 201's 10, under exp row 1's 100: no level); the success confirmed, the screen's return goes back to the pick,
+        // whose return leaves it.
         [Fact]
         public void IntensifyingAWeaponUsesUpTheFeeder()
         {
@@ -240,6 +241,8 @@ namespace Tests
             fixture.RunUntil(() => ui.IsVisible() && ui.m_intensifyWeaponCtrl.m_selectFodderCtrl.m_dictRoleSelect.ContainsKey(card.id));
             ui.m_intensifyWeaponCtrl.m_selectFodderCtrl.m_dictRoleSelect[card.id].OnClick();
             fixture.RunUntil(() => ui.IsVisible() && ui.m_intensifyCard == card && ClientFixture.Idle());
+            ui.m_intensifyWeaponCtrl.OpenWeaponInfoDetails();
+            ui.m_intensifyWeaponCtrl.m_weaponInfoInIntensify.CloseMyself();
             ui.m_intensifyWeaponCtrl.m_selectFodderCtrl.m_isSelectDog = false;
             ui.m_intensifyWeaponCtrl.m_selectFodderCtrl.m_dogFoodList.Add(feeder);
             ui.m_intensifyWeaponCtrl.SelectSure();
@@ -379,7 +382,8 @@ namespace Tests
             Assert.Equal(gems[0], Global.character_.GetCard(card.id).gem_hp);
         }
 
-        // J26: the Buy of an outfit on its card's life view opens the outfit shop's page, whose item bought (0x16C,
+        // J26: the card's life view shows its full picture and comes back from it; the Buy of an outfit on the life view
+        // opens the outfit shop's page, whose item bought (0x16C,
         // confirmed on the message box) is the player's; back on the card screen, the life view opened again lists it
         // as the player's, the Japanese voice chosen on the introduction (0x16D) is the card template's, and the outfit
         // chosen and worn (0x16B) the card wears once the view is left. The card has its weapon, which its card screen
@@ -397,6 +401,9 @@ namespace Tests
             fixture.RunUntil(() => ui.IsVisible());
             CardLifeDesc_Ctrl life = ui.m_cardCtrl.m_cardLifeDescCtrl;
             ui.m_cardCtrl.ChangeViewMode();
+            life.ShowBigestTex();
+            Assert.True(life.m_texFullCard.gameObject.activeInHierarchy);
+            life.FullCardReturn();
             life.ShowFashion();
             fixture.RunUntil(() => life.fashion_ctrl.fashionItems.ContainsKey(outfit.id));
             life.fashion_ctrl.fashionItems[outfit.id].Buy();
@@ -426,8 +433,9 @@ namespace Tests
             Back(ui);
         }
 
-        // J27: a card tapped on the card list opens its card screen, whose comment button opens its rating screen
-        // (0x228); a comment written there (0x226) is listed, and the stars given (0x229) are the player's.
+        // J27: a card tapped on the card list (whose sort and filter boxes open and close) opens its card screen, whose
+        // details (attributes, normal attack, special skill) open and close, and whose comment button opens its rating
+        // screen (0x228); a comment written there (0x226) is listed, and the stars given (0x229) are the player's.
         [Fact]
         public void CommentAndStarsOnTheRatingScreenAreListed()
         {
@@ -435,9 +443,18 @@ namespace Tests
             AllcardViewUI list = UIManager.getUI<AllcardViewUI>();
             list.MyLoading();
             fixture.RunUntil(() => list.IsVisible() && list.m_allCardViewCtrl.m_dictRoleSelect.ContainsKey(card.id) && ClientFixture.Idle());
+            list.m_allCardViewCtrl.OpenSort();
+            list.m_allCardViewCtrl.closeSelectBox();
+            list.m_allCardViewCtrl.OpenFiltrate();
+            list.m_allCardViewCtrl.closeSelectBox();
             list.m_allCardViewCtrl.m_dictRoleSelect[card.id].OnClick();
             CardUI cardUI = UIManager.getUI<CardUI>();
             fixture.RunUntil(() => cardUI.IsVisible() && cardUI.card == card && ClientFixture.Idle());
+            cardUI.m_cardCtrl.OpenAttributeDetail();
+            cardUI.m_cardCtrl.CloseAttributeDetail();
+            cardUI.m_cardCtrl.OpenNormalAttackDetail();
+            cardUI.m_cardCtrl.OpenSkillNirvanaDetail();
+            cardUI.m_cardCtrl.CloseSpecDetail();
             cardUI.GotoComment();
             CardOddsUI ui = UIManager.getUI<CardOddsUI>();
             fixture.RunUntil(() => ui.IsVisible());
