@@ -219,8 +219,11 @@ namespace UnityEngine
 
 		static GameObject Child(GameObject parent, string name)
 		{
-			// "../NAME": the object beside the parent (a child of the parent's own parent), as a view its owner shows.
-			if (name.StartsWith("../")) return Child(parent.transform.m_parent.gameObject, name.Substring(3));
+			// A path (`../a/b`: the parent's child a, its child b) leads there from the parent given ("../NAME": the object
+			// beside the parent, as a view its owner shows).
+			int slash = name.IndexOf('/');
+			if (slash >= 0)
+				return Child(name.StartsWith("../") ? parent.transform.m_parent.gameObject : Child(parent, name.Substring(0, slash)), name.Substring(slash + 1));
 			foreach (Transform t in parent.transform.m_children)
 				if (!t.m_destroyed && t.gameObject.name == name) return t.gameObject;
 			return NewChild(parent, name);
@@ -284,8 +287,9 @@ namespace UnityEngine
 				if (f.IsDefined(typeof(HideInInspector), true)) continue;
 				string value;
 				// A value given for the object of that name (object/Type.field) is that object's own; a component field's
-				// value that names no type names the object it sits on (another field's, as a view's own controller).
-				bool on = (Values.TryGetValue(c.gameObject.name + "/" + c.GetType().Name + "." + f.Name, out value) || Values.TryGetValue(c.GetType().Name + "." + f.Name, out value)) && typeof(Component).IsAssignableFrom(ft) && Named(value) == null;
+				// value that names no type names the object it sits on (another field's, as a view's own controller); a
+				// GameObject field's, the object it is (a path from the component's object: beside it).
+				bool on = (Values.TryGetValue(c.gameObject.name + "/" + c.GetType().Name + "." + f.Name, out value) || Values.TryGetValue(c.GetType().Name + "." + f.Name, out value)) && (typeof(Component).IsAssignableFrom(ft) || ft == typeof(GameObject)) && Named(value) == null;
 				if (value != null && !on) SetValue(c, f, value, depth);
 				if (ft.IsArray)
 				{
