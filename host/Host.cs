@@ -11,7 +11,7 @@ public static class Host
 	/// The scene the player loads: `UI Root` with its camera, the object holding RootUI (beside the scene's
 	/// singletons that only their own Awake or Start makes known: the asset manager, the load screen, the music
 	/// and the sound effects), and the login object holding LoginUI, AssetUI, DBLoaderUI, CheckMD5UI and the GM's
-	/// DebugUI.
+	/// DebugUI, and the object native code sends its messages to (XCodeMsgManager, which reads the back key).
 	/// </summary>
 	public static void MakeScene()
 	{
@@ -30,7 +30,8 @@ public static class Host
 		// The load screen lies over everything while it fades, and over the screen switched to while it is kept up a
 		// moment after the switch (the login's and the message box's objects are drawn above it); it takes a touch:
 		// a press waits for it. So it does while the client's own cover is up (BaseUI.EnableCover), which takes every
-		// touch (it is made with the TCP client's cover, so asking for it makes none).
+		// touch (it is made with the TCP client's cover, so asking for it makes none). The back key (no object) waits
+		// while the load screen is up at all.
 		UICamera.covered = delegate (GameObject go)
 		{
 			if (BaseUI.tcpCoverCtrl != null && BaseUI.GetCoverCtrl().objCover.activeSelf)
@@ -39,8 +40,8 @@ public static class Host
 			if (lds == null || lds.loadscreen_ctrl == null)
 				return false;
 			BaseUI screen = lds.cur_ui;
-			return lds.loadscreen_ctrl.IsFading() || lds.loadscreen_ctrl.IsVisible() && screen != null
-				&& screen.basectrl != null && go.transform.IsChildOf(screen.basectrl.transform);
+			return lds.loadscreen_ctrl.IsFading() || lds.loadscreen_ctrl.IsVisible() && (go == null || screen != null
+				&& screen.basectrl != null && go.transform.IsChildOf(screen.basectrl.transform));
 		};
 
 		GameObject rootui = new GameObject("Root");
@@ -64,6 +65,9 @@ public static class Host
 		debug.btnDebug = Child<UIButton>(debug.widgetDebug.gameObject, "btnDebug");
 		debug.lblFps = Child<UILabel>(debug.widgetDebug.gameObject, "lblFps");
 		debug.panelDebug.gameObject.SetActive(false);
+
+		// The object native code sends its messages to by name, which reads the device's back key.
+		new GameObject("XCodeMsgManager").AddComponent<XCodeMsgManager>();
 	}
 
 	// An object of the scene under the parent, holding the component.
@@ -92,7 +96,8 @@ public static class Host
 	/// prefab saves inactive, `empty=Type.field[,...]` the fields it leaves empty, `framed=Type.field[,...]` the fields
 	/// whose objects it keeps in an object of their own, `Type.field=N` a value it saves (a number, or the count of an
 	/// array's or list's elements, or `Type.field=T1,T2,...` the types of an array's elements, or `Type.field=T` the
-	/// type of a component field's own object, or `Type.field=NAME` the object a component field's component sits on).
+	/// type of a component field's own object, or `Type.field=NAME` the object a component field's component sits on, or
+	/// `Type.field=Type` an object field that is the component's own object).
 	/// </summary>
 	public static void Prefabs(string file)
 	{

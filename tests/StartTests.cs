@@ -159,6 +159,17 @@ namespace Tests
             popup.Hide();
         }
 
+        // J43: the device's back key on the achievements screen (opened from the main screen's bottom bar) returns to the
+        // main screen (LoadScreen.EscapeReturn: the current screen's EscapeReturn).
+        [Fact]
+        public void TheBackKeyLeavesTheScreenForTheMainScreen()
+        {
+            fixture.Press("mainBottomPanel:Achievement");
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui is AchievementImproveUI && ClientFixture.Idle());
+            fixture.Press("Escape");
+            fixture.RunUntilMain();
+        }
+
         // The asset list's MD5: the middle 8 bytes of the digest, lower-case hex.
         static string Md5(byte[] bytes)
         {

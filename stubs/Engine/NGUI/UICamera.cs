@@ -1,4 +1,4 @@
-// Stands in for NGUI's UICamera and the touch screen: nothing is under the pointer; presses named by the host reach widgets as OnPress/OnSelect/OnClick, held or typing.
+// Stands in for NGUI's UICamera and the touch screen: nothing is under the pointer; presses named by the host reach widgets as OnPress/OnSelect/OnClick, held or typing; the back key.
 using System.Collections.Generic;
 using System.Globalization;
 using UnityEngine;
@@ -72,6 +72,7 @@ public class UICamera : MonoBehaviour
 		mReleaseAt = -1f;
 		mTyped = "";
 		Input.inputString = "";
+		Input.escapeFrame = -1;
 	}
 
 	protected void OnEnable()
@@ -115,6 +116,17 @@ public class UICamera : MonoBehaviour
 		}
 		if (mWaitStart < 0f)
 			mWaitStart = Time.realtimeSinceStartup;
+		// "Escape" is the device's back key, pressed once nothing covers the screen (covered(null)): down in the next
+		// frame, which every Update sees whole.
+		if (press == "Escape")
+		{
+			if (covered != null && covered(null) && Time.realtimeSinceStartup - mWaitStart < pressWaitSeconds)
+				return;
+			Debug.Log("[touch] press " + press);
+			Input.escapeFrame = Time.frameCount + 1;
+			Next();
+			return;
+		}
 		GameObject go = PlayerLoopRunner.FindInScene(nth[0], nth.Length > 1 ? int.Parse(nth[1]) : 1);
 		bool hidden = go != null && covered != null && covered(go);
 		if (go == null || !go.activeInHierarchy || hidden)

@@ -162,13 +162,15 @@ namespace UnityEngine
 		public static bool multiTouchEnabled { get; set; } = true;
 		public static bool mousePresent { get { return true; } }
 		public static string inputString { get; internal set; } = "";
+		// The frame in which the device's back key is down (the touch screen's back key press).
+		internal static int escapeFrame = -1;
 		public static Touch GetTouch(int index) { return new Touch { fingerId = index, phase = TouchPhase.Ended }; }
 		public static bool GetMouseButton(int button) { return false; }
 		public static bool GetMouseButtonDown(int button) { return false; }
 		public static bool GetMouseButtonUp(int button) { return false; }
 		public static bool GetKey(KeyCode key) { return false; }
 		public static bool GetKey(string name) { return false; }
-		public static bool GetKeyDown(KeyCode key) { return false; }
+		public static bool GetKeyDown(KeyCode key) { return key == KeyCode.Escape && Time.frameCount == escapeFrame; }
 		public static bool GetKeyDown(string name) { return false; }
 		public static bool GetKeyUp(KeyCode key) { return false; }
 		public static bool GetKeyUp(string name) { return false; }

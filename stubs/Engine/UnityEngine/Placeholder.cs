@@ -132,7 +132,8 @@ namespace UnityEngine
 		// Serialized values ("Type.field" to a number) the prefab saves: a number field's value, or the count of an
 		// array's or a list's blank elements; (to types' names) an array's elements, or a component field's own object
 		// of that type, filled as a prefab of its own (a nested prefab; a component of its own, not one above it); (to
-		// another name) the object a component field's component sits on.
+		// another name) the object a component field's component sits on; (to its own component's type) an object field
+		// that is the component's own object.
 		public static readonly Dictionary<string, string> Values = new Dictionary<string, string>();
 
 		const int MaxDepth = 4;
@@ -279,7 +280,9 @@ namespace UnityEngine
 				// A component field's value that names no type names the object it sits on (another field's, as a view's
 				// own controller).
 				bool on = Values.TryGetValue(c.GetType().Name + "." + f.Name, out value) && typeof(Component).IsAssignableFrom(ft) && Named(value) == null;
-				if (value != null && !on) SetValue(c, f, value, depth);
+				// An object field's value that names its own component's type: the component's own object.
+				if (ft == typeof(GameObject) && value == c.GetType().Name) f.SetValue(c, c.gameObject);
+				else if (value != null && !on) SetValue(c, f, value, depth);
 				if (ft.IsArray)
 				{
 					FillArray(c, f, depth);
