@@ -13,14 +13,16 @@ for project in stubs/SignInServer/SignInServer.csproj stubs/GameServer/GameServe
 	dotnet build "$project" -nologo -v q -clp:ErrorsOnly
 done
 
-dotnet stubs/SignInServer/bin/Debug/net10.0/SignInServer.dll "$SIGNIN_PORT" "$GAME_PORT" 004_game/data &
+# The sign-in stand-in's console is kept in a file as it is shown: a connection before its listener has started
+# (the line it prints once it has) aborts it, so the start waits for that line instead of probing its port.
+signin_out=$(mktemp)
+dotnet stubs/SignInServer/bin/Debug/net10.0/SignInServer.dll "$SIGNIN_PORT" "$GAME_PORT" 004_game/data > >(tee "$signin_out") &
 signin=$!
 dotnet stubs/GameServer/bin/Debug/net10.0/GameServer.dll "$GAME_PORT" stubs/GameServer/world.txt &
 game=$!
-trap 'status=$?; kill $signin $game 2>/dev/null; wait $signin $game 2>/dev/null || :; exit $status' EXIT
-for port in "$SIGNIN_PORT" "$GAME_PORT"; do
-	until (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; do [ "$(jobs -rp | wc -l)" = 2 ] || exit 1; sleep 0.2; done
-done
+trap 'status=$?; kill $signin $game 2>/dev/null; wait $signin $game 2>/dev/null || :; rm -f "$signin_out"; exit $status' EXIT
+until grep -q "^\[signin\] listening on" "$signin_out"; do [ "$(jobs -rp | wc -l)" = 2 ] || exit 1; sleep 0.2; done
+until (exec 3<>"/dev/tcp/127.0.0.1/$GAME_PORT") 2>/dev/null; do [ "$(jobs -rp | wc -l)" = 2 ] || exit 1; sleep 0.2; done
 
 # The presses: the login form's button, the server screen's start button, then (a new character) the
 # intro's next button and the name screen's random-name and create buttons.

@@ -159,8 +159,8 @@ namespace Tests
             popup.Hide();
         }
 
-        // J43: the device's back key on the achievements screen (opened from the main screen's bottom bar) returns to the
-        // main screen (LoadScreen.EscapeReturn: the current screen's EscapeReturn).
+        // J43: the device's back key on the achievements screen (opened from the main screen's bottom bar) returns
+        // to the main screen (LoadScreen.EscapeReturn: the current screen's EscapeReturn).
         [Fact]
         public void TheBackKeyLeavesTheScreenForTheMainScreen()
         {
