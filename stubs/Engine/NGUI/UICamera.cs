@@ -102,7 +102,7 @@ public class UICamera : MonoBehaviour
 		// "name" taps the object ("name#n": the nth object of that name); "name~seconds" holds it down that long;
 		// "name=text" taps it and types text into its input; "name:Method" (or "name:Method:argument", a number or an
 		// enum value's name) also sends Method, as the prefab's inspector wiring does, to the first object from the
-		// pressed one upward that has it.
+		// pressed one upward that has it, else to a hidden one beside them.
 		string press = mPresses.Peek();
 		int typed = press.IndexOf('=');
 		string[] call = (typed < 0 ? press : press.Substring(0, typed)).Split(new char[] { ':' }, 3);
@@ -171,10 +171,21 @@ public class UICamera : MonoBehaviour
 	{
 		go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
 		go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
-		for (Transform t = go.transform; call.Length > 1 && t != null; t = t.parent)
-			if (t.gameObject.activeInHierarchy && (call.Length > 2 ? PlayerLoopRunner.SendText(t.gameObject, call[1], call[2]) : PlayerLoopRunner.SendTo(t.gameObject, call[1], null, go)))
-				break;
+		bool sent = false;
+		for (Transform t = go.transform; call.Length > 1 && !sent && t != null; t = t.parent)
+			sent = t.gameObject.activeInHierarchy && Send(t.gameObject, go, call);
+		// Else the wiring's target is a view beside the pressed one or one above it, hidden while the button shows (the
+		// full card picture's return to the life view it hid).
+		for (Transform t = go.transform; call.Length > 1 && !sent && t.parent != null; t = t.parent)
+			foreach (Transform s in t.parent)
+				if (!sent && s != t && !s.gameObject.activeSelf)
+					sent = Send(s.gameObject, go, call);
 		Next();
+	}
+
+	static bool Send(GameObject target, GameObject go, string[] call)
+	{
+		return call.Length > 2 ? PlayerLoopRunner.SendText(target, call[1], call[2]) : PlayerLoopRunner.SendTo(target, call[1], null, go);
 	}
 
 	static void Next()
