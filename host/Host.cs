@@ -97,7 +97,9 @@ public static class Host
 	/// whose objects it keeps in an object of their own, `Type.field=N` a value it saves (a number, or the count of an
 	/// array's or list's elements, or `Type.field=T1,T2,...` the types of an array's elements, or `Type.field=T` the
 	/// type of a component field's own object, or `Type.field=NAME` the object a component field's component sits on, or
-	/// `Type.field=Type` an object field that is the component's own object).
+	/// an object field's object, a path from the component's (`../NAME` beside it), or `Type.field=Type` an object field
+	/// that is the component's own object), `object/Type.field=N` a value for the object of that name only,
+	/// `prefab/object=Component[,...]` an object of the prefab's own carrying those components.
 	/// </summary>
 	public static void Prefabs(string file)
 	{
