@@ -98,16 +98,24 @@ namespace Tests
             fixture.ToMain();
         }
 
+        // The world's activity (11) started by the server, the player's record of it to be refreshed (the achievement
+        // that opens the activities finished), and its page opened as its row in the campaign book does
+        // (chapter_Ctrl.EnterActivity).
+        ActivityUI OpenActivity()
+        {
+            fixture.Game.StartActivity(account, 11, 9001);
+            fixture.RunUntil(() => Global.activitys.ContainsKey(11) && Global.character_.checkSystem("activity_quest") && Global.character_.getActivity(11) != null && Global.character_.getActivity(11).is_refresh);
+            ActivityUI activity = UIManager.getUI<ActivityUI>();
+            activity.MyLoading(Global.getActivity(11), false);
+            return activity;
+        }
+
         // J12: an activity the server starts, the player's record of it to be refreshed (the achievement that opens the
         // activities finished): its page asks for it anew (0x139) and lists its quest, the player's at the server.
         [Fact]
         public void AnActivityRefreshedListsItsQuest()
         {
-            fixture.Game.StartActivity(account, 11, 9001);
-            fixture.RunUntil(() => Global.activitys.ContainsKey(11) && Global.character_.checkSystem("activity_quest") && Global.character_.getActivity(11) != null && Global.character_.getActivity(11).is_refresh);
-            // The activity's row in the campaign book (chapter_Ctrl.EnterActivity).
-            ActivityUI activity = UIManager.getUI<ActivityUI>();
-            activity.MyLoading(Global.getActivity(11), false);
+            ActivityUI activity = OpenActivity();
             fixture.RunUntil(() => BaseAsset.lds.cur_ui == activity && activity.m_cityCtrl.m_mainQuestDict.ContainsKey(9101), 4000);
             Assert.False(Global.character_.getActivity(11).is_refresh);
             Assert.True(Global.character_.GetQuest(9101).unlocked);
@@ -268,10 +276,7 @@ namespace Tests
         [Fact]
         public void AnActivityAwardAndWeaponExchangedAreKeptAtANewLogin()
         {
-            fixture.Game.StartActivity(account, 11, 9001);
-            fixture.RunUntil(() => Global.activitys.ContainsKey(11) && Global.character_.checkSystem("activity_quest") && Global.character_.getActivity(11) != null && Global.character_.getActivity(11).is_refresh);
-            ActivityUI activity = UIManager.getUI<ActivityUI>();
-            activity.MyLoading(Global.getActivity(11), false);
+            ActivityUI activity = OpenActivity();
             fixture.RunUntil(() => BaseAsset.lds.cur_ui == activity && ClientFixture.Idle(), 4000);
             fixture.Press("m_objPTBar:OpenPTGetAwardP", "scoreptbonusitem");
             fixture.RunUntil(() => Global.character_.getActivity(11).activity_awards.Count == 1);
