@@ -104,8 +104,9 @@ namespace Tests
         }
 
         // J32: a guild founded with money on the guild screen (a mail's million pays it) takes in another player who
-        // asks to join once its chief agrees; the chief signs once a day and researches a tech with the sign's points; a
-        // donation the chief can't pay is refused and takes nothing; the chief then dissolves it and the screen closes.
+        // asks to join once its chief agrees; a research short of points is refused in a box; the chief signs once a
+        // day and researches a tech with the sign's points; a donation the chief can't pay is refused and takes
+        // nothing; the chief then dissolves it and the screen closes.
         [Fact]
         public void GuildMadeOnTheGuildScreenTakesInAPlayerItsChiefAgreesTo()
         {
@@ -134,15 +135,25 @@ namespace Tests
             SCGuildInfo_0x1B1 info = (SCGuildInfo_0x1B1)fixture.Game.Ask("social_guild", 0x1B1, new CSGuildInfo_0x1B1());
             Assert.Equal(2, JSProtoBuf.Serializer.Deserialize<center.GuildCommand>(new MemoryStream(info.cmd_msg)).members.Count);
 
+            // A research the new guild has no points for names the research points in a box and sends nothing.
+            MessageBox_ctrl box = BaseUI.GetMessageBox();
+            ui.ctrl.Tech();
+            ui.ctrl.tech_ctrl.Browse();
+            ui.ctrl.tech_ctrl.tech_research_items[1].Research();
+            ui.ctrl.tech_ctrl.DetailResearch();
+            Assert.True(box.m_isOpen);
+            box.Sure();
+            ui.ctrl.PageMain();
+
             // A sign gives what the screen shows (the guild 100 research points and 500 exp) and the chief contribution;
             // a second the same day is refused.
-            MessageBox_ctrl box = BaseUI.GetMessageBox();
             int contribution = Global.character_.GetCharacterTreasure(64, 6).count;
             ui.ctrl.main_ctrl.Sign();
             fixture.RunUntil(() => Global.character_.guild.me.sign_time > 0);
             ui.ctrl.main_ctrl.Sign();
             fixture.RunUntil(() => box.m_isOpen && box.m_lbMainContent.text == "Error 0");
             box.Sure();
+            Assert.Equal(0u, Database.Guild.techs[1].level);
             Assert.Equal(100, Global.character_.guild.research_point);
             Assert.Equal(500u, Global.character_.guild.exp);
             Assert.Equal(contribution + 100, Global.character_.GetCharacterTreasure(64, 6).count);

@@ -1,5 +1,6 @@
 // The rows the social jobs need to go on (J30-J33): a guild's first level and the guild techs its screens read, the
-// kinds of treasure a mail's attachment and a guild's cost are, and the price of a guild founded with gold.
+// kinds of treasure a mail's attachment and a guild's cost are, the guild coins a tech's cost names, and the price of
+// a guild founded with gold.
 using Tests;
 
 static partial class DataGenerator
@@ -14,6 +15,11 @@ static partial class DataGenerator
 			.Row("treasure_type", (byte)62, "reel", "", "", (byte)0, 0, 0, true)
 			// Money (treasure 2), the kind a guild's founding and donation cost names (BaseUI.ConsumeTip("money", ...)).
 			.Row("treasure_type", (byte)2, "money", "", "", (byte)0, 0, 0, true)
+			// The contribution (coin 6) and research points (coin 7) a tech's upgrade and research cost, which the tech
+			// screen names when they are too few (GuildTech_ctrl.DetailUpgrade, DetailResearch): id, name, desc, icon,
+			// price, category.
+			.Row("coin_type", 6u, "contribution", "", "", 0u, (byte)0)
+			.Row("coin_type", 7u, "research_point", "", "", 0u, (byte)0)
 			// What founding a guild with gold costs (GuildCreate_ctrl.CreateByGold), 200 of a new player's 300 gold:
 			// id, type, count_min, count_max, gold.
 			.Row("buy_template", 40u, "guild_create", 1, 1, 200);
