@@ -160,7 +160,8 @@ namespace Tests
         }
 
         // J43: the device's back key on the achievements screen (opened from the main screen's bottom bar) returns
-        // to the main screen (LoadScreen.EscapeReturn: the current screen's EscapeReturn).
+        // to the main screen (LoadScreen.EscapeReturn: the current screen's EscapeReturn); on the card screen (a team
+        // card held down) it first closes the attribute detail opened there, and the next key leaves for the team.
         [Fact]
         public void TheBackKeyLeavesTheScreenForTheMainScreen()
         {
@@ -168,6 +169,16 @@ namespace Tests
             fixture.RunUntil(() => BaseAsset.lds.cur_ui is AchievementImproveUI && ClientFixture.Idle());
             fixture.Press("Escape");
             fixture.RunUntilMain();
+
+            CardUI card = UIManager.getUI<CardUI>();
+            fixture.Press("mainBottomPanel:Team", "soldierInTeam~2");
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui == card && ClientFixture.Idle());
+            fixture.Press("m_card2DObj:OpenAttributeDetail", "Escape");
+            fixture.RunUntil(() => !card.m_cardCtrl.m_attributeDetailCtrl.IsVisible());
+            Assert.Same(card, BaseAsset.lds.cur_ui);
+            fixture.Press("Escape");
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui is TeamImproveUI);
+            fixture.ToMain();
         }
 
         // The asset list's MD5: the middle 8 bytes of the digest, lower-case hex.
