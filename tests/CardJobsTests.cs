@@ -209,6 +209,17 @@ namespace Tests
             Back(ui);
         }
 
+        // J23: the main screen's card button opens the card menu, whose return goes back to the main screen.
+        [Fact]
+        public void CardMenusReturnLandsOnTheMainScreen()
+        {
+            SelectSynthesisTypeUI ui = UIManager.getUI<SelectSynthesisTypeUI>();
+            UIManager.getUI<MainBottomUI>().Card();
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui == ui && ClientFixture.Idle());
+            ui.m_selectSynthesisCtrl.Return();
+            fixture.RunUntilMain();
+        }
+
         // A request about a card the server doesn't know (a card built for show, id 0) is refused: the client shows
         // its message box and the card stays as it was.
         [Fact]

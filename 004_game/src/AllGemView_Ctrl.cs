@@ -311,7 +311,7 @@ public class AllGemView_Ctrl : Base_ctrl
 	}
 	public void GotoMainUI()
 	{
-		if(MainUI.m_state==MainUI.State.kWorldUI)
+		if(MainUI.m_state==MainUI.State.kMainUI)
 		{
 			UIManager.getUI<MainUI>().MyLoading();
 		}

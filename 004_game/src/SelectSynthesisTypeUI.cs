@@ -56,7 +56,7 @@ public class SelectSynthesisTypeUI : BaseUI
 		
 		// Returns to whichever main screen was active; in any other state no screen is loaded
 		// here.
-		if(MainUI.m_state == MainUI.State.kIndexUI)
+		if(MainUI.m_state == MainUI.State.kMainUI)
 		{
 			UIManager.getUI<MainUI>().MyLoading();
 		}

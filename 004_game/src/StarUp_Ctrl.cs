@@ -404,7 +404,7 @@ public class StarUp_Ctrl : Base_ctrl {
         if (!m_isCanReturn)
             return;
 
-        if (MainUI.m_state == MainUI.State.kWarlordConstructUI)
+        if (MainUI.m_state == MainUI.State.kMainUI)
             UIManager.getUI<MainUI>().MyLoading();
         else if (MainUI.m_state == MainUI.State.kMapUI)
             UIManager.getUI<MapUI>().MyLoading(Global.character_.cur_campaign);
