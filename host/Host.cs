@@ -99,7 +99,8 @@ public static class Host
 	/// type of a component field's own object, or `Type.field=NAME` the object a component field's component sits on, or
 	/// an object field's object, a path from the component's (`../NAME` beside it), or `Type.field=Type` an object field
 	/// that is the component's own object), `object/Type.field=N` a value for the object of that name only,
-	/// `prefab/object=Component[,...]` an object of the prefab's own carrying those components.
+	/// `prefab/object=Component[,...]` an object of the prefab's own carrying those components,
+	/// `Type.field.onChange=Method[,...]` the owner's methods a field's change (a toggle's) calls, in that order.
 	/// </summary>
 	public static void Prefabs(string file)
 	{

@@ -310,7 +310,7 @@ namespace Tests
             OpenQuest(2);
             MapUI.ctrl.m_questInfoCtrl.Battle();
             StartBattle();
-            fixture.Press("btnPause:switchPausePanel", "panelPause:Surrender", "result:BattleOK", "m_btnRePlay:GotoReplay");
+            fixture.Press("btnPause", "panelPause:Surrender", "result:BattleOK", "m_btnRePlay:GotoReplay");
             fixture.RunUntil(() => UIManager.getUI<QuestReportUI>().IsVisible(), 4000);
             Assert.IsType<MapUI>(BaseAsset.lds.cur_ui);
             fixture.ToMain();

@@ -114,6 +114,7 @@ namespace UnityEngine
 	///   "", empty arrays and empty lists.
 	/// - A TextAsset is empty unless a file Resources/&lt;path&gt;.* exists under the working folder.
 	/// - A prefab named in PrefabComponents carries those components at its root from the start.
+	/// - A field named in Values as "Type.field.onChange" (a toggle) has its change wired to the owner's methods named.
 	/// </summary>
 	public static class Placeholders
 	{
@@ -303,6 +304,12 @@ namespace UnityEngine
 				if ((object)f.GetValue(c) != null || Empty.Contains(c.GetType().Name + "." + f.Name)) continue;
 				object v = Blank(c, ft, on ? value : f.Name, depth);
 				if (v != null) f.SetValue(c, v);
+				// Type.field.onChange=Method[,...]: the prefab wires the field's change (a toggle's onChange) to its owner's
+				// methods, called in that order.
+				string calls;
+				if (v != null && Values.TryGetValue(c.GetType().Name + "." + f.Name + ".onChange", out calls))
+					foreach (string m in calls.Split(','))
+						EventDelegate.Add((List<EventDelegate>)ft.GetField("onChange").GetValue(v), (EventDelegate.Callback)Delegate.CreateDelegate(typeof(EventDelegate.Callback), c, m.Trim()));
 				if (Inactive.Contains(c.GetType().Name + "." + f.Name)) (v as GameObject ?? (v as Component)?.gameObject)?.SetActive(false);
 			}
 		}
