@@ -379,19 +379,19 @@ public class LoadScreen : BaseAsset
             log = "EscapeReturn loading";
             res = true;
         }
-        else if (loadscreen_ctrl.IsVisible())
+        else if (loadscreen_ctrl != null && loadscreen_ctrl.IsVisible())
         {
             // This branch returns before logging.
             log = "EscapeReturn loadscreen visible";
             res = true;
             return res;
         }
-        else if (loadsub_ctrl.IsVisible())
+        else if (loadsub_ctrl != null && loadsub_ctrl.IsVisible())
         {
             log = "EscapeReturn loadsub visible";
             res = true;
         }
-        else if (loadminor_ctrl.IsVisible())
+        else if (loadminor_ctrl != null && loadminor_ctrl.IsVisible())
         {
             log = "EscapeReturn loadminor visible";
             res = true;
