@@ -437,15 +437,15 @@ public class AchievementImproveUI : BaseUI
                     _barWidgetScript.Init(_achChild, this);
                     _barWidgetScript.gameObject.SetActive(true);
 
-                    bool _finished = false;
-                    // Finished means any single condition is met, not all of them; the loop stops
-                    // at the first match. finished is written back onto the achievement before
+                    bool _finished = _achChild.template.m_achievement_conditions.Count > 0;
+                    // Finished means every condition is met; the loop stops at the first unmet
+                    // one. finished is written back onto the achievement before
                     // SetAchWidgetScriptData reads it.
                     for (int j = 0; j < _achChild.template.m_achievement_conditions.Count; j++)
                     {
-                        if (Global.character_.checkAchievementCondition(_achChild.template, _achChild.template.m_achievement_conditions[j]))
+                        if (!Global.character_.checkAchievementCondition(_achChild.template, _achChild.template.m_achievement_conditions[j]))
                         {
-                            _finished = true;   
+                            _finished = false;   
                             break;
                         }
                     }
