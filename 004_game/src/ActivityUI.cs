@@ -21,6 +21,7 @@ public class ActivityUI : BaseUI
 	public Quest m_willRemoveQuest = null;
 	public CampaignCategory m_campaignCategory = null;
 	Quest m_quest = null;
+	Quest m_playedQuest = null;
 	QuestSub m_questSub = null;
 	public List<chapter_Ctrl> chapterCtrlList = new List<chapter_Ctrl>();
 	public ActivityPT_Ctrl m_activityCtrl = null;
@@ -742,6 +743,7 @@ public class ActivityUI : BaseUI
 			return;
 		}
 		
+		m_playedQuest = quest;
 		Quest_ctrl.QuestBattle(quest, activity, EndQuest, false);
 		
 		if (Quest_ctrl.questSource == Quest_ctrl.QuestSource.kActivity)
@@ -752,7 +754,7 @@ public class ActivityUI : BaseUI
 
 	private void EndQuest()
 	{
-		if( m_quest.template.play_type == Database._quest.TYPE_BOOK )
+		if( m_playedQuest.template.play_type == Database._quest.TYPE_BOOK )
 			Return();
 	}
 	
@@ -1220,7 +1222,7 @@ public class ActivityUI : BaseUI
 					packet.progress.Add(activity.template.m_activity_point_awards[i].progress);
 				}
 			}
-			Database._character_activity _ca = Global.character_.getActivity(activity.template.id);
+			Database._character_activity _ca = Global.character_.getActivity(activity.id);
 			packet.progress_point = _ca.progress_point;
 			Global.m_client.Send<game.net.data.CtoS.CSGetActivityAward_0x22D>((ushort)0x22D, packet, sc_get_activiry_award_0x22D);	
 		}
@@ -1235,7 +1237,7 @@ public class ActivityUI : BaseUI
 		game.net.data.CtoS.CSGetActivityAward_0x22D packet = new game.net.data.CtoS.CSGetActivityAward_0x22D();
 		packet.id_activity_template = activity.template.id;
 		packet.progress.Add(_progress);
-		Database._character_activity _ca = Global.character_.getActivity(activity.template.id);
+		Database._character_activity _ca = Global.character_.getActivity(activity.id);
 		packet.progress_point = _ca.progress_point;
 		Global.m_client.Send<game.net.data.CtoS.CSGetActivityAward_0x22D>((ushort)0x22D, packet, sc_get_activiry_award_0x22D);	
 	}
