@@ -312,6 +312,7 @@ public class AllGemViewUI : BaseSynthesisUI
         {
             // The preview gem is local only, used to display the target template.
             Database.Gem AfterGem = new Gem(77, (int)gem.template.upgrade_gem_id, 1);
+            m_allGemView_Ctrl.m_selectGemAdvancedCtrl.m_afterGem.gameObject.SetActive(true);
             m_allGemView_Ctrl.m_selectGemAdvancedCtrl.m_afterGem.Init(AfterGem);
             m_allGemView_Ctrl.m_selectGemAdvancedCtrl.m_lbAfterNum.gameObject.SetActive(true);
         }
