@@ -30,8 +30,8 @@ public class AllGemView_Ctrl : Base_ctrl
 	public SelectGemAdvanced_Ctrl m_selectGemAdvancedCtrl;
 
 	/// <summary>
-	/// Gems that pass the current filter. After a sort it is refreshed only when non-empty, and
-	/// otherwise the full list is used.
+	/// Gems that pass the current filter. After a sort it is refreshed only when a filter is
+	/// active, and otherwise the full list is used.
 	/// </summary>
 	public Dictionary<uint,GemBase_Ctrl> m_dictFiltrate=new Dictionary<uint, GemBase_Ctrl>();
 	/// <summary>
@@ -343,7 +343,7 @@ public class AllGemView_Ctrl : Base_ctrl
 		resetSortLabel ();
 	
 		m_grid.Reposition ();
-		if(m_dictFiltrate.Count != 0)
+		if(m_filtrateID != 0)
 		{
 			foreach(GemBase_Ctrl ctrl in m_dictFiltrate.Values)
 			{
