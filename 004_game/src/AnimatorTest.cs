@@ -262,8 +262,13 @@ public class AnimatorTest : MonoBehaviour
 			mount_button.transform.Find("Label").GetComponent<UILabel>().text = "Mount";
 		} else {
 			mount_button.transform.Find("Label").GetComponent<UILabel>().text = go.name;
-			// Any mount already present is not destroyed here, so choosing a second mount leaves
-			// the first in the scene.
+			// Any mount already present is removed first, after the model is taken back off it.
+			if (mount_go_ != null) {
+				if (model_go_ != null) {
+					model_go_.transform.parent = this.transform;
+				}
+				Destroy(mount_go_);
+			}
 			mount_go_ = Instantiate(go) as GameObject;
 			if (mount_go_ != null) {
 				Animator ani = mount_go_.GetComponent<Animator>();
