@@ -56,7 +56,7 @@ public class AssetHash : UnityEngine.MonoBehaviour
 
 	public static void Make(string bytes) {
 		var obj = Json.Deserialize(bytes);
-		server_hash = obj as Dictionary<string, object>;
+		server_hash = obj as Dictionary<string, object> ?? new Dictionary<string, object>();
 		Logger.Log("LoadServerHash count is " + server_hash.Count);
 	}
 
