@@ -210,8 +210,8 @@ public class BaseQuest_Ctrl : Base_ctrl
                     if ((quest.prev_drop_got & (1 << i)) != (quest.drop_got & (1 << i)))
                     {
                         // The changed slot indices are saved so ShowAchievementBonus knows which
-                        // drop1..drop4 targets to grant. The list is never cleared in the code
-                        // shown, so earlier indices stay in it.
+                        // drop1..drop4 targets to grant. The list is cleared once those rewards
+                        // are granted.
                         m_dropindexlist.Add(i);
                     }
                 }
@@ -393,6 +393,7 @@ public class BaseQuest_Ctrl : Base_ctrl
             // loop, so they are shown but never passed to addBonus by this method.
             Global.character_.addBonus(spBonus[i].type,spBonus[i].param0 ,spBonus[i].param1);
 	    }
+        m_dropindexlist.Clear();
         bool m_isVIP = false;
         if (quest.prev_finished != quest.finished)
         {
