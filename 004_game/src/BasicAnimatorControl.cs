@@ -44,6 +44,7 @@ public class BasicAnimatorControl : MonoBehaviour
 		string ctrl_name = animator.runtimeAnimatorController.name;
 		if (!anim_info_dict.ContainsKey (ctrl_name)) 
 		{
+			anim_info = null;
 			Dictionary<uint, object> animator_settings = Global.getTemplates( "animator_setting" );
 			if( animator_settings != null )
 			{	
