@@ -617,7 +617,7 @@ public partial class BattleActor : BattleEntity {
         }
 
         // Ground-target previews refresh every call, outside the change check.
-        if (skill_ctx != null && skill_ctx.skill.targeting.target_type == (uint)Database._skill.TARGET.GROUND) {
+        if (skill_ctx != null && skill_ctx.skill != null && skill_ctx.skill.targeting.target_type == (uint)Database._skill.TARGET.GROUND) {
             update_display_target(skill_ctx, new Vector2(current_show_skill_range_param.position.x, current_show_skill_range_param.position.y));
         }
     }
