@@ -780,6 +780,7 @@ public partial class BattleActor : BattleEntity
 			if (ActivateDelay <= 0)
 			{
 				CheckEnterBattle();
+				ActivateDelay = -1;
 			}
 		}
 
