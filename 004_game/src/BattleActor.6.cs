@@ -660,9 +660,14 @@ public partial class BattleActor : BattleEntity
 		int start_index = active_effects.Count;
 		this.gather_all_active_effects(active_effects, active_time, target, context);
 		this.check_active_effects(active_effects, start_index, target, context);
-		for (int i = 0; i < this.limit_reached_buff_list.Count; i++)
+		BattleManager.Buff[] expired = new BattleManager.Buff[this.limit_reached_buff_list.Count];
+		for (int i = 0; i < expired.Length; i++)
 		{
-			int num = this.buff_list_.IndexOf(this.limit_reached_buff_list[i]);
+			expired[i] = this.limit_reached_buff_list[i];
+		}
+		for (int i = 0; i < expired.Length; i++)
+		{
+			int num = this.buff_list_.IndexOf(expired[i]);
 			if (num >= 0)
 			{
 				this.remBuff(num, false);
@@ -733,9 +738,14 @@ public partial class BattleActor : BattleEntity
 		if (this.limit_reached_buff_list.Count > 0)
 		{
 			this.ingame_stat_.finish_param_mod_change();
-			for (int i = 0; i < this.limit_reached_buff_list.Count; i++)
+			BattleManager.Buff[] expired = new BattleManager.Buff[this.limit_reached_buff_list.Count];
+			for (int i = 0; i < expired.Length; i++)
 			{
-				int num = this.buff_list_.IndexOf(this.limit_reached_buff_list[i]);
+				expired[i] = this.limit_reached_buff_list[i];
+			}
+			for (int i = 0; i < expired.Length; i++)
+			{
+				int num = this.buff_list_.IndexOf(expired[i]);
 				if (num >= 0)
 				{
 					this.remBuff(num, false);
