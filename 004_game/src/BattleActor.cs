@@ -66,12 +66,17 @@ public partial class BattleActor : BattleEntity {
                 }
                 else // out of the area
                 {
+                    bool was_active = aura_list_[i].active;
                     aura_list_[i].active = false;
                     // The persistent effect is switched off while it still belongs to the base
                     // list. Its removal from that list is deferred until after the re-evaluation
                     // loop, so the index-matched flags stay aligned.
                     if (eff.isPersistent() && eff.active) {
                         switch_persistent_effect(false, eff, null, baseattr_sc);
+                        removed_aura_eff.Add(eff);
+                        need_checkspec = true;
+                    }
+                    else if (eff.isPersistent() && was_active) {
                         removed_aura_eff.Add(eff);
                         need_checkspec = true;
                     }
@@ -142,6 +147,9 @@ public partial class BattleActor : BattleEntity {
                 var eff = removed_aura_list_[i].effect;
                 if (eff.isPersistent() && eff.active) {
                     switch_persistent_effect(false, eff, null, sc);
+                    removed_aura_eff.Add(eff);
+                }
+                else if (eff.isPersistent()) {
                     removed_aura_eff.Add(eff);
                 }
                 ingame_stat_.spec_effect_list.Remove(eff);
@@ -274,8 +282,8 @@ public partial class BattleActor : BattleEntity {
         // never given twice to one actor. The clone lets each target hold its own active state.
         if (eff.aura.ContainsKey(target) == false) {
             BattleManager.SpecialityEffect ae = eff.Clone();
-            // The clone is never removed from eff.aura in the code shown. After remAuraEffect, a
-            // later cast to the same target is skipped.
+            // The clone stays in eff.aura until the owner's auras are removed, which clears the
+            // dictionary so a later cast to the same target creates a new clone.
             eff.aura[target] = ae;
             target.addAura(new BattleManager.Aura(this, ae));
         }
@@ -301,6 +309,7 @@ public partial class BattleActor : BattleEntity {
                 foreach (System.Collections.Generic.KeyValuePair<BattleActor, BattleManager.SpecialityEffect> c in spec.effect[i].aura) {
                     c.Key.remAuraEffect(c.Value);
                 }
+                spec.effect[i].aura.Clear();
             }
         }
     }
@@ -324,6 +333,7 @@ public partial class BattleActor : BattleEntity {
                 foreach (System.Collections.Generic.KeyValuePair<BattleActor, BattleManager.SpecialityEffect> c in spec.effect[i].aura) {
                     c.Key.remAuraEffect(c.Value);
                 }
+                eff.aura.Clear();
             }
         }
     }
