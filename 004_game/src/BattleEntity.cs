@@ -329,8 +329,10 @@ public class BattleEntity {
             if (this.dist_per_second_ == 0)
             {
                 this.move_mode_ = BattleEntity.MoveMode.Idle;
-                // control_ is used here without a null check, unlike the MoveTo call below.
-                this.control_.StopMoving();
+                if (this.control_ != null)
+                {
+                    this.control_.StopMoving();
+                }
             }
             else
             {
