@@ -781,6 +781,8 @@ public class BattleField
                 for(int j = 0; j < 8; ++j)
                 {
                     Vector2i n_p = new Vector2i(current_pos.x + x_offset[j], current_pos.y + y_offset[j]);
+                    if(n_p.x < 0 || n_p.x >= board.GetLength(0) || n_p.y < 0 || n_p.y >= board.GetLength(1))
+                        continue;
 
                     if(move_range_func != null && !move_range_func(n_p))
                         continue;
