@@ -150,6 +150,13 @@ public partial class BattleManager {
             if (defender.wave_actor_list.Count > 1)
             {
                 defender.backup_list = defender.wave_actor_list[1];
+                for (int w = 2; w < defender.wave_actor_list.Count; ++w)
+                {
+                    for (int k = 0; k < defender.wave_actor_list[w].Count; ++k)
+                    {
+                        defender.backup_list.Add(defender.wave_actor_list[w][k]);
+                    }
+                }
                 for (int i = 0; i < defender.backup_list.Count; ++i)
                 {
                     defender.backup_list[i].in_backup = true;
