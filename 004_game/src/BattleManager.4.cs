@@ -564,9 +564,8 @@ public partial class BattleManager {
         int range = System.Math.Abs(max - min);
         int val = Util.Round((float)(range * rand_gen.NextDouble()));
         // Rounding can reach range itself, which would fall outside the half-open interval; it is
-        // pulled back to range - 1. When min equals max, range is 0 and the result becomes min -
-        // 1.
-        if (val >= range) {
+        // pulled back to range - 1. When min equals max, range is 0 and the result is min.
+        if (range > 0 && val >= range) {
             val = range - 1;
         }
         return min + val;
