@@ -542,7 +542,7 @@ public partial class BattleManager
                 }
                 
                 //优化：已选的目标多于需求时，只需要保留前面的队列，然后做sort
-                if (need_sort_list_count >= max_num) {
+                if (max_num >= 0 && need_sort_list_count >= max_num) {
                     if (skill.targeting.target_type == (uint)BattleConst.TargetType.CLOSE || skill.targeting.target_type == (uint)BattleConst.TargetType.FAR)
                     {
                         actor_list.RemoveRange(max_num, actor_list.Count - max_num);
@@ -782,7 +782,7 @@ public partial class BattleManager
             for (int i = list.Count, j = start; i > 1 && j < first_n + start; j ++)
             {
                 i--;
-                int rand = mgr_.Random(j, i + 1);
+                int rand = mgr_.Random(j, list.Count);
                 T temp = list[rand];
                 list[rand] = list[j];
                 list[j] = temp;
