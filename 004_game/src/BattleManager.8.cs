@@ -555,9 +555,9 @@ public partial class BattleManager {
 					return test_equal_;
 				}
 			}
-			// No direction bit matched. With test_equal_ false this still returns false rather
-			// than true, so the negated form only ever reports false.
-			return false;			
+			// No direction bit matched. With test_equal_ false this returns true, so the negated
+			// form passes when the target lies outside the selected directions.
+			return !test_equal_;			
 		}
 	}
 	public class SelfInTargetRoughDirection : SpecCondition {
@@ -602,7 +602,7 @@ public partial class BattleManager {
 					return test_equal_;
 				}
 			}
-			return false;			
+			return !test_equal_;			
 		}
 	}
 	public class EnergyRange : SpecCondition {
