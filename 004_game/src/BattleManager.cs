@@ -496,8 +496,9 @@ public partial class BattleManager
     {
         MemoryStream stream = new MemoryStream();
         // Serialize leaves the stream position at the end; ComputeHash reads from the current
-        // position, so what gets hashed depends on that position.
+        // position, so the stream is rewound first and the whole setup is hashed.
         JSProtoBuf.Serializer.Serialize(stream, data);
+        stream.Position = 0;
         System.Security.Cryptography.MD5 csp = new System.Security.Cryptography.MD5CryptoServiceProvider();
         // The checksum is the 8 bytes of the MD5 digest starting at byte 4, written as 16
         // lowercase hex characters; a report sealed under other setup data will not match.
