@@ -22,7 +22,7 @@ public partial class BattleManager
             }
             catch
             {
-                Debug.Log("cast buff has invalid param " + param[0]+"|"+param[1]);
+                Debug.Log("cast buff has invalid param " + string.Join("|", param.ToArray()));
             }
             // A hit rate of 0, whether configured or from bad text, means a guaranteed hit at 100.
             if(hit_rate_ == 0)
