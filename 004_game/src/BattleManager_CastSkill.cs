@@ -75,8 +75,8 @@ public partial class BattleManager
             // Strips this effect from the snapshot so the cast skill cannot trigger it again and
             // recurse.
             actual_stat.RemoveSpecEffect(this);
-            // The owner always performs the cast; only the stat source differs.
-            owner.CastSkill( actual_stat, idskill_);
+            // The chosen caster performs the cast with the chosen stat source.
+            actual_caster.CastSkill( actual_stat, idskill_);
             return true;
         }
     }
