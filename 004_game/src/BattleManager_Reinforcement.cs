@@ -28,10 +28,9 @@ public partial class BattleManager
             persistent_ = false;
             try
             {
-                // Enter type and enter skill are both read from param[1]; with "1" the enter skill
-                // is also 1.
+                // Enter type is read from param[1] and enter skill from param[2].
                 enter_type_ = (ENTER_TYPE)(param[1] == "1" ? 1 : 0);
-                enter_skill_ = uint.Parse(param[1]);
+                enter_skill_ = uint.Parse(param[2]);
             }
             catch { }
         }
