@@ -108,6 +108,7 @@ public class BattleTeachingCatalogueUI : BaseUI
 
     public void OpenDetailTeaching(Database._teaching_battle_sub tempSub) 
     {
+        m_currentOpenTeaching = null;
         if (tempSub != null) 
         {
             //子界面资源加载
