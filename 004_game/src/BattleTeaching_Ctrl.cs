@@ -91,9 +91,16 @@ public class BattleTeaching_Ctrl : MonoBehaviour {
 			{
 				if(m_objList[m_currentBattleStep] == null)
 				{
-					// Skips ahead over null entries. If only nulls are left, the index runs past
-					// m_objList.
+					// Skips ahead over null entries. If only nulls are left, returns to the
+					// catalogue.
 					returnABattleStep();
+					if(m_currentBattleStep >= m_objList.Count)
+					{
+						m_currentBattleStep = 0;
+						m_childModeNullCount = 0;
+						BackToCatalogueUI();
+						return;
+					}
 				}
 				m_objRen.SetActive(true);
 				m_objList[m_currentBattleStep].SetActive(true);
@@ -111,7 +118,7 @@ public class BattleTeaching_Ctrl : MonoBehaviour {
 	//当其中某个步骤的物件为空的时候，就会直接返回此Step，从而避免情景卡顿
 	public void returnABattleStep()
 	{
-		if(m_objList[m_currentBattleStep] == null)
+		if(m_currentBattleStep < m_objList.Count && m_objList[m_currentBattleStep] == null)
 		{
 			m_currentBattleStep++;
 			m_childModeNullCount++;
