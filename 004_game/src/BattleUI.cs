@@ -3295,14 +3295,15 @@ public class BattleUI : BaseUI
                             go.GetComponent<ResultChest>().lbCount.text = "x" + treasure.m_count;
                             go.GetComponent<TweenHelper>().m_delay = (pre_index + 1) * 0.2f;
                         }
-                        wait_max = (pkt.chest_bonus.bonuses.Count + 1) * 0.2f;
-                        if (pkt.chest_bonus.bonuses.Count >= 0)
+                        int chest_count = pkt.chest_bonus != null ? pkt.chest_bonus.bonuses.Count : 0;
+                        wait_max = (chest_count + 1) * 0.2f;
+                        if (chest_count >= 0)
                         {
                             wait_max += 0.7f;
                         }
                         result.gridChest.Reposition();
 
-                        all_count += pkt.chest_bonus.bonuses.Count + 1;
+                        all_count += chest_count + 1;
                     }
 
                     if (pkt.debris_bonus != null)
