@@ -283,6 +283,7 @@ public class Battle_ctrl : Base_ctrl {
       return;
     cancelBackupButton2(false);
     isBackupVisible = false;
+    CancelInvoke("VisibleBackup");
     backupContainer.SetActive(false);
   }
 
