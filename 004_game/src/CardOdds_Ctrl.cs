@@ -218,7 +218,7 @@ public class CardOdds_Ctrl : Base_ctrl {
                 this.m_myInputCtrl.Init(240);
                 this.m_wdInputOdds.gameObject.SetActive(true);
             }
-            this.m_wdSubOdds.ResetAndPlayForward();
+            this.m_wdInputOdds.ResetAndPlayForward();
         }
         else
         {
@@ -254,7 +254,7 @@ public class CardOdds_Ctrl : Base_ctrl {
                 this.m_myInputCtrl.Init(240);
                 this.m_wdInputOdds.gameObject.SetActive(true);
             }
-            this.m_wdSubOdds.ResetAndPlayForward();
+            this.m_wdInputOdds.ResetAndPlayForward();
         }
         else {
             BaseUI.GetMessageBox().set(MessageBox_ctrl.InfoType.kInform, Global.getText(407), null);
