@@ -285,7 +285,10 @@ public class CardUI : BaseUI
             for (int i = 0; i < card.specs.fashion_specs.Count; i++)
             {
                 _speciality _spec = Global.getTemplate("speciality", card.specs.fashion_specs[i]) as _speciality;
-                AddAssetWithRemove(card.str_special_icon + _spec.tex_icon, false);
+                if (_spec != null)
+                {
+                    AddAssetWithRemove(card.str_special_icon + _spec.tex_icon, false);
+                }
             }           
 
             voiceList.Clear();
