@@ -41,7 +41,7 @@ public class CardpackageShopImproveUI : BaseUI
 
     public List<uint> newLabelIdTemplate = new List<uint>();
 
-    private bool mydebug = true;
+    private bool mydebug = false;
 
     public struct indexCard
     {
@@ -375,10 +375,10 @@ public class CardpackageShopImproveUI : BaseUI
                     m_cardpackageCtrl.m_getBonusCtrl.m_isNeedCardShard = true;
                     m_cardpackageCtrl.m_getBonusCtrl.m_isStartShowCard = false;
                     m_cardpackageCtrl.m_getBonusCtrl.m_intTenCardShard += t.param1;
-                    // Removing from m_drawcardBonuses inside a forward index loop skips the entry
-                    // that shifts into slot i, so two adjacent type 25 bonuses leave the second
-                    // one in the list.
+                    // Removing from m_drawcardBonuses shifts the next entry into slot i, so the
+                    // index steps back to visit it.
                     m_drawcardBonuses.Remove(t);
+                    --i;
                 }
             }
 
@@ -1098,8 +1098,8 @@ public class CardpackageShopImproveUI : BaseUI
     public void SureStartUpAndRecycle()//武将升级与回收消息发送
     {
         CSCardOneKeyStarUpAndRecycle_0x23D packet = new CSCardOneKeyStarUpAndRecycle_0x23D();
-        // mydebug is initialised to true and never changed here, so the branch that consumes every
-        // drawn card is the one that runs.
+        // mydebug is initialised to false and never changed here, so the branch that sends only
+        // the material cards is the one that runs.
         if (mydebug == false)
         {
             foreach (KeyValuePair<uint, List<indexCard>> item in m_OnekeyDict)
