@@ -20,10 +20,11 @@ public class Chat_ctrl : Base_ctrl
 		baseui = _ui;
 
 		//添加新的聊天消息，最多保留100条
+		uint last_id = chat_id;
 		for (int i = Global.chats.Count - 1; i >= 0; --i)
 		{
 			Database.Chat data = Global.chats[i];
-			if (data.id <= chat_id)
+			if (data.id <= last_id)
 				break;
 			AddChat(data);
 		}
