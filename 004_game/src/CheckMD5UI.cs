@@ -329,7 +329,7 @@ public class CheckMD5UI : BaseUI {
 			{
 				if(loading_states[i].web_client == sender)
 				{
-					loading_states[i].bytesDownloaded += (int)e.BytesReceived;
+					loading_states[i].bytesDownloaded = (int)e.BytesReceived;
 					break;
 				}
 			}
@@ -566,6 +566,7 @@ public class CheckMD5UI : BaseUI {
 					ls.web_client.Dispose();
 					ls.web_client = null;
 					ls.isloading = false;
+					flist.Add(ls.LoadingNames);
 				}
 			}
 		}
