@@ -107,7 +107,8 @@ public class City_ctrl : Base_ctrl
 				m_objPTBar.SetActive( false );
 				m_objPTShopBar.SetActive( true );
 
-				// getActivity is dereferenced here without a null check, unlike in updateLbPTBar.
+				// getActivity builds a missing record from the template (d.template is read above), so it
+				// is not null here.
 				CharacterActivity activity_data = Global.character_.getActivity(activity.id);
 				m_lbPTShopNum.text = activity_data.progress_point.ToString();
 			} else {
@@ -155,6 +156,9 @@ public class City_ctrl : Base_ctrl
 				m_animCtrl = m_objAnim.GetComponent<LargeActivityAnim_ctrl>();
 			}
 		}
+		if (m_objAnim != null) {
+			m_objAnim.SetActive(true);
+		}
 		// m_animCtrl is not cleared when the anim object is destroyed or the name becomes empty,
 		// so the old controller can still be initialised here.
 		if (m_animCtrl != null) {
@@ -163,7 +167,7 @@ public class City_ctrl : Base_ctrl
 
 		// The PT event label is shown only for the activity the global PT event belongs to. A
 		// refresh request is sent first, and the label is rewritten when the reply arrives.
-		if (lblPTEvent != null && Global.ptevent != null && Global.ptevent.idactivity == activity.id) {
+		if (lblPTEvent != null && Global.ptevent != null && activity != null && Global.ptevent.idactivity == activity.id) {
 			cs_ptevent_0x22();
 
 			objPTEvent.SetActive( true );
