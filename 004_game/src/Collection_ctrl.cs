@@ -128,9 +128,14 @@ public class CollectionGroup_ctrl : Base_ctrl
 		}
 
 		treasure_data = null;
-		// Here collection_data is read without a null check, so this code needs at least one
-		// unfinished goal in the group.
-		if(collection_data.effect_id==0)
+		// When every goal in the group is finished there is no reward to show.
+		if(collection_data==null)
+		{
+			treasure_ctrl.gameObject.SetActive(false);
+			sprIcon.gameObject.SetActive(false);
+			lblContent.text = "";
+		}
+		else if(collection_data.effect_id==0)
 		{
 			// An effect_id of zero means the reward is an item drop; any other value means a
 			// speciality effect.
