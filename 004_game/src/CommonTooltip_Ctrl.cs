@@ -290,7 +290,7 @@ public class CommonTooltip_Ctrl : Base_ctrl
 					if (rankupMaterialQuest_Ctrl3 != null)
 					{
 						rankupMaterialQuest_Ctrl3.m_lbCpmpound.text = Global.getText(28u);
-						rankupMaterialQuest_Ctrl3.m_materialID = DBRankupMaterial.id;
+						rankupMaterialQuest_Ctrl3.m_materialID = DBCardTemplate.id;
 						rankupMaterialQuest_Ctrl3.m_materialDetailType = MaterialDetialType.kCompound;
 						rankupMaterialQuest_Ctrl3.setCompoundDel(GotoCompound);
 					}
@@ -383,7 +383,7 @@ public class CommonTooltip_Ctrl : Base_ctrl
 					if (rankupMaterialQuest_Ctrl3 != null)
 					{
 						rankupMaterialQuest_Ctrl3.m_lbCpmpound.text = Global.getText(28u);
-						rankupMaterialQuest_Ctrl3.m_materialID = DBRankupMaterial.id;
+						rankupMaterialQuest_Ctrl3.m_materialID = (DBRankupMaterial != null) ? DBRankupMaterial.id : DBWeaponAdvancedMaterial.id;
 						rankupMaterialQuest_Ctrl3.m_materialDetailType = MaterialDetialType.kCompound;
 						rankupMaterialQuest_Ctrl3.setCompoundDel(GotoCompound);
 					}
