@@ -758,6 +758,9 @@ namespace Database
 			}
 			_unit_model um = global::Global.getTemplate("unit_model",ct.model) as _unit_model;
 			Dictionary<uint, object> vpt_temps = global::Global.getTemplates("card_voice_play_type");
+			if(ret_list==null){
+				ret_list=new LeanList<string>();
+			}
 			foreach(object o in vpt_temps.Values){
 				_card_voice_play_type vpt = o as _card_voice_play_type;
 				GetVoiceList(vpt.id, ret_list, ct, um, idcard_fashion, idcard_voice_language);
@@ -1045,8 +1048,8 @@ namespace Database
 				}
 				else if(honor_crown_id!=0)
 				{
-					// Indexing honor_crowns throws if the id is absent. A null crown passes the
-					// guard, but hc is dereferenced again right below.
+					// Indexing honor_crowns throws if the id is absent. A null crown adds
+					// nothing.
 					HonorCrown hc = global::Global.character_.honor_crowns[honor_crown_id];
 					if(hc!=null){
 						honorBoosts[0] = (int)hc.hp_boost;
@@ -1054,10 +1057,10 @@ namespace Database
 						honorBoosts[2] = (int)hc.defence_boost;
 						honorBoosts[3] = (int)hc.nirvana_boost;
 						honorBoosts[4] = (int)hc.protection_boost;
-					}
-					foreach(List<HonorCrown.HonorCrownSpecData> hcsd in hc.m_dictHonorSpecData.Values)
-					{
-						HB+= (int)hcsd[0].level;
+						foreach(List<HonorCrown.HonorCrownSpecData> hcsd in hc.m_dictHonorSpecData.Values)
+						{
+							HB+= (int)hcsd[0].level;
+						}
 					}
 				}
 				bs+=(honorBoosts[0]+honorBoosts[1]+honorBoosts[2]*2+honorBoosts[3]+honorBoosts[4]*2)/25;//神殿战斗力
@@ -2216,8 +2219,8 @@ namespace Database
 			
 			while(true)
 			{
-				// Exp rows are read from table 1000 regardless of exp_template.
-				_exp e = global::Global.getTemplate("exp", 1000u + level+addlevel) as _exp ;
+				// Exp rows are read from the card's exp_template table, as in getNextEXP.
+				_exp e = global::Global.getTemplate("exp", template.exp_template*1000u+(uint)(level+addlevel)) as _exp ;
 				if(e!= null && resultAdd >= e.exp)
 				{
 					if(level+addlevel < maxLevel)
