@@ -3377,7 +3377,9 @@ namespace Database
                 // and the memo is reset to 0 for the next walk.
                 uint back = prevMaxCampaign;
                 prevMaxCampaign = 0;
-                return c = Global.character_.campaigns[back];
+                if (Global.character_.campaigns.ContainsKey(back))
+                    return c = Global.character_.campaigns[back];
+                return null;
             }
             
             
