@@ -66,6 +66,7 @@ namespace Database
 		/// </summary>
 		public Gem(byte type, int param0, int param1)
 		{
+			this.gem_id = param0;
 			this.template = (global::Global.getTemplate("gem_template", (uint)param0) as _gem_template);
 			if (this.template != null)
 			{
