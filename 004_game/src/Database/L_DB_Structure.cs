@@ -544,10 +544,11 @@ namespace Database
                     foreach (City city2 in c.citys.Values)
                     {
                         StrategyCity strategyCity = Global.character_.GetStrategyCity(city2.idcity);
-                        if (strategyCity == null)
+                        if (strategyCity == null || strategyCity.m_onlyQuest == null)
+                        {
                             allfinish = false;
-                        if (strategyCity.m_onlyQuest == null)
-                            allfinish = false;
+                            continue;
+                        }
 
                         if (strategyCity.m_onlyQuest.template.type == 13)
                         {
