@@ -106,42 +106,45 @@ namespace Database
         }
 
         /// <summary>
-        /// Writes by index, so it needs each list already to hold an entry for every slot that
-        /// resolves, or the indexer throws.
+        /// Rebuilds each list from the slots that resolve to an owned card, as the constructor
+        /// does.
         /// </summary>
         public void UpdateTeam()
         {
+            roles.Clear();
+            advisers.Clear();
+
             if (Global.character_.GetCard(role1) != null)
-                roles[0] = Global.character_.GetCard(role1);
+                roles.Add(Global.character_.GetCard(role1));
 
             if (Global.character_.GetCard(role2) != null)
-                roles[1] = Global.character_.GetCard(role2);
+                roles.Add(Global.character_.GetCard(role2));
 
             if (Global.character_.GetCard(role3) != null)
-                roles[2] = Global.character_.GetCard(role3);
+                roles.Add(Global.character_.GetCard(role3));
 
             if (Global.character_.GetCard(role4) != null)
-                roles[3] = Global.character_.GetCard(role4);
+                roles.Add(Global.character_.GetCard(role4));
 
             if (Global.character_.GetCard(role5) != null)
-                roles[4] = Global.character_.GetCard(role5);
+                roles.Add(Global.character_.GetCard(role5));
 
             SortCards(roles);
 
             if (Global.character_.GetCard(adviser1) != null)
-                advisers[0] = Global.character_.GetCard(adviser1);
+                advisers.Add(Global.character_.GetCard(adviser1));
 
             if (Global.character_.GetCard(adviser2) != null)
-                advisers[1] = Global.character_.GetCard(adviser2);
+                advisers.Add(Global.character_.GetCard(adviser2));
 
             if (Global.character_.GetCard(adviser3) != null)
-                advisers[2] = Global.character_.GetCard(adviser3);
+                advisers.Add(Global.character_.GetCard(adviser3));
 
             if (Global.character_.GetCard(adviser4) != null)
-                advisers[3] = Global.character_.GetCard(adviser4);
+                advisers.Add(Global.character_.GetCard(adviser4));
 
             if (Global.character_.GetCard(adviser5) != null)
-                advisers[4] = Global.character_.GetCard(adviser5);
+                advisers.Add(Global.character_.GetCard(adviser5));
         }
 
         /// <summary>
