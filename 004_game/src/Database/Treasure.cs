@@ -218,12 +218,12 @@ namespace Database
 					m_icon = "icon/face/evolution2_icon";
 					m_card_icon = "icon/face/face_evolution";
 					// The test reads cardTemplate.icon but the path uses objCard.icon, so objCard
-					// must be non-null whenever this branch runs.
-					if (cardTemplate.icon.Length > 0)
+					// is checked before either path is taken.
+					if (objCard != null && cardTemplate.icon.Length > 0)
 					{
 						m_icon = "icon/face/face" + (objCard.icon);
 					}
-					else
+					else if (objCard != null)
 					{
 						UnitModel um = Global.getUnitModel(objCard.model);
 						if (um != null)
@@ -285,7 +285,7 @@ namespace Database
 			else if (type == 53)
 			{   // chest
 				_chest c = Global.getTemplate("chest", (uint)param0) as _chest;
-				if (c.icon.Length == 0)
+				if (c == null || c.icon.Length == 0)
 				{
 					m_icon = "icon/etc/chest";
 				}
