@@ -8,6 +8,7 @@ public class DelayCombine : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
+		StartCoroutine(delay_combine());
 	
 	}
 
