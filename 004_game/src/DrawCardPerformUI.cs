@@ -26,6 +26,8 @@ public class DrawCardPerformUI : BaseUI
 	
 	public	void	MyLoading(Card d)
 	{
+		cardTexture.Clear ();
+		cardTexturePortrait.Clear ();
 		cardList.Clear ();		
 		recordCardList.Add (d);
 		// Only template types 1 and 7 are shown on this screen; every card is still recorded for
