@@ -347,6 +347,7 @@ public class DrawCardPerform_ctrl : Base_ctrl
 
         CancelInvoke("TouchScreen");
         CancelInvoke("InitCardInformation");
+        CancelInvoke("showCardOnFinish");
         // Jumps to the first remaining new card of type 1; later new cards are passed over.
         for (int i = cardIndex; i < m_cardList.Count; ++i)
         {
