@@ -198,10 +198,11 @@ public class DrawCard_card_ctrl : MonoBehaviour
 		}
 		else
 		{
-			// Placeholder stats for a null card; execution then continues to code that reads
-			// card.template, so a null card still needs handling beyond this point.
+			// Placeholder stats for a null card; the code below reads card.template, so a null
+			// card stops here.
 			lblHP.text = (magic).ToString();
 			lblAttack.text = (attackBase).ToString();
+			return;
 		}
 		
 		if (card.template.type == 1)
