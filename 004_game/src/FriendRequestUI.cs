@@ -111,6 +111,7 @@ public class FriendRequestUI : BaseUI
         base.Hide();
         Global.m_client.handler_set(0x107, null);
         Global.m_client.handler_set(0x108, null);
+        sended = false;
     }
 
     public void AddRequestFriend()
