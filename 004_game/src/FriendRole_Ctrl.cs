@@ -13,6 +13,7 @@ public class FriendRole_Ctrl : RoleSelectBase_Ctrl
     public void OnPress(bool pressed)
     {
         isOnPress = pressed;
+        timeDT = 0;
     }
 
     /// <summary>
