@@ -91,13 +91,13 @@ public class GOPool
 			ret = createFunc(asset_name, obj_name) as GameObject;
 			if (ret != null)
 			{
-				if (!pool_.ContainsKey(asset_name))
+				if (!pool_.ContainsKey(obj_name))
 				{
 					// New kind of effects, create the pool
-					pool_[asset_name] = new LeanList<GameObject>();
+					pool_[obj_name] = new LeanList<GameObject>();
 				}
 				ret.SetActive(true);
-				pool_[asset_name].Add(ret);
+				pool_[obj_name].Add(ret);
 			}
 		}
 		return ret;
