@@ -368,22 +368,26 @@ public class GameEvent_ctrl : Base_ctrl
     /// </summary>
     void DestroySubCtrl(Base_ctrl ctrl, string btnName)
     {
-        if (ctrl != null)
-        {
-            if (cur_ctrl == ctrl)
-            {
-                FirstGameEvent();
-            }
-            Destroy(ctrl.gameObject);
-            gridItems.Reposition();
-            page_ctrl.Reposition();
-        }
         if (left_items.ContainsKey(btnName))
         {
             // DestroyImmediate takes the button out of the grid hierarchy at once rather than at
             // the end of the frame.
             DestroyImmediate(left_items[btnName].gameObject);
             left_items.Remove(btnName);
+        }
+        if (ctrl != null)
+        {
+            if (cur_ctrl == ctrl)
+            {
+                FirstGameEvent();
+                if (cur_ctrl == ctrl)
+                {
+                    cur_ctrl = null;
+                }
+            }
+            Destroy(ctrl.gameObject);
+            gridItems.Reposition();
+            page_ctrl.Reposition();
         }
     }
 
