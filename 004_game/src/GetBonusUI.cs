@@ -366,7 +366,7 @@ public class GetBonusUI : BaseUI
                 }
                 ctrl.m_lbSpecName.text = m_bonuses[0].m_name;
                 ctrl.m_lbSpecDesc.text = m_bonuses[0].m_specDesc;
-                for (int i = 0; i < ctrl.m_texRole.Length; i++)
+                for (int i = 0; m_unlockRoleSpec != null && i < ctrl.m_texRole.Length; i++)
                 {
                     ctrl.m_texRole[i].mainTexture = LoadTexture(m_unlockRoleSpec.portrait);
                 }
@@ -445,7 +445,7 @@ public class GetBonusUI : BaseUI
 
         // All items revealed (or no list): enable input once and drop the list so later ticks
         // return here without indexing.
-        if (m_bonuses == null || m_curIdx >= m_bonuses.Count)
+        if (!m_isNeedCardShard && (m_bonuses == null || m_curIdx >= m_bonuses.Count))
         {
             ctrl.EnableCollider();
             m_bonuses = null;
