@@ -289,7 +289,6 @@ public class Global
 		shard_shop_items = new Dictionary<uint, ShopItem>();
 		arena_shop_items = new Dictionary<uint, ShopItem>();
 		tournament_shop_items = new Dictionary<uint, ShopItem>();
-		quest_unlocks = new Dictionary<uint, _quest_unlock>();
 
 		shardshop_next_refresh_time = 0;
 		shardshop_delivery_id = 0;
