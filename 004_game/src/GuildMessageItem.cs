@@ -36,7 +36,7 @@ public class GuildMessageItem : BaseItem
             this.lblTime.text = TimeUtil.getTimeBefore((int)(TimeUtil.Now - data.time));
         }
        
-        if (texIcon != null)
+        if (texIcon != null && data.card != null)
         {
             texIcon.mainTexture = ui.LoadTexture(data.card.icon);
         }
