@@ -89,7 +89,7 @@ public class GuildPracticeDetail_ctrl : BaseItem {
 
             for (int i = 0; i < 5; ++i)
             {
-                objEmptys[i].SetActive(false);
+                objEmptys[i].SetActive(data.cards.Count <= i);
                 if (data.cards.Count > i)
                 {
                     roleCtrls[i].card = data.cards[i];
@@ -97,6 +97,10 @@ public class GuildPracticeDetail_ctrl : BaseItem {
                     roleCtrls[i].SetShowComponent();
 
                     roleCtrls[i].gameObject.SetActive(true);
+                }
+                else
+                {
+                    roleCtrls[i].gameObject.SetActive(false);
                 }
             }
         }
