@@ -341,8 +341,8 @@ public class GuildTeamSelect_ctrl : BaseSelectInterface_Ctrl
             return;
         }
         
-        // A running forward animation is cut off without its finish callback, so its slot never
-        // gets m_bInit.
+        // A running forward animation is cut off and finished at once, so its slot still gets its
+        // texture and m_bInit.
         if (!m_animationSelect.m_isComplete)
         {
             UITweener[] tweeners = m_animationSelect.GetComponents<UITweener>();
@@ -351,6 +351,7 @@ public class GuildTeamSelect_ctrl : BaseSelectInterface_Ctrl
                 tweeners[j].ResetToBeginning();
             }
 
+            selectToMakeFinish(m_animationSelect, m_animationSelect.m_renID);
             m_animationSelect.gameObject.SetActive(false);
             m_animationSelect.m_isComplete = true;
         }
