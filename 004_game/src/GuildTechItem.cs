@@ -97,7 +97,7 @@ public class GuildTechItem : BaseItem
             {
                 objMax.SetActive(true);
             }
-            else if (data.guild_level.require_level > Global.character_.guild.level)
+            else if ((data.guild_level != null ? data.guild_level : data.next_guild_level).require_level > Global.character_.guild.level)
             {
                 objNeed.SetActive(true);
             }
