@@ -254,7 +254,7 @@ public class GuildTech_ctrl : Base_ctrl
             btnResearch1.gameObject.SetActive(false);
             btnUpgrade1.gameObject.SetActive(true);
             
-            lblRequire.text = d.guild_level.require_contribution.ToString();
+            lblRequire.text = tech.next_guild_level.require_contribution.ToString();
             lblHave.text = character_item.count.ToString();
             sprRequire.spriteName = "guild_contribution";
             sprHave.spriteName = "guild_contribution";
@@ -267,7 +267,7 @@ public class GuildTech_ctrl : Base_ctrl
             btnResearch2.gameObject.SetActive(false);
             btnUpgrade2.gameObject.SetActive(true);
             
-            lblRequire2.text = d.guild_level.require_contribution.ToString();
+            lblRequire2.text = tech.next_guild_level.require_contribution.ToString();
             lblHave2.text = character_item.count.ToString();
             sprRequire2.spriteName = "guild_contribution";
             sprHave2.spriteName = "guild_contribution";
@@ -344,8 +344,8 @@ public class GuildTech_ctrl : Base_ctrl
             center.GuildCommand cmd = new center.GuildCommand();
             center.GuildTech _tech = new center.GuildTech();
             _tech.id = tech.id;
-            // The level comes from my_level, which is what tech was built with in Upgrade.
-            _tech.level = tech.my_level + 1;
+            // The copy's level holds my_level, which is what tech was built with in Upgrade.
+            _tech.level = tech.level + 1;
             cmd.techs.Add(_tech);
             cmd.consume_type = 64;
             cmd.consume_param0 = 6;
