@@ -427,8 +427,12 @@ public class IntensifyUI : BaseSynthesisUI
 
     public void sc_IntensifyCard_0x202(object pktObj, object arg)
     {
-        // A null reply leaves m_isCanReturn false, so Escape stays blocked.
-        if (pktObj == null) return;
+        // A null reply sets m_isCanReturn true again, so Escape works.
+        if (pktObj == null)
+        {
+            m_intensifyCtrl.m_isCanReturn = true;
+            return;
+        }
 
         SCCardIntensify_0x202 pkt = pktObj as SCCardIntensify_0x202;
 
