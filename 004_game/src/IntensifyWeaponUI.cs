@@ -369,7 +369,7 @@ public class IntensifyWeaponUI : BaseSynthesisUI
 	public void SetWeaponSlotImprove()
 	{
 		// Owned slots fill the first widgets in dictionary order; the rest are filled with locked
-		// placeholders keyed by index.
+		// placeholders keyed by the template ids the card does not own.
 		int index = 0;
 		
 		foreach (Database.CardWeaponSlot slot in m_intensifyCard.m_weaponSlots.Values)
@@ -394,20 +394,24 @@ public class IntensifyWeaponUI : BaseSynthesisUI
 		Dictionary<uint , object> dict0 = Global.getTemplates("weapon_slot_template");
 		if (dict0 != null)
 		{
-			// The loop runs while index is at most the template count, so with 3 owned slots and 5
-			// templates it fills indices 3, 4 and 5; m_objWeaponSlots needs count + 1 entries. A
-			// placeholder index equal to an owned slot id makes the Add below throw.
-			for(; index <= dict0.Count; index ++)
+			// Each template the card does not own gets the next free widget, keyed by its
+			// template id; m_objWeaponSlots needs one entry per template and one for slot 0.
+			foreach (uint templateId in dict0.Keys)
 			{
+				if (m_intensifyCard.m_weaponSlots.ContainsKey(templateId))
+				{
+					continue;
+				}
 				GameObject obj0 = NGUIAddChild(m_intensifyWeaponCtrl.m_selectMainWeaponCrtl.m_objWeaponSlots[index], LoadMainAsset("ui/cardweaponslotimprove") as GameObject);
 				CardWeaponSlotImproveBG_Ctrl weaponSlotImproveBG_ctrl = m_intensifyWeaponCtrl.m_selectMainWeaponCrtl.m_objWeaponSlots[index].GetComponent<CardWeaponSlotImproveBG_Ctrl>();
-				weaponSlotImproveBG_ctrl.init((uint)index);
+				weaponSlotImproveBG_ctrl.init(templateId);
 				
 				CardWeaponSlotImprove_Ctrl weaponSlotCtrlTemp0 = obj0.GetComponent<CardWeaponSlotImprove_Ctrl>();
-				weaponSlotCtrlTemp0.init(m_intensifyCard, (uint)index);
+				weaponSlotCtrlTemp0.init(m_intensifyCard, templateId);
 				
-				m_intensifyWeaponCtrl.m_selectMainWeaponCrtl.m_dicWeaponSlotImproveCtrl.Add((uint)index, weaponSlotCtrlTemp0);
+				m_intensifyWeaponCtrl.m_selectMainWeaponCrtl.m_dicWeaponSlotImproveCtrl.Add(templateId, weaponSlotCtrlTemp0);
 				
+				index ++;
 			}
 		}
 	}
