@@ -22,10 +22,11 @@ public class InvokeRealTime : MonoBehaviour
 				{
 					if (m_delegateList[i] != null)
 					{
-						m_delegateList[i]();
+						VoidDelegateFunc func = m_delegateList[i];
 						// A fired entry is nulled rather than removed, so the indices stay valid
 						// while the loop runs.
 						m_delegateList[i] = null; //把已经执行过的实例 至为空
+						func();
 					}
 				}
 			}
