@@ -136,10 +136,12 @@ public class ItemPool
 			Item_Ctrl item_ctrl = child_obj.gameObject.GetComponent<Item_Ctrl>();
 			if (item_ctrl != null)
 			{
-				// Lookup uses the treasure type even for type 7 items, whose pool key is param0.
-				if (dictObjPool.ContainsKey((uint)item_ctrl.treasure.type))
+				// Lookup uses param0 for type 7 items and the treasure type for every other item.
+				uint key = item_ctrl.treasure.type == 7 ? (uint)item_ctrl.treasure.param0 : (uint)item_ctrl.treasure.type;
+				if (dictObjPool.ContainsKey(key))
 				{
-					dictObjPool.Remove((uint)item_ctrl.treasure.type);
+					dictObjPool.Remove(key);
+					BaseAsset.DecrObjectRef(item_ctrl.treasure.m_icon, ToString());
 					UnityEngine.Object.DestroyImmediate(item_ctrl.gameObject);
 				}
 				else
@@ -164,6 +166,7 @@ public class ItemPool
 					{
 						Reset(item_ctrl.gameObject);
 						dictObjPool.Remove(id);
+						BaseAsset.DecrObjectRef(item_ctrl.treasure.m_icon, ToString());
 						UnityEngine.Object.DestroyImmediate(item_ctrl.gameObject);
 						// Returning right away keeps the loop from enumerating the dictionary
 						// after it has been modified.
@@ -179,6 +182,7 @@ public class ItemPool
 				{
 					Reset(item_ctrl.gameObject);
 					dictObjPool.Remove(id);
+					BaseAsset.DecrObjectRef(item_ctrl.treasure.m_icon, ToString());
 					UnityEngine.Object.DestroyImmediate(item_ctrl.gameObject);
 					return;
 				}
