@@ -68,6 +68,8 @@ public class LevelUp_Ctrl : MonoBehaviour
 
     public bool m_isFirstAnimComplete;
 
+    private int m_levelUpCount;
+
     /// <summary>
     /// Timing uses wall-clock DateTime rather than frame time, so the fill runs for 1.5 seconds
     /// whatever the frame rate or time scale.
@@ -83,6 +85,7 @@ public class LevelUp_Ctrl : MonoBehaviour
             m_totalDis = getTotalDis();
             m_probarLevelUp.value = 0f;
             m_isFirst = true;
+            m_levelUpCount = 0;
             m_time = 1.5;
             m_isTouch = false;
             if (m_light != null)
@@ -151,6 +154,7 @@ public class LevelUp_Ctrl : MonoBehaviour
                 }
             }
             m_isFirst = false;
+            m_levelUpCount++;
             m_isFirstAnimComplete = true;
             m_probarLevelUp.value = 0f;
         }
@@ -160,6 +164,19 @@ public class LevelUp_Ctrl : MonoBehaviour
             // final level.
             m_probarLevelUp.value = endEXP / endLevelUpExp;
             isStart = false;
+            if (m_levelUpCount < count)
+            {
+                if (m_sprSound != null)
+                {
+                    Global.PlaySystemSound("battle", "result_levelup");
+                }
+                if (m_lbLevel != null)
+                {
+                    m_level += count - m_levelUpCount;
+                    m_lbLevel.text = m_levelLimit != 0 ? m_level + "/" + m_levelLimit : "Lv." + m_level;
+                }
+                m_levelUpCount = count;
+            }
             if (m_sprLevelUp != null && !m_bLevelUpAlways)
             {
                 m_sprLevelUp.SetActive(false);
