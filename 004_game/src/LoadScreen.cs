@@ -579,6 +579,10 @@ public class LoadScreen : BaseAsset
             }
             else
             {
+                if (hideCoroutine != null)
+                {
+                    StopCoroutine(hideCoroutine);
+                }
                 hideCoroutine = StartCoroutine(HideCoroutine());
             }
         }
