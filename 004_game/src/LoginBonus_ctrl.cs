@@ -77,8 +77,9 @@ public class LoginBonus_ctrl : GameEventSub_ctrl
 	{
 		if (bonus_day == day) return;
 
-		// This indexes items with bonus_day, so it relies on bonus_day being at least 0.
-		items[bonus_day].objBonus.SetActive(false);
+		// This indexes items with bonus_day only when bonus_day is at least 0.
+		if (bonus_day >= 0)
+			items[bonus_day].objBonus.SetActive(false);
 		items[day].objBonus.SetActive(true);
 		bonus_day = day;
 	}
