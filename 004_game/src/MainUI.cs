@@ -261,9 +261,9 @@ public class MainUI : BaseUI
                 int idle_idx = unit_model.template.idle_animation;
                 int hello_idx = unit_model.template.hello_animation;
                 // The default idle at the wayspot named "waitspot007" uses idle index 4. This
-                // reads role.root's parent, so it requires the root to have been placed under a
+                // reads role.root's parent, which is null when the root was not placed under a
                 // wayspot.
-                if (0 == animator_file.CompareTo("battle/soldier/main_idle") && role.root.transform.parent.gameObject.name == "waitspot007")
+                if (0 == animator_file.CompareTo("battle/soldier/main_idle") && null != role.root.transform.parent && role.root.transform.parent.gameObject.name == "waitspot007")
                 {
                     idle_idx = 4;
                 }
