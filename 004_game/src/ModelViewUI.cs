@@ -48,7 +48,7 @@ public class ModelViewUI : MonoBehaviour
 	IEnumerator load_shader(string path)
 	{
 		Debug.Log("reading " + path);
-		WWW www = new WWW("file://" + path);
+		WWW www = new WWW(path.Contains("://") ? path : "file://" + path);
 		yield return www;
 		if (www.error != null) {
 			Debug.Log(www.error);
@@ -69,6 +69,9 @@ public class ModelViewUI : MonoBehaviour
 		WWW www = new WWW("file://" + path);
 		yield return www;
 		if (www.assetBundle != null) {
+			if (model_go_) {
+				Destroy(model_go_);
+			}
 			model_go_ = GameObject.Instantiate(www.assetBundle.mainAsset) as GameObject;
 			if (model_go_) {
 				model_go_.transform.parent = modelview_root_.transform;
