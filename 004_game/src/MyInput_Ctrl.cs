@@ -78,10 +78,11 @@ public class MyInput_Ctrl : UIInput
                 c = Validate(sb.ToString(), sb.Length, c);
             }
             
-            // On the right-hand text the height cap drops the rest of that text instead of just
-            // skipping the insert.
+            // On the right-hand text the height cap keeps the rest of that text as it was
+            // instead of validating it further.
             if (label.height >= limit_height)
             {
+                sb.Append(right, i, imax - i);
                 break;
             }
             if (c != 0) sb.Append(c);
