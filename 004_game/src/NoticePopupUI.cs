@@ -44,7 +44,7 @@ public class NoticePopupUI : BaseUI
         }
 
         for (int i = 0; i < il.Count; i++) {
-            if (il [i].tex_name.Length > 0) {
+            if (!string.IsNullOrEmpty (il [i].tex_name)) {
                 Global.add_image_message (il [i].tex_name, il [i].tex_url, string.Empty);
                 AddAsset (il [i].tex_name, false, true);
             }
