@@ -43,10 +43,13 @@ public class OnebyOneCreate : MonoBehaviour {
 			
 			if(i+1 == m_boxCount)
 			{
-				// Indexing by i assumes each spawned box adds one TweenAlpha in child order. When
-				// the last one finishes, the money bag starts updating.
+				// Each spawned box adds one TweenAlpha in child order, so the last one belongs to the
+				// last spawned box. When it finishes, the money bag starts updating.
 				TweenAlpha[] tweenAlphaObj = this.gameObject.GetComponentsInChildren<TweenAlpha>();
-				EventDelegate.Add(tweenAlphaObj[i].onFinished,new EventDelegate.Callback(lastBoxOpenOnFinsh));
+				if(tweenAlphaObj.Length > 0)
+					EventDelegate.Add(tweenAlphaObj[tweenAlphaObj.Length-1].onFinished,new EventDelegate.Callback(lastBoxOpenOnFinsh));
+				else
+					lastBoxOpenOnFinsh();
 			}
 			i++;
 		}
