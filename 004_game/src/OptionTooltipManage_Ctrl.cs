@@ -71,6 +71,7 @@ public class OptionTooltipManage_Ctrl : MonoBehaviour
         m_objSellItem.gameObject.SetActive(false);
         m_objUseItem.gameObject.SetActive(false);
         m_tooltipCtrl.Init(tex, treasure, false);
+        m_sellCount = 1;
         refreshShowSellCount();
         m_lbUseHaveCount.text = m_treasure.param1.ToString();
         m_lbUseCount.text = "1/" + m_lbUseHaveCount.text;
