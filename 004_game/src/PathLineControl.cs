@@ -293,8 +293,8 @@ public class PathLineControl : MonoBehaviour
             Vector3 pos1 = field_control_.XYToWorldPos(BattleField.displayXY(path_grid_list[index + 1].pos));
 
             LineSegment line = line_mgr_.CreateSegment();
-            // These points are not passed through TransformPoint, unlike add_segment.
-            line.SetPoints(pos0, pos1);
+            // These points are passed through TransformPoint, like add_segment.
+            line.SetPoints(line_mgr_.TransformPoint(pos0), line_mgr_.TransformPoint(pos1));
             line.SetWidth(line_width, line_width);
 
             line_mgr_.InsertSegment(index, line);
