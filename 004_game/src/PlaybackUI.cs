@@ -126,7 +126,7 @@ public class PlaybackUI : BaseUI
 			scenario_assets_prev = scenario_assets;
 			scenario_assets = new LeanList<string>();
 			
-			DestroyPrevScenario();
+			DestroyAssets(scenario_assets_prev);
 		}
 		else
 		{
