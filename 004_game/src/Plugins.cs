@@ -626,13 +626,13 @@ public class LabelButtonClick : MonoBehaviour
         if (Application.platform == RuntimePlatform.Android)
         {
 
-            // Android joins with "/" and other platforms with "\". gameObject.name must be the
+            // Android joins with "/" and other platforms with the platform separator. gameObject.name must be the
             // bare entry name set by FileBrowserControl.
             m_path = GameObject.Find("FileBrowserType").GetComponent<FileBrowserControl>().m_currentPath + "/" + gameObject.name;
         }
         else
         {
-            m_path = GameObject.Find("FileBrowserType").GetComponent<FileBrowserControl>().m_currentPath + @"\" + gameObject.name;
+            m_path = GameObject.Find("FileBrowserType").GetComponent<FileBrowserControl>().m_currentPath + System.IO.Path.DirectorySeparatorChar + gameObject.name;
         }
 
         Logger.Log("m_path " + m_path);
