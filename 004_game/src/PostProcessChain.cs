@@ -339,6 +339,7 @@ public class PostProcessChain : MonoBehaviour
         renderTexture.anisoLevel = 1;
         renderTexture.hideFlags = HideFlags.HideAndDontSave;
         renderTexture.Create();
+        _cameraSelf.targetTexture = renderTexture;
         
 
         // SMAA textures are only resized if they already exist, unless creation is forced, so
