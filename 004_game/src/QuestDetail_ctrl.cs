@@ -227,19 +227,23 @@ public class QuestDetail_ctrl : Base_ctrl
             q.template.type == (int)EnumActivityEventType.StrategyDefense)
         {
             // 攻城战使用特有的掉落显示
+            m_objSkill.SetActive(false);
             objNormal.SetActive(false);
+            objCountBonus.SetActive(false);
+            objCountDrop.SetActive(false);
             m_objStrategyCountBonus.SetActive(true);
             int show_drop_count = 0;
             if (qs != null)
             {
                 // Strategy battles have five card slots; present drops are packed to the front
-                // through show_drop_count, but an empty slot hides strategy_treasure_ctrls[i] at
-                // its own index, which a later packed drop may re-initialise.
+                // through show_drop_count, and an empty slot hides strategy_treasure_ctrls[i] at
+                // its own index, which a later packed drop shows and re-initialises.
                 for (int i = 0; i < 5; i++) // 5个卡片位置
                 {
                     if (qs.show_drops[i] != null)
                     {
                         m_treasures[show_drop_count] = qs.show_drops[i];
+                        strategy_treasure_ctrls[show_drop_count].gameObject.SetActive(true);
                         strategy_treasure_ctrls[show_drop_count].Init(baseui, m_treasures[show_drop_count], q);
                         show_drop_count++;
                     }
@@ -254,6 +258,10 @@ public class QuestDetail_ctrl : Base_ctrl
                 for (; show_drop_count < 6; show_drop_count++)
                 {
                     m_treasures[show_drop_count] = null;
+                    if (show_drop_count < strategy_treasure_ctrls.Length)
+                    {
+                        strategy_treasure_ctrls[show_drop_count].gameObject.SetActive(false);
+                    }
                 }
             }
             
