@@ -187,8 +187,11 @@ public class QuestInfo_ctrl : Base_ctrl
 
         //初始化vie0
         detail_ctrl.Init(this.baseui, a, q, qs, strategyCity, brl);
-        // qs is dereferenced here without a check, so this Init needs a non-null quest sub.
-        guide_ctrl.Init(qs.template, this.baseui);
+        // qs may be null, e.g. for a boss rush quest, so this Init only runs with a quest sub.
+        if (qs != null)
+        {
+            guide_ctrl.Init(qs.template, this.baseui);
+        }
         // Must run after detail_ctrl.Init, which sets the terrain, weather and strategy city read
         // here.
         tooltip_ctrl.Init(detail_ctrl.field_type, detail_ctrl.field_effect, detail_ctrl.m_strategyCity);
