@@ -463,13 +463,14 @@ public class RankUpUI : BaseSynthesisUI
                 if (m_rankUpCtrl.m_replaceCard != null)
                 {
                     m_rankUpCtrl.m_showMaterialList.Add(m_rankUpCtrl.m_replaceCard);
-                    // The first owned card with the same template id, or any card of type 3, fills
+                    // The first other owned card with the same template id, or any card of type 3, fills
                     // the spare-card slot; the slot is greyed only if no card matches.
                     foreach (KeyValuePair<uint, Card> keyPair in Global.character_.cards)
                     {
                         //如果有同角色其他形态替代 或者卡牌任意
-                        if (keyPair.Value.idcard_template == m_rankUpCard.idcard_template
-                            || keyPair.Value.template.type == 3)
+                        if (keyPair.Value.id != m_rankUpCard.id
+                            && (keyPair.Value.idcard_template == m_rankUpCard.idcard_template
+                            || keyPair.Value.template.type == 3))
                         {
                             m_rankUpCtrl.m_replaceCard.card = keyPair.Value;
                             m_rankUpCtrl.m_replaceCard.m_isEnough = true;
@@ -612,7 +613,8 @@ public class RankUpUI : BaseSynthesisUI
 			{
 				Material_Ctrl material = m_rankUpCtrl.m_showMaterialList[i] as Material_Ctrl;
 				
-				material.UpdateMyself();
+				if (material != null)
+					material.UpdateMyself();
 			}
 		}
 	}
