@@ -253,6 +253,7 @@ public class RankUp_Ctrl : RankUp_Base
         if (rankupLevel > (int)Global.character_.level)
         {
             m_objLock.SetActive(true);
+            m_objUnLock.SetActive(false);
             m_lbrequireRankUpLevel.text = Global.formatText(458, rankupLevel.ToString());
 
             m_materialGrid.gameObject.SetActive(false);
@@ -264,7 +265,7 @@ public class RankUp_Ctrl : RankUp_Base
         else
         {
             m_objLock.SetActive(false);
-            // Only this branch turns m_objUnLock on, and the locked branch does not turn it off.
+            // Only this branch turns m_objUnLock on, and the locked branch turns it off.
             m_objUnLock.SetActive(true);
             m_materialGrid.gameObject.SetActive(true);
 
