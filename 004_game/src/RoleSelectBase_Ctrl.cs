@@ -171,6 +171,7 @@ public class RoleSelectBase_Ctrl : BaseItem
         if (m_sprBottomLabel != null)
         {
             m_sprBottomLabel.gameObject.SetActive(false);  
+            m_lbBottomWeaponName.gameObject.SetActive(false);
         }                
         m_roleTex.gameObject.SetActive(true);
 
