@@ -102,7 +102,7 @@ public class Scenario_ctrl : Base_ctrl {
 					// until the earlier one is cleaned up.
 					bool found = false;
 					for (int a=0;a<m_running_actions.Count;a++) {
-						if (m_running_actions[a].obj == ctrl) {
+						if (m_running_actions[a].obj == ctrl.gameObject) {
 							found = true;
 							break;
 						}
@@ -355,7 +355,7 @@ public class Scenario_ctrl : Base_ctrl {
 					else if (action.sub_type == "shake") {
 						ChangeObject (texBG.gameObject, objNormal);
 					}
-					else if (action.sub_type == "scale") {
+					else if (action.sub_type == "enlarge") {
 						ChangeObject (texBG.gameObject, objNormal);
 					}
 					else if (action.sub_type == "normal") {
