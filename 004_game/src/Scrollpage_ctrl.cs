@@ -17,7 +17,8 @@ public class ScrollPage_ctrl : MonoBehaviour {
 			grid.Reposition();
 			// Content height is the number of rows times the cell height; for example 7 children,
 			// 3 per line and a cell height of 100 give 300.
-			int h = (int)(Mathf.CeilToInt(grid.GetChildList().Count / (float)grid.maxPerLine) * grid.cellHeight);
+			int perLine = grid.maxPerLine > 0 ? grid.maxPerLine : 1;
+			int h = (int)(Mathf.CeilToInt(grid.GetChildList().Count / (float)perLine) * grid.cellHeight);
 			// Content is never shorter than the panel, so a short list still fills the view.
 			if(usePanelHeight && panel.height > h)
 			  h = (int)panel.height;
