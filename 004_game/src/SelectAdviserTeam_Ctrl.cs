@@ -328,8 +328,21 @@ public class SelectAdviserTeam_Ctrl : SelectTeamBase_Ctrl
 
 	public void playAnimationReverse(int teamIndex)
 	{
+		// Lowering the total can free enough budget to re-enable greyed cards, which are returned
+		// to kOutside.
+		this.m_totalCost -= this.m_team_ctrl[teamIndex].card.cost;
+		this.m_totalPower -= this.m_team_ctrl[teamIndex].card.battle_score_adviser;
+		this.m_remainingCost = Global.character_.tactic - this.m_totalCost;
+		foreach (RoleSelectPlane_ctrl current2 in this.m_dictRoleSelect.Values)
+		{
+			if ((current2.m_roleState == RoleSelectPlane_ctrl.RoleState.kSoldierCostFull || current2.m_roleState == RoleSelectPlane_ctrl.RoleState.kAdviserCostFull) && this.m_remainingCost >= current2.card.cost)
+			{
+				current2.SetSelected(RoleSelectPlane_ctrl.RoleState.kOutside);
+			}
+		}
+		this.setTeamInfo();
 		// Only an idle animation object from m_animationList is reused; if all are busy the
-		// removal plays no animation and the totals are not reduced here.
+		// removal plays no animation.
 		TeamAnimation_ctrl teamAnimation_ctrl = null;
 		foreach (TeamAnimation_ctrl current in this.m_animationList)
 		{
@@ -350,18 +363,6 @@ public class SelectAdviserTeam_Ctrl : SelectTeamBase_Ctrl
 		// The id and texture are read before the seat's card is cleared below.
 		uint id = this.m_team_ctrl[teamIndex].card.id;
 		teamAnimation_ctrl.GetComponent<UITexture>().mainTexture = this.m_dictRoleSelect[id].m_roleTex.mainTexture;
-		// Lowering the total can free enough budget to re-enable greyed cards, which are returned
-		// to kOutside.
-		this.m_totalCost -= this.m_team_ctrl[teamIndex].card.cost;
-		this.m_totalPower -= this.m_team_ctrl[teamIndex].card.battle_score_adviser;
-		this.m_remainingCost = Global.character_.tactic - this.m_totalCost;
-		foreach (RoleSelectPlane_ctrl current2 in this.m_dictRoleSelect.Values)
-		{
-			if ((current2.m_roleState == RoleSelectPlane_ctrl.RoleState.kSoldierCostFull || current2.m_roleState == RoleSelectPlane_ctrl.RoleState.kAdviserCostFull) && this.m_remainingCost >= current2.card.cost)
-			{
-				current2.SetSelected(RoleSelectPlane_ctrl.RoleState.kOutside);
-			}
-		}
 		teamAnimation_ctrl.card = this.m_team_ctrl[teamIndex].card;
 		this.m_team_ctrl[teamIndex].card = null;
 		this.m_team_ctrl[teamIndex].m_objInTeam.SetActive(false);
@@ -441,7 +442,7 @@ public class SelectAdviserTeam_Ctrl : SelectTeamBase_Ctrl
 			// budget are greyed again afterwards.
 			foreach (RoleSelectPlane_ctrl current3 in this.m_dictRoleSelect.Values)
 			{
-				if (this.m_remainingCost < current3.card.cost)
+				if (current3.m_roleState == RoleSelectPlane_ctrl.RoleState.kOutside && this.m_remainingCost < current3.card.cost)
 				{
 					current3.SetSelected(RoleSelectPlane_ctrl.RoleState.kAdviserCostFull);
 				}
