@@ -36,11 +36,10 @@ public class SelectItemPackage_Ctrl : MonoBehaviour
             m_lbUnitPrice.text = treasure.m_unitPrice.ToString();
         }
 
-        // Shows only the use-only button. m_objUseButton is set twice, and m_objSellButton is left
-        // as it was.
+        // Shows only the use-only button. m_objUseButton and m_objSellButton are hidden.
         m_objJustUseButton.SetActive(true);
         m_objUseButton.SetActive(false);
-        m_objUseButton.SetActive(false);
+        m_objSellButton.SetActive(false);
     }
 
     public void UpdateMyself()
@@ -52,7 +51,7 @@ public class SelectItemPackage_Ctrl : MonoBehaviour
         }
         m_objJustUseButton.SetActive(true);
         m_objUseButton.SetActive(false);
-        m_objUseButton.SetActive(false);
+        m_objSellButton.SetActive(false);
     }
 
     public void UseItem()
