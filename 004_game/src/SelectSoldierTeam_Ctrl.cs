@@ -512,7 +512,7 @@ public class SelectSoldierTeam_Ctrl : SelectTeamBase_Ctrl
         if (anim.GetComponent<UITexture>().mainTexture != null)
         {
             // Returning a card releases its same-alias or same-template siblings back to outside
-            // when affordable; the final pass then marks every card costing more than the
+            // when affordable; the final pass then marks every outside card costing more than the
             // remaining budget as cost-full.
             m_dictRoleSelect[id].SetSelected(RoleSelectPlane_ctrl.RoleState.kOutside);
             if (!string.IsNullOrEmpty(m_dictRoleSelect[id].card.template.alias))
@@ -538,7 +538,7 @@ public class SelectSoldierTeam_Ctrl : SelectTeamBase_Ctrl
 
             foreach (RoleSelectPlane_ctrl item in m_dictRoleSelect.Values)
             {
-                if (m_remainingCost < item.card.cost)
+                if (item.m_roleState == RoleSelectPlane_ctrl.RoleState.kOutside && m_remainingCost < item.card.cost)
                 {
                     item.SetSelected(RoleSelectPlane_ctrl.RoleState.kSoldierCostFull);
                 }
