@@ -149,11 +149,12 @@ public class SelectStrategyTeam_Ctrl : BaseItem
         }
 
             SCStrategyQuestStart_0x231 res = pktObj as SCStrategyQuestStart_0x231;
-            // Result 25 shows a message offering a restart, then still falls through and tries to
+            // Result 25 shows a message offering a restart and does not
             // parse the battle data.
             if (res.result == 25)
             {
                 BaseUI.GetMessageBox().set(MessageBox_ctrl.InfoType.kInform, Global.getText(225), RestartBattle);
+                return;
             }
             else if (res.result != 1)
             {
