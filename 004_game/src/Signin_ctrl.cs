@@ -143,8 +143,10 @@ public class Signin_ctrl : GameEventSub_ctrl {
             //领取
             this.ui.GetComponent<GetBonusUI>().MyLoading(bonuss, false, getBonusFinish);
             Logger.Log("signIn Success");
-            // Assumes iddays has already advanced, so the count lags by one.
-            m_lbDays.text = (Global.character_.signin.iddays - 1).ToString();
+            // iddays has already advanced, so the phase shown is the one of the day just signed
+            // (iddays - 1), and the count within it lags by one.
+            int phase = ((int)Global.character_.signin.iddays - 2) / 30;
+            m_lbDays.text = (Global.character_.signin.iddays - phase * 30 - 1).ToString();
         }
         else
         {
