@@ -315,9 +315,15 @@ public class SingleTeam_Ctrl :BaseItem {
 			return;
 		}
 		
-		// team is not null-checked here; a standby squad built with a null team fails at this
-		// line.
-		centerTeam.m_centerIndex = team.id;
+		// A standby squad built with a null team uses the standby index held by its slots.
+		if (team != null)
+		{
+			centerTeam.m_centerIndex = team.id;
+		}
+		else if (m_listRoleMakeCtrl.Count > 0)
+		{
+			centerTeam.m_centerIndex = m_listRoleMakeCtrl[0].m_id;
+		}
 		centerTeam.CenterOn( transform );
 	}
 }
