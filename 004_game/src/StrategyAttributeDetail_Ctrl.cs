@@ -78,14 +78,13 @@ public class StrategyAttributeDetail_Ctrl : BaseItem {
         }
 
         if (m_isShowUnlockAttribute) {
-            // Locked rows are placed after the active ones, in dictionary order. This index is not
-            // capped at 3 the way active rows are, so active plus locked rows past the arrays'
-            // length would overrun them.
+            // Locked rows are placed after the active ones, in dictionary order. This index is
+            // capped at 3 the way active rows are, so rows past the third slot are dropped.
             Dictionary<string, uint> unlockList = getStrategyAttributeEffectUnlockList();
             foreach (KeyValuePair<string, uint> temp in unlockList) {
                 // Values of 1 or less are skipped, so a bonus whose lowest rank is 1 never appears
                 // as locked. Ranks up to m_rank were already removed.
-                if (temp.Value > 1) {
+                if (temp.Value > 1 && tmpCount < 3) {
                     m_objAttributes[tmpCount].SetActive(true);
                     m_lbAttributes[tmpCount].text = temp.Key;
                     m_lbAttributes[tmpCount].color = new Color(142f / 255f, 142f / 255f, 142f / 255f);
