@@ -167,7 +167,10 @@ public class StrategyCampaign_Ctrl : Base_ctrl
         }
         for (int k = 0; k < m_lbCount.Length; ++k)
         {
-            m_lbCount[k].gameObject.SetActive(false);
+            if (m_lbCount[k] != null)
+            {
+                m_lbCount[k].gameObject.SetActive(false);
+            }
         }
 	}
 	
