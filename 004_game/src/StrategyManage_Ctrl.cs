@@ -82,7 +82,7 @@ public class StrategyManage_Ctrl : MonoBehaviour
             haveNGUIObj = UICamera.Raycast(hitPos);
             // Counts as a tap only when no NGUI widget is under the pointer and the press moved
             // less than 100 px on each axis.
-            if (!haveNGUIObj&&Mathf.Abs(start_pos.x - prev_pos.x)<100&&Mathf.Abs(start_pos.y-prev_pos.y)<100)
+            if (!haveNGUIObj&&Mathf.Abs(hitPos.x - prev_pos.x)<100&&Mathf.Abs(hitPos.y-prev_pos.y)<100)
             {
                 Ray ray = m_mapCamera.ScreenPointToRay(hitPos);
                 RaycastHit hitInfo;
