@@ -37,14 +37,14 @@ public class StrategyMapLightSwitch : MonoBehaviour
     }
 
     /// <summary>
-    /// Black and 0 mean "not captured yet". A light that is really black or at zero intensity is
-    /// recaptured on every enable.
+    /// Black, clear (the unset default) and 0 mean "not captured yet". A light that is really
+    /// black or at zero intensity is recaptured on every enable.
     /// </summary>
     public void OnEnable()
     {
-        if (originRoleColor == Color.black)
+        if (originRoleColor == Color.black || originRoleColor == Color.clear)
             originRoleColor = m_roleLight.color;
-        if (originFiledColor == Color.black)
+        if (originFiledColor == Color.black || originFiledColor == Color.clear)
             originFiledColor = m_fieldLight.color;
         if (originRoleIntensity == 0f)
             originRoleIntensity = m_roleLight.intensity;
