@@ -215,6 +215,8 @@ public class SysOptionImprove_Ctrl : Base_ctrl
 		}
 		else
 		{
+			if (!m_lbRefreshApTime.gameObject.activeSelf)
+				m_lbRefreshApTime.gameObject.SetActive(true);
 			int restTime = (int)(Database.Character.ap_recover_time + Global.character_.ap_time - TimeUtil.Now);
 			m_lbRefreshApTime.text = string.Format("{0:D2}:{1:D2}", restTime / 60, restTime % 60);
 		}
