@@ -759,9 +759,9 @@ public class TeamImproveUI : BaseUI
             return;
         }
         Database.Quest quest = Global.character_.cur_quest;
-        // The quest is dereferenced before the null test below, so a null current quest throws
-        // here.
-        byte progress = quest.progress;
+        // With no current quest the progress defaults to 0 and the scenario check below is
+        // skipped.
+        byte progress = quest != null ? quest.progress : (byte)0;
         if (MapUI.isdebug) progress = MapUI.quest_debug_progress;
         // If the current stage has an opening scenario, the screen hides and the battle starts
         // only when the scenario calls back into StartBattle2.
@@ -1145,13 +1145,13 @@ public class TeamImproveUI : BaseUI
         // UI here means the selected team's controls are initialised once loading finishes.
         m_assetUIState = AssetUIState.UI;
         m_teamImproveCtrl.UpdateTeamPowerLabel((int)index);
-        // The dictionary is indexed before the ContainsKey check below, so an index that passed
-        // the range test but has no team throws here rather than skipping the portrait loads.
-        Database.Team tempTeam = Global.character_.teams[index];
+        // An index that passed the range test but has no team gives null here, and the
+        // ContainsKey check below skips the portrait loads.
+        Database.Team tempTeam = getUITeam((int)index);
         // A team already built once is not reloaded unless it has unsaved changes. The UI state
         // set above still stands, so the next AssetAllLoaded for another load would treat it as a
         // full team init.
-        if (m_teamImproveCtrl.m_addedTeamIndex.Contains((int)index) == true && tempTeam.m_bChanged != true)
+        if (m_teamImproveCtrl.m_addedTeamIndex.Contains((int)index) == true && (tempTeam == null || tempTeam.m_bChanged != true))
         {
             return;
         }
