@@ -614,7 +614,7 @@ public class TeamImprove_Ctrl : Base_ctrl
         {
             m_currentTeamCtrl = m_singleTeamCtrls[m_currentTeamIndex];
         }
-        else if (teamIndex >= Character.strategy_team && teamIndex <= Character.strategy_team + Character.strategy_team_count)
+        else if (teamIndex >= Character.strategy_team && teamIndex < Character.strategy_team + Character.strategy_team_count)
         {
             m_currentTeamCtrl = m_singleStrategyTeamCtrls[m_currentTeamIndex - Character.strategy_team];
         }
