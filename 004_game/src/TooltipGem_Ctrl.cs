@@ -86,10 +86,10 @@ public class TooltipGem_Ctrl : MonoBehaviour
             }
         }
 
+        m_sprGem.spriteName = string.Empty;
         switch (m_gem.template.type)
         {
-            // Type 0 and any unlisted type leave the sprite as it was, so a reused tooltip can
-            // show the previous gem's element.
+            // Type 0 and any unlisted type show no element sprite.
             case 0:
                 break;
             case 1:
