@@ -76,6 +76,9 @@ public class TooltipHonor_Ctrl : MonoBehaviour
         // rather than left stale.
         if (m_honorSpecs[0].spec != null)
         {
+            m_lbSpecName.gameObject.SetActive(true);
+            m_lbLevel.gameObject.SetActive(true);
+            m_lbDsec.gameObject.SetActive(true);
             m_lbSpecName.text = m_honorSpecs[0].spec.name;
             m_lbLevel.text = m_honorSpecs[0].m_lbLevel.text;
 
