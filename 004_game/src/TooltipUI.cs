@@ -199,8 +199,9 @@ public class TooltipUI : BaseUI
 
             //更新选定的人牌
             ctrl.SetLockButton();
-            // Relies on m_curSelectedCard being set through the card overload. Return nulls it.
-            this.m_curSelectedCard.m_sprLock.gameObject.SetActive(ctrl.card.isLocked());
+            // m_curSelectedCard is set only through the card overload. Return nulls it.
+            if (this.m_curSelectedCard != null)
+                this.m_curSelectedCard.m_sprLock.gameObject.SetActive(ctrl.card.isLocked());
 
         }
         else
