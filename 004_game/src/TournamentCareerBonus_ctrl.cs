@@ -27,11 +27,11 @@ public class TournamentCareerBonus_ctrl : MonoBehaviour
 
 		Dictionary<uint, object> dic = Global.getTemplates("tournament_bonus");
 
-		// Scan starts at the highest template id and walks down while that id's career bit is
-		// already set; it stops at the first unclaimed id, or at 1.
-		int max = dic.Count - 1;
+		// Scan starts at id 1 and walks up while that id's career bit is
+		// already set; it stops at the first unclaimed id, or at the highest id.
+		int max = 1;
 
-		for (; max >= 1; max--)
+		for (; max < dic.Count - 1; max++)
 		{
 			if ((tournament.career_bonus_got & ((ulong)(1L << max))) == 0)
 			{
@@ -114,10 +114,10 @@ public class TournamentCareerBonus_ctrl : MonoBehaviour
 	public void Bonus()
 	{
 		// Walks from the highest shown tier down and requests only one claim per tap, for the
-		// highest one whose bit is still clear.
+		// highest reached one whose bit is still clear.
 		for (int i = 2; i >= 0; i--)
 		{
-			if ((Global.character_.tournament.career_bonus_got & ((ulong)(1L << (int)bonuses[i].id))) == 0)
+			if (Global.character_.tournament.career_position <= bonuses[i].position_end && (Global.character_.tournament.career_bonus_got & ((ulong)(1L << (int)bonuses[i].id))) == 0)
 			{
 				// Bonus type 2 is the career claim; the second argument is the template id, which
 				// is also its bit in career_bonus_got.
