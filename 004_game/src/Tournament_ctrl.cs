@@ -143,7 +143,7 @@ public class Tournament_ctrl : Base_ctrl
 		// Walks weekly ids from 1 in order and looks only at the first unclaimed one. If its
 		// threshold is unmet, no later tier is checked, so tiers are assumed to have rising
 		// thresholds.
-		for (int i = 1; i < dic.Count; i++)
+		for (int i = 1; i <= dic.Count; i++)
 		{
 			if (((tournament.weekly_bonus) & (1u << i)) == 0)
 			{
