@@ -217,12 +217,12 @@ public class Tower_ctrl : Base_ctrl
 		SCTowerRanklist_0x177 msg = pktObj as SCTowerRanklist_0x177;
 
 		// Result 1 means new data arrived and the items are rebuilt. Result 9 reopens the page
-		// with the items already built.
+		// and builds the items only if none exist yet.
 		if (msg.result == 1 || msg.result == 9)
 		{
 			pageRanklist.Open ();
 
-			if (msg.result == 1)
+			if (msg.result == 1 || rank_items.Count == 0)
 			{
 				MakeRankItems ();
 			}
