@@ -130,8 +130,8 @@ public class TrainingResult_ctrl : MonoBehaviour {
 			NGUITools.SetChildLayer(obj.transform, gameObject.layer);
 			TrainingRole_ctrl ctrl = obj.AddComponent<TrainingRole_ctrl>();
 			// Keyed by the card's position in data.idcards. A skipped null card leaves a gap in
-			// the keys, while Update counts roles by objRoles.Count and reads p.cards by the same
-			// index.
+			// the keys, which Update steps over while counting roles by data.idcards.Count and
+			// reading p.cards by the same index.
 			objRoles[i] = ctrl;
 			ctrl.Init(cd);
 
@@ -321,7 +321,7 @@ public class TrainingResult_ctrl : MonoBehaviour {
 
 		// After the last role in a phase, move to the next phase. After the last phase, hand over
 		// to the level-up stage.
-		if(role_idx>=objRoles.Count)
+		if(role_idx>=data.idcards.Count)
 		{
 			phase_idx++;
 			role_idx = 0;
@@ -333,6 +333,12 @@ public class TrainingResult_ctrl : MonoBehaviour {
 			{
 				result_idx = 1;
 			}
+			return;
+		}
+
+		if(!objRoles.ContainsKey(role_idx))
+		{
+			role_idx++;
 			return;
 		}
 
