@@ -39,6 +39,7 @@ public class TrainingTeamDetail_ctrl : Base_ctrl {
 		updateRemainTime();
 		lblDesc.text = data.template.desc;
 
+		lblStars.gameObject.SetActive(true);
 		lblStars.text = string.Empty;
 		// One "star" text per template star level.
 		for(int i=0;i<data.template.star;i++)
