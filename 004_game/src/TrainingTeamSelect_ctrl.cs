@@ -449,7 +449,7 @@ private void changeSelectRoleState(uint id, GameObject go)
 }
 
 /// <summary>
-/// Clicking a filled team slot cancels any pending forward flight, then sends the card back to the
+/// Clicking a filled team slot finishes any pending forward flight, then sends the card back to the
 /// list.
 /// </summary>
 public void changeMakeRoleSelect(int idx)
@@ -458,6 +458,7 @@ public void changeMakeRoleSelect(int idx)
     {
         if (!this.m_animationSelect.m_isComplete)
         {
+            this.selectToMakeFinish(this.m_animationSelect, (int) this.m_animationSelect.m_renID);
             UITweener[] components = this.m_animationSelect.GetComponents<UITweener>();
             for (int i = 0; i < components.Length; i++)
             {
