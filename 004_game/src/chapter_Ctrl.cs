@@ -134,8 +134,8 @@ public class chapter_Ctrl : Base_ctrl
                         Database._quest temp_quest
                             = getQuestNameFromActivityTemplate(activity.template.id);
                         // getQuestNameFromActivityTemplate returns null when no unlock row
-                        // matches, and temp_quest.name would then throw.
-                        m_lbLock.text = Global.formatText(581, temp_quest.name);
+                        // matches, and an empty name is then used.
+                        m_lbLock.text = Global.formatText(581, temp_quest != null ? temp_quest.name : string.Empty);
                     }
                 }
             }
@@ -386,7 +386,7 @@ public class chapter_Ctrl : Base_ctrl
                     = getQuestNameFromActivityTemplate(activity.template.id);
                 BaseUI.GetMessageBox().set(
                             MessageBox_ctrl.InfoType.kInform
-                            , Global.formatText(581, temp_quest.name)
+                            , Global.formatText(581, temp_quest != null ? temp_quest.name : string.Empty)
                             , null);
             }
         }
