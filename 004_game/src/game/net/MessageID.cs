@@ -83,7 +83,7 @@ namespace game.net
             // Sorting puts zeroed slots first, so the backward walk stops at the first free one.
             _usedId.Sort();
 
-            for (int i = _usedId.Count - 1; i > 0; i--)
+            for (int i = _usedId.Count - 1; i >= 0; i--)
             {
                 if (_usedId[i] == 0)
                     break;
