@@ -30,6 +30,7 @@ namespace game.net
             catch (SocketException e)
             {
                 Logger.Log("Connect Error ConnCallBack......." + ":" + e.Message);
+                SetAsyncConnectingFlag(CONNECTING_FLAG.FAIL);
             }
         }
 
@@ -69,7 +70,7 @@ namespace game.net
         {
             try
             {
-                m_stream.BeginWrite(data, 0, size, new AsyncCallback(SendCallback), this);
+                m_stream.BeginWrite(data, offset, size, new AsyncCallback(SendCallback), this);
             }
             catch (Exception e)
             {
