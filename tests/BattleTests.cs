@@ -122,11 +122,11 @@ namespace Tests
 
         // Opens the battle screen on the setup (a replay when a report is given) and runs frames until the
         // battle is over: a played battle packs its report for CSBattleEnd, a replay reaches the report's last tick.
-        static BattleManager Fight(Battle.Report replay)
+        static BattleManager Fight(Battle.Report replay, Battle.SetupData setup = null)
         {
             BattleUI battle = Screen();
             if (replay == null)
-                battle.setData(Setup(), null);
+                battle.setData(setup ?? Setup(), null);
             else
                 battle.setData(Setup(), null, replay, BattleUI.REPLAY_MODE.VIEW_REPORT);
             battle.SetBattleParam((uint)BattleType.Local, 0, 0, 0, 0, 0, null);
@@ -134,6 +134,17 @@ namespace Tests
             BattleManager mgr = battle.Mgr;
             Frames(5000, () => replay == null ? mgr.report.result != 0 : mgr.TickCount >= replay.last_tick);
             return mgr;
+        }
+
+        // The two unit models the setup's units name.
+        static void LoadUnitModels()
+        {
+            db_loader.Global.Clear();
+            db_loader.load(new BundleWriter()
+                .Row("unit_model", 1u, "knight", "", 0u, (byte)0, (byte)0, "", "", "", "", "")
+                .Row("unit_model", 2u, "bandit", "", 0u, (byte)0, (byte)0, "", "", "", "", "")
+                .ToArray());
+            db_loader.post_load();
         }
 
         static int[] Hp(BattleManager mgr)
@@ -144,12 +155,7 @@ namespace Tests
         [Fact]
         public void ABattleFromAFixedSeedEndsTheSameTwiceAndItsReplayAgrees()
         {
-            db_loader.Global.Clear();
-            db_loader.load(new BundleWriter()
-                .Row("unit_model", 1u, "knight", "", 0u, (byte)0, (byte)0, "", "", "", "", "")
-                .Row("unit_model", 2u, "bandit", "", 0u, (byte)0, (byte)0, "", "", "", "", "")
-                .ToArray());
-            db_loader.post_load();
+            LoadUnitModels();
 
             BattleManager first = Fight(null);
             byte[] report = first.PackReport(first.report.result);
@@ -166,6 +172,27 @@ namespace Tests
             Assert.Equal(first.TickCount, replay.TickCount);
             Assert.Equal(hp, Hp(replay));
             Assert.Equal(first.PackStatistics(), replay.PackStatistics());
+        }
+
+        [Fact]
+        public void TheSetupChecksumTellsTwoSetupsApart()
+        {
+            Battle.SetupData other = Setup();
+            other.rand_seed = 4321;
+            Assert.Equal(BattleManager.SetupDataCheckSum(Setup()), BattleManager.SetupDataCheckSum(Setup()));
+            Assert.NotEqual(BattleManager.SetupDataCheckSum(Setup()), BattleManager.SetupDataCheckSum(other));
+        }
+
+        [Fact]
+        public void AMeleeSkillWithNoTargetLimitStillWins()
+        {
+            LoadUnitModels();
+
+            Battle.SetupData setup = Setup();
+            setup.legion.legion_data.used_skill[0].targeting.target_param[0] = -1;     // every foe in range
+            BattleManager mgr = Fight(null, setup);
+            Assert.Equal(1u, mgr.report.result);
+            Assert.Equal(0, Hp(mgr)[1]);
         }
     }
 }
