@@ -301,7 +301,7 @@ public class AssetHash : UnityEngine.MonoBehaviour
 
 	public static void LoadBuildinHash(string bytes) {
 		var obj = Json.Deserialize(bytes);
-		buildin_hash = obj as Dictionary<string, object>;
+		buildin_hash = obj as Dictionary<string, object> ?? new Dictionary<string, object>();
 		Logger.Log("LoadBuildinHash count is " + buildin_hash.Count);
 	}
 
