@@ -336,7 +336,7 @@ public class SysOptionUI : BaseUI
         }
         for (int i = 0; i < tempItems.Count; i++)
         {
-            if (tempItems[i].tex_name.Length > 0)
+            if (!string.IsNullOrEmpty(tempItems[i].tex_name))
             {
                 Global.add_image_message(tempItems[i].tex_name, tempItems[i].tex_url, string.Empty, 0);
                 AddAssetSub(tempItems[i].tex_name, true);
