@@ -223,5 +223,25 @@ namespace Tests
             Assert.Null(reply);
             Assert.Equal("arg", replyArg);
         }
+
+        // J3: a connect to a host that refuses (a port nothing listens on) ends failed at once, not after the
+        // 15 s the client gives a connect that hangs.
+        [Fact]
+        public void ARefusedConnectEndsFailedAtOnce()
+        {
+            TcpListener away = new TcpListener(IPAddress.Loopback, 0);
+            away.Start();
+            away.Stop();
+            tcp_client other = new tcp_client_async();
+            other.host_add_ipport("127.0.0.1", (ushort)((IPEndPoint)away.LocalEndpoint).Port);
+            bool? ended = null;
+            other.TryConnect(ok => ended = ok);
+            for (int runs = 0; ended == null && runs < 250; runs++)
+            {
+                other.Run(0.02f);
+                Thread.Sleep(10);
+            }
+            Assert.False(ended);
+        }
     }
 }
