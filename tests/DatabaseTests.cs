@@ -117,5 +117,19 @@ namespace Tests
             _animator_idle second = db_loader.getObject("animator_idle", 22) as _animator_idle;
             Assert.Equal((3u, (byte)2, (byte)1, -4.5f), (second.idanimator_setting, second.type, second.index, second.time));
         }
+
+        // J5: a relogin clears the session (Global.reset) and loads no tables again, so what Global.PostInit read
+        // from them stays: a quest unlock is still found by its type and object.
+        [Fact]
+        public void AResetKeepsTheQuestUnlocksReadFromTheTables()
+        {
+            // quest_unlock: id, idquest, type (SYSTEM), idobject; the voice language PostInit sets last
+            Load(new BundleWriter().Row("quest_unlock", 1u, 1u, (byte)4, 3u).Row("card_voice_language", (byte)1, "", "", "").ToArray());
+            global::Global.PostInit();
+
+            global::Global.reset();
+
+            Assert.Equal(1u, global::Global.getQuestUnlock(_quest_unlock.TYPE.SYSTEM, 3u).id);
+        }
     }
 }
