@@ -73,7 +73,7 @@ public class NoticeUI : BaseUI
 		for (int i = 0; i < items.Count; i++)
 		{
 			// Items with an empty texture name are skipped, but slides are always queued.
-			if (items[i].tex_name.Length > 0)
+			if (!string.IsNullOrEmpty(items[i].tex_name))
 			{
 				Global.add_image_message(items[i].tex_name, items[i].tex_url, string.Empty, 0);
 
