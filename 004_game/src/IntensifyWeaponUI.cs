@@ -495,6 +495,7 @@ public class IntensifyWeaponUI : BaseSynthesisUI
 	{
 		if (pktObj == null)
 		{
+			m_intensifyWeaponCtrl.m_isCanReturn = true;
 			return;
 		}
 
