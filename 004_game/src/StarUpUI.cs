@@ -457,6 +457,7 @@ public class StarUpUI : BaseSynthesisUI
     {
         if (pktObj == null)
         {
+            m_starUpCtrl.m_isCanReturn = true;
             return;
         }
         SCRoleAdvancedAndStarUp_0x22F pkt = pktObj as SCRoleAdvancedAndStarUp_0x22F;
@@ -492,6 +493,7 @@ public class StarUpUI : BaseSynthesisUI
     {
         if (pktObj == null)
         {
+            m_starUpCtrl.m_isCanReturn = true;
             return;
         }
         SCRoleAdvancedAndStarUp_0x22F pkt = pktObj as SCRoleAdvancedAndStarUp_0x22F;
