@@ -34,7 +34,7 @@ public class CollectionGroupCard : MonoBehaviour {
 
 		// Condition 1 compares param0 with level and condition 2 with advanced. Any other
 		// condition never shows the finished mark.
-		if ((c.condition == 1 && c.param0 <= card.card.level) || (c.condition == 2 && c.param0 <= card.card.advanced)) {
+		if (c != null && ((c.condition == 1 && c.param0 <= card.card.level) || (c.condition == 2 && c.param0 <= card.card.advanced))) {
 			sprFinished.gameObject.SetActive(true);
 		} else {
 			sprFinished.gameObject.SetActive(false);
