@@ -93,6 +93,7 @@ public class GemBase_Ctrl : MonoBehaviour {
 				}
 			}
 			gameObject.SetActive(true);
+			m_sprGem.spriteName = string.Empty;
 			switch (gem.template.type)
 			{
 			case 0:
