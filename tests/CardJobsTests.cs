@@ -507,6 +507,9 @@ namespace Tests
             ((GetBonus_ctrl)bonus.basectrl).OnClick();
             Assert.True(Global.character_.collections[1].finished);
             Assert.Equal(gold + 10, (int)Global.character_.GOLD);
+            // The group, its one goal now finished, opens again with no reward left to show.
+            ui.ctrl.group_items[1].OpenGroup();
+            Assert.False(ui.ctrl.group_ctrl.treasure_ctrl.gameObject.activeSelf);
             ui.ctrl.OpenRanklist();
             fixture.RunUntil(() => Global.collection_rankusers != null && Global.collection_rankusers.rank_users.Any(u => u.iduser == Global.character_.id));
             ui.ctrl.CloseRanklist();
