@@ -867,8 +867,7 @@ public class TeamImproveUI : BaseUI
 
         SCQuestBattleStart_0x105 pkt = pktObj as SCQuestBattleStart_0x105;
         // Result 22 keeps the loading screen up until the message box closes, then NoBuddyFunc
-        // goes back to the previous UI. Result 25 offers a restart and then falls through to the
-        // normal battle setup below.
+        // goes back to the previous UI. Result 25 offers a restart of the unfinished battle.
         if( pkt.result == 22 )
         {
             BaseUI.GetMessageBox().set(MessageBox_ctrl.InfoType.kInform, Global.getText(460), this.NoBuddyFunc);
@@ -877,6 +876,7 @@ public class TeamImproveUI : BaseUI
         else if (pkt.result == 25)
         {
             BaseUI.GetMessageBox().set(MessageBox_ctrl.InfoType.kInform, Global.getText(225), this.RestartBattle);
+            return;
         }
         else if ( pkt.result != 1 )
         {
