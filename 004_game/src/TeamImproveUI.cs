@@ -1134,8 +1134,8 @@ public class TeamImproveUI : BaseUI
         {
             // Indexes 0 to 5 are always accepted; above 5 only the strategy range from
             // strategy_team to strategy_team + strategy_team_count is allowed, and the upper bound
-            // is inclusive. Any other index returns with the load state unchanged.
-            if( index < Database.Character.strategy_team || index > Database.Character.strategy_team + Database.Character.strategy_team_count )
+            // is exclusive. Any other index returns with the load state unchanged.
+            if( index < Database.Character.strategy_team || index >= Database.Character.strategy_team + Database.Character.strategy_team_count )
             {
                 return;
             }
