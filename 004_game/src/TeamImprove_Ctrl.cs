@@ -802,7 +802,7 @@ public class TeamImprove_Ctrl : Base_ctrl
     {
         if(index > 5)
         {
-            if(index < Character.strategy_team || index > Character.strategy_team + Character.strategy_team_count)
+            if(index < Character.strategy_team || index >= Character.strategy_team + Character.strategy_team_count)
             {
                 return;
             }
