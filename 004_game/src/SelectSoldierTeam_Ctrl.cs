@@ -407,33 +407,10 @@ public class SelectSoldierTeam_Ctrl : SelectTeamBase_Ctrl
     }
     /// <summary>
     /// Uses the first idle animation from m_animationList; if all five are busy the removal
-    /// proceeds without updating totals or the slot visuals.
+    /// proceeds with the totals updated but without the slot visuals.
     /// </summary>
     public void playAnimationReverse(int teamIndex)
     {
-        TeamAnimation_ctrl item = null;
-
-        foreach (TeamAnimation_ctrl item1 in m_animationList)
-        {
-            if (item1.m_isComplete == true)
-            {
-                item = item1;
-                break;
-            }
-        }
-
-        if (item == null)
-            return;
-
-        item.setDel(makeToSelectFinish, teamIndex);
-
-        item.m_isComplete = false;
-        item.gameObject.SetActive(true);
-
-        var curTws = item.GetComponents<UITweener>();
-        uint selectID = m_team_ctrl[teamIndex].card.id;
-        item.GetComponent<UITexture>().mainTexture = m_dictRoleSelect[selectID].m_roleTex.mainTexture;
-
         // Must run before the slot's card is nulled below, since cost and power are read from it.
         m_totalCost -= m_team_ctrl[teamIndex].card.cost;
         m_totalPower -= m_team_ctrl[teamIndex].card.battle_score;
@@ -449,6 +426,32 @@ public class SelectSoldierTeam_Ctrl : SelectTeamBase_Ctrl
                 }
             }
         }
+
+        TeamAnimation_ctrl item = null;
+
+        foreach (TeamAnimation_ctrl item1 in m_animationList)
+        {
+            if (item1.m_isComplete == true)
+            {
+                item = item1;
+                break;
+            }
+        }
+
+        if (item == null)
+        {
+            setTeamInfo();
+            return;
+        }
+
+        item.setDel(makeToSelectFinish, teamIndex);
+
+        item.m_isComplete = false;
+        item.gameObject.SetActive(true);
+
+        var curTws = item.GetComponents<UITweener>();
+        uint selectID = m_team_ctrl[teamIndex].card.id;
+        item.GetComponent<UITexture>().mainTexture = m_dictRoleSelect[selectID].m_roleTex.mainTexture;
 
 
         item.card = m_team_ctrl[teamIndex].card;
