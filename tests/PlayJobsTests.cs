@@ -328,5 +328,20 @@ namespace Tests
             BaseUI.GetMessageBox().Sure();
             Assert.Same(before, battle.Mgr);
         }
+
+        // J7: a quest battle's start answered that a battle of the player's is unfinished (0x105, result 25) offers the
+        // restart of that battle and builds no battle from the refused answer.
+        [Fact]
+        public void QuestBattleStartRefusedForAnUnfinishedBattleOffersTheRestartAndStartsNoBattle()
+        {
+            BattleUI battle = UIManager.getUI<BattleUI>();
+            BattleManager before = battle.Mgr;
+            BaseUI.GetMessageBox().m_lbMainContent.text = "";
+            UIManager.getUI<TeamImproveUI>().sc_questbattlestart_0x105(new game.net.data.StoC.SCQuestBattleStart_0x105 { result = 25, idquest = 1 }, null);
+            Assert.Equal(Global.getText(225), BaseUI.GetMessageBox().m_lbMainContent.text);
+            BaseUI.GetMessageBox().Sure();
+            fixture.RunUntil(ClientFixture.Idle);
+            Assert.Same(before, battle.Mgr);
+        }
     }
 }
