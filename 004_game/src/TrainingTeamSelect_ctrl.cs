@@ -596,11 +596,13 @@ public void playAnimationForward(int makePlaneIndex, uint selectID)
 }
 
 /// <summary>
-/// Uses the first idle animation from the pool. If all of them are busy, the removal is silently
-/// skipped and the card stays in the slot.
+/// Uses the first idle animation from the pool. If all of them are busy, the score is lowered but
+/// no animation plays.
 /// </summary>
 public void playAnimationReverse(int teamIndex)
 {
+    // Subtracting before the card is cleared keeps the total symmetric with playAnimationForward.
+    this.totalBattleScore -= this.m_team_ctrl[teamIndex].card.battle_score;
     TeamAnimation_ctrl anim = null;
     foreach (TeamAnimation_ctrl _ctrl2 in this.m_animationList)
     {
@@ -612,6 +614,7 @@ public void playAnimationReverse(int teamIndex)
     }
     if (anim == null)
     {
+        setTeamInfo();
         return;
     }
     anim.setDel(new TeamAnimation_ctrl.delShining(this.makeToSelectFinish), teamIndex);
@@ -620,8 +623,6 @@ public void playAnimationReverse(int teamIndex)
     UITweener[] components = anim.GetComponents<UITweener>();
     uint key = this.m_team_ctrl[teamIndex].card.id;
     anim.GetComponent<UITexture>().mainTexture = this.m_team_ctrl[teamIndex].m_roleMakeTex.mainTexture;
-    // Subtracting before the card is cleared keeps the total symmetric with playAnimationForward.
-    this.totalBattleScore -= this.m_team_ctrl[teamIndex].card.battle_score;
     anim.card = this.m_team_ctrl[teamIndex].card;
     this.m_team_ctrl[teamIndex].card = null;
     if (this.m_dictRoleSelect.ContainsKey(key))
