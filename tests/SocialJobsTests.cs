@@ -103,6 +103,23 @@ namespace Tests
             Assert.Equal("social_chat", Global.chats.Single(c => c.content == "hello from bob").sender);
         }
 
+        // J31: two lines another player says while the chat is closed are both shown when it opens.
+        [Fact]
+        public void ChatLinesSaidWhileItIsClosedAreAllShownWhenItOpens()
+        {
+            Other("social_chat2", 900035);
+            Main_ctrl main = (Main_ctrl)UIManager.getUI<MainUI>().basectrl;
+            fixture.Game.Ask("social_chat2", 0x20, new CSChat_0x20 { channel = 3, content = "first from carol" });
+            fixture.Game.Ask("social_chat2", 0x20, new CSChat_0x20 { channel = 3, content = "second from carol" });
+            fixture.RunUntil(() => Global.chats.Any(c => c.content == "second from carol"));
+            main.ChatUI();
+            string[] shown = main.chat_ctrl.item_ctrls.Select(c => c.data.content).ToArray();
+            main.ChatUI();
+
+            Assert.Contains("first from carol", shown);
+            Assert.Contains("second from carol", shown);
+        }
+
         // J32: a guild founded with money on the guild screen (a mail's million pays it) takes in another player who
         // asks to join once its chief agrees; a research short of points is refused in a box; the chief signs once a
         // day and researches a tech with the sign's points; a donation the chief can't pay is refused and takes
