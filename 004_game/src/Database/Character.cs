@@ -673,10 +673,10 @@ namespace Database
             if (teams.ContainsKey(idx))
                 return teams[idx];
             // Ids 0 to 4 are created on demand. Higher ids are only created in the range
-            // strategy_team to strategy_team + strategy_team_count, which is 250 to 253.
+            // strategy_team to below strategy_team + strategy_team_count, which is 250 to 252.
             if (idx >= 5)
             {
-                if (idx < strategy_team || idx > (strategy_team + strategy_team_count))
+                if (idx < strategy_team || idx >= (strategy_team + strategy_team_count))
                 {
                     return null;
                 }
