@@ -549,12 +549,12 @@ public class Collection_ctrl : Base_ctrl {
 			return;
 		}
 		SCCollectionRanklist_0x151 cspkg = pktObj as SCCollectionRanklist_0x151;
-		// Result 1 brings fresh data and the rows are rebuilt; result 9 opens the page with rows
-		// already built.
+		// Result 1 brings fresh data and the rows are rebuilt; result 9 opens the page and
+		// builds the rows only if none exist yet.
 		if(cspkg.result == 1||cspkg.result == 9)
 		{
 			pageRanklist.Open();
-			if(cspkg.result == 1)
+			if(cspkg.result == 1||rank_items.Count==0)
 			{
 				MakeRankItems();
 			}
