@@ -77,7 +77,7 @@ namespace Tests
             CardPackageGetBonus_Ctrl results = shop.m_cardpackageCtrl.m_getBonusCtrl;
             Assert.Equal(drawn.id, results.m_cardList.Single().id);
             // The list's one-key star-up and recycling (0x23D), confirmed on its detail (shown once the one-key opens
-            // it), feeds the drawn cards (all of them: the client's planner mode is on).
+            // it), feeds the drawn cards (a copy of a template the player holds another card of).
             fixture.RunUntil(() => results.m_objOneKeyAdvancedBtn.activeSelf);
             Assert.False(results.m_objOneKeyDetail.activeSelf);
             Card[] before = Global.character_.cards.Values.ToArray();
