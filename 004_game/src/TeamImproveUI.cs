@@ -759,9 +759,9 @@ public class TeamImproveUI : BaseUI
             return;
         }
         Database.Quest quest = Global.character_.cur_quest;
-        // The quest is dereferenced before the null test below, so a null current quest throws
-        // here.
-        byte progress = quest.progress;
+        // With no current quest the progress defaults to 0 and the scenario check below is
+        // skipped.
+        byte progress = quest != null ? quest.progress : (byte)0;
         if (MapUI.isdebug) progress = MapUI.quest_debug_progress;
         // If the current stage has an opening scenario, the screen hides and the battle starts
         // only when the scenario calls back into StartBattle2.
@@ -867,8 +867,7 @@ public class TeamImproveUI : BaseUI
 
         SCQuestBattleStart_0x105 pkt = pktObj as SCQuestBattleStart_0x105;
         // Result 22 keeps the loading screen up until the message box closes, then NoBuddyFunc
-        // goes back to the previous UI. Result 25 offers a restart and then falls through to the
-        // normal battle setup below.
+        // goes back to the previous UI. Result 25 offers a restart of the unfinished battle.
         if( pkt.result == 22 )
         {
             BaseUI.GetMessageBox().set(MessageBox_ctrl.InfoType.kInform, Global.getText(460), this.NoBuddyFunc);
@@ -877,6 +876,7 @@ public class TeamImproveUI : BaseUI
         else if (pkt.result == 25)
         {
             BaseUI.GetMessageBox().set(MessageBox_ctrl.InfoType.kInform, Global.getText(225), this.RestartBattle);
+            return;
         }
         else if ( pkt.result != 1 )
         {
@@ -1134,8 +1134,8 @@ public class TeamImproveUI : BaseUI
         {
             // Indexes 0 to 5 are always accepted; above 5 only the strategy range from
             // strategy_team to strategy_team + strategy_team_count is allowed, and the upper bound
-            // is inclusive. Any other index returns with the load state unchanged.
-            if( index < Database.Character.strategy_team || index > Database.Character.strategy_team + Database.Character.strategy_team_count )
+            // is exclusive. Any other index returns with the load state unchanged.
+            if( index < Database.Character.strategy_team || index >= Database.Character.strategy_team + Database.Character.strategy_team_count )
             {
                 return;
             }
@@ -1145,13 +1145,13 @@ public class TeamImproveUI : BaseUI
         // UI here means the selected team's controls are initialised once loading finishes.
         m_assetUIState = AssetUIState.UI;
         m_teamImproveCtrl.UpdateTeamPowerLabel((int)index);
-        // The dictionary is indexed before the ContainsKey check below, so an index that passed
-        // the range test but has no team throws here rather than skipping the portrait loads.
-        Database.Team tempTeam = Global.character_.teams[index];
+        // An index that passed the range test but has no team gives null here, and the
+        // ContainsKey check below skips the portrait loads.
+        Database.Team tempTeam = getUITeam((int)index);
         // A team already built once is not reloaded unless it has unsaved changes. The UI state
         // set above still stands, so the next AssetAllLoaded for another load would treat it as a
         // full team init.
-        if (m_teamImproveCtrl.m_addedTeamIndex.Contains((int)index) == true && tempTeam.m_bChanged != true)
+        if (m_teamImproveCtrl.m_addedTeamIndex.Contains((int)index) == true && (tempTeam == null || tempTeam.m_bChanged != true))
         {
             return;
         }

@@ -449,7 +449,7 @@ private void changeSelectRoleState(uint id, GameObject go)
 }
 
 /// <summary>
-/// Clicking a filled team slot cancels any pending forward flight, then sends the card back to the
+/// Clicking a filled team slot finishes any pending forward flight, then sends the card back to the
 /// list.
 /// </summary>
 public void changeMakeRoleSelect(int idx)
@@ -458,6 +458,7 @@ public void changeMakeRoleSelect(int idx)
     {
         if (!this.m_animationSelect.m_isComplete)
         {
+            this.selectToMakeFinish(this.m_animationSelect, (int) this.m_animationSelect.m_renID);
             UITweener[] components = this.m_animationSelect.GetComponents<UITweener>();
             for (int i = 0; i < components.Length; i++)
             {
@@ -595,11 +596,13 @@ public void playAnimationForward(int makePlaneIndex, uint selectID)
 }
 
 /// <summary>
-/// Uses the first idle animation from the pool. If all of them are busy, the removal is silently
-/// skipped and the card stays in the slot.
+/// Uses the first idle animation from the pool. If all of them are busy, the score is lowered but
+/// no animation plays.
 /// </summary>
 public void playAnimationReverse(int teamIndex)
 {
+    // Subtracting before the card is cleared keeps the total symmetric with playAnimationForward.
+    this.totalBattleScore -= this.m_team_ctrl[teamIndex].card.battle_score;
     TeamAnimation_ctrl anim = null;
     foreach (TeamAnimation_ctrl _ctrl2 in this.m_animationList)
     {
@@ -611,6 +614,7 @@ public void playAnimationReverse(int teamIndex)
     }
     if (anim == null)
     {
+        setTeamInfo();
         return;
     }
     anim.setDel(new TeamAnimation_ctrl.delShining(this.makeToSelectFinish), teamIndex);
@@ -619,8 +623,6 @@ public void playAnimationReverse(int teamIndex)
     UITweener[] components = anim.GetComponents<UITweener>();
     uint key = this.m_team_ctrl[teamIndex].card.id;
     anim.GetComponent<UITexture>().mainTexture = this.m_team_ctrl[teamIndex].m_roleMakeTex.mainTexture;
-    // Subtracting before the card is cleared keeps the total symmetric with playAnimationForward.
-    this.totalBattleScore -= this.m_team_ctrl[teamIndex].card.battle_score;
     anim.card = this.m_team_ctrl[teamIndex].card;
     this.m_team_ctrl[teamIndex].card = null;
     if (this.m_dictRoleSelect.ContainsKey(key))
