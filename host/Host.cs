@@ -25,7 +25,7 @@ public static class Host
 		camera.transform.parent = root.transform;
 		Camera uicamera = camera.AddComponent<Camera>();
 		camera.AddComponent<UICamera>();
-		// The camera's touch effect, which the options screen's screenshot (J38's share) turns off and on again.
+		// The camera's touch effect, which the options screen's screenshot (for sharing) turns off and on again.
 		camera.AddComponent<MouseEffect>().effect = Child<ParticleSystem>(camera, "effect");
 		// The load screen lies over everything while it fades, and over the screen switched to while it is kept up a
 		// moment after the switch (the login's and the message box's objects are drawn above it); it takes a touch:

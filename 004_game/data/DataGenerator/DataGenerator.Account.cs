@@ -1,4 +1,4 @@
-// The rows the account jobs need to go on (J38 achievements and talents, J39's rename).
+// The rows the account jobs need to go on (achievements and talents, the rename).
 using Tests;
 
 static partial class DataGenerator

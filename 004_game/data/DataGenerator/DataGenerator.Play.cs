@@ -1,4 +1,4 @@
-// The rows the play jobs need to go on (J7, J10, J11, J17, J29): a campaign of the main category with one city and
+// The rows the play jobs need to go on: a campaign of the main category with one city and
 // two quests of one battle each, the units its battle shows, and the experience the result screen reads.
 using Tests;
 
@@ -81,7 +81,7 @@ static partial class DataGenerator
 			// Its one phase (the result screen places its chests by the phases' scores): id, idtraining, phase,
 			// function_bits, training_spec_bits, score, star1 to star3.
 			.Row("training_phase", 1u, 1u, (byte)1, (byte)0, 0u, 100u, (byte)50, (byte)75, (byte)100)
-			// Its first star's chest, the talent 1 in full (10, its max_count, which finishes it: J38's talent screen):
+			// Its first star's chest, the talent 1 in full (10, its max_count, which finishes it: the talent screen):
 			// id, idtraining, idchest, treasure_type, param0, param1, ratio.
 			.Row("training_bonus", 1u, 1u, (byte)1, (byte)27, 1, 10, 100)
 			// The training's tutorial (16, TeachingTraining), of the screens (type 2), which passing quest 4 opens (an

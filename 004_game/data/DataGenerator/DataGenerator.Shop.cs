@@ -1,4 +1,4 @@
-// The rows the shop jobs need to go on (J34-J37): a charge, the gold mystery shop's items, a stamina potion, a gold
+// The rows the shop jobs need to go on: a charge, the gold mystery shop's items, a stamina potion, a gold
 // shop item, the achievement whose go opens the mystery shop, the daily rewards' packages, the seven targets and the
 // sign-in days.
 using Tests;

@@ -1,4 +1,4 @@
-// The rows the social jobs need to go on (J30-J33): a guild's first level and the guild techs its screens read, the
+// The rows the social jobs need to go on: a guild's first level and the guild techs its screens read, the
 // kinds of treasure a mail's attachment and a guild's cost are, the guild coins a tech's cost names, and the price of
 // a guild founded with gold.
 using Tests;

@@ -1,4 +1,4 @@
-// The rows the story and event jobs need to go on (J2, J9, J12-J16): the intro, a scenario and the chapter replay that
+// The rows the story and event jobs need to go on: the intro, a scenario and the chapter replay that
 // plays it, a tower bonus, the event stamina, a boss rush, a strategy book and a floor of the strategy campaign, an
 // activity of one quest, the campaign book's books that list them.
 using Tests;

@@ -1,4 +1,4 @@
-// The rows the versus jobs need to go on (J18-J21): the arena system their gates read, the
+// The rows the versus jobs need to go on: the arena system their gates read, the
 // arena rank and tournament rank the game server stand-in puts every player in, the price of a challenge bought.
 using Tests;
 
