@@ -1,4 +1,4 @@
-// The account jobs' answers (J38 achievements, talents and sharing, J39 profile and options, J41 GM tools), from the
+// The account jobs' answers (achievements, talents and sharing, profile and options, GM tools), from the
 // request, the player's records and the shipped tables (db_template1.bytes).
 using System;
 using System.Collections.Generic;
@@ -83,7 +83,7 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J38: an achievement finished and not yet taken gives its award (the table's bonuses); any other is refused.
+		// An achievement finished and not yet taken gives its award (the table's bonuses); any other is refused.
 		answers[0x203] = (request, reply, session) =>
 		{
 			SCAchievementGetAward_0x203 answer = (SCAchievementGetAward_0x203)reply;
@@ -98,7 +98,7 @@ public partial class GameServer
 			answer.treasure = Rewards("achievement_bonus", row => row.idachievement == answer.idachievement, session.player);
 			return reply;
 		};
-		// J38: a talent package used gives its items in the table's order, one a use (the next after the player's
+		// A talent package used gives its items in the table's order, one a use (the next after the player's
 		// last use of it), and spends the package's talent, which must be full (its max_count).
 		answers[0x110] = (request, reply, session) =>
 		{
@@ -128,7 +128,7 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J39: the introduction, the review asked for, an item sold at the price the client shows.
+		// The introduction, the review asked for, an item sold at the price the client shows.
 		answers[0x11C] = (request, reply, session) =>
 		{
 			session.player.record.intro = ((CSSelfIntroduction_0x11C)request).intro;
@@ -148,7 +148,7 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J41: the GM's commands that give the player something (a treasure, the cards and systems of the tables it
+		// The GM's commands that give the player something (a treasure, the cards and systems of the tables it
 		// lacks) or set its records (a card, the strategy challenge); the game reset takes the player away.
 		answers[0x84] = (request, reply, session) =>
 		{

@@ -1,4 +1,4 @@
-// The card jobs' answers (J22-J28: draws, growing cards, weapons, gems and crowns, fashion and voice, ratings,
+// The card jobs' answers (draws, growing cards, weapons, gems and crowns, fashion and voice, ratings,
 // collection), from the request, the player's records and the shipped tables (db_template1.bytes).
 using System;
 using System.Collections.Generic;
@@ -37,7 +37,7 @@ public partial class GameServer
 	// The most room for cards a player may buy to (the player's data tells the client; its own default is the same).
 	const uint card_max_limit = 500;
 
-	// The players' ratings of card templates (J27), all players' in the order written.
+	// The players' ratings of card templates, all players' in the order written.
 	readonly List<center.CardEvaluate> evaluates = new List<center.CardEvaluate>();
 
 	static Dictionary<uint, object> ShippedRows(string table)
@@ -295,7 +295,7 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J22: a draw gives the package's items in the table's order, one a draw (the next after the player's last
+		// A draw gives the package's items in the table's order, one a draw (the next after the player's last
 		// draw from it); a loop package (is_newbie 3) only shows them until they are kept (0x239); a ticket's chosen
 		// card comes as ticket_card.
 		answers[0x200] = (request, reply, session) =>
@@ -395,7 +395,7 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J23: feeding, ranking up, compounding, selling, locking, advancing and recycling take the fed cards and
+		// Feeding, ranking up, compounding, selling, locking, advancing and recycling take the fed cards and
 		// credit what the request counted; the card goes up the one step the request asks for.
 		answers[0x202] = (request, reply, session) =>
 		{
@@ -576,7 +576,7 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J24: a weapon is fed, advanced or starred up on its card; the fed cards go.
+		// A weapon is fed, advanced or starred up on its card; the fed cards go.
 		answers[0x208] = (request, reply, session) =>
 		{
 			CSWeaponIntensify_0x208 feed = (CSWeaponIntensify_0x208)request;
@@ -683,7 +683,7 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J25: gems and crowns go on and off cards, are locked, fed (to the gem's next template, gem_template's
+		// Gems and crowns go on and off cards, are locked, fed (to the gem's next template, gem_template's
 		// upgrade_gem_id) and sold, the gold the request names spent or credited (as the handlers count it); a crown
 		// goes up a level.
 		answers[0x23E] = (request, reply, session) =>
@@ -763,7 +763,7 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J26: an outfit is worn (the template's other outfits come off) or bought (it is the player's, the cost
+		// An outfit is worn (the template's other outfits come off) or bought (it is the player's, the cost
 		// the request names is spent); a card's voice language is set.
 		answers[0x16B] = (request, reply, session) =>
 		{
@@ -796,7 +796,7 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J27: the players' comments on a card template and the stars they gave it.
+		// The players' comments on a card template and the stars they gave it.
 		answers[0x226] = (request, reply, session) =>
 		{
 			CSSubmitCardTemplateEvaluate_0x226 submit = (CSSubmitCardTemplateEvaluate_0x226)request;
@@ -859,7 +859,7 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J28: the collection is the player's cards (each template's best level and star); a finished collection
+		// The collection is the player's cards (each template's best level and star); a finished collection
 		// gives its drop (collection_drop of the collection's drop_id) to the player.
 		answers[0x119] = (request, reply, session) =>
 		{

@@ -235,7 +235,7 @@ public partial class GameServer
 			return reply;
 		});
 
-		// J29: the teams sent are the player's; cur_team is the one it fights with.
+		// The teams sent are the player's; cur_team is the one it fights with.
 		answers[0x101] = (request, reply, session) =>
 		{
 			CSTeamSave_0x101 save = (CSTeamSave_0x101)request;
@@ -256,7 +256,7 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J7: the quest asked for is kept for the start; the helper that comes along is the battle's own.
+		// The quest asked for is kept for the start; the helper that comes along is the battle's own.
 		answers[0x102] = (request, reply, session) =>
 		{
 			CSQuestBattle_0x102 battle = (CSQuestBattle_0x102)request;
@@ -280,7 +280,7 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J7: the battle of the quest asked for, with the cards the request sends; a sweep has no battle, its end is a
+		// The battle of the quest asked for, with the cards the request sends; a sweep has no battle, its end is a
 		// win of the stars the quest has (0x103's), which spends a sweep energy (recovered first as the client counts
 		// it: one each 7200 seconds, up to 5) where one is left, and what the client agreed to pay.
 		answers[0x105] = (request, reply, session) =>
@@ -319,7 +319,7 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J7: the end of the battle the client computed: its result and stars are the quest's, its drops the player's;
+		// The end of the battle the client computed: its result and stars are the quest's, its drops the player's;
 		// a win moves the quest on by one battle. The report is kept for the quest's reports and written for the report
 		// service (the quest report's replay downloads it).
 		answers[0x103] = (request, reply, session) =>
@@ -364,7 +364,7 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J7: the battle the player left unended, started again.
+		// The battle the player left unended, started again.
 		answers[0x104] = (request, reply, session) =>
 		{
 			SCBattleRestart_0x104 answer = (SCBattleRestart_0x104)reply;
@@ -381,14 +381,14 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J7: a revive takes what the request says it pays.
+		// A revive takes what the request says it pays.
 		answers[0x149] = (request, reply, session) =>
 		{
 			((SCBattleRevive_0x149)reply).consume = Paid(session.player, ((CSBattleRevive_0x149)request).consume);
 			return reply;
 		};
 
-		// J7: where the player stands on the campaign's map.
+		// Where the player stands on the campaign's map.
 		answers[0x112] = (request, reply, session) =>
 		{
 			CSCampaignLocation_0x112 loc = (CSCampaignLocation_0x112)request;
@@ -401,7 +401,7 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J10: the reports kept of the quest's battle.
+		// The reports kept of the quest's battle.
 		answers[0x11A] = (request, reply, session) =>
 		{
 			CSQuestReportGet_0x11A get = (CSQuestReportGet_0x11A)request;
@@ -427,7 +427,7 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J10: a kept battle, to be watched.
+		// A kept battle, to be watched.
 		answers[0x21] = (request, reply, session) =>
 		{
 			SCBattleView_0x21 answer = (SCBattleView_0x21)reply;
@@ -444,7 +444,7 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J11: a refresh deals the seats the player has again; it takes what the request says it pays.
+		// A refresh deals the seats the player has again; it takes what the request says it pays.
 		answers[0x10D] = (request, reply, session) =>
 		{
 			CSTrainingRefresh_0x10D refresh = (CSTrainingRefresh_0x10D)request;
@@ -455,7 +455,7 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J11: the seat's training starts now with the cards sent.
+		// The seat's training starts now with the cards sent.
 		answers[0x10E] = (request, reply, session) =>
 		{
 			CSTrainingStart_0x10E start = (CSTrainingStart_0x10E)request;
@@ -468,7 +468,7 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J11: the training ends; its cards come back; what finishing it early costs is what the request says. A
+		// The training ends; its cards come back; what finishing it early costs is what the request says. A
 		// training finished (not stopped) scores each phase in full, shared by its cards, so its three stars' chests
 		// (training_bonus rows, the special chest 4 aside) are given.
 		answers[0x10F] = (request, reply, session) =>
@@ -501,7 +501,7 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J11: one dispatch seat more.
+		// One dispatch seat more.
 		answers[0x23A] = (request, reply, session) =>
 		{
 			Player p = session.player;
@@ -511,7 +511,7 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J11: the seat's team goes out now on what the request names.
+		// The seat's team goes out now on what the request names.
 		answers[0x23B] = (request, reply, session) =>
 		{
 			CSDispatchStart_0x23B start = (CSDispatchStart_0x23B)request;
@@ -524,7 +524,7 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J11: the team comes back; the seat is free again; nothing is found (a battle end without drops).
+		// The team comes back; the seat is free again; nothing is found (a battle end without drops).
 		answers[0x23C] = (request, reply, session) =>
 		{
 			CSDispatchResult_0x23C result = (CSDispatchResult_0x23C)request;
@@ -544,7 +544,7 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J17: the tutorial is done.
+		// The tutorial is done.
 		answers[0x222] = (request, reply, session) =>
 		{
 			uint id = ((CSCompleteTeaching_0x222)request).id_teaching;

@@ -1,4 +1,4 @@
-// The social jobs' answers (J30 friends, J31 chat, J32 guild, J33 mail), from the requests and the players the run
+// The social jobs' answers (friends, chat, guild, mail), from the requests and the players the run
 // created (a test's second player plays through Ask, without a connection).
 using System;
 using System.Collections.Generic;
@@ -361,10 +361,10 @@ public partial class GameServer
 	partial void AddSocialAnswers()
 	{
 		// The world's calls: mail ACCOUNT TITLE CONTENT TYPE PARAM0 PARAM1, a system mail with an attachment (a
-		// treasure) waiting for the player (J33); guild ACCOUNT NAME, a guild the player founded that takes whoever
-		// asks (J32); chat NAME TEXT, a line the account's player said in the chat, which each player hears when
-		// it gets its data (J31); friendrequest ACCOUNT OTHER, the other account's player has asked the player to be
-		// friends (J30).
+		// treasure) waiting for the player; guild ACCOUNT NAME, a guild the player founded that takes whoever
+		// asks; chat NAME TEXT, a line the account's player said in the chat, which each player hears when
+		// it gets its data; friendrequest ACCOUNT OTHER, the other account's player has asked the player to be
+		// friends.
 		player_calls["mail"] = (accname, args) => GiveMail(players[accname].record.id, args[0], args[1], new Treasure { type = uint.Parse(args[2]), param0 = int.Parse(args[3]), param1 = int.Parse(args[4]) });
 		player_calls["guild"] = (accname, args) =>
 		{
@@ -405,7 +405,7 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J30 friends: a request marks both players (3 asked, 4 asked by the other) and tells the other (push 0x34);
+		// Friends: a request marks both players (3 asked, 4 asked by the other) and tells the other (push 0x34);
 		// accepting one makes both friends; removing takes the other off both lists and tells the other (0x108).
 		answers[0x106] = (request, reply, session) =>
 		{
@@ -488,7 +488,7 @@ public partial class GameServer
 			return null;
 		};
 
-		// J31 chat: a line goes to every other player connected, with the sender's name and shown card; not back to
+		// Chat: a line goes to every other player connected, with the sender's name and shown card; not back to
 		// the sender, whose client shows its own line at once.
 		answers[0x20] = (request, reply, session) =>
 		{
@@ -506,7 +506,7 @@ public partial class GameServer
 			return null;
 		};
 
-		// J32 guild: the player's guild (the command of info), else the guilds it may join; the commands as above.
+		// Guild: the player's guild (the command of info), else the guilds it may join; the commands as above.
 		answers[0x1B1] = (request, reply, session) =>
 		{
 			SCGuildInfo_0x1B1 answer = (SCGuildInfo_0x1B1)reply;
@@ -545,7 +545,7 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J33 mail: the mails since the client's last look (all the first time) with their attachments; reading,
+		// Mail: the mails since the client's last look (all the first time) with their attachments; reading,
 		// deleting, and taking the attachments (the player's records gain them, the reply carries them, the client adds
 		// them), each with the count of unread mails.
 		answers[0x130] = (request, reply, session) =>

@@ -1,4 +1,4 @@
-// Stands in for the game server's story and event parts (scenarios, activities and events, event boss, boss rush, tower, strategy campaign and books): the answers of jobs J9, J12-J16.
+// Stands in for the game server's story and event parts (scenarios, activities and events, event boss, boss rush, tower, strategy campaign and books).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -97,7 +97,7 @@ public partial class GameServer
 			return reply;
 		});
 
-		// J2: a name given finishes the prologue.
+		// A name given finishes the prologue.
 		AddAnswer(0x215, (request, reply, session) =>
 		{
 			if (session.player != null && ((SCRename_0x215)reply).result == 1)
@@ -105,14 +105,14 @@ public partial class GameServer
 			return reply;
 		});
 
-		// J9: a scenario seen is the player's.
+		// A scenario seen is the player's.
 		answers[0x116] = (request, reply, session) =>
 		{
 			ScenarioOf(session.player, ((CSScenarioFinish_0x116)request).idscenario).finished = true;
 			return reply;
 		};
 
-		// J12: an activity refreshed: the player's record of it is fresh, its quests are the player's (push 0x36 before
+		// An activity refreshed: the player's record of it is fresh, its quests are the player's (push 0x36 before
 		// the reply, as the client reloads the activity's quests on it).
 		answers[0x139] = (request, reply, session) =>
 		{
@@ -129,7 +129,7 @@ public partial class GameServer
 			Push(session, 0x36, quests);
 			return reply;
 		};
-		// J12: one more play of an activity, at the price the client agreed to.
+		// One more play of an activity, at the price the client agreed to.
 		answers[0x13A] = (request, reply, session) =>
 		{
 			CSActivityBuy_0x13A buy = (CSActivityBuy_0x13A)request;
@@ -196,7 +196,7 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J13: the event boss.
+		// The event boss.
 		answers[0x140] = (request, reply, session) =>
 		{
 			SCEventBossRefresh_0x140 answer = (SCEventBossRefresh_0x140)reply;
@@ -341,7 +341,7 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J14: the boss rush.
+		// The boss rush.
 		// The level asked for, with the player's record of it; its battle, the player's team against the level's quest.
 		answers[0x170] = (request, reply, session) =>
 		{
@@ -407,7 +407,7 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J15: the tower's bonuses asked for are the player's (the client checks the points), as its table gives them; the
+		// The tower's bonuses asked for are the player's (the client checks the points), as its table gives them; the
 		// rank list of the players here.
 		answers[0x176] = (request, reply, session) =>
 		{
@@ -452,7 +452,7 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J16: the strategy campaign and the strategy books.
+		// The strategy campaign and the strategy books.
 		// A floor entered: its setting is the player's, for a challenge (a key when the request says so); the floor's
 		// cities and team limit as its tables give them.
 		answers[0x230] = (request, reply, session) =>

@@ -1,4 +1,4 @@
-// Stands in for the game server's player-against-player parts (arena, tournament, duel, contest, battle check): the answers of jobs J18-J21, J42.
+// Stands in for the game server's player-against-player parts (arena, tournament, duel, contest, battle check).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -53,10 +53,10 @@ public partial class GameServer
 
 	partial void AddVersusAnswers()
 	{
-		// The world's call: suspectedbattle ACCOUNT, a battle of the player's kept as suspected (J42).
+		// The world's call: suspectedbattle ACCOUNT, a battle of the player's kept as suspected.
 		player_calls["suspectedbattle"] = (accname, args) => GiveSuspectedBattle(players[accname].record.id);
 		// system ACCOUNT NAME: the system of the tables named NAME is open to the player (as a quest's unlock opens
-		// one), e.g. the arena the versus screens' gates read (J18-J21).
+		// one), e.g. the arena the versus screens' gates read.
 		player_calls["system"] = (accname, args) =>
 		{
 			foreach (Database._system row in ShippedRows("system").Values)
@@ -91,7 +91,7 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J18: the arena.
+		// The arena.
 		answers[0x120] = (request, reply, session) =>
 		{
 			Player p = session.player;
@@ -176,7 +176,7 @@ public partial class GameServer
 			return reply;
 		};
 
-		// The end of a battle the player was sent: its report is kept (J42), and an arena battle's end is the
+		// The end of a battle the player was sent: its report is kept (for the battle check), and an arena battle's end is the
 		// result the client sent, recorded in the reports of both sides.
 		Answerer end;
 		answers.TryGetValue(0x103, out end);
@@ -213,7 +213,7 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J19: the tournament; each player's place is its place among the players here.
+		// The tournament; each player's place is its place among the players here.
 		answers[0x160] = (request, reply, session) =>
 		{
 			SCTournamentEnter_0x160 answer = (SCTournamentEnter_0x160)reply;
@@ -286,7 +286,7 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J20: the duel. Its request names no opponent: the player's own team is the mirror it meets. The battle is
+		// The duel. Its request names no opponent: the player's own team is the mirror it meets. The battle is
 		// the server's to run and end; the stand-in runs none, so its report and end carry no winner.
 		answers[0x1A0] = (request, reply, session) =>
 		{
@@ -394,7 +394,7 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J21: the contest, ten challenges a day (Contest.recover); its battles are the server's, as the duel's.
+		// The contest, ten challenges a day (Contest.recover); its battles are the server's, as the duel's.
 		answers[0x180] = (request, reply, session) =>
 		{
 			Player p = session.player;
@@ -465,7 +465,7 @@ public partial class GameServer
 			return reply;
 		};
 
-		// J42: the battles the player fought are checked again one by one (0x187: type 2 all of them, type 3 the
+		// The battles the player fought are checked again one by one (0x187: type 2 all of them, type 3 the
 		// suspected ones, which the stand-in has no rule to find: a test names them), their check reported
 		// (0x188, kept), or one viewed by its id (0x189). After the last, result 0 ends the run.
 		answers[0x187] = (request, reply, session) =>
@@ -507,14 +507,14 @@ public partial class GameServer
 		};
 	}
 
-	/// <summary>A battle of the player against its own team, kept as suspected (no report): its client's recheck replays it (J42).</summary>
+	/// <summary>A battle of the player against its own team, kept as suspected (no report): its client's recheck replays it.</summary>
 	public void GiveSuspectedBattle(ulong iduser)
 	{
 		Player p = VersusPlayers().Find(q => q.record.id == iduser);
 		p.versus_battles.Add(new VersusBattle { id = (uint)p.versus_battles.Count + 1, setup = VersusSetup(p, p), report = new byte[0], suspected = true });
 	}
 
-	/// <summary>The battles the player fought, and the checks its client sent of them (J42).</summary>
+	/// <summary>The battles the player fought, and the checks its client sent of them.</summary>
 	public List<VersusBattle> BattlesOf(ulong iduser, out List<CSBattleTestResult_0x188> checks)
 	{
 		Player p = VersusPlayers().Find(q => q.record.id == iduser);
