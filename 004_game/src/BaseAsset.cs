@@ -992,17 +992,17 @@ public class BaseAsset : EventDispatcher
 				_CacheObject(i, text, false);
 			}
 		}
-		int num = 0;
-		while (num < used_assets.Count)
+		int index = 0;
+		while (index < used_assets.Count)
 		{
-			string text2 = used_assets[num];
-			if ((text2.StartsWith("atlas") && !text2.EndsWith("_atlas")) || text2.StartsWith("icon") || (text2.StartsWith("battle") && !text2.EndsWith("_mat")) || text2.StartsWith("sound"))
+			string asset_name = used_assets[index];
+			if ((asset_name.StartsWith("atlas") && !asset_name.EndsWith("_atlas")) || asset_name.StartsWith("icon") || (asset_name.StartsWith("battle") && !asset_name.EndsWith("_mat")) || asset_name.StartsWith("sound"))
 			{
-				_CacheObject(num, text2, true);
+				_CacheObject(index, asset_name, true);
 			}
 			else
 			{
-				num++;
+				index++;
 			}
 		}
 	}
