@@ -176,9 +176,9 @@ public class CardEquipDetail_Ctrl : MonoBehaviour
 				m_lbNextCombination.gameObject.transform.parent.gameObject.SetActive(value: false);
 				// Percent values are stored in tenths with 1000 meaning no change. For example,
 				// hp_percent 1150 displays as 15.
-				float num = (float)(obj.hp_percent - 1000) / 10f;
-				float num2 = (float)(obj.attack_percent - 1000) / 10f;
-				m_lbCurCombination.text = Global.formatText(1513u, "2", num.ToString(), num2.ToString());
+				float hp_percent = (obj.hp_percent - 1000) / 10f;
+				float attack_percent = (obj.attack_percent - 1000) / 10f;
+				m_lbCurCombination.text = Global.formatText(1513u, "2", hp_percent.ToString(), attack_percent.ToString());
 				return;
 			}
 			if (card.gem_hp != 0)
@@ -219,9 +219,9 @@ public class CardEquipDetail_Ctrl : MonoBehaviour
 					m_lbCurCombination.gameObject.transform.parent.gameObject.SetActive(value: true);
 					m_lbCurCombination.color = new Color(0.717f, 0.717f, 0.717f);
 					m_lbNextCombination.gameObject.transform.parent.gameObject.SetActive(value: false);
-					float num3 = (float)(obj2.hp_percent - 1000) / 10f;
-					float num4 = (float)(obj2.attack_percent - 1000) / 10f;
-					m_lbCurCombination.text = Global.formatText(1513u, "2", num3.ToString(), num4.ToString());
+					float hp_percent = (obj2.hp_percent - 1000) / 10f;
+					float attack_percent = (obj2.attack_percent - 1000) / 10f;
+					m_lbCurCombination.text = Global.formatText(1513u, "2", hp_percent.ToString(), attack_percent.ToString());
 					return;
 				}
 			}
@@ -251,20 +251,20 @@ public class CardEquipDetail_Ctrl : MonoBehaviour
 		if (num5 >= 2)
 		{
 			Dictionary<uint, object> templates = Global.getTemplates("gem_combination_effect");
-			uint num6 = 0u;
+			uint max_combination_id = 0u;
 			// The highest combination id found here is the top tier. The tier is clamped to it, so
 			// gems above the table's range still map to a row.
 			foreach (KeyValuePair<uint, object> item in templates)
 			{
-				_gem_combination_effect obj3 = item.Value as _gem_combination_effect;
-				if (obj3.id > num6)
+				_gem_combination_effect combination = item.Value as _gem_combination_effect;
+				if (combination.id > max_combination_id)
 				{
-					num6 = obj3.id;
+					max_combination_id = combination.id;
 				}
 			}
-			if (num5 > num6)
+			if (num5 > max_combination_id)
 			{
-				num5 = num6;
+				num5 = max_combination_id;
 			}
 			_gem_combination_effect obj4 = Global.getTemplate("gem_combination_effect", num5) as _gem_combination_effect;
 			m_lbCurCombination.gameObject.transform.parent.gameObject.SetActive(value: true);
@@ -274,7 +274,7 @@ public class CardEquipDetail_Ctrl : MonoBehaviour
 			m_lbCurCombination.text = Global.formatText(1513u, num5.ToString(), num7.ToString(), num8.ToString());
 			// The next tier is previewed only while one exists. At the top tier, the next-tier
 			// label is hidden.
-			if (num5 < num6)
+			if (num5 < max_combination_id)
 			{
 				_gem_combination_effect obj5 = Global.getTemplate("gem_combination_effect", num5 + 1) as _gem_combination_effect;
 				m_lbNextCombination.gameObject.transform.parent.gameObject.SetActive(value: true);
