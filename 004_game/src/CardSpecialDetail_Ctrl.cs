@@ -75,27 +75,27 @@ public class CardSpecialDetail_Ctrl : MonoBehaviour
 		string text = string.Empty;
 		if (isNormalAttack)
 		{
-			double num;
+			double attack_interval;
             if (skill.attack_speed >= 0)
             {
                 // For attack_speed 0 the factor is 0.5, shown as 1/0.5 = 2.00; for 1000 it is 1.0,
                 // shown as 1.00.
-                num = (double)(0.5f + 0.5f * (skill.attack_speed / 1000f));
+                attack_interval = 0.5f + 0.5f * (skill.attack_speed / 1000f);
 			    // Guards the division; a zero factor is shown as 0.00.
-			    if (num != 0.0)
+			    if (attack_interval != 0.0)
 			    {
-				    num = 1.0 / num;
+				    attack_interval = 1.0 / attack_interval;
 			    }
             } else {
                 float fDoubleAttackSpeed = Mathf.Abs(skill.attack_speed / 1000f);
                 // Negative speeds decay by 0.9 per 1000 units: -1000 gives 0.45, shown as 2.22.
-                num = 0.5 * Mathf.Pow(0.9f, fDoubleAttackSpeed);
-                if (num != 0.0)
+                attack_interval = 0.5 * Mathf.Pow(0.9f, fDoubleAttackSpeed);
+                if (attack_interval != 0.0)
 			    {
-				    num = 1.0 / num;
+				    attack_interval = 1.0 / attack_interval;
 			    }
             }
-			text = text + Global.formatText(415u, new object[] { num .ToString("0.00") }) + "\n";
+			text = text + Global.formatText(415u, new object[] { attack_interval .ToString("0.00") }) + "\n";
 		}
 		else if (skill.base_hit_point != 0)
 		{
@@ -106,14 +106,14 @@ public class CardSpecialDetail_Ctrl : MonoBehaviour
 		{
 			text += Global.getText(413u);
 			// Rounds to three decimals before scaling, so 0.12345 is shown as 12.3%.
-			float num2 = Mathf.Round(skill.normal_factor * 1000f) / 1000f;
-			text = text + (num2 * 100f).ToString("0.0") + "%\n";
+			float normal_factor = Mathf.Round(skill.normal_factor * 1000f) / 1000f;
+			text = text + (normal_factor * 100f).ToString("0.0") + "%\n";
 		}
 		if (skill.finisher_factor != 0f)
 		{
 			text += Global.getText(414u);
-			float num3 = Mathf.Round(skill.finisher_factor * 1000f) / 1000f;
-			text = text + (num3 * 100f).ToString("0.0") + "%\n";
+			float finisher_factor = Mathf.Round(skill.finisher_factor * 1000f) / 1000f;
+			text = text + (finisher_factor * 100f).ToString("0.0") + "%\n";
 		}
 		m_lbEffect.gameObject.SetActive(true);
 		m_lbEffect.text = text;
