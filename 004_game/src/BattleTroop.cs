@@ -100,16 +100,16 @@ public class BattleTroop
 		// [2,1,2] become [1,2(first),2(second)].
 		for (int i = 0; i < actor_list.Count; i++)
 		{
-			int num = 0;
-			for (num = 0; num < tick_order_actor_list.Count; num++)
+			int insert_index = 0;
+			for (insert_index = 0; insert_index < tick_order_actor_list.Count; insert_index++)
 			{
-				if (actor_list[i].function < tick_order_actor_list[num].function)
+				if (actor_list[i].function < tick_order_actor_list[insert_index].function)
 				{
-					tick_order_actor_list.Insert(num, actor_list[i]);
+					tick_order_actor_list.Insert(insert_index, actor_list[i]);
 					break;
 				}
 			}
-			if (num == tick_order_actor_list.Count)
+			if (insert_index == tick_order_actor_list.Count)
 			{
 				tick_order_actor_list.Add(actor_list[i]);
 			}
@@ -347,10 +347,10 @@ public class BattleTroop
 			mgr_.DeactivateActor(battleActor2);
 			// The charmed list belongs to the troop of the actor's origin side, which may not be
 			// this troop.
-			int num2 = mgr_.troops_[BattleManager.side2index(battleActor2.OriginSide)].charmed_list.IndexOf(battleActor2);
-			if (num2 >= 0)
+			int charmed_index = mgr_.troops_[BattleManager.side2index(battleActor2.OriginSide)].charmed_list.IndexOf(battleActor2);
+			if (charmed_index >= 0)
 			{
-				mgr_.troops_[BattleManager.side2index(battleActor2.OriginSide)].charmed_list.RemoveAt(num2);
+				mgr_.troops_[BattleManager.side2index(battleActor2.OriginSide)].charmed_list.RemoveAt(charmed_index);
 			}
 			// A retreating actor goes back to its origin troop's reserves. Clearing reinforcement
 			// keeps getBackupToReadyList from picking it until reinforcement is set again.
@@ -376,10 +376,10 @@ public class BattleTroop
 				}
 				// Travel takes 0.3 s per column. For example, 10 columns take 3 s. The object is
 				// destroyed when the move ends.
-				float num3 = (float)Math.Abs(currentPosi.x - battleActor2.CurrentPosi.x) * 0.3f;
-				battleActor2.Ctrl.MoveTo(new UnityEngine.Vector2(currentPosi.x, currentPosi.y), num3, true, true);
+				float move_time = (float)Math.Abs(currentPosi.x - battleActor2.CurrentPosi.x) * 0.3f;
+				battleActor2.Ctrl.MoveTo(new UnityEngine.Vector2(currentPosi.x, currentPosi.y), move_time, true, true);
 				battleActor2.Ctrl.ClearPersistEffect();
-				UnityEngine.Object.Destroy(battleActor2.Ctrl.gameObject, num3);
+				UnityEngine.Object.Destroy(battleActor2.Ctrl.gameObject, move_time);
 			}
 			else
 			{
