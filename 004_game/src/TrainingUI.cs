@@ -1224,8 +1224,8 @@ public class TrainingUI : BaseUI
 			UnityEngine.Object.DestroyImmediate(this.m_listResultCard[k].gameObject);
 		}
 		this.m_listResultCard.Clear();
-		int num = 0;
-		int num2 = 0;
+		int money_total = 0;
+		int exp_total = 0;
 		float num3 = 0f;
 		int level = (int)Global.character_.level;
 		LevelUp_Ctrl levelUpCtrl = this.m_dispatchResultCtrl.m_levelUpCtrl;
@@ -1243,8 +1243,8 @@ public class TrainingUI : BaseUI
 			game.net.data.StoC.Treasures debris_bonus = sCBattleEnd_0x.debris_bonus;
 			this.m_dispatchResultCtrl.m_lbExp.text = "+" + sCBattleEnd_0x.exp.ToString();
 			this.m_dispatchResultCtrl.m_lbMoney.text = "+" + sCBattleEnd_0x.money.ToString();
-			num = (int)sCBattleEnd_0x.money;
-			num2 = (int)sCBattleEnd_0x.exp;
+			money_total = (int)sCBattleEnd_0x.money;
+			exp_total = (int)sCBattleEnd_0x.exp;
 			float num4 = 0f;
 			for (int l = 0; l < chest_bonus.bonuses.Count; l++)
 			{
@@ -1257,13 +1257,13 @@ public class TrainingUI : BaseUI
 				gameObject.GetComponent<TweenHelper>().m_delay = (float)l * 0.2f;
 				// Type 2 rewards are added to the money total and type 4 to the exp total; every
 				// other type is granted at once through addBonus.
-				if (treasure.type == 2)
+				if (treasure.type == Database.TREASURE_TYPE.TREASURE_MONEY)
 				{
-					num += treasure.param1;
+					money_total += treasure.param1;
 				}
 				else if (treasure.type == 4)
 				{
-					num2 += treasure.param1;
+					exp_total += treasure.param1;
 				}
 				else
 				{
@@ -1315,13 +1315,13 @@ public class TrainingUI : BaseUI
 				// Debris tweens start after the chests, 0.1 seconds apart; for example with num3 =
 				// 1.5 the third debris item starts at 1.7.
 				gameObject3.GetComponent<TweenHelper>().m_delay = num3 + 0.1f * (float)num7;
-				if (treasure3.type == 2)
+				if (treasure3.type == Database.TREASURE_TYPE.TREASURE_MONEY)
 				{
-					num += treasure3.param1;
+					money_total += treasure3.param1;
 				}
 				else if (treasure3.type == 4)
 				{
-					num2 += treasure3.param1;
+					exp_total += treasure3.param1;
 				}
 				else
 				{
@@ -1338,11 +1338,11 @@ public class TrainingUI : BaseUI
 				{
 					if (cardEffect.bonus.type == 2u)
 					{
-						num += cardEffect.bonus.param1;
+						money_total += cardEffect.bonus.param1;
 					}
 					else if (cardEffect.bonus.type == 4u)
 					{
-						num2 += cardEffect.bonus.param1;
+						exp_total += cardEffect.bonus.param1;
 					}
 					else
 					{
@@ -1434,8 +1434,8 @@ public class TrainingUI : BaseUI
 			// Exp and money are only summed while rewards are listed and are applied once here,
 			// after every chest, debris and card-effect bonus has been counted; other reward types
 			// were already applied inside the loops.
-			Global.character_.addBonus("exp", 0, num2);
-			Global.character_.addBonus("money", 0, num);
+			Global.character_.addBonus("exp", 0, exp_total);
+			Global.character_.addBonus("money", 0, money_total);
 		}
 		else if (this.result_pkt.bonuses != null)
 		{
@@ -1448,13 +1448,13 @@ public class TrainingUI : BaseUI
 				component7.texContent.mainTexture = this.LoadTexture(treasure4.m_icon);
 				component7.lbCount.text = "x" + treasure4.param1.ToString();
 			}
-			this.m_dispatchResultCtrl.m_lbExp.text = "+" + num2.ToString();
-			this.m_dispatchResultCtrl.m_lbMoney.text = "+" + num.ToString();
+			this.m_dispatchResultCtrl.m_lbExp.text = "+" + exp_total.ToString();
+			this.m_dispatchResultCtrl.m_lbMoney.text = "+" + money_total.ToString();
 			this.m_dispatchResultCtrl.m_gridChest.maxPerLine = 5;
 			this.m_dispatchResultCtrl.m_gridChest.Reposition();
 		}
-		this.m_dispatchResultCtrl.m_lbResult2Exp.text = "+" + num2.ToString();
-		this.m_dispatchResultCtrl.m_lbResult2Money.text = "+" + num.ToString();
+		this.m_dispatchResultCtrl.m_lbResult2Exp.text = "+" + exp_total.ToString();
+		this.m_dispatchResultCtrl.m_lbResult2Money.text = "+" + money_total.ToString();
 		this.m_dispatchResultCtrl.m_lbResult2level.text = "LV." + Global.character_.level.ToString();
 		levelUpCtrl.endEXP = (int)Global.character_.exp;
 		levelUpCtrl.endLevelUpExp = (Global.getTemplate("exp", (uint)((int)Global.character_.level)) as Database._exp).exp;
