@@ -172,17 +172,17 @@ public partial class BattleActor : BattleEntity
 		{
 			return false;
 		}
-		uint num = 0u;
+		uint stack_count = 0u;
 		for (int i = 0; i < this.buff_list_.Count; i++)
 		{
 			if (this.buff_list_[i].id == buff.id)
 			{
-				if (num == 0u)
+				if (stack_count == 0u)
 				{
 					first_index = i;
 				}
-				num += 1u;
-				if (num >= buff.data.stack_limit)
+				stack_count += 1u;
+				if (stack_count >= buff.data.stack_limit)
 				{
 					return true;
 				}
@@ -413,11 +413,11 @@ public partial class BattleActor : BattleEntity
 
     public void RemBuff(BattleManager.Buff buff)
 	{
-		int num = this.buff_list_.IndexOf(buff);
-		if (num >= 0)
+		int buff_index = this.buff_list_.IndexOf(buff);
+		if (buff_index >= 0)
 		{
 			this.ingame_stat_.finish_param_mod_change();
-			this.remBuff(num, false);
+			this.remBuff(buff_index, false);
 			this.ingame_stat_.finish_param_mod_change();
 		}
 	}
@@ -667,10 +667,10 @@ public partial class BattleActor : BattleEntity
 		}
 		for (int i = 0; i < expired.Length; i++)
 		{
-			int num = this.buff_list_.IndexOf(expired[i]);
-			if (num >= 0)
+			int buff_index = this.buff_list_.IndexOf(expired[i]);
+			if (buff_index >= 0)
 			{
-				this.remBuff(num, false);
+				this.remBuff(buff_index, false);
 			}
 		}
 		// Triggers 6 and 28 also reset conditions of type 23 on all effect sources.
