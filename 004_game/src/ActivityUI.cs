@@ -435,9 +435,9 @@ public class ActivityUI : BaseUI
 			basectrl.Visible();
 			
 			AssetBundle questInfoBundle = BaseAsset.was.GetAsset("ui/questinfo");
-			GameObject obj2 = NGUIAddChild(m_cityCtrl.m_objQuestinfoParent, BaseAsset.LoadAsset(questInfoBundle, "questinfo") as GameObject);
-			obj2.SetActive( false );
-			m_cityCtrl.m_questInfoCtrl = obj2.GetComponent<QuestInfo_ctrl>();
+			GameObject questInfo = NGUIAddChild(m_cityCtrl.m_objQuestinfoParent, BaseAsset.LoadAsset(questInfoBundle, "questinfo") as GameObject);
+			questInfo.SetActive( false );
+			m_cityCtrl.m_questInfoCtrl = questInfo.GetComponent<QuestInfo_ctrl>();
 			m_cityCtrl.m_questInfoCtrl.baseui = this;
 		}
 
