@@ -225,8 +225,8 @@ public class AllGemViewUI : BaseSynthesisUI
             fString += Global.formatText((int)TEXTID.GEMDISASSEMBLY_CHOICE, kv.Value, kv.Key);
         }
         
-        var obj1 = BaseUI.GetMessageBox();
-        obj1.set(MessageBox_ctrl.InfoType.kChoice, Global.formatText((int)TEXTID.GEMDISASSESMBLY_NEEDMONEY, fString, m_allGemView_Ctrl.needMoney.ToString()), GotoDisassembly);
+        var messageBox = BaseUI.GetMessageBox();
+        messageBox.set(MessageBox_ctrl.InfoType.kChoice, Global.formatText((int)TEXTID.GEMDISASSESMBLY_NEEDMONEY, fString, m_allGemView_Ctrl.needMoney.ToString()), GotoDisassembly);
 
     }
 
