@@ -97,11 +97,11 @@ namespace Database
 				foreach (object obj0 in achievement_bonus.Values)
 				{
 					_achievement_bonus achievement_bonusData = obj0 as _achievement_bonus;
-					// The id is cast to uint to match the table keys; a negative id wraps to a
+					// The id is converted to uint to match the table keys; a negative id wraps to a
 					// large uint and is then normally not found, so the record is skipped.
-					if (achievement.ContainsKey ((uint)achievement_bonusData.idachievement) )
+					if (achievement.ContainsKey (achievement_bonusData.idachievement) )
 					{
-						_achievement achievementData = achievement[(uint)achievement_bonusData.idachievement] as _achievement;
+						_achievement achievementData = achievement[achievement_bonusData.idachievement] as _achievement;
 						achievementData.m_achievement_bonuss.Add (achievement_bonusData);
 					}
 				}
@@ -110,9 +110,9 @@ namespace Database
 				foreach (object obj0 in achievement_condition.Values)
 				{
 					_achievement_condition achievement_conditionData = obj0 as _achievement_condition;
-					if (achievement.ContainsKey ((uint)achievement_conditionData.idachievement) )
+					if (achievement.ContainsKey (achievement_conditionData.idachievement) )
 					{
-						_achievement achievementData = achievement[(uint)achievement_conditionData.idachievement] as _achievement;
+						_achievement achievementData = achievement[achievement_conditionData.idachievement] as _achievement;
 						achievementData.m_achievement_conditions.Add (achievement_conditionData);
 					}
 				}
@@ -375,9 +375,9 @@ namespace Database
 							foreach (object obj0 in card_package_item.Values)
 							{
 								_card_package_item card_package_itemData = obj0 as _card_package_item;
-								if (card_package.ContainsKey((uint)card_package_itemData.card_package_id) )
+								if (card_package.ContainsKey(card_package_itemData.card_package_id) )
 								{
-									_card_package card_packageData = card_package[(uint)card_package_itemData.card_package_id] as _card_package;
+									_card_package card_packageData = card_package[card_package_itemData.card_package_id] as _card_package;
 									card_packageData.m_card_package_items.Add (card_package_itemData);
 								}
 							}
@@ -771,13 +771,13 @@ return disp_temp;
 						{
 							Dictionary<uint, object> talent = Global ["talent"];
 							// Talents and talent packages both attach to a category through their
-							// category field, cast to uint.
+							// category field, converted to uint.
 							foreach (object obj0 in talent.Values)
 							{
 								_talent talentData = obj0 as _talent;
-								if (talent_category.ContainsKey((uint)talentData.category) )
+								if (talent_category.ContainsKey(talentData.category) )
 								{
-									_talent_category talent_categoryData = talent_category[(uint)talentData.category] as _talent_category;
+									_talent_category talent_categoryData = talent_category[talentData.category] as _talent_category;
 									talent_categoryData.m_talents.Add (talentData);
 								}
 							}
@@ -787,9 +787,9 @@ return disp_temp;
 							foreach (object obj0 in talent_item.Values)
 							{
 								_talent_item talent_itemData = obj0 as _talent_item;
-								if (talent_package.ContainsKey((uint)talent_itemData.idtalent_package) )
+								if (talent_package.ContainsKey(talent_itemData.idtalent_package) )
 								{
-									_talent_package talent_packageData = talent_package[(uint)talent_itemData.idtalent_package] as _talent_package;
+									_talent_package talent_packageData = talent_package[talent_itemData.idtalent_package] as _talent_package;
 									talent_packageData.m_talent_items.Add (talent_itemData);
 								}
 							}
@@ -797,9 +797,9 @@ return disp_temp;
 							foreach (object obj0 in talent_package.Values)
 							{
 								_talent_package talent_packageData = obj0 as _talent_package;
-								if (talent_category.ContainsKey((uint)talent_packageData.category) )
+								if (talent_category.ContainsKey(talent_packageData.category) )
 								{
-									_talent_category talent_categoryData = talent_category[(uint)talent_packageData.category] as _talent_category;
+									_talent_category talent_categoryData = talent_category[talent_packageData.category] as _talent_category;
 									talent_categoryData.m_talent_packages.Add (talent_packageData);
 								}
 							}
@@ -967,9 +967,9 @@ return disp_temp;
 							foreach (object obj0 in strategy_book_tier_unlock.Values)
 							{
 								_strategy_book_tier_unlock strategy_book_tier_unlockData = obj0 as _strategy_book_tier_unlock;
-								if (strategy_book_template.ContainsKey((uint)strategy_book_tier_unlockData.book) )
+								if (strategy_book_template.ContainsKey(strategy_book_tier_unlockData.book) )
 								{
-									_strategy_book_template strategy_book_templateData = strategy_book_template[(uint)strategy_book_tier_unlockData.book] as _strategy_book_template;
+									_strategy_book_template strategy_book_templateData = strategy_book_template[strategy_book_tier_unlockData.book] as _strategy_book_template;
 									strategy_book_templateData.m_strategy_book_tier_unlocks.Add (strategy_book_tier_unlockData);
 								}
 							}
@@ -1201,9 +1201,9 @@ return disp_temp;
 							foreach (object obj0 in seven_target_item.Values)
 							{
 								_seven_target_item seven_target_itemData = obj0 as _seven_target_item;
-								if (seven_target.ContainsKey((uint)seven_target_itemData.idseven_target) )
+								if (seven_target.ContainsKey(seven_target_itemData.idseven_target) )
 								{
-									_seven_target seven_targetData = seven_target[(uint)seven_target_itemData.idseven_target] as _seven_target;
+									_seven_target seven_targetData = seven_target[seven_target_itemData.idseven_target] as _seven_target;
 							int ii = 0;
 							foreach(_seven_target_item seven_target_itemData_ in seven_targetData.m_seven_target_items)
 							{
