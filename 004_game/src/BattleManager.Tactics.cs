@@ -257,7 +257,7 @@ public partial class BattleManager
 				// 999999 is the value FindDist gives when no path is found; the fallback is the
 				// straight-line distance plus 100, so unreachable spots always score farther than
 				// any reachable one.
-				if(d == 999999)
+				if(d == BattleField.ResultGrid.Infinity)
 					return (Vector2i.Distance(position, target.CurrentPosi) + 100.0f);
 				// Path cost is in sub-grid units; dividing by dist_per_grid turns it into a grid
 				// count.
@@ -278,7 +278,7 @@ public partial class BattleManager
 			private float distance()
 			{
 				int d = field.FindDist(actor.CurrentPosi, position);
-				if(d == 999999)
+				if(d == BattleField.ResultGrid.Infinity)
 					return (Vector2i.Distance(position, actor.CurrentPosi) + 100.0f);
 				return (float)d / (float)BattleField.dist_per_grid;
 			}
