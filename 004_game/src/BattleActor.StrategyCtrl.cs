@@ -230,7 +230,7 @@ public partial class BattleActor : BattleEntity {
             }
             else
             {
-                result = -9999;
+                result = INVALID_STRATEGY;
             }
             return result;
         }
