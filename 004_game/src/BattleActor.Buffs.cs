@@ -745,10 +745,10 @@ public partial class BattleActor : BattleEntity
 			}
 			for (int i = 0; i < expired.Length; i++)
 			{
-				int num = this.buff_list_.IndexOf(expired[i]);
-				if (num >= 0)
+				int buff_index = this.buff_list_.IndexOf(expired[i]);
+				if (buff_index >= 0)
 				{
-					this.remBuff(num, false);
+					this.remBuff(buff_index, false);
 				}
 			}
 			this.ingame_stat_.finish_param_mod_change();
