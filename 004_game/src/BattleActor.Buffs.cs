@@ -660,11 +660,7 @@ public partial class BattleActor : BattleEntity
 		int start_index = active_effects.Count;
 		this.gather_all_active_effects(active_effects, active_time, target, context);
 		this.check_active_effects(active_effects, start_index, target, context);
-		BattleManager.Buff[] expired = new BattleManager.Buff[this.limit_reached_buff_list.Count];
-		for (int i = 0; i < expired.Length; i++)
-		{
-			expired[i] = this.limit_reached_buff_list[i];
-		}
+		BattleManager.Buff[] expired = this.limit_reached_buff_list.ToArray();
 		for (int i = 0; i < expired.Length; i++)
 		{
 			int buff_index = this.buff_list_.IndexOf(expired[i]);
@@ -738,11 +734,7 @@ public partial class BattleActor : BattleEntity
 		if (this.limit_reached_buff_list.Count > 0)
 		{
 			this.ingame_stat_.finish_param_mod_change();
-			BattleManager.Buff[] expired = new BattleManager.Buff[this.limit_reached_buff_list.Count];
-			for (int i = 0; i < expired.Length; i++)
-			{
-				expired[i] = this.limit_reached_buff_list[i];
-			}
+			BattleManager.Buff[] expired = this.limit_reached_buff_list.ToArray();
 			for (int i = 0; i < expired.Length; i++)
 			{
 				int buff_index = this.buff_list_.IndexOf(expired[i]);
