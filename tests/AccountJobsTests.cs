@@ -5,7 +5,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The account jobs (J38 achievements, talents and sharing, J39 profile and options, J41 GM tools) on the booted
+    /// The account jobs (achievements, talents and sharing, profile and options, GM tools) on the booted
     /// client against the game server stand-in, with the rows of DataGenerator.Account.cs (achievement 1 gives 100
     /// money; talent package 3 gives 50 money).
     /// </summary>
@@ -26,7 +26,7 @@ namespace Tests
             get { return Global.game_data["username"].ToString(); }
         }
 
-        // J38: an achievement the server finishes (push 0x35) is claimed on the achievement screen opened from the
+        // An achievement the server finishes (push 0x35) is claimed on the achievement screen opened from the
         // main screen's button (0x111, 0x203): its award is counted and its row moves to the completed ones.
         [Fact]
         public void FinishedAchievementClaimedOnItsScreenGivesItsAward()
@@ -50,7 +50,7 @@ namespace Tests
             Assert.True(ui.m_achievementCtrl.m_achCompletedWidget.ContainsKey(1));
         }
 
-        // J38: a talent package used on the talent screen (0x110) gives the package's item and spends the talent
+        // A talent package used on the talent screen (0x110) gives the package's item and spends the talent
         // (filled as a training's chest fills it), so a second use is refused; the share sheet's result
         // (Share_Ctrl.FinishAchievement, where the device SDK's callback lands) is answered.
         [Fact]
@@ -84,7 +84,7 @@ namespace Tests
             Assert.Equal(1u, shared.result);
         }
 
-        // J39: on the options screen opened from the main screen's top bar, a new name (0x215) and an introduction
+        // On the options screen opened from the main screen's top bar, a new name (0x215) and an introduction
         // (0x11C) become the player's; the name is then set back. Each rename takes its 300 gold.
         [Fact]
         public void RenameAndIntroductionOnTheOptionsScreenBecomeThePlayers()
@@ -115,7 +115,7 @@ namespace Tests
             Assert.Equal(gold, (int)Global.character_.gold_bind);
         }
 
-        // J39, J4: the options screen's download page runs the update check in option mode to its end: the bar hidden,
+        // The options screen's download page runs the update check in option mode to its end: the bar hidden,
         // the finished view shown.
         [Fact]
         public void DownloadDataOnTheOptionsScreenEndsWithTheFinishedView()
@@ -127,7 +127,7 @@ namespace Tests
             fixture.ToMain();
         }
 
-        // J1, J39: the options screen's change of server goes back to the login, whose server panel opens the server
+        // The options screen's change of server goes back to the login, whose server panel opens the server
         // list; the group and its server pressed there bring the panel back with that server, whose start reaches the
         // main screen.
         [Fact]
@@ -144,7 +144,7 @@ namespace Tests
             fixture.RunUntilMain();
         }
 
-        // J39: the server's ask for a review (push 0x45) opens the review prompt when the main screen shows; the
+        // The server's ask for a review (push 0x45) opens the review prompt when the main screen shows; the
         // review given goes to the store (a device SDK: no store here) and is reported (0x45).
         [Fact]
         public void ServersAskForReviewOpensThePrompt()
@@ -159,7 +159,7 @@ namespace Tests
             fixture.ToMain();
         }
 
-        // J41: the GM tools' treasure add (0x84) gives the player the treasure: the client counts it.
+        // The GM tools' treasure add (0x84) gives the player the treasure: the client counts it.
         [Fact]
         public void GmTreasureAddGivesTheTreasure()
         {

@@ -10,7 +10,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// J8: the battle screen runs a battle from a Battle.SetupData on the engine stand-in, the way the
+    /// The battle screen runs a battle from a Battle.SetupData on the engine stand-in, the way the
     /// client opens one (setData, SetBattleParam, MyLoading, then frames: the screen loads, builds the
     /// field, starts the wave and ticks BattleManager in LateUpdate until it seals and packs the report).
     /// </summary>

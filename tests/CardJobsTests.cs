@@ -5,7 +5,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The card jobs (J22 draws, J23 growing cards, J24 weapons, J25 gems, J26 outfits and voice, J27 ratings, J28
+    /// The card jobs (draws, growing cards, weapons, gems, outfits and voice, ratings,
     /// collection) on the booted client against the game server stand-in; cards, weapons and gems a test needs come as
     /// the server's pushes (GameServer.GiveCard, GiveWeapon, GiveGem).
     /// </summary>
@@ -50,7 +50,7 @@ namespace Tests
             return Global.character_.GetCard(card.id);
         }
 
-        // J22: the main screen's draw button opens the shop; a single draw (0x200) spends its 10 friend points (the
+        // The main screen's draw button opens the shop; a single draw (0x200) spends its 10 friend points (the
         // player's, as the world gives them) and gives one of the package's cards, which the draw screen shows and then
         // the shop's results list, whose one-key star-up feeds it to the player's card of its template (the starting
         // card 1, or a card 2 the server gives). With the points spent the next draw is refused.
@@ -104,7 +104,7 @@ namespace Tests
             Back(cardUI);
         }
 
-        // J22: with the card storage full the shop asks to buy room for gold (below the most room a player may have,
+        // With the card storage full the shop asks to buy room for gold (below the most room a player may have,
         // as the player's data tells it) and, the offer declined, draws nothing.
         [Fact]
         public void DrawWithFullStorageAsksForRoomAndDrawsNothing()
@@ -127,7 +127,7 @@ namespace Tests
             Back(shop);
         }
 
-        // J23: on the intensify screen opened for a card, intensify with no fodder chosen is refused (the client's
+        // On the intensify screen opened for a card, intensify with no fodder chosen is refused (the client's
         // message box, nothing sent); the card fed two cards (0x202, sent as the confirmation sends it) loses them,
         // which the server's pushes had given, and takes their exp as the tables give it (75 each: half card_exp 1's
         // 10 and 70% of exp row 1's 100): a level (exp row 1: 100) and 50 over.
@@ -155,7 +155,7 @@ namespace Tests
             Back(ui);
         }
 
-        // J23: a card grown to star 5, advance 2, with an awaken material (as the player's data gives them), awakened on
+        // A card grown to star 5, advance 2, with an awaken material (as the player's data gives them), awakened on
         // its awakening screen (0x70A) unlocks its speciality, whose tap opens its detail; the speciality learned there
         // (0x70B) is the player's, and the card shows it learned.
         [Fact]
@@ -181,7 +181,7 @@ namespace Tests
             Back(ui);
         }
 
-        // J23: the compound screen's formula (card 2 for 100 money) is made (0x205) while the player's money covers it;
+        // The compound screen's formula (card 2 for 100 money) is made (0x205) while the player's money covers it;
         // the one it doesn't cover is refused (the client's message box), and the money stays.
         [Fact]
         public void CompoundTheMoneyDoesNotCoverIsRefused()
@@ -209,7 +209,7 @@ namespace Tests
             Back(ui);
         }
 
-        // J23: the main screen's card button opens the card menu, whose return goes back to the main screen.
+        // The main screen's card button opens the card menu, whose return goes back to the main screen.
         [Fact]
         public void CardMenusReturnLandsOnTheMainScreen()
         {
@@ -238,7 +238,7 @@ namespace Tests
             Assert.False(shown.locked);
         }
 
-        // J24: on the weapon screen the card picked (as the player taps it) shows its weapon's info (opened and closed)
+        // On the weapon screen the card picked (as the player taps it) shows its weapon's info (opened and closed)
         // and has its weapon fed a weapon feeder (0x208), which uses up the feeder and gives the weapon its exp (card_exp
         // 201's 10, under exp row 1's 100: no level); the success confirmed, the screen's return goes back to the pick,
         // whose return leaves it.
@@ -271,7 +271,7 @@ namespace Tests
             fixture.RunUntil(() => BaseAsset.lds.cur_ui != ui && !BaseAsset.lds.loadscreen_ctrl.IsFading());
         }
 
-        // J24: the weapon advance screen's role pick lists the card (not the weapon card), its weapon card pick the
+        // The weapon advance screen's role pick lists the card (not the weapon card), its weapon card pick the
         // weapon card (not the roles); the advance (0x213) uses up the weapon card and gives the card's weapon the weapon
         // card's (weapon_template 2). On the card screen the weapon slot unlocked (0x717) holds a weapon of its own,
         // which equipped (0x718) is the card's.
@@ -314,7 +314,7 @@ namespace Tests
             Back(cardUI);
         }
 
-        // J25: a gem the server gives (push 0x49) is listed on the gem screen; its one-star gems broken down (0x242)
+        // A gem the server gives (push 0x49) is listed on the gem screen; its one-star gems broken down (0x242)
         // are gone and their price is the player's.
         [Fact]
         public void BreakingDownOneStarGemsCreditsTheirPrice()
@@ -335,7 +335,7 @@ namespace Tests
             Back(ui);
         }
 
-        // J25: on a card's gem pane the gem tapped in the hp slot's pick list is equipped (0x23E, confirmed), and the pane
+        // On a card's gem pane the gem tapped in the hp slot's pick list is equipped (0x23E, confirmed), and the pane
         // stays up; the gem tapped in its slot is locked (0x243) and advanced (0x23F) on four one-star gems of its type
         // (to gem_template 2), and UI Root stays up. On the crown pane the crown the server gives (push 0x4A) is listed,
         // equipped (0x240) and advanced (0x241) to level 2. The gem is in the card's slot at the next login.
@@ -393,7 +393,7 @@ namespace Tests
             Assert.Equal(gems[0], Global.character_.GetCard(card.id).gem_hp);
         }
 
-        // J26: the card's life view shows its full picture and comes back from it; the Buy of an outfit on the life view
+        // The card's life view shows its full picture and comes back from it; the Buy of an outfit on the life view
         // opens the outfit shop's page, whose item bought (0x16C,
         // confirmed on the message box) is the player's; back on the card screen, the life view opened again lists it
         // as the player's, the Japanese voice chosen on the introduction (0x16D) is the card template's, and the outfit
@@ -444,7 +444,7 @@ namespace Tests
             Back(ui);
         }
 
-        // J27: a card tapped on the card list (whose sort and filter boxes open and close) opens its card screen, whose
+        // A card tapped on the card list (whose sort and filter boxes open and close) opens its card screen, whose
         // details (attributes, normal attack, special skill) open and close, and whose comment button opens its rating
         // screen (0x228); a comment written there (0x226) is listed, and the stars given (0x229) are the player's.
         [Fact]
@@ -486,7 +486,7 @@ namespace Tests
             Back(list);
         }
 
-        // J28: the collection screen (0x119) counts the player's card templates; its group of card 2 (the world's
+        // The collection screen (0x119) counts the player's card templates; its group of card 2 (the world's
         // starting card, here the server's push), whose chest shows it complete, finished from the group's view (0x118)
         // is the player's with its drop (10 gold); its rank list (0x151) holds the player.
         [Fact]

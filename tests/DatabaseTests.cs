@@ -118,7 +118,7 @@ namespace Tests
             Assert.Equal((3u, (byte)2, (byte)1, -4.5f), (second.idanimator_setting, second.type, second.index, second.time));
         }
 
-        // J5: a relogin clears the session (Global.reset) and loads no tables again, so what Global.PostInit read
+        // A relogin clears the session (Global.reset) and loads no tables again, so what Global.PostInit read
         // from them stays: a quest unlock is still found by its type and object.
         [Fact]
         public void AResetKeepsTheQuestUnlocksReadFromTheTables()

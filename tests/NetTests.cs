@@ -13,7 +13,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// J6: a reply from the server reaches the player model. Each test connects the client's own
+    /// A reply from the server reaches the player model. Each test connects the client's own
     /// tcp_client (as Global.m_client, handlers registered by RootUI.AddHandler on connect) to a
     /// loopback socket that plays the server: it reads frames as wire.md gives them and writes frames
     /// as the server does.
@@ -224,7 +224,7 @@ namespace Tests
             Assert.Equal("arg", replyArg);
         }
 
-        // J3: a connect to a host that refuses (a port nothing listens on) ends failed at once, not after the
+        // A connect to a host that refuses (a port nothing listens on) ends failed at once, not after the
         // 15 s the client gives a connect that hangs.
         [Fact]
         public void ARefusedConnectEndsFailedAtOnce()

@@ -8,8 +8,8 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The play jobs (J7 campaign map and quest battle, J10 quest reports and battle view, J11 training and
-    /// dispatch, J17 tutorials, J29 team) on the booted client against the game server stand-in.
+    /// The play jobs (campaign map and quest battle, quest reports and battle view, training and
+    /// dispatch, tutorials, team) on the booted client against the game server stand-in.
     /// </summary>
     [Collection("client")]
     public class PlayJobsTests
@@ -81,7 +81,7 @@ namespace Tests
             fixture.ToMain();
         }
 
-        // J7: a quest of the campaign map won in the client's own battle is passed, and what it unlocks opens (the
+        // A quest of the campaign map won in the client's own battle is passed, and what it unlocks opens (the
         // next quest after quest 1, the training after it); the server keeps the quest as the battle left it. The
         // helper is picked from the player's friends (0x102's list) and fights in the battle with the card it lends.
         [Fact]
@@ -100,7 +100,7 @@ namespace Tests
             LeaveBattle();
         }
 
-        // J10: the report of a won quest battle is listed by the quest's reports, and its replay (the report service's
+        // The report of a won quest battle is listed by the quest's reports, and its replay (the report service's
         // download) replays the battle to the same end.
         [Fact]
         public void WonBattleIsListedInTheQuestReportsAndReplays()
@@ -126,7 +126,7 @@ namespace Tests
             fixture.ToMain();
         }
 
-        // J29: a team changed on the team screen and saved (0x101) is the server's, and the one the player fights with.
+        // A team changed on the team screen and saved (0x101) is the server's, and the one the player fights with.
         // The formation view, opened and saved, closes, and the screen's return then leaves the screen.
         [Fact]
         public void TeamSavedOnTheTeamScreenIsTheServers()
@@ -147,7 +147,7 @@ namespace Tests
             fixture.ToMain();
         }
 
-        // J11: the training screen deals the server's seats (0x10D); the quest's start, a card picked on the team select
+        // The training screen deals the server's seats (0x10D); the quest's start, a card picked on the team select
         // and its start take the card to the seat (0x10E), the team's finish brings it back (0x10F) with its chests,
         // whose talent 1 in full the result screen shows finished (TalentFinishUI, the talent screen's way in). The dispatch
         // tab shows the seat the player doesn't hold locked, and its bar's tap buys it (0x23A, 800 gold); the seat, its
@@ -217,7 +217,7 @@ namespace Tests
             screen.teamselect_ctrl.TrainingStart();
         }
 
-        // J17: the training's tutorial shows its steps one at a time, each over the screen the one before led to: the first
+        // The training's tutorial shows its steps one at a time, each over the screen the one before led to: the first
         // opens the training (TeachingTraining), the next ones the seat's course and its team select, the last its start;
         // then it is done, which the client tells the server (0x222), which keeps it done.
         [Fact]
@@ -246,7 +246,7 @@ namespace Tests
             fixture.ToMain();
         }
 
-        // J7: a quest's battle won with three stars offers the sweep of its next one on the quest's info; the sweep,
+        // A quest's battle won with three stars offers the sweep of its next one on the quest's info; the sweep,
         // started on the team screen (0x102, 0x105 with issweep), is answered with the battle's end, which the battle
         // screen shows without a battle; it spends one of the five sweep energies, on the server and the client.
         [Fact]
@@ -267,7 +267,7 @@ namespace Tests
             LeaveBattle();
         }
 
-        // J7: a quest battle shows its help (the battle tutorials' catalogue); lost, with a quest that can revive, it offers
+        // A quest battle shows its help (the battle tutorials' catalogue); lost, with a quest that can revive, it offers
         // the revive, which taken (0x149, for its 20 gold) starts the battle again from where it stood; lost again and
         // the revive refused, it ends lost.
         [Fact]
@@ -296,7 +296,7 @@ namespace Tests
             fixture.ToMain();
         }
 
-        // J7: a boss battle given up (quest 2's) shows the lost battle's hints, whose replay opens the quest's reports on
+        // A boss battle given up (quest 2's) shows the lost battle's hints, whose replay opens the quest's reports on
         // the map, not an activity's (no activity has the id of the quest's city).
         [Fact]
         public void LostBattlesReplayHintOpensTheQuestsReportsOnTheMap()
@@ -329,7 +329,7 @@ namespace Tests
             Assert.Same(before, battle.Mgr);
         }
 
-        // J7: a quest battle's start answered that a battle of the player's is unfinished (0x105, result 25) offers the
+        // A quest battle's start answered that a battle of the player's is unfinished (0x105, result 25) offers the
         // restart of that battle and builds no battle from the refused answer.
         [Fact]
         public void QuestBattleStartRefusedForAnUnfinishedBattleOffersTheRestartAndStartsNoBattle()

@@ -6,7 +6,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The shop jobs (J34 shops, J35 charge and purchase, J36 daily rewards, J37 stamina) on the booted client
+    /// The shop jobs (shops, charge and purchase, daily rewards, stamina) on the booted client
     /// against the game server stand-in, with the rows of DataGenerator.Shop.cs (charge 1: 60 gold; the gold mystery
     /// shop's items 1 and 2: a stamina potion for 10 gold each; potion 1: 50 ap; each sign-in day: 1000 money) and
     /// the card shard shop's of DataGenerator.Card.cs (cards 2 and 1).
@@ -79,7 +79,7 @@ namespace Tests
             return (GameEvent_ctrl)ui.basectrl;
         }
 
-        // J34: a shop's item is bought for its row's price; the shop marks it sold.
+        // A shop's item is bought for its row's price; the shop marks it sold.
         [Fact]
         public void ShopItemBoughtForItsPrice()
         {
@@ -89,7 +89,7 @@ namespace Tests
             Assert.True(Global.gold_mystery_shop_items[1].got);
         }
 
-        // J34: the main screen's card shard shop lists what its refresh (0x220) gives, the shop's cards of the table (the
+        // The main screen's card shard shop lists what its refresh (0x220) gives, the shop's cards of the table (the
         // first featured), and asks again only at the refresh time the reply gives (the next day); its pages go with it.
         [Fact]
         public void ShardShopListsItsCardsUntilItsNextRefresh()
@@ -105,7 +105,7 @@ namespace Tests
             Assert.False(shop.m_shardShopCtrl.m_shopSignViewCtrl.gameObject.activeInHierarchy);
         }
 
-        // J35: the charge screen's first charge button orders charge 1 (0x14A); the store stand-in answers it unpaid:
+        // The charge screen's first charge button orders charge 1 (0x14A); the store stand-in answers it unpaid:
         // the client's message box, no gold.
         [Fact]
         public void PurchaseAnsweredUnpaidGivesNothing()
@@ -125,7 +125,7 @@ namespace Tests
             fixture.RunUntilMain();
         }
 
-        // J36: the day's sign-in on the events screen (0x201) gives the day's row and moves the calendar on.
+        // The day's sign-in on the events screen (0x201) gives the day's row and moves the calendar on.
         [Fact]
         public void SigninGivesTheDaysReward()
         {
@@ -143,7 +143,7 @@ namespace Tests
             Assert.Equal(money + 1000, (int)Global.character_.money);
         }
 
-        // J36: the daily pages that go another way than the sign-in. On the events screen the seven days' bonus
+        // The daily pages that go another way than the sign-in. On the events screen the seven days' bonus
         // (0x192) takes the day the login reached (what it gives, in no table, is set here: 500 money); on the
         // options screen a gift code given out (0x30) is taken once, a second time it is refused (ERR_Gift_Have_Get).
         [Fact]
@@ -184,7 +184,7 @@ namespace Tests
             Assert.Equal(new uint[] { 1, 2 }, results);
         }
 
-        // J36: the seven targets, which start at the player's registration (the server tells it, push 0x47; the main
+        // The seven targets, which start at the player's registration (the server tells it, push 0x47; the main
         // screen's button shows from then), opened by that button: the first day's item, met by the player's level,
         // gives its 500 money once (0x197, 0x198); asked again, refused.
         [Fact]
@@ -207,7 +207,7 @@ namespace Tests
             Assert.Equal(money + 500, (int)Global.character_.money);
         }
 
-        // J37: a potion used on the stamina screen (0x136) gives its row's ap; the free stamina of the ap_eat event,
+        // A potion used on the stamina screen (0x136) gives its row's ap; the free stamina of the ap_eat event,
         // taken on the events screen (0x135), gives its 40.
         [Fact]
         public void PotionUsedGivesItsStamina()

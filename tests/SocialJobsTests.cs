@@ -9,7 +9,7 @@ using Treasure = game.net.data.StoC.Treasure;
 namespace Tests
 {
     /// <summary>
-    /// The social jobs (J30 friends, J31 chat, J32 guild, J33 mail) on the booted client against the game
+    /// The social jobs (friends, chat, guild, mail) on the booted client against the game
     /// server stand-in; each test's second player logs in to the stand-in through GameServer.Ask.
     /// </summary>
     [Collection("client")]
@@ -62,7 +62,7 @@ namespace Tests
             return m.ToArray();
         }
 
-        // J30: another player's friend request reaches the client (push 0x34); accepted on the request screen it
+        // Another player's friend request reaches the client (push 0x34); accepted on the request screen it
         // makes both friends, and the friends screen lists the friend.
         [Fact]
         public void FriendRequestAcceptedOnTheRequestScreenMakesBothFriends()
@@ -85,7 +85,7 @@ namespace Tests
             Back(friends);
         }
 
-        // J31: another player's line reaches the open chat; the client's own line is shown once, the server
+        // Another player's line reaches the open chat; the client's own line is shown once, the server
         // sending it to the others and not back.
         [Fact]
         public void ChatLineGoesToTheOtherPlayersAndNotBackToTheSender()
@@ -103,7 +103,7 @@ namespace Tests
             Assert.Equal("social_chat", Global.chats.Single(c => c.content == "hello from bob").sender);
         }
 
-        // J31: two lines another player says while the chat is closed are both shown when it opens.
+        // Two lines another player says while the chat is closed are both shown when it opens.
         [Fact]
         public void ChatLinesSaidWhileItIsClosedAreAllShownWhenItOpens()
         {
@@ -120,7 +120,7 @@ namespace Tests
             Assert.Contains("second from carol", shown);
         }
 
-        // J32: a guild founded with money on the guild screen (a mail's million pays it) takes in another player who
+        // A guild founded with money on the guild screen (a mail's million pays it) takes in another player who
         // asks to join once its chief agrees; a research short of points is refused in a box; the chief signs once a
         // day and researches a tech with the sign's points; a donation the chief can't pay is refused and takes
         // nothing; the chief then dissolves it and the screen closes.
@@ -193,7 +193,7 @@ namespace Tests
             fixture.RunUntil(() => Global.character_.guild == null && BaseAsset.lds.cur_ui is MainUI && ClientFixture.Idle());
         }
 
-        // J33: a mail the server sends is counted (push 0x134), opened on the mail screen, and its attachment
+        // A mail the server sends is counted (push 0x134), opened on the mail screen, and its attachment
         // taken: the items are counted in the player's treasures.
         [Fact]
         public void MailsAttachmentIsTakenAndItsItemsCounted()

@@ -12,7 +12,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The start (J1 to J4, J40): the client booted by ClientFixture from the login screen to the main
+    /// The start (login, character, connection, assets and the main screen): the client booted by ClientFixture from the login screen to the main
     /// screen against both stand-ins, then what keeps it there.
     /// </summary>
     [Collection("client")]
@@ -25,7 +25,7 @@ namespace Tests
             this.fixture = fixture;
         }
 
-        // J1 and J2 (the boot's own create path: the random name asked for, then the rename): the record the
+        // Login and the character (the boot's own create path: the random name asked for, then the rename): the record the
         // game server keeps for the new player is the client's Global.character_, and the main screen is shown.
         [Fact]
         public void TheStartReachesTheMainScreenWithTheServersPlayer()
@@ -70,7 +70,7 @@ namespace Tests
             fixture.RunUntil(() => BaseAsset.lds.cur_ui is MainUI && Global.m_bInit, 4000);
         }
 
-        // J3: a server time pushed (0x01) moves the client's clock past the keep-alive, so RootUI pings and
+        // A server time pushed (0x01) moves the client's clock past the keep-alive, so RootUI pings and
         // the reply comes back; a dropped connection opens the reconnect overlay, whose retry connects again
         // and resumes the session with CSPlayerAutoReconnect_0xF006.
         [Fact]
@@ -90,7 +90,7 @@ namespace Tests
             fixture.RunUntil(() => Math.Abs((long)TimeUtil.Now - DateTimeOffset.UtcNow.ToUnixTimeSeconds()) < 5);
         }
 
-        // J3: a drop while the server is away (its one host, as a device lists it, refuses: a port nothing listens on):
+        // A drop while the server is away (its one host, as a device lists it, refuses: a port nothing listens on):
         // the overlay's first retry fails, its second follows the back-off and, the host back, resumes the session (0xF006).
         [Fact]
         public void ARetryThatFailsIsRetriedAfterItsBackOff()
@@ -109,7 +109,7 @@ namespace Tests
             Assert.Equal(0, Reconnect_ctrl.retry_count);
         }
 
-        // J4: assets the client downloads compressed (LZMA and LZ4, as the cdn keeps them) are unpacked by its own
+        // Assets the client downloads compressed (LZMA and LZ4, as the cdn keeps them) are unpacked by its own
         // worker into the local asset folder and recorded as checked when their MD5 matches the asset list's; one
         // whose content doesn't match is not recorded (so it is downloaded again).
         [Fact]
@@ -143,7 +143,7 @@ namespace Tests
             }
         }
 
-        // J40: a new notice version pushed with the data change (0x03) marks the notices changed; the main
+        // A new notice version pushed with the data change (0x03) marks the notices changed; the main
         // screen's popup then fetches the list again from the sign-in service and shows the new notice.
         [Fact]
         public void ANewNoticeVersionFetchesTheNoticesAgainIntoThePopup()
@@ -159,7 +159,7 @@ namespace Tests
             popup.Hide();
         }
 
-        // J43: the device's back key on the achievements screen (opened from the main screen's bottom bar) returns
+        // The device's back key on the achievements screen (opened from the main screen's bottom bar) returns
         // to the main screen (LoadScreen.EscapeReturn: the current screen's EscapeReturn); on the card screen (a team
         // card held down) it first closes the attribute detail opened there, and the next key leaves for the team.
         [Fact]

@@ -5,8 +5,8 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The story and event jobs (J9 scenarios and chapter replays, J12 activities and events, J13 event boss,
-    /// J14 boss rush, J15 tower, J16 strategy campaign and books) on the booted client against the game server stand-in.
+    /// The story and event jobs (scenarios and chapter replays, activities and events, event boss,
+    /// boss rush, tower, strategy campaign and books) on the booted client against the game server stand-in.
     /// </summary>
     [Collection("client")]
     public class StoryJobsTests
@@ -58,12 +58,12 @@ namespace Tests
             fixture.RunUntilMain();
         }
 
-        // J9: the server opens the scenario (push 0x115); the replay screen's chapter, its node, the scenario it plays
+        // The server opens the scenario (push 0x115); the replay screen's chapter, its node, the scenario it plays
         // to its end; the server keeps it seen.
         [Fact]
         public void AChapterReplayPlaysItsScenarioToTheEnd()
         {
-            // J2: the intro the start played before the name screen is seen.
+            // The intro the start played before the name screen is seen.
             Assert.True(fixture.Game.Seen(account, 772));
             fixture.Game.UnlockScenario(account, 9001);
             fixture.RunUntil(() => Global.character_.scenarioUnlocked(9001));
@@ -82,7 +82,7 @@ namespace Tests
             fixture.ToMain();
         }
 
-        // J12: a points event with another game runs on the server; its page asks for the points and shows them.
+        // A points event with another game runs on the server; its page asks for the points and shows them.
         [Fact]
         public void ThePointsEventPageShowsTheServersPoints()
         {
@@ -110,7 +110,7 @@ namespace Tests
             return activity;
         }
 
-        // J12: an activity the server starts, the player's record of it to be refreshed (the achievement that opens the
+        // An activity the server starts, the player's record of it to be refreshed (the achievement that opens the
         // activities finished): its page asks for it anew (0x139) and lists its quest, the player's at the server.
         [Fact]
         public void AnActivityRefreshedListsItsQuest()
@@ -133,7 +133,7 @@ namespace Tests
             fixture.ToMain();
         }
 
-        // J13: the event boss, from the campaign book's boss item, fought with the team: the battle the server set up
+        // The event boss, from the campaign book's boss item, fought with the team: the battle the server set up
         // runs in the client, and its end, as the client's battle computed it, is the boss's at the server.
         [Fact]
         public void AnEventBossBattleEndsAsTheClientComputedIt()
@@ -169,7 +169,7 @@ namespace Tests
             fixture.RunUntil(() => !Global.event_boss.isOpen);
         }
 
-        // J14: a level of the boss rush, from the check point screen that shows the rush: its rank's bonus view opened
+        // A level of the boss rush, from the check point screen that shows the rush: its rank's bonus view opened
         // from the rank list, its stamina bought at the table's price, the level fought with the team; the level is the run's as the client's battle ended it.
         [Fact]
         public void ABossRushLevelFoughtIsTheRunsAsTheClientComputedIt()
@@ -200,7 +200,7 @@ namespace Tests
             fixture.ToMain();
         }
 
-        // J15: the tower's next bonus, claimed (its points reached), is the player's; the rank list shows the players.
+        // The tower's next bonus, claimed (its points reached), is the player's; the rank list shows the players.
         [Fact]
         public void ATowerBonusClaimedIsThePlayers()
         {
@@ -218,7 +218,7 @@ namespace Tests
             fixture.ToMain();
         }
 
-        // J16: a book's tier opened by the server (push 0x706); its strategy, unlocked from the book, is the player's.
+        // A book's tier opened by the server (push 0x706); its strategy, unlocked from the book, is the player's.
         [Fact]
         public void AStrategyUnlockedFromItsBookIsThePlayers()
         {
@@ -241,7 +241,7 @@ namespace Tests
             fixture.ToMain();
         }
 
-        // J16: a floor of the strategy campaign (its records the player's from the next login), entered from the floors'
+        // A floor of the strategy campaign (its records the player's from the next login), entered from the floors'
         // list for a challenge bought at its gold (0x235): the map asks the server (0x230); the floor's setting, the
         // challenges left and the gold are the server's.
         [Fact]
@@ -271,7 +271,7 @@ namespace Tests
             fixture.ToMain();
         }
 
-        // J12: the activity's award taken and its page's weapon exchanged once, the page's limit (a second exchange is
+        // The activity's award taken and its page's weapon exchanged once, the page's limit (a second exchange is
         // refused), are the player's still at a new login (0x100's records).
         [Fact]
         public void AnActivityAwardAndWeaponExchangedAreKeptAtANewLogin()
@@ -290,7 +290,7 @@ namespace Tests
             Assert.Single(Global.character_.getActivity(11).activity_awards);
         }
 
-        // J13: a score bonus taken (0x147) is refused a second time: the client shows the message box and keeps its money.
+        // A score bonus taken (0x147) is refused a second time: the client shows the message box and keeps its money.
         [Fact]
         public void AScoreBonusTakenIsRefusedASecondTime()
         {

@@ -7,7 +7,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The versus jobs (J18 arena, J19 tournament, J20 duel, J21 contest, J42 battle check) on the booted client
+    /// The versus jobs (arena, tournament, duel, contest, battle check) on the booted client
     /// against the game server stand-in: each mode is entered from the arena select screen (the capital's arena
     /// building), its opponents are the stand-in's players (or the player's own team), and a battle's end is the
     /// one the client's own battle computed.
@@ -46,7 +46,7 @@ namespace Tests
             fixture.RunUntilMain();
         }
 
-        // J18: an arena opponent challenged from the team screen is fought in the client's battle, whose end (0x103)
+        // An arena opponent challenged from the team screen is fought in the client's battle, whose end (0x103)
         // is the arena's: its result screen shows, and the report listed on the way back says who was fought and the
         // result the client sent; the challenge was one of the day's.
         [Fact]
@@ -76,7 +76,7 @@ namespace Tests
             BackToMain();
         }
 
-        // J19: a tournament opponent's defence is shown (0x168) and challenged (0x162): the battle is viewed, and the
+        // A tournament opponent's defence is shown (0x168) and challenged (0x162): the battle is viewed, and the
         // challenge taken and its report come with it (pushes 0x3E, 0x3F).
         [Fact]
         public void TournamentChallengeTakesAChallengeAndReportsIt()
@@ -95,7 +95,7 @@ namespace Tests
             BackToMain();
         }
 
-        // J20: a duel names no opponent; the stand-in's is the player's own team, whose cards the duel screen shows,
+        // A duel names no opponent; the stand-in's is the player's own team, whose cards the duel screen shows,
         // and the end it sends with the battle (the stand-in runs none, so it gives no win) is the one applied; the
         // challenge was one of the day's, and its report, seen on the reports page, is no longer new.
         [Fact]
@@ -121,9 +121,9 @@ namespace Tests
             BackToMain();
         }
 
-        // J21: the day's change passing on the contest screen asks for the new day's field (0x185); a contest
+        // The day's change passing on the contest screen asks for the new day's field (0x185); a contest
         // opponent challenged from the team screen (0x182) takes one of the day's challenges; the battle and its end
-        // come from the server, the contest's reports list it and the opponent is no longer offered (J10: and its
+        // come from the server, the contest's reports list it and the opponent is no longer offered (and its
         // report is watched) until a refresh.
         [Fact]
         public void ContestChallengeTakesADaysChallengeAndIsReported()
@@ -149,7 +149,7 @@ namespace Tests
             Assert.Equal(opponent.name, Global.character_.contest.reports.Values.Last().name);
             Assert.True(shown.sprResult.gameObject.activeSelf && !shown.objChallenge.activeSelf && !shown.data.killed);
 
-            // J10: the report watched from the screen's list is downloaded from the report service and replayed.
+            // The report watched from the screen's list is downloaded from the report service and replayed.
             BattleManager fought = battle.Mgr;
             screen.ShowReportView(Global.character_.contest.reports.Values.Last());
             fixture.RunUntil(() => battle.Mgr != fought && battle.Mgr.TickCount > 0, 6000);
@@ -162,7 +162,7 @@ namespace Tests
             BackToMain();
         }
 
-        // J42: the battle check (the GM tools' recheck) replays the battle the server holds suspected with its report
+        // The battle check (the GM tools' recheck) replays the battle the server holds suspected with its report
         // and sends what it found (0x188); then the server has none to give (result 0) and the run ends.
         [Fact]
         public void BattleCheckReplaysTheSuspectedBattleAndReportsItsCheck()
