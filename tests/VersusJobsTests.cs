@@ -159,6 +159,21 @@ namespace Tests
             // A refresh draws the opponent again, not yet fought: its challenge is offered again.
             screen.RefreshOpponents();
             fixture.RunUntil(() => !shown.data.attacked && shown.objChallenge.activeSelf, 4000);
+
+            // A refresh whose opponent shows a card whose icon the screen hasn't loaded, and whose download takes
+            // longer than the slide-out (the cdn holds its answer a second): the opponents are shown once it comes,
+            // and the cover is taken off.
+            game.net.data.StoC.db_character record = fixture.Game.Record("player");
+            uint show = record.idcard_show;
+            record.idcard_show = fixture.Game.GiveCard("player", 3);
+            lock (fixture.SignIn.files)
+            {
+                screen.RefreshOpponents();
+                int frames = 0;
+                fixture.RunUntil(() => ++frames > 20);
+            }
+            fixture.RunUntil(() => shown.data.idcard_template == 3 && !BaseUI.GetCoverCtrl().objCover.activeSelf, 4000);
+            record.idcard_show = show;
             BackToMain();
         }
 

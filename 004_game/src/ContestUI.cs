@@ -72,14 +72,14 @@ public class ContestUI : BaseUI
 		// after the first entry.
 		if (bOpponentLoading)
 		{
+			bOpponentLoading = false;
+
 			if (!bOpponentAnim)
 			{
 				// The icons finished after the timer, so the reveal happens here. Otherwise
-				// EnableOpponent already saw loading done and will run from the timer.
+				// EnableOpponent will see loading done when it runs from the timer.
 				EnableOpponent();
 			}
-
-			bOpponentLoading = false;
 		}
 		else
 		{
