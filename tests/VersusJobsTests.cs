@@ -82,6 +82,23 @@ namespace Tests
         public void TournamentChallengeTakesAChallengeAndReportsIt()
         {
             TournamentUI screen = Open<TournamentUI>(() => Select().Tournament());
+            // A refresh whose opponent shows a card whose icon the screen hasn't loaded, and whose download takes
+            // longer than the fade (the cdn holds its answer a second): the opponents are shown once it comes, and the
+            // cover is taken off.
+            fixture.RunUntil(ClientFixture.Idle);
+            game.net.data.StoC.db_character record = fixture.Game.Record("player");
+            uint show = record.idcard_show;
+            record.idcard_show = fixture.Game.GiveCard("player", 24);
+            lock (fixture.SignIn.files)
+            {
+                screen.RefreshOpponents();
+                int frames = 0;
+                fixture.RunUntil(() => ++frames > 20);
+            }
+            TournamentOpponent_ctrl shown = ((Tournament_ctrl)screen.basectrl).opponents_ctrl[0];
+            fixture.RunUntil(() => shown.data.card.idcard_template == 24 && !BaseUI.GetCoverCtrl().objCover.activeSelf, 4000);
+            record.idcard_show = show;
+
             Database.Tournament tournament = Global.character_.tournament;
             Database.TournamentOpponent opponent = tournament.opponents[0];
             int count = tournament.challenge_count, reports = tournament.reports.Count;

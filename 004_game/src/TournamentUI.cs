@@ -85,13 +85,13 @@ public class TournamentUI : BaseUI
         }
         else if (bOpponentLoading)
         {
+            bOpponentLoading = false;
             // If the 0.4 s fade already finished, EnableOpponent was skipped and must run now.
             // Otherwise the pending InvokeRealTime call will run it.
             if (!bOpponentAnim)
             {
                 EnableOpponent();
             }
-            bOpponentLoading = false;
         }
         else
         {
