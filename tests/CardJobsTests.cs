@@ -290,6 +290,12 @@ namespace Tests
             ui.m_weaponAdvancedCtrl.GotoSelectAdvancedWeapon();
             Assert.True(planes[weaponCard.id].gameObject.activeInHierarchy);
             Assert.False(planes[card.id].gameObject.activeInHierarchy);
+            // The weapon card pick's how-to-get tooltip lists the compound of card 2 (origin 30) and shows.
+            TooltipUI tooltip = UIManager.getUI<TooltipUI>();
+            ui.HowGetWeaponCard();
+            fixture.RunUntil(() => tooltip.ctrl != null && tooltip.ctrl.m_trpComefrom.gameObject.activeSelf);
+            Assert.Equal(2u, tooltip.ctrl.m_gridComefrom.GetComponentInChildren<RankupMaterialQuest_Ctrl>().m_materialID);
+            tooltip.Return();
             planes[weaponCard.id].OnClick();
             ui.m_weaponAdvancedCtrl.SelectSure();
             ui.StartWeaponAdvanced();

@@ -440,7 +440,7 @@ public class CommonTooltip_Ctrl : Base_ctrl
 				if (rankupMaterialQuest_Ctrl2 != null)
 				{
 					rankupMaterialQuest_Ctrl2.m_lbCpmpound.text = Global.getText(28u);
-					rankupMaterialQuest_Ctrl2.m_materialID = DBRankupMaterial.id;
+					rankupMaterialQuest_Ctrl2.m_materialID = Convert.ToUInt32(list[i].m_questID);
 					rankupMaterialQuest_Ctrl2.m_materialDetailType = MaterialDetialType.kCompound;
 					rankupMaterialQuest_Ctrl2.setCompoundDel(GotoCompound);
 					rankupMaterialQuest_Ctrl2.m_objDescMode.SetActive(false);
