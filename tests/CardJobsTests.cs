@@ -370,6 +370,13 @@ namespace Tests
             int count = Global.character_.gems.Count;
             pane.GemAdvanced();
             pane.m_selectGemAdvancedCtrl.AutoSelectGemFood();
+            // The advance declined, the advance view still closes; opened again, it advances.
+            pane.m_selectGemAdvancedCtrl.GemAdvanced();
+            BaseUI.GetMessageBox().Cancel();
+            pane.m_selectGemAdvancedCtrl.Close();
+            Assert.False(pane.m_selectGemAdvancedCtrl.gameObject.activeSelf);
+            pane.GemAdvanced();
+            pane.m_selectGemAdvancedCtrl.AutoSelectGemFood();
             pane.m_selectGemAdvancedCtrl.GemAdvanced();
             BaseUI.GetMessageBox().Sure();
             fixture.RunUntil(() => gem.gem_id == 2);

@@ -297,14 +297,10 @@ public class SelectGemAdvanced_Ctrl : Base_ctrl
         if (null != m_allGemViewUI)
         {
             BaseUI.GetMessageBox().set(MessageBox_ctrl.InfoType.kChoice,Global.formatText(1494, money.ToString(),m_beforeGem.m_gem.template.star.ToString()), m_allGemViewUI.GemAdvanced);
-			// Locks Close until advancedTrueFinish runs. If the player declines the confirmation,
-			// nothing in this class unlocks it again.
-			isCanReturn = false;
         }
         else if (null != m_cardui)
         {
             BaseUI.GetMessageBox().set(MessageBox_ctrl.InfoType.kChoice, Global.formatText(1494, money.ToString(), m_beforeGem.m_gem.template.star.ToString()), m_cardui.GemAdvanced);
-			isCanReturn = false;
         }
     }
 
@@ -463,6 +459,8 @@ public class SelectGemAdvanced_Ctrl : Base_ctrl
     public void advancedFinish(game.net.data.StoC.SCGemAdvanced_0x23F _pkt)
     {
         pkt = _pkt;
+        // Locks Close while the effects play, until advancedTrueFinish runs.
+        isCanReturn = false;
         m_lightPanel.gameObject.SetActive(true);
         for (int i = 0; i < m_trpsLight.Count; i++)
         {
