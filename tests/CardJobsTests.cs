@@ -269,6 +269,12 @@ namespace Tests
             fixture.RunUntil(ClientFixture.Idle);
             ui.m_intensifyWeaponCtrl.Return();
             fixture.RunUntil(() => BaseAsset.lds.cur_ui != ui && !BaseAsset.lds.loadscreen_ctrl.IsFading());
+            // The card screen's weapon panel shows the weapon's exp bar a tenth full (10 of 100).
+            CardUI cardUI = UIManager.getUI<CardUI>();
+            cardUI.MyLoading(card);
+            fixture.RunUntil(() => cardUI.IsVisible() && ClientFixture.Idle());
+            Assert.Equal(0.1f, cardUI.m_cardCtrl.m_weaponDetailCtrl.m_proExp.value);
+            Back(cardUI);
         }
 
         // The weapon advance screen's role pick lists the card (not the weapon card), its weapon card pick the

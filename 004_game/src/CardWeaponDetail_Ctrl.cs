@@ -173,10 +173,10 @@ public class CardWeaponDetail_Ctrl : BaseItem
 
         if (m_proExp != null)
         {
-            // Level is divided by the next-level experience value, e.g. level 5 with next EXP 20
-            // gives 0.25. A next EXP of 0 gives infinity or NaN as the float result, not an
-            // exception.
-            float val = (float)weapon.level / nWeaponNextEXP;
+            // The experience within the level is divided by the next-level experience value, e.g.
+            // exp 5 with next EXP 20 gives 0.25. A next EXP of 0 gives infinity or NaN as the float
+            // result, not an exception.
+            float val = (float)weapon.exp / nWeaponNextEXP;
             m_proExp.value = val;
         }
         string strOne = "+";
