@@ -269,11 +269,12 @@ namespace Tests
             fixture.RunUntil(ClientFixture.Idle);
             ui.m_intensifyWeaponCtrl.Return();
             fixture.RunUntil(() => BaseAsset.lds.cur_ui != ui && !BaseAsset.lds.loadscreen_ctrl.IsFading());
-            // The card screen's weapon panel shows the weapon's exp bar a tenth full (10 of 100).
+            // The card screen's weapon panel shows the weapon's exp bar a tenth full (10 of 100), and 90 exp needed.
             CardUI cardUI = UIManager.getUI<CardUI>();
             cardUI.MyLoading(card);
             fixture.RunUntil(() => cardUI.IsVisible() && ClientFixture.Idle());
             Assert.Equal(0.1f, cardUI.m_cardCtrl.m_weaponDetailCtrl.m_proExp.value);
+            Assert.Equal(Global.getText(64) + "90", cardUI.m_cardCtrl.m_weaponDetailCtrl.m_lbNeedExp.text);
             Back(cardUI);
         }
 
