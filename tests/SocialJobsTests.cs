@@ -189,6 +189,19 @@ namespace Tests
             box.Sure();
             Assert.Equal(money - 1000000, fixture.Game.Record("player").money);
 
+            // The chief renames the guild from its manager screen: the name typed in the rename box is the one the
+            // guild takes, on the server and on the screen.
+            ui.ctrl.main_ctrl.Manager();
+            ui.ctrl.option_ctrl.Name();
+            BaseUI.consumeTip.Sure();
+            ui.ctrl.inputName.value = "renamed";
+            ui.ctrl.Name();
+            fixture.RunUntil(() => box.m_isOpen);
+            box.Sure();
+            info = (SCGuildInfo_0x1B1)fixture.Game.Ask("social_guild", 0x1B1, new CSGuildInfo_0x1B1());
+            Assert.Equal("renamed", JSProtoBuf.Serializer.Deserialize<center.GuildCommand>(new MemoryStream(info.cmd_msg)).guild.name);
+            Assert.Equal("renamed", Global.character_.guild.name);
+
             ui.cs_guild_command_0x1B2(COMMAND.DISSOLVE, new center.GuildCommand());
             fixture.RunUntil(() => Global.character_.guild == null && BaseAsset.lds.cur_ui is MainUI && ClientFixture.Idle());
         }

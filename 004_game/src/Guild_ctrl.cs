@@ -246,7 +246,7 @@ public class Guild_ctrl : Base_ctrl
         }
         center.GuildCommand cmd = new center.GuildCommand();
         cmd.guild = new center.Guild();
-        cmd.guild.name = lblName.text;
+        cmd.guild.name = inputName.value;
         cmd.consume_type = consume_type;
         cmd.consume_param1 = consume_param1;
         ui.cs_guild_command_0x1B2(center.GuildCommand.COMMAND.EDIT_GUILD_NAME, cmd);
