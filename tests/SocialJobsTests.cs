@@ -204,6 +204,21 @@ namespace Tests
 
             ui.cs_guild_command_0x1B2(COMMAND.DISSOLVE, new center.GuildCommand());
             fixture.RunUntil(() => Global.character_.guild == null && BaseAsset.lds.cur_ui is MainUI && ClientFixture.Idle());
+
+            // A guild founded again takes the name typed in the create screen's name box.
+            TakeAttachments(fixture.Game.GiveMail(Global.character_.id, "funds", "a guild's founding", new Treasure { type = 2, param0 = 0, param1 = 1000000 }));
+            ui = UIManager.getUI<GuildUI>();
+            ui.MyLoading();
+            fixture.RunUntil(() => ui.IsVisible() && ClientFixture.Idle() && ui.ctrl.create_ctrl != null);
+            create = ui.ctrl.create_ctrl;
+            create.Create();
+            create.inputName.value = "typed";
+            create.CreateByMoney();
+            BaseUI.GetMessageBox().Sure();
+            fixture.RunUntil(() => Global.character_.guild != null);
+            Assert.Equal("typed", Global.character_.guild.name);
+            ui.cs_guild_command_0x1B2(COMMAND.DISSOLVE, new center.GuildCommand());
+            fixture.RunUntil(() => Global.character_.guild == null && BaseAsset.lds.cur_ui is MainUI && ClientFixture.Idle());
         }
 
         // A mail the server sends is counted (push 0x134), opened on the mail screen, and its attachment

@@ -166,9 +166,7 @@ public class GuildCreate_ctrl : Base_ctrl
         {
             center.GuildCommand command = new center.GuildCommand();
             command.guild = new center.Guild();
-            // Name is read from the label, not the input, so it relies on the label mirroring the
-            // input.
-            command.guild.name = lblName.text;
+            command.guild.name = inputName.value;
             command.guild.badge = badge;
             command.guild.badge_frame = badge_frame;
             UInt32 reqlv = 0;
