@@ -224,6 +224,21 @@ namespace Tests
             Assert.Equal("arg", replyArg);
         }
 
+        // A callback that throws when its request goes unanswered leaves the client free: the next reply from the
+        // server still reaches the player model.
+        [Fact]
+        public void ACallbackThatThrowsOnItsTimeoutStillLetsTheNextReplyIn()
+        {
+            Global.m_bInit = Global.m_bConnected = true;
+            client.Send(0x130, new CSMailEnter_0x130(), (pkt, arg) => throw new InvalidOperationException("no reply"), null, true);
+            Assert.Equal((ushort)0x130, Read().op);
+            PlayerLoopRunner.RunFrame(0.5f);
+            Assert.Throws<InvalidOperationException>(() => Pump(() => false));
+
+            Write(Frame(0x130, 0, Mails(1, 41)));
+            Pump(() => Global.character_.mails.ContainsKey(41));
+        }
+
         // A connect to a host that refuses (a port nothing listens on) ends failed at once, not after the
         // 15 s the client gives a connect that hangs.
         [Fact]

@@ -833,59 +833,82 @@ namespace game.net
                 Logger.Log("handle message exception " + e.Message);
             }
 
-            // check handler is timeout
-            if (IsConnected() && Global.m_bInit && Global.m_bConnected)
+            try
             {
-                foreach (var t in m_handlers)
+                // check handler is timeout
+                if (IsConnected() && Global.m_bInit && Global.m_bConnected)
                 {
-                    var handler = t.Value;
-                    if (handler.life > 0.0f)
+                    foreach (var t in m_handlers)
                     {
-                        handler.life -= Global.unscaledDeltaTime;
-                        if (handler.life <= 0.0f)
+                        var handler = t.Value;
+                        if (handler.life > 0.0f)
                         {
-                            if (handler.once_handler != null && !handler.no_cover)
+                            handler.life -= Global.unscaledDeltaTime;
+                            if (handler.life <= 0.0f)
                             {
-                                Logger.Log("handle " + t.Key + " no reponse");
+                                if (handler.once_handler != null && !handler.no_cover)
+                                {
+                                    Logger.Log("handle " + t.Key + " no reponse");
 
-                                if (handler.status == 0)
-                                {
-                                    Close();
-                                    ConnectLost();
-                                    handler.resetLife();
-                                    handler.status = 1;
-                                    if (Handler.static_extra_life < 5)
+                                    if (handler.status == 0)
                                     {
-                                        Handler.static_extra_life += 1;
+                                        Close();
+                                        ConnectLost();
+                                        handler.resetLife();
+                                        handler.status = 1;
+                                        if (Handler.static_extra_life < 5)
+                                        {
+                                            Handler.static_extra_life += 1;
+                                        }
                                     }
-                                }
-                                else if (handler.status == 1 && resend_data != null && resend_data.data != null)
-                                {
-                                    handler.resetLife();
-                                    handler.status = 2;
-                                    Resend(resend_data.hdr.op, resend_data.index);
-                                }
-                                else
-                                {
-                                    if (delegate_coverDisable != null)
+                                    else if (handler.status == 1 && resend_data != null && resend_data.data != null)
                                     {
-                                        delegate_coverDisable();
-                                    }
-                                    if (handler.handler_no_response != null)
-                                    {
-                                        handler.handler_no_response(handler);
-                                    }
-                                    if (delegate_handlerNoResponse != null)
-                                    {
-                                        delegate_handlerNoResponse(handler);
+                                        handler.resetLife();
+                                        handler.status = 2;
+                                        Resend(resend_data.hdr.op, resend_data.index);
                                     }
                                     else
                                     {
-                                        handler.handle(null);
+                                        if (delegate_coverDisable != null)
+                                        {
+                                            delegate_coverDisable();
+                                        }
+                                        if (handler.handler_no_response != null)
+                                        {
+                                            handler.handler_no_response(handler);
+                                        }
+                                        if (delegate_handlerNoResponse != null)
+                                        {
+                                            delegate_handlerNoResponse(handler);
+                                        }
+                                        else
+                                        {
+                                            handler.handle(null);
+                                        }
                                     }
                                 }
+                                else
+                                {
+                                    handler.handle(null);
+                                }
                             }
-                            else
+                        }
+                    }
+                }
+                else if (IsConnected())
+                {
+                    foreach (var t in m_handlers)
+                    {
+                        var handler = t.Value;
+                        if (handler.op != 61442 && handler.op != 256)
+                        {
+                            continue;
+                        }
+
+                        if (handler.life > 0.0f)
+                        {
+                            handler.life -= Global.unscaledDeltaTime;
+                            if (handler.life <= 0.0f)
                             {
                                 handler.handle(null);
                             }
@@ -893,27 +916,10 @@ namespace game.net
                     }
                 }
             }
-            else if (IsConnected())
+            finally
             {
-                foreach (var t in m_handlers)
-                {
-                    var handler = t.Value;
-                    if (handler.op != 61442 && handler.op != 256)
-                    {
-                        continue;
-                    }
-
-                    if (handler.life > 0.0f)
-                    {
-                        handler.life -= Global.unscaledDeltaTime;
-                        if (handler.life <= 0.0f)
-                        {
-                            handler.handle(null);
-                        }
-                    }
-                }
+                Monitor.Exit(this);
             }
-            Monitor.Exit(this);
 
             if (connecting_flag == CONNECTING_FLAG.WAIT
                     || connecting_flag == CONNECTING_FLAG.SUCCESSED)
