@@ -111,7 +111,8 @@ namespace Tests
 
         // Assets the client downloads compressed (LZMA and LZ4, as the cdn keeps them) are unpacked by its own
         // worker into the local asset folder and recorded as checked when their MD5 matches the asset list's; one
-        // whose content doesn't match is not recorded (so it is downloaded again).
+        // whose content doesn't match is not recorded (so it is downloaded again). One whose file can't be written
+        // (its folder isn't there) is used as downloaded, not recorded, and the assets after it still load.
         [Fact]
         public void DownloadedAssetsAreUnpackedAndCheckedAgainstTheAssetList()
         {
@@ -120,6 +121,7 @@ namespace Tests
             fixture.SignIn.files["AndroidAssets/ui/j4_bad.unity3d"] = Lz4(lz4_asset);
             fixture.SignIn.files["AndroidAssets/ui/j4_lzma.unity3d"] = Lzma(lzma_asset);
             fixture.SignIn.files["AndroidAssets/ui/j4_lz4.unity3d"] = Lz4(lz4_asset);
+            fixture.SignIn.files["AndroidAssets/j4_gone/j4_plain.unity3d"] = Encoding.ASCII.GetBytes("UnityFS\0j4 plain asset\0");
             AssetHash.Make("{\"ui/j4_bad\":{\"md5\":\"" + Md5(lzma_asset) + "\",\"size\":1},\"ui/j4_lzma\":{\"md5\":\"" + Md5(lzma_asset)
                 + "\",\"size\":1},\"ui/j4_lz4\":{\"md5\":\"" + Md5(lz4_asset) + "\",\"size\":1}}");
             try
@@ -128,6 +130,7 @@ namespace Tests
                 MainTopUI top = UIManager.getUI<MainTopUI>();
                 top.AddAssetSub("ui/j4_bad");
                 top.AddAssetSub("ui/j4_lzma");
+                top.AddAssetSub("j4_gone/j4_plain");
                 top.AddAssetSub("ui/j4_lz4");
                 top.StartLoadingSub();
                 fixture.RunUntil(() => BaseAsset.was.IsAssetLoaded("ui/j4_lz4"));
@@ -136,6 +139,8 @@ namespace Tests
                 Assert.True(AssetHash.CheckLocalHash("ui/j4_lzma"));
                 Assert.True(AssetHash.CheckLocalHash("ui/j4_lz4"));
                 Assert.False(AssetHash.CheckLocalHash("ui/j4_bad"));
+                Assert.True(BaseAsset.was.IsAssetLoaded("j4_gone/j4_plain"));
+                Assert.False(AssetHash.CheckLocalHash("j4_gone/j4_plain"));
             }
             finally
             {

@@ -756,7 +756,14 @@ public class WebAssetsManager : MonoBehaviour
                     // hash is recorded so later runs find it as a local copy.
                     if (buildin || compress)
                     {
-                        bundle = SaveBuildinFile(filename, local_asset_path + bundle_name);
+                        try
+                        {
+                            bundle = SaveBuildinFile(filename, local_asset_path + bundle_name);
+                        }
+                        catch (Exception e)
+                        {
+                            Logger.Log("want save file " + local_asset_path + bundle_name + " failed" + e.Message);
+                        }
                         if (bundle != null)
                             AssetHash.WriteFileHash(AssetName, AssetHash.GetHash(AssetName));
                     }
@@ -835,7 +842,16 @@ public class WebAssetsManager : MonoBehaviour
 
                         if (ismusic)
                         {
-                            File.WriteAllBytes(local_asset_path + fname, asset_www.bytes);
+                            try
+                            {
+                                File.WriteAllBytes(local_asset_path + fname, asset_www.bytes);
+                            }
+                            catch (Exception e)
+                            {
+                                // Music is read from the file later, so one not written fails as a mismatch does.
+                                Logger.Log("want save file " + local_asset_path + fname + " failed" + e.Message);
+                                hash_mismatch = true;
+                            }
                         }
                         else
                         {
@@ -870,7 +886,14 @@ public class WebAssetsManager : MonoBehaviour
                             }
                             else
                             {
-                                File.WriteAllBytes(local_asset_path + fname, asset_www.bytes);
+                                try
+                                {
+                                    File.WriteAllBytes(local_asset_path + fname, asset_www.bytes);
+                                }
+                                catch (Exception e)
+                                {
+                                    Logger.Log("want save file " + local_asset_path + fname + " failed" + e.Message);
+                                }
                             }
                         }
 
