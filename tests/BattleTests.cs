@@ -172,6 +172,14 @@ namespace Tests
             Assert.Equal(first.TickCount, replay.TickCount);
             Assert.Equal(hp, Hp(replay));
             Assert.Equal(first.PackStatistics(), replay.PackStatistics());
+
+            // A lasting change of the player's basic skill element is undone when its effect is switched off.
+            BattleActor player = first.FindActorFromStatis(first.statis_data.actor_statis_list[0].id);
+            BattleManager.ChangeSkillElementType change = new BattleManager.ChangeSkillElementType(player, 24, 0, 1, 0, new System.Collections.Generic.List<string> { "0", "3" }, 0, 1, null);
+            change.Activate(player, null, null);
+            Assert.Equal(3u, player.NormalSkillElementType);
+            change.Deactivate(player, null);
+            Assert.Equal(1u, player.NormalSkillElementType);
         }
 
         [Fact]

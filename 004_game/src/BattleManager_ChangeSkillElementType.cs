@@ -40,7 +40,7 @@ public partial class BattleManager
         }
         protected override bool applyEffectImpl(BattleActor owner, BattleActor target, SpecialityContext context)
         {
-            // Records the previous element type before overwriting it. Nothing here restores it.
+            // Records the previous element type before overwriting it; RevertEffect restores it.
             if(skill_index_==0)
             {
 
@@ -53,6 +53,17 @@ public partial class BattleManager
                 owner.FinisherSkillElementType = element_type_;    
             }
             return true;
+        }
+        public override void RevertEffect(BattleActor owner, SpecialityContext context)
+        {
+            if(skill_index_==0)
+            {
+                owner.NormalSkillElementType = old_element_type_;
+            }
+            else
+            {
+                owner.FinisherSkillElementType = old_element_type_;
+            }
         }
     }
 }
