@@ -79,6 +79,16 @@ namespace Tests
             fixture.RunUntil(() => fixture.Game.Seen(account, 9001));
             Assert.True(Global.character_.scenarioFinished(9001));
             Assert.False(scenario.IsScenarioOpen);
+            // A scenario whose end starts the next one, as a node of two plays them (PlaybackUI.ScenarioFinish): the
+            // next is open until its own end.
+            bool next = false;
+            scenario.MyLoading(9001, () => { next = true; scenario.MyLoading(772, null, false); }, true);
+            fixture.RunUntil(() => scenario.IsScenarioOpen && scenario.IsVisible());
+            fixture.Press("btnNext:NextSection");
+            fixture.RunUntil(() => next && scenario.IsVisible());
+            Assert.True(scenario.IsScenarioOpen);
+            fixture.Press("btnNext:NextSection");
+            fixture.RunUntil(() => !scenario.IsScenarioOpen);
             fixture.ToMain();
         }
 

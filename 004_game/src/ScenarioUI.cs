@@ -116,15 +116,15 @@ public class ScenarioUI : BaseUI
             pktCSScenarioFinish0x116.idscenario = this.scenario.template.id;
             Global.m_client.Send<game.net.data.CtoS.CSScenarioFinish_0x116>(278, pktCSScenarioFinish0x116, null);
         }
-        // The callback is cleared before it is called, so a callback that starts another scenario
-        // is neither lost nor run twice.
+        // The callback is cleared, and the scenario closed, before it is called, so a callback that
+        // starts another scenario is neither lost nor run twice, and that scenario stays open.
         BaseAsset.VoidDelegateFunc voidDelegateFunc = this.delegateFinished;
         this.delegateFinished = null;
+        this.scenario_open = false;
         if (voidDelegateFunc != null)
         {
             voidDelegateFunc();
         }
-        this.scenario_open = false;
     }
 
     public bool IsScenarioOpen
