@@ -140,6 +140,11 @@ namespace Tests
             fixture.Press("lblGoldConsume:Sure");
             fixture.RunUntil(() => Global.character_.getActivity(11).buy_count == 1);
             Assert.Equal(1, (int)Global.character_.getActivity(11).count);
+            // Its quest's detail opened and closed, the top bar's back leaves the page.
+            fixture.Press("questmain");
+            fixture.RunUntil(() => activity.m_cityCtrl.m_questInfoCtrl.gameObject.activeSelf);
+            fixture.Press("questinfo/btnClose", "objReturn:Return");
+            fixture.RunUntil(() => BaseAsset.lds.cur_ui != activity && ClientFixture.Idle(), 4000);
             fixture.ToMain();
         }
 

@@ -310,7 +310,7 @@ public class City_ctrl : Base_ctrl
 	/// </summary>
 	public void Return()
 	{
-		if( m_activityui.m_returnState == ActivityUI.ReturnState.kReturnToActivityList)
+		if( m_activityui.m_returnState == ActivityUI.ReturnState.kReturnToActivityList || m_activityui.m_returnState == ActivityUI.ReturnState.kReturnToPrevUI)
 		{
 			if (m_delegateReturn != null ) {
 				m_delegateReturn(null);
