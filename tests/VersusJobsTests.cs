@@ -82,22 +82,10 @@ namespace Tests
         public void TournamentChallengeTakesAChallengeAndReportsIt()
         {
             TournamentUI screen = Open<TournamentUI>(() => Select().Tournament());
-            // A refresh whose opponent shows a card whose icon the screen hasn't loaded, and whose download takes
-            // longer than the fade (the cdn holds its answer a second): the opponents are shown once it comes, and the
-            // cover is taken off.
+            // A refresh whose icon comes after the fade: the opponents are shown once it comes.
             fixture.RunUntil(ClientFixture.Idle);
-            game.net.data.StoC.db_character record = fixture.Game.Record("player");
-            uint show = record.idcard_show;
-            record.idcard_show = fixture.Game.GiveCard("player", 24);
-            lock (fixture.SignIn.files)
-            {
-                screen.RefreshOpponents();
-                int frames = 0;
-                fixture.RunUntil(() => ++frames > 20);
-            }
-            TournamentOpponent_ctrl shown = ((Tournament_ctrl)screen.basectrl).opponents_ctrl[0];
-            fixture.RunUntil(() => shown.data.card.idcard_template == 24 && !BaseUI.GetCoverCtrl().objCover.activeSelf, 4000);
-            record.idcard_show = show;
+            RefreshWithItsIconHeldBack(screen.RefreshOpponents, 24,
+                () => ((Tournament_ctrl)screen.basectrl).opponents_ctrl[0].data.card.idcard_template == 24);
 
             Database.Tournament tournament = Global.character_.tournament;
             Database.TournamentOpponent opponent = tournament.opponents[0];
@@ -177,20 +165,8 @@ namespace Tests
             screen.RefreshOpponents();
             fixture.RunUntil(() => !shown.data.attacked && shown.objChallenge.activeSelf, 4000);
 
-            // A refresh whose opponent shows a card whose icon the screen hasn't loaded, and whose download takes
-            // longer than the slide-out (the cdn holds its answer a second): the opponents are shown once it comes,
-            // and the cover is taken off.
-            game.net.data.StoC.db_character record = fixture.Game.Record("player");
-            uint show = record.idcard_show;
-            record.idcard_show = fixture.Game.GiveCard("player", 3);
-            lock (fixture.SignIn.files)
-            {
-                screen.RefreshOpponents();
-                int frames = 0;
-                fixture.RunUntil(() => ++frames > 20);
-            }
-            fixture.RunUntil(() => shown.data.idcard_template == 3 && !BaseUI.GetCoverCtrl().objCover.activeSelf, 4000);
-            record.idcard_show = show;
+            // A refresh whose icon comes after the slide-out: the opponents are shown once it comes.
+            RefreshWithItsIconHeldBack(screen.RefreshOpponents, 3, () => shown.data.idcard_template == 3);
             BackToMain();
         }
 
@@ -218,6 +194,24 @@ namespace Tests
             battle.battle_test_setting = null;
             battle.ExitUI();
             BackToMain();
+        }
+
+        // A refresh whose opponent shows a card of the template, whose icon the screen hasn't loaded and whose download
+        // takes longer than the screen's reveal (the cdn holds its answer a second): the opponents are shown once it
+        // comes, and the cover is taken off.
+        void RefreshWithItsIconHeldBack(System.Action refresh, uint template, System.Func<bool> shown)
+        {
+            game.net.data.StoC.db_character record = fixture.Game.Record("player");
+            uint show = record.idcard_show;
+            record.idcard_show = fixture.Game.GiveCard("player", template);
+            lock (fixture.SignIn.files)
+            {
+                refresh();
+                int frames = 0;
+                fixture.RunUntil(() => ++frames > 20);
+            }
+            fixture.RunUntil(() => shown() && !BaseUI.GetCoverCtrl().objCover.activeSelf, 4000);
+            record.idcard_show = show;
         }
     }
 }
