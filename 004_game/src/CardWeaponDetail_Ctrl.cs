@@ -168,7 +168,7 @@ public class CardWeaponDetail_Ctrl : BaseItem
 
         if (m_lbNeedExp != null)
         {
-            m_lbNeedExp.text = Global.getText(64) + (weapon.getWeaponNextEXP() - weapon.exp).ToString(); ;
+            m_lbNeedExp.text = Global.getText(64) + (nWeaponNextEXP - weapon.exp).ToString(); ;
         }
 
         if (m_proExp != null)

@@ -459,6 +459,22 @@ public class WebAssetsManager : MonoBehaviour
     }
 
     /// <summary>
+    /// Writes a downloaded file; one that can't be written is logged and gives false.
+    /// </summary>
+    bool WriteAssetFile(string path, byte[] bytes) {
+        try
+        {
+            File.WriteAllBytes(path, bytes);
+            return true;
+        }
+        catch (Exception e)
+        {
+            Logger.Log("want save file " + path + " failed" + e.Message);
+            return false;
+        }
+    }
+
+    /// <summary>
     /// Unpacks a bundled or compressed file into local_path and opens the result. An LZ4 file is
     /// recognised by its 5-byte magic followed by a 4-byte little-endian output size; an LZMA file
     /// by its property bytes. Any other file is opened in place. Needs at least 9 bytes.
@@ -842,16 +858,9 @@ public class WebAssetsManager : MonoBehaviour
 
                         if (ismusic)
                         {
-                            try
-                            {
-                                File.WriteAllBytes(local_asset_path + fname, asset_www.bytes);
-                            }
-                            catch (Exception e)
-                            {
-                                // Music is read from the file later, so one not written fails as a mismatch does.
-                                Logger.Log("want save file " + local_asset_path + fname + " failed" + e.Message);
+                            // Music is read from the file later, so one not written fails as a mismatch does.
+                            if (!WriteAssetFile(local_asset_path + fname, asset_www.bytes))
                                 hash_mismatch = true;
-                            }
                         }
                         else
                         {
@@ -886,14 +895,7 @@ public class WebAssetsManager : MonoBehaviour
                             }
                             else
                             {
-                                try
-                                {
-                                    File.WriteAllBytes(local_asset_path + fname, asset_www.bytes);
-                                }
-                                catch (Exception e)
-                                {
-                                    Logger.Log("want save file " + local_asset_path + fname + " failed" + e.Message);
-                                }
+                                WriteAssetFile(local_asset_path + fname, asset_www.bytes);
                             }
                         }
 
